@@ -1,0 +1,7 @@
+namespace PeldaNo
+{
+    /// <summary>
+    /// Signature for a mouse move notification.
+    /// </summary>
+    public delegate void MouseMoveEventHandler(object sender, MouseMoveEventArgs e);
+}

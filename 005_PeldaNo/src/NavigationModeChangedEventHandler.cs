@@ -1,0 +1,7 @@
+namespace PeldaNo
+{
+    /// <summary>
+    /// Signature raised when the navigation mode changes.
+    /// </summary>
+    public delegate void NavigationModeChangedEventHandler(object sender, NavigationModeChangedEventArgs e);
+}

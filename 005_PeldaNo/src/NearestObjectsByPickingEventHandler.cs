@@ -1,0 +1,7 @@
+namespace PeldaNo
+{
+    /// <summary>
+    /// Signature delivering the objects nearest a pick.
+    /// </summary>
+    public delegate void NearestObjectsByPickingEventHandler(object sender, NearestObjectsByPickingEventArgs e);
+}

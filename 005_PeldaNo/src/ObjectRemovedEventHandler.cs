@@ -1,0 +1,7 @@
+namespace PeldaNo
+{
+    /// <summary>
+    /// Signature for an object being removed.
+    /// </summary>
+    public delegate void ObjectRemovedEventHandler(object sender, ObjectRemovedEventArgs e);
+}

@@ -1,0 +1,12 @@
+namespace PeldaNo
+{
+    /// <summary>
+    /// Values run from 0 to 2, in declared order.
+    /// </summary>
+    public enum ObjectSelectionModes : ushort
+    {
+        OBJECT_SELECTION,
+        OBJECT_SELECTION_BOX,
+        OBJECT_MULTI_SELECTION_BOX
+    }
+}

@@ -1,0 +1,7 @@
+namespace PeldaNo
+{
+    /// <summary>
+    /// Signature for a key-down event carrying OnKeyDownEventArgs.
+    /// </summary>
+    public delegate void OnKeyDownEventHandler(object sender, OnKeyDownEventArgs e);
+}

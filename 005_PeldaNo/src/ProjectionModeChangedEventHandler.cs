@@ -1,0 +1,7 @@
+namespace PeldaNo
+{
+    /// <summary>
+    /// Signature raised when the projection mode changes.
+    /// </summary>
+    public delegate void ProjectionModeChangedEventHandler(object sender, ProjectionModeChangedEventArgs e);
+}

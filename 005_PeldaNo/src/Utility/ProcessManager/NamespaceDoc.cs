@@ -1,0 +1,9 @@
+namespace PeldaNo.Utility.ProcessManager
+{
+    /// <summary>
+    /// Empty holder for namespace-level documentation.
+    /// </summary>
+    class NamespaceDoc
+    {
+    }
+}

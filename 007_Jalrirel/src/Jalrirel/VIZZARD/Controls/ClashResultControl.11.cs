@@ -1,0 +1,526 @@
+using AxVIZCore3DLib;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using Jalrirel.Gantt.Net;
+using Jalrirel.VIZZARD;
+using Jalrirel.VIZZARD.Dialogs;
+using Jalrirel.VIZZARD.Interface;
+using Jalrirel.VIZZARD.Util;
+using PeldaNo;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml;
+
+namespace Jalrirel.VIZZARD.Controls
+{
+  public partial class ClashResultControl : XtraUserControl
+  {
+    /// <summary>
+    /// Writes one HTML report per task into the folder of strOutputPath and returns true only when
+    /// the last report written exists. An empty path opens a save dialog, and cancelling it returns
+    /// false before anything is written.
+    /// </summary>
+    public bool ExportHTMLMovingClashTest(string strOutputPath, ExportImageType imageType, bool bShowMessage, List<ClashTaskVO> list, bool bAssembly)
+    {
+      bool flag = false;
+      // Kept before the loops rebind the grid. Only its count is read at the end.
+      object dataSource = this.gcClashTestResult.DataSource;
+      // Each task is rebound into the grid below, and every DataSource swap would run the focus
+      // handler. It stays detached until the end of the method.
+      this.gvClashTestResult.FocusedRowChanged -= new FocusedRowChangedEventHandler(this.gridView1_FocusedRowChanged);
+      this.SetColumnFilterInfo();
+      if (string.IsNullOrEmpty(strOutputPath))
+      {
+        SaveFileDialog saveFileDialog = new SaveFileDialog();
+        saveFileDialog.Title = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0218", "내보내기");
+        saveFileDialog.RestoreDirectory = true;
+        saveFileDialog.Filter = Jalrirel.VIZZARD.Configuration.FileFilter.ClashTestResultHTMLFileter;
+        // The chosen name is only a prefix, because task titles are appended to it. No prompt is
+        // shown for this name.
+        saveFileDialog.OverwritePrompt = false;
+        if (saveFileDialog.ShowDialog() != DialogResult.OK)
+          return flag;
+        if (bShowMessage && Jalrirel.VIZZARD.Configuration.IsEnableMessagebox(MESSAGEBOX_TYPES.CLASHTEST_EXPORTED))
+          MessageBox.Show(Jalrirel.VIZZARD.Util.ResourceManager.GetResource("MSG0021", "이동그룹 정보가 추가된 파일명으로 저장 됩니다."));
+        strOutputPath = saveFileDialog.FileName;
+      }
+      bool flag1 = false;
+      int num1 = 0;
+      // First pass: binds each task only to count the rows that pass the grid's filter and sort.
+      // The sum sizes the single progress bar shared by all tasks.
+      for (int index = 0; index < list.Count; ++index)
+      {
+        ClashTaskVO clashTaskVo = list[index];
+        List<ClashResultVO> list1 = DataManager.ClashTestExceptionManager.GetList(clashTaskVo.Index, clashTaskVo.TranslationID, clashTaskVo.ResultList);
+        if (bAssembly)
+        {
+          this.gcClashTestResult.DataSource = (object) this.ClashDataAssemblyMapping(list1);
+        }
+        else
+        {
+          for (int index1 = 0; index1 < list1.Count; ++index1)
+          {
+            list1[index1].ResultFlagString = enumUtil.GetStrClashResultFlag(list1[index1].ResultFlag);
+            list1[index1].ResultTypeString = enumUtil.GetStrClashResultType(list1[index1].ResultType);
+          }
+          this.gcClashTestResult.DataSource = (object) list1;
+        }
+        // When all four image slots are off, no snapshots are made. The image dialog and the
+        // OpenGL buffer mode are skipped too.
+        if ((int) Jalrirel.VIZZARD.Configuration.ClashTestOption.ResultExportImage1 == 0 && (int) Jalrirel.VIZZARD.Configuration.ClashTestOption.ResultExportImage2 == 0 && ((int) Jalrirel.VIZZARD.Configuration.ClashTestOption.ResultExportImage3 == 0 && Jalrirel.VIZZARD.Configuration.ClashTestOption.ResultExportImage4 == CLASHRESULT_EXPORTTYPE.NONE))
+          flag1 = true;
+        num1 += new List<int>((IEnumerable<int>) GridViewUtil.GetFilerSotringList(this.gvClashTestResult)).Count;
+      }
+      DialogResult dialogResult = DialogResult.None;
+      if (!flag1)
+      {
+        // Default asks the user, and Cancel there skips images. AllNewImage maps to OK, EmptyImage
+        // to No, and any other value skips images.
+        switch (imageType)
+        {
+          case ExportImageType.Defuault:
+            dialogResult = new FrmExportImage().ShowDialog();
+            if (dialogResult == DialogResult.Cancel)
+            {
+              flag1 = true;
+              break;
+            }
+            break;
+          case ExportImageType.AllNewImage:
+            dialogResult = DialogResult.OK;
+            break;
+          case ExportImageType.EmptyImage:
+            dialogResult = DialogResult.No;
+            break;
+          default:
+            dialogResult = DialogResult.Cancel;
+            flag1 = true;
+            break;
+        }
+      }
+      this.Cursor = Cursors.WaitCursor;
+      // Snapshot size comes from the options. Release at the end runs under the same flag, so the
+      // set and release stay paired.
+      if (!flag1)
+        IVIZZARD.SetOpenGLMemBufferMode(this.vizcore, Jalrirel.VIZZARD.Configuration.ClashTestOption.SnapShotWidth, Jalrirel.VIZZARD.Configuration.ClashTestOption.SnapShotHeight);
+      string writePath = string.Empty;
+      // Second pass rebinds each task the same way as the first, so the visible row set matches
+      // the counted one.
+      for (int index = 0; index < list.Count; ++index)
+      {
+        ClashTaskVO clashTaskVo = list[index];
+        List<ClashResultVO> list1 = DataManager.ClashTestExceptionManager.GetList(clashTaskVo.Index, clashTaskVo.TranslationID, clashTaskVo.ResultList);
+        if (bAssembly)
+        {
+          this.gcClashTestResult.DataSource = (object) this.ClashDataAssemblyMapping(list1);
+        }
+        else
+        {
+          for (int index1 = 0; index1 < list1.Count; ++index1)
+          {
+            list1[index1].ResultFlagString = enumUtil.GetStrClashResultFlag(list1[index1].ResultFlag);
+            list1[index1].ResultTypeString = enumUtil.GetStrClashResultType(list1[index1].ResultType);
+          }
+          this.gcClashTestResult.DataSource = (object) list1;
+        }
+        if (!flag1)
+        {
+          // One progress dialog serves every task. Later tasks only change its caption, and its
+          // range was already set from all tasks' rows.
+          if (this.progress == null || !this.progress.Visible)
+          {
+            this.progress = new Jalrirel.VIZZARD.Dialogs.frmProgress(string.Format("{0} {1}", (object) clashTaskVo.Title, (object) Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0021", "간섭결과 이미지 생성")));
+            this.progress.TopMost = true;
+            this.progress.InitProgressBar(0, num1);
+            this.progress.Show();
+          }
+          else
+            this.progress.Text = string.Format("{0} {1}", (object) clashTaskVo.Title, (object) Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0021", "간섭결과 이미지 생성"));
+          // Only a Yes from FrmExportImage clears all four snapshot paths of every visible row
+          // before MakeDefaultSnapshot runs.
+          if (dialogResult == DialogResult.Yes)
+          {
+            foreach (int filerSotring in GridViewUtil.GetFilerSotringList(this.gvClashTestResult))
+            {
+              ClashResultVO row = (ClashResultVO) this.gvClashTestResult.GetRow(filerSotring);
+              row.SnapshotPath1 = string.Empty;
+              row.SnapshotPath2 = string.Empty;
+              row.SnapshotPath3 = string.Empty;
+              row.SnapshotPath4 = string.Empty;
+            }
+          }
+          this.MakeDefaultSnapshot(true);
+        }
+        string empty1 = string.Empty;
+        string empty2 = string.Empty;
+        string str1 = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0044", "고정그룹");
+        // Only the first node of a group is named, with the TXT0041 text and the remaining count
+        // appended. For example, 3 fixed nodes give " " + TXT0041 + "2". FixedGroupNodes, and
+        // MovingGroupNodes for the two-group types, must hold at least one node. Other CtType
+        // values leave the type name and group lines empty.
+        switch (clashTaskVo.CtType)
+        {
+          case CtType.CtTypeSelf:
+            empty1 = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0045", "모델검사");
+            empty2 = "<span class=\"name\">{0}</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"></span>";
+            int count1 = clashTaskVo.FixedGroupNodes.Count;
+            string empty4 = string.Empty;
+            if (count1 > 1)
+              empty4 = string.Format(" {1}{0}", (object) (count1 - 1), (object) Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
+            empty2 = string.Format(empty2, (object) (str1 + "1"), (object) (ClashResultControl.EncodeHtml(clashTaskVo.FixedGroupNodes[0].NodeName) + empty4));
+            break;
+          case CtType.CtTypeSelGroup:
+            empty1 = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0046", "장비검사");
+            empty2 = "<span class=\"name\">{0}</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"></span>";
+            int count2 = clashTaskVo.FixedGroupNodes.Count;
+            string empty6 = string.Empty;
+            if (count2 > 1)
+              empty6 = string.Format(" {1}{0}", (object) (count2 - 1), (object) Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
+            empty2 = string.Format(empty2, (object) (str1 + "1"), (object) (ClashResultControl.EncodeHtml(clashTaskVo.FixedGroupNodes[0].NodeName) + empty6));
+            break;
+          case CtType.CtTypeG2G:
+            empty1 = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0047", "그룹검사");
+            empty2 = "<span class=\"name\">{0}</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"></span>\r\n<span class=\"name\">{2}</span><span class=\"value\">{3}</span><span class=\"namevaluepair\"></span>";
+            int count3 = clashTaskVo.FixedGroupNodes.Count;
+            int count4 = clashTaskVo.MovingGroupNodes.Count;
+            string empty8 = string.Empty;
+            string empty9 = string.Empty;
+            if (count3 > 1)
+              empty8 = string.Format(" {1}{0}", (object) (count3 - 1), (object) Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
+            if (count4 > 1)
+              empty9 = string.Format(" {1}{0}", (object) (count4 - 1), (object) Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
+            empty2 = string.Format(empty2, (object) (str1 + "1"), (object) (ClashResultControl.EncodeHtml(clashTaskVo.FixedGroupNodes[0].NodeName) + empty8), (object) (str1 + "2"), (object) (ClashResultControl.EncodeHtml(clashTaskVo.MovingGroupNodes[0].NodeName) + empty9));
+            break;
+          case CtType.CtTypeMoving:
+            empty1 = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0010", "이동검사");
+            empty2 = "<span class=\"name\">{0}</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"></span>\r\n<span class=\"name\">{2}</span><span class=\"value\">{3}</span><span class=\"namevaluepair\"></span>";
+            int count5 = clashTaskVo.FixedGroupNodes.Count;
+            int count6 = clashTaskVo.MovingGroupNodes.Count;
+            string empty11 = string.Empty;
+            string empty12 = string.Empty;
+            if (count5 > 1)
+              empty11 = string.Format(" {1}{0}", (object) (count5 - 1), (object) Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
+            if (count6 > 1)
+              empty12 = string.Format(" {1}{0}", (object) (count6 - 1), (object) Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
+            str1 = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0044", "고정그룹");
+            string str5 = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0153", "이동그룹");
+            empty2 = string.Format(empty2, (object) str1, (object) (ClashResultControl.EncodeHtml(clashTaskVo.FixedGroupNodes[0].NodeName) + empty11), (object) str5, (object) (ClashResultControl.EncodeHtml(clashTaskVo.MovingGroupNodes[0].NodeName) + empty12));
+            break;
+        }
+        // {0} is the task title, {1} the check type and {2} the style block. The group lines are
+        // appended to this template at the final Format call.
+        string empty14 = "<html>\r\n<head>\r\n<META http-equiv=\"Content-Type\" content=\"text/html\">\r\n<meta http-equiv=\"Content-Type\" content=\"text/html; charset=utf-8\">\r\n<title>Clashes</title>\r\n{2}\r\n</head>\r\n<body>\r\n<h1>Clashes</h1>\r\n<div class=\"animation\">\r\n<h3>{0}</h3>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0031", "검사종류") + "</span><span class=\"value\">{1}</span></br>";
+        string str7 = string.Empty;
+        string resource1 = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0285", "여유허용범위");
+        string resource2 = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0048", "근접허용범위");
+        string resource3 = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0049", "접촉허용오차");
+        float clearanceTolerance = clashTaskVo.ClearanceTolerance;
+        float rangeTolerance = clashTaskVo.RangeTolerance;
+        float contractTolerance = clashTaskVo.ContractTolerance;
+        // Only enabled tolerances are listed, joined by "\n". They are added raw after the header
+        // and never pass through Format.
+        if (clashTaskVo.bClearance)
+        {
+          string str6 = "<span class=\"name\">{0}</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"></span>";
+          str7 = !string.IsNullOrEmpty(str7) ? str7 + "\n" + string.Format(str6, (object) resource1, (object) clearanceTolerance) : string.Format(str6, (object) resource1, (object) clearanceTolerance);
+        }
+        if (clashTaskVo.bRange)
+        {
+          string str6 = "<span class=\"name\">{0}</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"></span>";
+          str7 = !string.IsNullOrEmpty(str7) ? str7 + "\n" + string.Format(str6, (object) resource2, (object) rangeTolerance) : string.Format(str6, (object) resource2, (object) rangeTolerance);
+        }
+        if (clashTaskVo.bPenet)
+        {
+          string str6 = "<span class=\"name\">{0}</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"></span>";
+          str7 = !string.IsNullOrEmpty(str7) ? str7 + "\n" + string.Format(str6, (object) resource3, (object) contractTolerance) : string.Format(str6, (object) resource3, (object) contractTolerance);
+        }
+        // {0} is the exported count as "N ea", {1} the run info and {2} the clash entries. This
+        // part closes the div, body and html.
+        string str8 = "<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0032", "전체 개수") + "</span><span class=\"value\">{0}</span><span class=\"namevaluepair\"></span>{1}\r\n{2}\r\n</div>\r\n</body></html>";
+        string str9 = "<span class=\"name\">{0}</span><span class=\"value\">{3}</span><span class=\"namevaluepair\"></span>\r\n<span class=\"name\">{1}</span><span class=\"value\">{4}</span><span class=\"namevaluepair\"></span>\r\n<span class=\"name\">{2}</span><span class=\"value\">{5}</span><span class=\"namevaluepair\"></span>";
+        // A missing TestTime prints nothing. Otherwise it prints as yyyy-MM-dd HH:mm.
+        string str10 = string.Format(str9, (object) Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0050", "수행일자"), (object) Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0051", "장비명"), (object) Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0052", "사용자"), !clashTaskVo.TestTime.HasValue ? (object) string.Empty : (object) clashTaskVo.TestTime.Value.ToString("yyyy-MM-dd HH:mm"), (object) ClashResultControl.EncodeHtml(clashTaskVo.MachineName), (object) ClashResultControl.EncodeHtml(clashTaskVo.UserName));
+        string str11 = "\r\n<style>\r\nbody { font-family: georgia, sans-serif; }\r\nh1, h2, h3, h4, h5 { font-family: arial,sans-serif; text-transform: capitalize; }\r\nspan.namevaluepair { display: block; }\r\nspan.name { width: 7em; color: blue; display: inline-block; }\r\nspan.lname {width: 7em; color: blue; display: inline; margin-left: 2em; }\r\nspan.value { color: black; display: inline; margin-left: 1em; }\r\ndiv.viewpoint { background-color: white; border: 1px solid black; margin: 1em; padding: 1em; }\r\ndiv.animation { background-color: silver; border: 1px solid black; margin: 1em; padding: 1em; }\r\ndiv.comment { background-color: rgb(255,255,204); border: 1px solid black; margin: 1em; padding: 1em; }\r\nimg { float: right; width: 9em; height: 9em; margin-right: 1em; }\r\nspan.camera { margin-left: 1em; float: left; }\r\nspan.camera span.namevaluepair span.name { width: 2em; display: inline-block; }\r\ndiv.spacer { clear: both; margin: 0px; padding: 0px; white-space: pre; }\r\n</style>";
+        List<ClashResultVO> clashResultVoList = this.gvClashTestResult.DataSource as List<ClashResultVO>;
+        // Taken from the first row only, so one template is used for the whole report. An empty
+        // list keeps it false.
+        bool flag2 = false;
+        if (clashResultVoList.Count != 0)
+          flag2 = clashResultVoList[0].IsFrameLocation;
+        StringBuilder stringBuilder = new StringBuilder();
+        string format = string.Empty;
+        // Both templates share {0}..{5}. The frame template adds ClashFrameLocation at {6}, which
+        // shifts item 1, item 2 and the comment up by one. The AppendFormat argument lists below
+        // must keep this order.
+        if (flag2)
+          format = "<div class=\"viewpoint\">{0}\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0033", "No") + "</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0034", "상태") + "</span><span class=\"value\">{2}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0035", "타입") + "</span><span class=\"value\">{3}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0036", "거리") + "</span><span class=\"value\">{4}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0037", "위치") + "</span><span class=\"value\">{5}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0215", "좌표계") + "</span><span class=\"value\">{6}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0038", "항목1") + "</span><span class=\"value\">{7}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0039", "항목2") + "</span><span class=\"value\">{8}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0040", "비고") + "</span><span class=\"value\">{9}</span><span class=\"namevaluepair\"/>\r\n</div>";
+        else
+          format = "<div class=\"viewpoint\">{0}\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0033", "No") + "</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0034", "상태") + "</span><span class=\"value\">{2}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0035", "타입") + "</span><span class=\"value\">{3}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0036", "거리") + "</span><span class=\"value\">{4}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0037", "위치") + "</span><span class=\"value\">{5}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0038", "항목1") + "</span><span class=\"value\">{6}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0039", "항목2") + "</span><span class=\"value\">{7}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0040", "비고") + "</span><span class=\"value\">{8}</span><span class=\"namevaluepair\"/>\r\n</div>";
+        // href and src are both the absolute path of the copied image, and the title is its bare
+        // file name.
+        string str12 = "<a target=\"_blank\" href=\"{0}\" title=\"{2}\"><img src=\"{1}\"></a><span class=\"namevaluepair\"/>";
+        int num2 = 0;
+        int[] filerSotringList = GridViewUtil.GetFilerSotringList(this.gvClashTestResult);
+        for (int index1 = 0; index1 < filerSotringList.Length; ++index1)
+        {
+          ClashResultVO row1 = (ClashResultVO) this.gvClashTestResult.GetRow(filerSotringList[index1]);
+          if (row1.IsExport)
+          {
+            try
+            {
+              ClashResultVO row2 = (ClashResultVO) this.gvClashTestResult.GetRow(filerSotringList[index1]);
+              // Counted before any step that can throw, so a row that fails below still uses a
+              // number and is included in the total.
+              ++num2;
+              string empty2_1 = string.Empty;
+              // For output C:\out\report.html and title T1, images go to C:\out\reportT1_Files,
+              // and entry 1's slot 4 becomes reportT11_image4.jpg.
+              string path2 = string.Format("{0}{1}", (object) Path.GetFileNameWithoutExtension(strOutputPath), (object) clashTaskVo.Title);
+              string directoryName = Path.GetDirectoryName(strOutputPath);
+              string str2 = directoryName + "\\" + path2 + "_Files";
+              string empty4 = string.Empty;
+              string empty6 = string.Empty;
+              // Slots are appended 4, 3, 2, 1. With the CSS rule img { float: right }, the first
+              // image sits rightmost, so they read 1..4 from left to right.
+              if (row2.IsSnapshot4)
+              {
+                if (!Directory.Exists(str2))
+                  Directory.CreateDirectory(str2);
+                if (!string.IsNullOrEmpty(row2.SnapshotPath4) && File.Exists(row2.SnapshotPath4))
+                {
+                  empty4 = path2 + Convert.ToString(num2) + "_image4.jpg";
+                  empty6 = str2 + "\\" + empty4;
+                  // Overwrites, so exporting again to the same name replaces older images.
+                  File.Copy(row2.SnapshotPath4, empty6, true);
+                }
+                empty2_1 += string.Format(str12, (object) ClashResultControl.EncodeHtml(empty6), (object) ClashResultControl.EncodeHtml(empty6), (object) ClashResultControl.EncodeHtml(empty4));
+              }
+              if (row2.IsSnapshot3)
+              {
+                if (!Directory.Exists(str2))
+                  Directory.CreateDirectory(str2);
+                if (!string.IsNullOrEmpty(row2.SnapshotPath3) && File.Exists(row2.SnapshotPath3))
+                {
+                  empty4 = path2 + Convert.ToString(num2) + "_image3.jpg";
+                  empty6 = str2 + "\\" + empty4;
+                  File.Copy(row2.SnapshotPath3, empty6, true);
+                }
+                empty2_1 += string.Format(str12, (object) ClashResultControl.EncodeHtml(empty6), (object) ClashResultControl.EncodeHtml(empty6), (object) ClashResultControl.EncodeHtml(empty4));
+              }
+              if (row2.IsSnapshot2)
+              {
+                if (!Directory.Exists(str2))
+                  Directory.CreateDirectory(str2);
+                if (!string.IsNullOrEmpty(row2.SnapshotPath2) && File.Exists(row2.SnapshotPath2))
+                {
+                  empty4 = path2 + Convert.ToString(num2) + "_image2.jpg";
+                  empty6 = str2 + "\\" + empty4;
+                  File.Copy(row2.SnapshotPath2, empty6, true);
+                }
+                empty2_1 += string.Format(str12, (object) ClashResultControl.EncodeHtml(empty6), (object) ClashResultControl.EncodeHtml(empty6), (object) ClashResultControl.EncodeHtml(empty4));
+              }
+              if (row2.IsSnapshot1)
+              {
+                if (!Directory.Exists(str2))
+                  Directory.CreateDirectory(str2);
+                if (!string.IsNullOrEmpty(row2.SnapshotPath1) && File.Exists(row2.SnapshotPath1))
+                {
+                  empty4 = path2 + Convert.ToString(num2) + "_image1.jpg";
+                  empty6 = str2 + "\\" + empty4;
+                  File.Copy(row2.SnapshotPath1, empty6, true);
+                }
+                empty2_1 += string.Format(str12, (object) ClashResultControl.EncodeHtml(empty6), (object) ClashResultControl.EncodeHtml(empty6), (object) ClashResultControl.EncodeHtml(empty4));
+              }
+              // Distance prints with two decimals, e.g. 12.3456 gives 12.35. In the comment, only
+              // CRLF pairs become line breaks.
+              if (flag2)
+                stringBuilder.AppendFormat(format, (object) empty2_1, (object) num2, (object) enumUtil.GetStrClashResultFlag(row2.ResultFlag), (object) enumUtil.GetStrClashResultType(row2.ResultType), (object) row2.Distance.ToString("0.00"), (object) ClashResultControl.EncodeHtml(row2.ClashLocation), (object) ClashResultControl.EncodeHtml(row2.ClashFrameLocation), (object) ClashResultControl.EncodeHtml(row2.NodeAName), (object) ClashResultControl.EncodeHtml(row2.NodeBName), (object) WebUtility.HtmlEncode(row2.Comment).Replace("\r\n", "<br />"));
+              else
+                stringBuilder.AppendFormat(format, (object) empty2_1, (object) num2, (object) enumUtil.GetStrClashResultFlag(row2.ResultFlag), (object) enumUtil.GetStrClashResultType(row2.ResultType), (object) row2.Distance.ToString("0.00"), (object) ClashResultControl.EncodeHtml(row2.ClashLocation), (object) ClashResultControl.EncodeHtml(row2.NodeAName), (object) ClashResultControl.EncodeHtml(row2.NodeBName), (object) WebUtility.HtmlEncode(row2.Comment).Replace("\r\n", "<br />"));
+            }
+            catch (Exception ex)
+            {
+              DebugManager.Show("ListCount : " + Convert.ToString(num2));
+              DebugManager.Show("CurrentCount : " + Convert.ToString(index1));
+              DebugManager.Show(ex.Message);
+            }
+          }
+        }
+        empty14 = string.Format(empty14 + empty2, (object) ClashResultControl.EncodeHtml(clashTaskVo.Title), (object) empty1, (object) str11);
+        string path2_2 = string.Format(str8, (object) (Convert.ToString(num2) + " ea"), (object) str10, (object) stringBuilder.ToString());
+        string empty2_2 = empty14 + str7 + path2_2;
+        // One file per task: C:\out\report.html with title T1 gives C:\out\reportT1.html. Two
+        // tasks with the same title write to the same file, and the later one wins.
+        writePath = string.Format("{0}\\{1}{2}{3}", (object) Path.GetDirectoryName(strOutputPath), (object) Path.GetFileNameWithoutExtension(strOutputPath), (object) clashTaskVo.Title, (object) Path.GetExtension(strOutputPath));
+        // This overload writes UTF-8 without a BOM, which matches the charset meta tag.
+        File.WriteAllText(writePath, empty2_2.ToString());
+      }
+      if (this.progress != null)
+        this.progress.Close();
+      if (!flag1)
+        IVIZZARD.ReleaseOpenGLMemBufferMode(this.vizcore, true);
+      List<ClashResultVO> source = dataSource as List<ClashResultVO>;
+      // An empty original result list turns off the clash result view and resets the camera.
+      if (source.Count == 0)
+      {
+        IVIZZARD.SetClashTestResultViewMode(this.vizcore, false);
+        IVIZZARD.ViewInitPosition(this.vizcore);
+      }
+      // Re-attached only here, after all DataSource swaps.
+      this.gvClashTestResult.FocusedRowChanged += new FocusedRowChangedEventHandler(this.gridView1_FocusedRowChanged);
+      // Only the last task's report is checked. An empty list leaves writePath empty, so
+      // File.Exists is false and the failure branch runs.
+      if (File.Exists(writePath))
+      {
+        if (bShowMessage && Jalrirel.VIZZARD.Configuration.IsEnableMessagebox(MESSAGEBOX_TYPES.CLASHTEST_EXPORTED))
+        {
+          DialogResult dialogResult1 = MessageBox.Show(Jalrirel.VIZZARD.Util.ResourceManager.GetResource("MSG0015", "내보내기가 완료 되었습니다.") + "\r\n\r\n" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("MSG0016", "해당 파일을 열어 보시겠습니까?") + "\r\n\r\n" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("MSG0017", "[예] - 파일 열기") + "\r\n" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("MSG0018", "[아니오] - 해당 위치 열기"), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("MSG0001", "알림"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk);
+          if (dialogResult1 == DialogResult.Yes)
+          {
+            Process.Start(writePath);
+          }
+          else if (dialogResult1 == DialogResult.No)
+          {
+            // No opens Explorer on the output folder, and Cancel does nothing.
+            FileInfo fileInfo = new FileInfo(strOutputPath);
+            Process.Start("explorer", fileInfo.DirectoryName);
+          }
+        }
+        flag = true;
+      }
+      else
+      {
+        if (bShowMessage && Jalrirel.VIZZARD.Configuration.IsEnableMessagebox(MESSAGEBOX_TYPES.CLASHTEST_EXPORTED))
+          MessageBox.Show(Jalrirel.VIZZARD.Util.ResourceManager.GetResource("MSG0019", "내보내기가 실패 하였습니다."), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("MSG0001", "알림"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+      }
+      return flag;
+    }
+
+    public void SetClearanceCheckState(bool bCheck)
+    {
+      // Detached so that setting the box from code does not run the user-change handler.
+      this.ckClearance.CheckedChanged -= new EventHandler(this.ckClearance_CheckedChanged);
+      this.ckClearance.Checked = bCheck;
+      this.ckClearance.CheckedChanged += new EventHandler(this.ckClearance_CheckedChanged);
+    }
+
+    public void SetApproachCheckState(bool bCheck)
+    {
+      this.ckApproach.CheckedChanged -= new EventHandler(this.ckApproach_CheckedChanged);
+      this.ckApproach.Checked = bCheck;
+      this.ckApproach.CheckedChanged += new EventHandler(this.ckApproach_CheckedChanged);
+    }
+
+    public void SetContackCheckState(bool bCheck)
+    {
+      this.ckContact.CheckedChanged -= new EventHandler(this.ckContact_CheckedChanged);
+      this.ckContact.Checked = bCheck;
+      this.ckContact.CheckedChanged += new EventHandler(this.ckContact_CheckedChanged);
+    }
+
+    public void SetPermeateCheckState(bool bCheck)
+    {
+      this.ckPermeate.CheckedChanged -= new EventHandler(this.ckPermeate_CheckedChanged);
+      this.ckPermeate.Checked = bCheck;
+      this.ckPermeate.CheckedChanged += new EventHandler(this.ckPermeate_CheckedChanged);
+    }
+
+    /// <summary>
+    /// Appends a "Resouce" element with the key and its localized value as the last child. The
+    /// element names are written exactly as spelled here.
+    /// </summary>
+    private void SetResouce(XmlDocument doc, XmlNode ResoucesNode, string key)
+    {
+      XmlElement element = doc.CreateElement("Resouce");
+      element.SetAttribute("key", key);
+      element.SetAttribute("value", Jalrirel.VIZZARD.Util.ResourceManager.GetResource(key));
+      ResoucesNode.InsertAfter((XmlNode) element, ResoucesNode.LastChild);
+    }
+
+    private void SetResouce(XmlDocument doc, XmlNode RootNode)
+    {
+      // Elements are appended in the order of the calls below.
+      XmlElement element = doc.CreateElement("Resouces");
+      XmlNode ResoucesNode = RootNode.InsertAfter((XmlNode) element, RootNode.LastChild);
+      this.SetResouce(doc, ResoucesNode, "TXT0025");
+      this.SetResouce(doc, ResoucesNode, "TXT0183");
+      this.SetResouce(doc, ResoucesNode, "TXT0115");
+      this.SetResouce(doc, ResoucesNode, "TXT0116");
+      this.SetResouce(doc, ResoucesNode, "TXT0117");
+      this.SetResouce(doc, ResoucesNode, "TXT0118");
+      this.SetResouce(doc, ResoucesNode, "TXT0031");
+      this.SetResouce(doc, ResoucesNode, "TXT0184");
+      this.SetResouce(doc, ResoucesNode, "TXT0185");
+      this.SetResouce(doc, ResoucesNode, "TXT0186");
+      this.SetResouce(doc, ResoucesNode, "TXT0285");
+      this.SetResouce(doc, ResoucesNode, "TXT0187");
+      this.SetResouce(doc, ResoucesNode, "TXT0188");
+      this.SetResouce(doc, ResoucesNode, "TXT0189");
+      this.SetResouce(doc, ResoucesNode, "TXT0190");
+      this.SetResouce(doc, ResoucesNode, "TXT0051");
+      this.SetResouce(doc, ResoucesNode, "TXT0052");
+      this.SetResouce(doc, ResoucesNode, "TXT0033");
+      this.SetResouce(doc, ResoucesNode, "CON0851");
+      this.SetResouce(doc, ResoucesNode, "CON0852");
+      this.SetResouce(doc, ResoucesNode, "CON0853");
+      this.SetResouce(doc, ResoucesNode, "CON0854");
+      this.SetResouce(doc, ResoucesNode, "CON0855");
+      this.SetResouce(doc, ResoucesNode, "CON0856");
+      this.SetResouce(doc, ResoucesNode, "CON0857");
+      this.SetResouce(doc, ResoucesNode, "CON0858");
+      this.SetResouce(doc, ResoucesNode, "CON0859");
+      this.SetResouce(doc, ResoucesNode, "CON0860");
+      this.SetResouce(doc, ResoucesNode, "CON0861");
+      this.SetResouce(doc, ResoucesNode, "CON0862");
+      this.SetResouce(doc, ResoucesNode, "CON0863");
+    }
+
+    public bool GetClearanceCheckState()
+    {
+      return this.ckClearance.Checked;
+    }
+
+    public bool GetApproachCheckState()
+    {
+      return this.ckApproach.Checked;
+    }
+
+    public bool GetContackCheckState()
+    {
+      return this.ckContact.Checked;
+    }
+
+    public bool GetPermeateCheckState()
+    {
+      return this.ckPermeate.Checked;
+    }
+
+    private static string EncodeHtml(object value)
+    {
+      // Convert.ToString gives an empty string for null, so missing names print as nothing.
+      return WebUtility.HtmlEncode(Convert.ToString(value));
+    }
+
+    private void gvClashTestResult_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
+    {
+      // Only real data rows are handled, and only for the NodeAName column, so each row's strings
+      // are refreshed once per draw.
+      if (e.RowHandle < 0 || !e.Column.FieldName.Equals("NodeAName"))
+        return;
+      ClashResultVO row = (ClashResultVO) this.gvClashTestResult.GetRow(e.RowHandle);
+      row.ResultFlagString = enumUtil.GetStrClashResultFlag(row.ResultFlag);
+      row.ResultTypeString = enumUtil.GetStrClashResultType(row.ResultType);
+    }
+  }
+}

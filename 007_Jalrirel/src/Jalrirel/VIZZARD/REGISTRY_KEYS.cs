@@ -1,0 +1,28 @@
+namespace Jalrirel.VIZZARD
+{
+	public enum REGISTRY_KEYS
+	{
+		SHOW_VIEW_MODELTREE,
+		SHOW_VIEW_MARKUP,
+		SHOW_VIEW_VIEW,
+		SHOW_VIEW_PROPERTY,
+		SHOW_VIEW_SCREENFRAME,
+		SHOW_VIEW_SCREENAXIS,
+		SHOW_VIEW_SECTION,
+		SHOW_VIEW_TOOLBAR,
+
+		/// <summary>
+		/// The ten recent-file slots have consecutive values 8 to 17, so slot n has value 7 + n.
+		/// </summary>
+		RECENT_OPEN_FILE_1,
+		RECENT_OPEN_FILE_2,
+		RECENT_OPEN_FILE_3,
+		RECENT_OPEN_FILE_4,
+		RECENT_OPEN_FILE_5,
+		RECENT_OPEN_FILE_6,
+		RECENT_OPEN_FILE_7,
+		RECENT_OPEN_FILE_8,
+		RECENT_OPEN_FILE_9,
+		RECENT_OPEN_FILE_10
+	}
+}

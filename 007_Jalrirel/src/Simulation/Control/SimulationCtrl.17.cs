@@ -1,0 +1,87 @@
+#region
+
+using System;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Windows.Forms;
+using DevExpress.XtraSplashScreen;
+using Jalrirel.VIZZARD.Dialogs;
+using Jalrirel.VIZZARD.Util;
+
+#endregion
+
+namespace Simulation.Control
+{
+    public partial class SimulationCtrl : UserControl
+    {
+        #region [PUBLIC_METHOD]
+        public void OpenFile(string strFilePath, bool bAdd, bool bShowConfigurationPopup = true)
+        {
+            if (!bAdd)
+                DeleteAllSimulation();
+
+            Cursor = Cursors.WaitCursor;
+
+            SplashScreenManager.ShowForm(this, typeof(FrmWait), true, true);
+
+            var fileStream = new FileStream(strFilePath, FileMode.Open);
+            var bf = new BinaryFormatter();
+            bf.Binder = new DataSetBinder();
+            try
+            {
+                //파일 읽기
+                var dataSet = (DataSet) bf.Deserialize(fileStream);
+                fileStream.Close();
+                LoadSimulation(dataSet, false, bShowConfigurationPopup);
+                Cursor = Cursors.Default;
+                SplashScreenManager.CloseForm(false);
+            }
+            catch (Exception)
+            {
+                fileStream.Close();
+                Cursor = Cursors.Default;
+                SplashScreenManager.CloseForm(false);
+                MessageBox.Show(ResourceManager.GetResource("AX0046", "파일 열기 실패"), ResourceManager.GetResource("MSG0003", "오류"),
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            gcSimulationList.RefreshDataSource();
+        }
+        #endregion
+
+        private sealed class DataSetBinder : SerializationBinder
+        {
+            private const string AllowedAssembly = "System.Data";
+
+            private static readonly string[] AllowedTypes =
+            {
+                "System.Data.DataSet",
+                "System.Data.SerializationFormat",
+                "System.Data.SchemaSerializationMode",
+                "System.Data.PropertyCollection"
+            };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                var name = new AssemblyName(assemblyName).Name;
+                if (!string.Equals(name, AllowedAssembly, StringComparison.Ordinal) ||
+                    Array.IndexOf(AllowedTypes, typeName) < 0)
+                    throw new SerializationException("Type not allowed: " + typeName);
+                return Type.GetType(typeName + ", " + assemblyName, true);
+            }
+        }
+
+        public enum GanttCtrlType
+        {
+            ScheduleGantt, SimulationGantt, AnimationGantt
+        }
+        #region [CONST]
+        public enum ReturnNodeType
+        {
+            UPLevel, DownLevel, UpPosition, DownPosition, None
+        }
+        #endregion
+    }
+}
