@@ -5,8 +5,6 @@ using Aspose.Cells;
 using System.IO;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Grid;
 
 namespace eXportExcel
 {
