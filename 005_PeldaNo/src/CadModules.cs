@@ -509,5 +509,6 @@ namespace PeldaNo
     {
         Folder = 0,
         Group = 1,
+        Markup = 2,
     }
 }

@@ -15,7 +15,7 @@ namespace PeldaNo
         public List<float> Matrix { get; set; }
 
         /// <summary>
-        /// The kind is GRAPHIC only for 0; any other value gives MEASUREMENT.
+        /// The kind is DESIGN only for 0; any other value gives MEAURE.
         /// </summary>
         public MountSimulPointOffsetVO(string value)
         {
@@ -23,7 +23,7 @@ namespace PeldaNo
             string[] stcPos = Util.GetColumnData(value);
             this.ID = Convert.ToInt32(stcPos[0]);
             this.Name = stcPos[1];
-            this.PointKind = (Convert.ToInt32(stcPos[2]) == 0) ? PeldaNo.MeasurementPoint_PointKind.GRAPHIC : PeldaNo.MeasurementPoint_PointKind.MEASUREMENT;
+            this.PointKind = (Convert.ToInt32(stcPos[2]) == 0) ? PeldaNo.MeasurementPoint_PointKind.DESIGN : PeldaNo.MeasurementPoint_PointKind.MEAURE;
             // Reads 16 floats from columns 3 to 18 as a 4x4 matrix, so a row needs 19 columns.
             for (int index = 0; index < 0x10; index++)
             {

@@ -252,12 +252,10 @@ namespace PeldaNo.Utility.VIZXML
             string xml_path = file;
             
             string str = File.ReadAllText(xml_path, Encoding.UTF8);
-            // Every ampersand, including one already written as "&amp;", ends up as exactly one
-            // "&amp;". Existing "&amp;" is moved to a placeholder first so that the bare "&" pass
-            // cannot double it. The input file is rewritten in place before it is parsed.
-            str = str.Replace("&amp;", "§");
-            str = str.Replace("&", "§");
-            str = str.Replace("§", "&amp;");
+            // A bare ampersand becomes "&amp;"; the entities that export writes (&amp; &quot;
+            // &apos; &lt; &gt;) are kept. The input file is rewritten in place before it is
+            // parsed.
+            str = System.Text.RegularExpressions.Regex.Replace(str, "&(?!(amp|quot|apos|lt|gt);)", "&amp;");
             File.WriteAllText(xml_path, str);
 
 
