@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using DevExpress.Skins;
 using DevExpress.LookAndFeel;
-using DevExpress.UserSkins;
 using System.ServiceModel;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;

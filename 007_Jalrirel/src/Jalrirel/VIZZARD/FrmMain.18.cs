@@ -11,10 +11,8 @@ using System.Threading.Tasks;
 using Microsoft.Win32;
 
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraBars.Ribbon.Popup;
 using DevExpress.Utils;
 using DevExpress.XtraSplashScreen;
 

@@ -1,27 +1,10 @@
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
-using DevExpress.UserSkins;
 using DevExpress.Utils.Drawing;
-using DevExpress.Utils.Localization;
-using DevExpress.Utils.Menu;
 using DevExpress.Utils;
-using DevExpress.XtraBars.Alerter;
-using DevExpress.XtraBars.Commands.Internal;
-using DevExpress.XtraBars.Commands;
-using DevExpress.XtraBars.Design;
-using DevExpress.XtraBars.Docking.Helpers;
 using DevExpress.XtraBars.Docking;
-using DevExpress.XtraBars.Helpers;
-using DevExpress.XtraBars.InternalItems;
-using DevExpress.XtraBars.Ribbon.Handler;
 using DevExpress.XtraBars.Ribbon.ViewInfo;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraBars.StandaloneBarDockControl;
-using DevExpress.XtraBars.ToolTip.State;
-using DevExpress.XtraBars.ToolTip;
-using DevExpress.XtraBars.TransparentEditor;
-using DevExpress.XtraBars.Utils;
-using DevExpress.XtraBars.ViewInfo;
 using DevExpress.XtraBars;
 using System;
 using System.Drawing;
@@ -31,7 +14,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Security;
 using System.ServiceModel;
 
-using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraBars.Ribbon.ViewInfo;
 using DevExpress.XtraBars.Ribbon;
 

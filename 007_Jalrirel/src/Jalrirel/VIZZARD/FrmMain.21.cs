@@ -2,7 +2,6 @@
 using AxVIZCore3DLib;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
-using DevExpress.UserSkins;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;

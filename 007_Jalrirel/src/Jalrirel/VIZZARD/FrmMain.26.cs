@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Skins;
-using DevExpress.UserSkins;
 using DevExpress.XtraEditors.Drawing;
 using Jalrirel.VIZZARD.Controls;
 using Jalrirel.VIZZARD.Util;

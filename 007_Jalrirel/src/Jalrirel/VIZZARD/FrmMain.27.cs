@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using DevExpress.Skins;
-using DevExpress.UserSkins;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars.Ribbon;

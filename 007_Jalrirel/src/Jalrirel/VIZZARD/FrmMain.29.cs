@@ -13,8 +13,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using DevExpress.XtraLayout;
 using DevExpress.Data;
-using DevExpress.Data.Filtering;
-using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraTreeList;

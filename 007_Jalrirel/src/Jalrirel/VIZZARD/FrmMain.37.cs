@@ -20,7 +20,6 @@ using PeldaNo.DataInterface.BDM;
 
 using DevExpress.Skins;
 using DevExpress.LookAndFeel;
-using DevExpress.UserSkins;
 using DevExpress.XtraEditors;
 
 

@@ -8,7 +8,6 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraBars.Ribbon;
 using Jalrirel.VIZZARD.Controls;
 using Jalrirel.VIZZARD.Interface;

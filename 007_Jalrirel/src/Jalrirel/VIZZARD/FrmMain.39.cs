@@ -16,7 +16,6 @@ using Jalrirel.VIZZARD.Dialogs;
 using Jalrirel.VIZZARD.Interface;
 using Jalrirel.VIZZARD.Util;
 using Simulation.Control;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.Utils.Drawing;
 using Aspose.Cells;
 

@@ -25,7 +25,6 @@ using System.ServiceModel.Description;
 using DevExpress.XtraTreeList.Nodes;
 using System.Xml.Serialization;
 using PeldaNo;
-using DevExpress.XtraLayout.Helpers;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList;
 using DevExpress.Utils;

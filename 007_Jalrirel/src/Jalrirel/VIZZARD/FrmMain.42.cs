@@ -17,7 +17,6 @@ using Jalrirel.VIZZARD.Data;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Security.Permissions;
 using PeldaNo;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraGrid;
 using Jalrirel.VIZZARD.Controls.OpengerConnector;
 using System.ServiceModel;

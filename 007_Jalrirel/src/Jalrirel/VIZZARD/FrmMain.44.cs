@@ -19,7 +19,6 @@ using AxVIZCore2DLib;
 using AxVIZCore3DLib;
 
 using DevExpress.LookAndFeel;
-using DevExpress.Printing;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
@@ -33,9 +32,6 @@ using PeldaNo;
 
 using Jalrirel.License.Core;
 using Jalrirel.License.Base;
-using DevExpress.Printing.Preview;
-using DevExpress.XtraBars.Helpers;
-using DevExpress.Data.Filtering;
 using System.Windows.Forms.VisualStyles;
 
 namespace Jalrirel.VIZZARD

@@ -6,7 +6,6 @@ using System.Drawing;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars.Ribbon.ViewInfo;
-using DevExpress.XtraBars.Localization;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraTab;
 using DevExpress.XtraEditors;

@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars.Docking;
-using DevExpress.XtraBars.Docking2010.Views.Tabbed;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;

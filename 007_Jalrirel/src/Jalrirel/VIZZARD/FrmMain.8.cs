@@ -20,7 +20,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraTabbedMdi;
 using DevExpress.Utils;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors.Repository;
 
 using Jalrirel.Gantt.Net;

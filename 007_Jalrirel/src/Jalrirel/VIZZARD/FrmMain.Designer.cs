@@ -14,11 +14,6 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraVerticalGrid.Rows;
 using System.Data.SqlClient;
 using DevExpress.Utils;
-using DevExpress.Utils.Designer;
-using DevExpress.Utils.Menu;
-using DevExpress.Utils.Localization;
-using DevExpress.Utils.Localization.Internal;
-using DevExpress.XtraBars.Localization;
 
 
 namespace Jalrirel.VIZZARD

@@ -17,7 +17,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraPrinting;
 using DevExpress.Data;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using VIZCore3DLib;
 using VIZCore2DLib;
 using System.Security.Permissions;

@@ -4,7 +4,6 @@ using Jalrirel.Gantt;
 using System.Drawing;
 using Jalrirel.VIZZARD.DAO.Entity;
 using Jalrirel.VIZZARD.Dialogs;
-using DevExpress.XtraGrid.Views.Layout;
 using AxVIZCore2DLib;
 using Jalrirel.VIZZARD.DAO;
 using DevExpress.XtraBars.Docking;

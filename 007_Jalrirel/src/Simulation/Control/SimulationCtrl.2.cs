@@ -11,7 +11,6 @@ using Jalrirel.VIZZARD.Interface;
 using Jalrirel.VIZZARD.Animation;
 using DevExpress.XtraLayout.Utils;
 using System.Xml.Serialization;
-using DevExpress.XtraTreeList.Handler;
 using DevExpress.XtraLayout;
 
 namespace Simulation.Control

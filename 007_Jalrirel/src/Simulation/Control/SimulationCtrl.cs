@@ -23,8 +23,6 @@ using Jalrirel.Gantt;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTab;
 using DevExpress.XtraLayout;
-using DevExpress.XtraEditors.ColorPickEditControl.Popup;
-using DevExpress.XtraEditors.ColorPickEditControl;
 using DevExpress.XtraSplashScreen;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;

@@ -15,7 +15,6 @@ using PeldaNo;
 using Jalrirel.VIZZARD.Util;
 using Jalrirel.VIZZARD.Common;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraPrinting.Preview;
 using DevExpress.XtraGrid.Views.Grid;
 using PresentationControls;
 

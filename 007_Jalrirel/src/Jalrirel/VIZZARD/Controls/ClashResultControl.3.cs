@@ -10,14 +10,10 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Card;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraSplashScreen;
 using System.ServiceModel;
-using DevExpress.XtraGrid.Localization;
-using DevExpress.XtraGrid.Views.Printing;
 
 using Jalrirel.VIZZARD;
 using Jalrirel.VIZZARD.Util;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using AxVIZCore3DLib;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Base;
 using Jalrirel.VIZZARD.Control;
 using Jalrirel.VIZZARD.DataManager;

@@ -8,7 +8,6 @@ using Jalrirel.VIZZARD.Data;
 using OpenComposite.UI.Drawing;
 
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Controls;
 
 using DevExpress.XtraLayout;

@@ -29,7 +29,6 @@ using Jalrirel.VIZZARD.Util;
 using Jalrirel.VIZZARD.CoreTreeControl.Serializer;
 using Jalrirel.VIZZARD.Compare;
 using PeldaNo;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using Jalrirel.VIZZARD.CoreTreeControl;
 using Jalrirel.VIZZARD.UI.ApprovalChain;
 using Jalrirel.VIZZARD.CoreTreeControl.ServerConnector;

@@ -1,4 +1,3 @@
-using DevExpress.XtraGrid.Scrolling;
 using Jalrirel.License.Core;
 using Jalrirel.VIZZARD.LicenseService;
 using Jalrirel.VIZZARD.Util;

@@ -1,5 +1,4 @@
 using System.Drawing;
-using DevExpress.Data.Filtering;
 using Jalrirel.VIZZARD.Properties;
 using System.Collections.Generic;
 using Jalrirel.VIZZARD.Classes;

@@ -12,7 +12,6 @@ using PeldaNo.Document;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraGrid.Columns;
 
 using System.ServiceModel;

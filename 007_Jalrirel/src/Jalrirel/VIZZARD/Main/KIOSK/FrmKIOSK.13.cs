@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using System.Reflection;
-using DevExpress.XtraBars.Docking2010.Views.Tabbed;
 using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 using System.IO;
 using Jalrirel.VIZZARD.Dialogs;

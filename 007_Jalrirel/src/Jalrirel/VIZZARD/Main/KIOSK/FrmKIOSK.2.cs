@@ -9,7 +9,6 @@ using System.ServiceModel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList.ViewInfo;
 using DevExpress.XtraLayout;
 
 using PeldaNo;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using PeldaNo;
 using Jalrirel.VIZZARD.Interface;
 using AxVIZCore3DLib;
-using DevExpress.XtraBars.Localization;
 
 
 namespace Jalrirel.VIZZARD.Main.KIOSK

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
-using DevExpress.Utils.Paint;
 using DevExpress.XtraEditors;
 
 namespace Jalrirel.VIZZARD.Main.KIOSK

@@ -7,7 +7,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using Jalrirel.VIZZARD.Interface;
 using Jalrirel.VIZZARD.Dialogs;
-using DevExpress.Utils.Base;
 using DevExpress.XtraLayout;
 using PeldaNo;
 using DevExpress.XtraSplashScreen;

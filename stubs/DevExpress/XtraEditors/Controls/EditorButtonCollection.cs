@@ -1,0 +1,17 @@
+// Stand-in for DevExpress EditorButtonCollection (not served here): the buttons of a button editor.
+namespace DevExpress.XtraEditors.Controls
+{
+    using System;
+    using System.Collections.ObjectModel;
+
+    public class EditorButtonCollection : Collection<EditorButton>
+    {
+        internal event EventHandler Changed;
+
+        public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) Add(b); }
+        protected override void InsertItem(int index, EditorButton item) { base.InsertItem(index, item); Changed?.Invoke(this, EventArgs.Empty); }
+        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(this, EventArgs.Empty); }
+        protected override void SetItem(int index, EditorButton item) { base.SetItem(index, item); Changed?.Invoke(this, EventArgs.Empty); }
+        protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(this, EventArgs.Empty); }
+    }
+}

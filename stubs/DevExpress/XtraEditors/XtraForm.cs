@@ -1,0 +1,11 @@
+// Stand-in for DevExpress XtraForm (not served here): only what the program uses, on Form.
+namespace DevExpress.XtraEditors
+{
+    using System.Windows.Forms;
+    using DevExpress.Utils;
+
+    public class XtraForm : Form
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for DevExpress GridOptionsBehavior (not served here): only what the program uses, whether a grid view edits its cells.
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class GridOptionsBehavior
+    {
+        public bool Editable { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public bool AllowAddRows { get; set; }
+        public bool AllowDeleteRows { get; set; }
+    }
+}

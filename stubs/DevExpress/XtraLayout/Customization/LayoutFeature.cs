@@ -1,0 +1,5 @@
+// Stand-in for DevExpress LayoutFeature (not served here).
+namespace DevExpress.XtraLayout.Customization
+{
+	public enum LayoutFeature { CustomizeLocalization }
+}

@@ -1,0 +1,5 @@
+// Stand-in for DevExpress TabButtons (not served here).
+namespace DevExpress.XtraTab
+{
+	public enum TabButtons { Default, Next }
+}

@@ -1,0 +1,5 @@
+// Stand-in for DevExpress DropNodesMode (not served here).
+namespace DevExpress.XtraTreeList
+{
+	public enum DropNodesMode { Default, None, Standard, Advanced }
+}

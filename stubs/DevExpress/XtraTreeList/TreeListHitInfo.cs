@@ -1,0 +1,13 @@
+// Stand-in for DevExpress TreeListHitInfo (not served here): only what the program uses; what lies under a point of a TreeList.
+using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraTreeList.Nodes;
+
+namespace DevExpress.XtraTreeList
+{
+	public class TreeListHitInfo
+	{
+		public TreeListNode Node { get; internal set; }
+		public TreeListColumn Column { get; internal set; }
+		public HitInfoType HitInfoType { get; internal set; }
+	}
+}
