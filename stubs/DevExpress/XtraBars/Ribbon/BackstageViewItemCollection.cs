@@ -11,5 +11,6 @@ namespace DevExpress.XtraBars.Ribbon
 
         protected override void InsertItem(int index, BackstageViewItem item) { item.Owner = owner; base.InsertItem(index, item); owner.UpdateItems(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); owner.UpdateItems(); }
+        public void AddRange(BackstageViewItem[] items) { foreach (BackstageViewItem item in items) Add(item); }
     }
 }

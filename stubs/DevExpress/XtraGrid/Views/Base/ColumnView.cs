@@ -534,7 +534,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private void OnColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             GridColumn column = ColumnAt(e.ColumnIndex);
-            if (e.Button != MouseButtons.Left || column == null || !column.OptionsColumn.AllowSort || !AllowSort) return;
+            if (e.Button != MouseButtons.Left || column == null || column.OptionsColumn.AllowSort == DevExpress.Utils.DefaultBoolean.False || !AllowSort) return;
             sortDescending = sortColumn == column && !sortDescending;
             sortColumn = column;
             Rebuild();
