@@ -8,7 +8,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowShowHide { get; set; } = true;
         public bool AllowMove { get; set; } = true;
         public DevExpress.Utils.DefaultBoolean AllowSort { get; set; } = DevExpress.Utils.DefaultBoolean.Default;
-        public bool AllowGroup { get; set; } = true;
+        public DevExpress.Utils.DefaultBoolean AllowGroup { get; set; } = DevExpress.Utils.DefaultBoolean.Default;
         public bool FixedWidth { get; set; }
     }
 }
