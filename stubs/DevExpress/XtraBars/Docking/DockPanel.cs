@@ -36,6 +36,7 @@ namespace DevExpress.XtraBars.Docking
         public Size FloatSize { get { return floatSize; } set { floatSize = value; if (floatForm != null) floatForm.Size = value; } }
         // A panel placed inside another panel stands as one of its tabs.
         public bool IsTab => Parent is DockPanel;
+        public DockPanel ParentPanel => Parent as DockPanel;
         public bool FloatVertical { get; set; }
         public Size OriginalSize { get; set; }
         public DockingStyle SavedDock { get; set; }

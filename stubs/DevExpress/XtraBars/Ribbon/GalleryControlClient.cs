@@ -6,5 +6,6 @@ namespace DevExpress.XtraBars.Ribbon
     public class GalleryControlClient : Control
     {
         public GalleryControlClient() { Visible = false; }
+        public GalleryControl GalleryControl { get; set; }
     }
 }

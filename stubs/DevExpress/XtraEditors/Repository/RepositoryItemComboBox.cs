@@ -12,7 +12,7 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public ComboBoxItemCollection Items { get; }
-        public bool AllowDropDownWhenReadOnly { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowDropDownWhenReadOnly { get; set; }
 
         protected virtual ComboBoxItemCollection CreateItems() => new ComboBoxItemCollection();
 

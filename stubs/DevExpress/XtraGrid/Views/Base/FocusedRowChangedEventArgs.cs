@@ -12,6 +12,10 @@ namespace DevExpress.XtraGrid.Views.Base
             FocusedRowHandle = focusedRowHandle;
         }
 
+        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) : this(focusedRowHandle)
+        {
+        }
+
         public int FocusedRowHandle { get; }
     }
 }
