@@ -15,7 +15,7 @@ namespace AxVIZCore3DLib {
                 _DVIZCore3DEvents_OnChangingCompartmentNameEventHandler handler;
                 // The first read needs no lock or volatile access. A stale value only makes the
                 // first exchange fail and the loop go round once more.
-                _DVIZCore3DEvents_OnChangingCompartmentNameEventHandler handler2 = this.az;
+                _DVIZCore3DEvents_OnChangingCompartmentNameEventHandler handler2 = this.onChangingCompartmentName;
                 do {
                     handler = handler2;
                     // Delegate.Combine never changes its inputs. It builds a new invocation list,
@@ -28,14 +28,14 @@ namespace AxVIZCore3DLib {
                     // mismatch means another thread added or removed a handler in between, and the
                     // loop retries from that newer value. Without the retry, one of two concurrent
                     // subscriptions could silently overwrite the other.
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingCompartmentNameEventHandler>(ref this.az, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingCompartmentNameEventHandler>(ref this.onChangingCompartmentName, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
             remove {
                 // Removal mirrors the add accessor and has the same lock-free retry. Keep the two
                 // in step so subscribe and unsubscribe stay atomic against each other.
                 _DVIZCore3DEvents_OnChangingCompartmentNameEventHandler handler;
-                _DVIZCore3DEvents_OnChangingCompartmentNameEventHandler handler2 = this.az;
+                _DVIZCore3DEvents_OnChangingCompartmentNameEventHandler handler2 = this.onChangingCompartmentName;
                 do {
                     handler = handler2;
                     // Delegate.Remove takes out the last occurrence of value only. If a handler
@@ -46,7 +46,7 @@ namespace AxVIZCore3DLib {
                     // This is the same retry rule as in add. A removal racing with an addition
                     // cannot lose either change, because whichever exchange fails recomputes from
                     // the list the other one stored.
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingCompartmentNameEventHandler>(ref this.az, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingCompartmentNameEventHandler>(ref this.onChangingCompartmentName, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
         }
@@ -58,7 +58,7 @@ namespace AxVIZCore3DLib {
         public event System.EventHandler OnExportCompartment {
             add {
                 System.EventHandler handler;
-                System.EventHandler handler2 = this.ba;
+                System.EventHandler handler2 = this.plainEvent10;
                 do {
                     handler = handler2;
                     // As with every Combine call here, a null value leaves the list unchanged, so
@@ -66,18 +66,18 @@ namespace AxVIZCore3DLib {
                     System.EventHandler handler3 = (System.EventHandler)System.Delegate.Combine(handler, value);
                     // This retry condition, like the one on every accessor below, compares by
                     // reference and loops until the exchange wins.
-                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.ba, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.plainEvent10, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
             remove {
                 System.EventHandler handler;
-                System.EventHandler handler2 = this.ba;
+                System.EventHandler handler2 = this.plainEvent10;
                 do {
                     handler = handler2;
                     // As in every remove accessor here, removing an absent handler leaves the list
                     // as it was, and removing the last one leaves null.
                     System.EventHandler handler3 = (System.EventHandler)System.Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.ba, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.plainEvent10, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
         }
@@ -89,20 +89,20 @@ namespace AxVIZCore3DLib {
         public event System.EventHandler OnImportCompartment {
             add {
                 System.EventHandler handler;
-                System.EventHandler handler2 = this.bb;
+                System.EventHandler handler2 = this.plainEvent11;
                 do {
                     handler = handler2;
                     System.EventHandler handler3 = (System.EventHandler)System.Delegate.Combine(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.bb, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.plainEvent11, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
             remove {
                 System.EventHandler handler;
-                System.EventHandler handler2 = this.bb;
+                System.EventHandler handler2 = this.plainEvent11;
                 do {
                     handler = handler2;
                     System.EventHandler handler3 = (System.EventHandler)System.Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.bb, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.plainEvent11, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
         }
@@ -114,20 +114,20 @@ namespace AxVIZCore3DLib {
         public event _DVIZCore3DEvents_OnChangingCompSizeEventHandler OnChangingCompSize {
             add {
                 _DVIZCore3DEvents_OnChangingCompSizeEventHandler handler;
-                _DVIZCore3DEvents_OnChangingCompSizeEventHandler handler2 = this.bc;
+                _DVIZCore3DEvents_OnChangingCompSizeEventHandler handler2 = this.onChangingCompSize;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnChangingCompSizeEventHandler handler3 = (_DVIZCore3DEvents_OnChangingCompSizeEventHandler)System.Delegate.Combine(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingCompSizeEventHandler>(ref this.bc, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingCompSizeEventHandler>(ref this.onChangingCompSize, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
             remove {
                 _DVIZCore3DEvents_OnChangingCompSizeEventHandler handler;
-                _DVIZCore3DEvents_OnChangingCompSizeEventHandler handler2 = this.bc;
+                _DVIZCore3DEvents_OnChangingCompSizeEventHandler handler2 = this.onChangingCompSize;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnChangingCompSizeEventHandler handler3 = (_DVIZCore3DEvents_OnChangingCompSizeEventHandler)System.Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingCompSizeEventHandler>(ref this.bc, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingCompSizeEventHandler>(ref this.onChangingCompSize, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
         }
@@ -139,20 +139,20 @@ namespace AxVIZCore3DLib {
         public event _DVIZCore3DEvents_OnChangingCompartmentGroupNameEventHandler OnChangingCompartmentGroupName {
             add {
                 _DVIZCore3DEvents_OnChangingCompartmentGroupNameEventHandler handler;
-                _DVIZCore3DEvents_OnChangingCompartmentGroupNameEventHandler handler2 = this.bd;
+                _DVIZCore3DEvents_OnChangingCompartmentGroupNameEventHandler handler2 = this.onChangingCompartmentGroupName;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnChangingCompartmentGroupNameEventHandler handler3 = (_DVIZCore3DEvents_OnChangingCompartmentGroupNameEventHandler)System.Delegate.Combine(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingCompartmentGroupNameEventHandler>(ref this.bd, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingCompartmentGroupNameEventHandler>(ref this.onChangingCompartmentGroupName, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
             remove {
                 _DVIZCore3DEvents_OnChangingCompartmentGroupNameEventHandler handler;
-                _DVIZCore3DEvents_OnChangingCompartmentGroupNameEventHandler handler2 = this.bd;
+                _DVIZCore3DEvents_OnChangingCompartmentGroupNameEventHandler handler2 = this.onChangingCompartmentGroupName;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnChangingCompartmentGroupNameEventHandler handler3 = (_DVIZCore3DEvents_OnChangingCompartmentGroupNameEventHandler)System.Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingCompartmentGroupNameEventHandler>(ref this.bd, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingCompartmentGroupNameEventHandler>(ref this.onChangingCompartmentGroupName, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
         }
@@ -164,20 +164,20 @@ namespace AxVIZCore3DLib {
         public event System.EventHandler OnAsyncLoadFinished {
             add {
                 System.EventHandler handler;
-                System.EventHandler handler2 = this.be;
+                System.EventHandler handler2 = this.plainEvent12;
                 do {
                     handler = handler2;
                     System.EventHandler handler3 = (System.EventHandler)System.Delegate.Combine(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.be, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.plainEvent12, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
             remove {
                 System.EventHandler handler;
-                System.EventHandler handler2 = this.be;
+                System.EventHandler handler2 = this.plainEvent12;
                 do {
                     handler = handler2;
                     System.EventHandler handler3 = (System.EventHandler)System.Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.be, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.plainEvent12, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
         }
@@ -189,20 +189,20 @@ namespace AxVIZCore3DLib {
         public event _DVIZCore3DEvents_OnAvatarPathListUpdateEventHandler OnAvatarPathListUpdate {
             add {
                 _DVIZCore3DEvents_OnAvatarPathListUpdateEventHandler handler;
-                _DVIZCore3DEvents_OnAvatarPathListUpdateEventHandler handler2 = this.bf;
+                _DVIZCore3DEvents_OnAvatarPathListUpdateEventHandler handler2 = this.onAvatarPathListUpdate;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnAvatarPathListUpdateEventHandler handler3 = (_DVIZCore3DEvents_OnAvatarPathListUpdateEventHandler)System.Delegate.Combine(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnAvatarPathListUpdateEventHandler>(ref this.bf, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnAvatarPathListUpdateEventHandler>(ref this.onAvatarPathListUpdate, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
             remove {
                 _DVIZCore3DEvents_OnAvatarPathListUpdateEventHandler handler;
-                _DVIZCore3DEvents_OnAvatarPathListUpdateEventHandler handler2 = this.bf;
+                _DVIZCore3DEvents_OnAvatarPathListUpdateEventHandler handler2 = this.onAvatarPathListUpdate;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnAvatarPathListUpdateEventHandler handler3 = (_DVIZCore3DEvents_OnAvatarPathListUpdateEventHandler)System.Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnAvatarPathListUpdateEventHandler>(ref this.bf, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnAvatarPathListUpdateEventHandler>(ref this.onAvatarPathListUpdate, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
         }
@@ -214,20 +214,20 @@ namespace AxVIZCore3DLib {
         public event _DVIZCore3DEvents_OnSelectedStateChangedEventHandler OnSelectedStateChanged {
             add {
                 _DVIZCore3DEvents_OnSelectedStateChangedEventHandler handler;
-                _DVIZCore3DEvents_OnSelectedStateChangedEventHandler handler2 = this.bg;
+                _DVIZCore3DEvents_OnSelectedStateChangedEventHandler handler2 = this.onSelectedStateChanged;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnSelectedStateChangedEventHandler handler3 = (_DVIZCore3DEvents_OnSelectedStateChangedEventHandler)System.Delegate.Combine(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnSelectedStateChangedEventHandler>(ref this.bg, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnSelectedStateChangedEventHandler>(ref this.onSelectedStateChanged, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
             remove {
                 _DVIZCore3DEvents_OnSelectedStateChangedEventHandler handler;
-                _DVIZCore3DEvents_OnSelectedStateChangedEventHandler handler2 = this.bg;
+                _DVIZCore3DEvents_OnSelectedStateChangedEventHandler handler2 = this.onSelectedStateChanged;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnSelectedStateChangedEventHandler handler3 = (_DVIZCore3DEvents_OnSelectedStateChangedEventHandler)System.Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnSelectedStateChangedEventHandler>(ref this.bg, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnSelectedStateChangedEventHandler>(ref this.onSelectedStateChanged, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
         }
@@ -239,20 +239,20 @@ namespace AxVIZCore3DLib {
         public event _DVIZCore3DEvents_OnChangedModelTabEventHandler OnChangedModelTab {
             add {
                 _DVIZCore3DEvents_OnChangedModelTabEventHandler handler;
-                _DVIZCore3DEvents_OnChangedModelTabEventHandler handler2 = this.bh;
+                _DVIZCore3DEvents_OnChangedModelTabEventHandler handler2 = this.onChangedModelTab;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnChangedModelTabEventHandler handler3 = (_DVIZCore3DEvents_OnChangedModelTabEventHandler)System.Delegate.Combine(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangedModelTabEventHandler>(ref this.bh, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangedModelTabEventHandler>(ref this.onChangedModelTab, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
             remove {
                 _DVIZCore3DEvents_OnChangedModelTabEventHandler handler;
-                _DVIZCore3DEvents_OnChangedModelTabEventHandler handler2 = this.bh;
+                _DVIZCore3DEvents_OnChangedModelTabEventHandler handler2 = this.onChangedModelTab;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnChangedModelTabEventHandler handler3 = (_DVIZCore3DEvents_OnChangedModelTabEventHandler)System.Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangedModelTabEventHandler>(ref this.bh, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangedModelTabEventHandler>(ref this.onChangedModelTab, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
         }
@@ -264,20 +264,20 @@ namespace AxVIZCore3DLib {
         public event _DVIZCore3DEvents_OnChangedCompartmentEventHandler OnChangedCompartment {
             add {
                 _DVIZCore3DEvents_OnChangedCompartmentEventHandler handler;
-                _DVIZCore3DEvents_OnChangedCompartmentEventHandler handler2 = this.bi;
+                _DVIZCore3DEvents_OnChangedCompartmentEventHandler handler2 = this.onChangedCompartment;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnChangedCompartmentEventHandler handler3 = (_DVIZCore3DEvents_OnChangedCompartmentEventHandler)System.Delegate.Combine(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangedCompartmentEventHandler>(ref this.bi, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangedCompartmentEventHandler>(ref this.onChangedCompartment, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
             remove {
                 _DVIZCore3DEvents_OnChangedCompartmentEventHandler handler;
-                _DVIZCore3DEvents_OnChangedCompartmentEventHandler handler2 = this.bi;
+                _DVIZCore3DEvents_OnChangedCompartmentEventHandler handler2 = this.onChangedCompartment;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnChangedCompartmentEventHandler handler3 = (_DVIZCore3DEvents_OnChangedCompartmentEventHandler)System.Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangedCompartmentEventHandler>(ref this.bi, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangedCompartmentEventHandler>(ref this.onChangedCompartment, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
         }
@@ -288,20 +288,20 @@ namespace AxVIZCore3DLib {
         public event System.EventHandler OnVRModeClosed {
             add {
                 System.EventHandler handler;
-                System.EventHandler handler2 = this.bj;
+                System.EventHandler handler2 = this.plainEvent13;
                 do {
                     handler = handler2;
                     System.EventHandler handler3 = (System.EventHandler)System.Delegate.Combine(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.bj, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.plainEvent13, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
             remove {
                 System.EventHandler handler;
-                System.EventHandler handler2 = this.bj;
+                System.EventHandler handler2 = this.plainEvent13;
                 do {
                     handler = handler2;
                     System.EventHandler handler3 = (System.EventHandler)System.Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.bj, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.plainEvent13, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
         }
@@ -313,20 +313,20 @@ namespace AxVIZCore3DLib {
         public event System.EventHandler OnAnimationStopped {
             add {
                 System.EventHandler handler;
-                System.EventHandler handler2 = this.bk;
+                System.EventHandler handler2 = this.plainEvent14;
                 do {
                     handler = handler2;
                     System.EventHandler handler3 = (System.EventHandler)System.Delegate.Combine(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.bk, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.plainEvent14, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
             remove {
                 System.EventHandler handler;
-                System.EventHandler handler2 = this.bk;
+                System.EventHandler handler2 = this.plainEvent14;
                 do {
                     handler = handler2;
                     System.EventHandler handler3 = (System.EventHandler)System.Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.bk, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.plainEvent14, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
         }
@@ -337,20 +337,20 @@ namespace AxVIZCore3DLib {
         public event _DVIZCore3DEvents_OnSelectedCompartmentEventHandler OnSelectedCompartment {
             add {
                 _DVIZCore3DEvents_OnSelectedCompartmentEventHandler handler;
-                _DVIZCore3DEvents_OnSelectedCompartmentEventHandler handler2 = this.bl;
+                _DVIZCore3DEvents_OnSelectedCompartmentEventHandler handler2 = this.onSelectedCompartment;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnSelectedCompartmentEventHandler handler3 = (_DVIZCore3DEvents_OnSelectedCompartmentEventHandler)System.Delegate.Combine(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnSelectedCompartmentEventHandler>(ref this.bl, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnSelectedCompartmentEventHandler>(ref this.onSelectedCompartment, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
             remove {
                 _DVIZCore3DEvents_OnSelectedCompartmentEventHandler handler;
-                _DVIZCore3DEvents_OnSelectedCompartmentEventHandler handler2 = this.bl;
+                _DVIZCore3DEvents_OnSelectedCompartmentEventHandler handler2 = this.onSelectedCompartment;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnSelectedCompartmentEventHandler handler3 = (_DVIZCore3DEvents_OnSelectedCompartmentEventHandler)System.Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnSelectedCompartmentEventHandler>(ref this.bl, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnSelectedCompartmentEventHandler>(ref this.onSelectedCompartment, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
         }
@@ -361,20 +361,20 @@ namespace AxVIZCore3DLib {
         public event _DVIZCore3DEvents_OnSelectedCompartmentGroupEventHandler OnSelectedCompartmentGroup {
             add {
                 _DVIZCore3DEvents_OnSelectedCompartmentGroupEventHandler handler;
-                _DVIZCore3DEvents_OnSelectedCompartmentGroupEventHandler handler2 = this.bm;
+                _DVIZCore3DEvents_OnSelectedCompartmentGroupEventHandler handler2 = this.onSelectedCompartmentGroup;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnSelectedCompartmentGroupEventHandler handler3 = (_DVIZCore3DEvents_OnSelectedCompartmentGroupEventHandler)System.Delegate.Combine(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnSelectedCompartmentGroupEventHandler>(ref this.bm, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnSelectedCompartmentGroupEventHandler>(ref this.onSelectedCompartmentGroup, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
             remove {
                 _DVIZCore3DEvents_OnSelectedCompartmentGroupEventHandler handler;
-                _DVIZCore3DEvents_OnSelectedCompartmentGroupEventHandler handler2 = this.bm;
+                _DVIZCore3DEvents_OnSelectedCompartmentGroupEventHandler handler2 = this.onSelectedCompartmentGroup;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnSelectedCompartmentGroupEventHandler handler3 = (_DVIZCore3DEvents_OnSelectedCompartmentGroupEventHandler)System.Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnSelectedCompartmentGroupEventHandler>(ref this.bm, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnSelectedCompartmentGroupEventHandler>(ref this.onSelectedCompartmentGroup, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
         }
@@ -386,20 +386,20 @@ namespace AxVIZCore3DLib {
         public event _DVIZCore3DEvents_OnChangingCompartmentEventHandler OnChangingCompartment {
             add {
                 _DVIZCore3DEvents_OnChangingCompartmentEventHandler handler;
-                _DVIZCore3DEvents_OnChangingCompartmentEventHandler handler2 = this.bn;
+                _DVIZCore3DEvents_OnChangingCompartmentEventHandler handler2 = this.onChangingCompartment;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnChangingCompartmentEventHandler handler3 = (_DVIZCore3DEvents_OnChangingCompartmentEventHandler)System.Delegate.Combine(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingCompartmentEventHandler>(ref this.bn, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingCompartmentEventHandler>(ref this.onChangingCompartment, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
             remove {
                 _DVIZCore3DEvents_OnChangingCompartmentEventHandler handler;
-                _DVIZCore3DEvents_OnChangingCompartmentEventHandler handler2 = this.bn;
+                _DVIZCore3DEvents_OnChangingCompartmentEventHandler handler2 = this.onChangingCompartment;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnChangingCompartmentEventHandler handler3 = (_DVIZCore3DEvents_OnChangingCompartmentEventHandler)System.Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingCompartmentEventHandler>(ref this.bn, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingCompartmentEventHandler>(ref this.onChangingCompartment, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
         }
@@ -410,20 +410,20 @@ namespace AxVIZCore3DLib {
         public event _DVIZCore3DEvents_OnChangingModelTreeCheckEventHandler OnChangingModelTreeCheck {
             add {
                 _DVIZCore3DEvents_OnChangingModelTreeCheckEventHandler handler;
-                _DVIZCore3DEvents_OnChangingModelTreeCheckEventHandler handler2 = this.bo;
+                _DVIZCore3DEvents_OnChangingModelTreeCheckEventHandler handler2 = this.onChangingModelTreeCheck;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnChangingModelTreeCheckEventHandler handler3 = (_DVIZCore3DEvents_OnChangingModelTreeCheckEventHandler)System.Delegate.Combine(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingModelTreeCheckEventHandler>(ref this.bo, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingModelTreeCheckEventHandler>(ref this.onChangingModelTreeCheck, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
             remove {
                 _DVIZCore3DEvents_OnChangingModelTreeCheckEventHandler handler;
-                _DVIZCore3DEvents_OnChangingModelTreeCheckEventHandler handler2 = this.bo;
+                _DVIZCore3DEvents_OnChangingModelTreeCheckEventHandler handler2 = this.onChangingModelTreeCheck;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnChangingModelTreeCheckEventHandler handler3 = (_DVIZCore3DEvents_OnChangingModelTreeCheckEventHandler)System.Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingModelTreeCheckEventHandler>(ref this.bo, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingModelTreeCheckEventHandler>(ref this.onChangingModelTreeCheck, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
         }
@@ -434,20 +434,20 @@ namespace AxVIZCore3DLib {
         public event _DVIZCore3DEvents_OnContextMenuClickEventHandler OnContextMenuClick {
             add {
                 _DVIZCore3DEvents_OnContextMenuClickEventHandler handler;
-                _DVIZCore3DEvents_OnContextMenuClickEventHandler handler2 = this.bp;
+                _DVIZCore3DEvents_OnContextMenuClickEventHandler handler2 = this.onContextMenuClick;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnContextMenuClickEventHandler handler3 = (_DVIZCore3DEvents_OnContextMenuClickEventHandler)System.Delegate.Combine(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnContextMenuClickEventHandler>(ref this.bp, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnContextMenuClickEventHandler>(ref this.onContextMenuClick, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
             remove {
                 _DVIZCore3DEvents_OnContextMenuClickEventHandler handler;
-                _DVIZCore3DEvents_OnContextMenuClickEventHandler handler2 = this.bp;
+                _DVIZCore3DEvents_OnContextMenuClickEventHandler handler2 = this.onContextMenuClick;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnContextMenuClickEventHandler handler3 = (_DVIZCore3DEvents_OnContextMenuClickEventHandler)System.Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnContextMenuClickEventHandler>(ref this.bp, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnContextMenuClickEventHandler>(ref this.onContextMenuClick, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
         }
@@ -458,20 +458,20 @@ namespace AxVIZCore3DLib {
         public event System.EventHandler OnFinishAvatarAnimation {
             add {
                 System.EventHandler handler;
-                System.EventHandler handler2 = this.bq;
+                System.EventHandler handler2 = this.plainEvent15;
                 do {
                     handler = handler2;
                     System.EventHandler handler3 = (System.EventHandler)System.Delegate.Combine(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.bq, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.plainEvent15, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
             remove {
                 System.EventHandler handler;
-                System.EventHandler handler2 = this.bq;
+                System.EventHandler handler2 = this.plainEvent15;
                 do {
                     handler = handler2;
                     System.EventHandler handler3 = (System.EventHandler)System.Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.bq, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.plainEvent15, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
         }
@@ -482,20 +482,20 @@ namespace AxVIZCore3DLib {
         public event _DVIZCore3DEvents_OnBeforeModelTreeFileLoadEventHandler OnBeforeModelTreeFileLoad {
             add {
                 _DVIZCore3DEvents_OnBeforeModelTreeFileLoadEventHandler handler;
-                _DVIZCore3DEvents_OnBeforeModelTreeFileLoadEventHandler handler2 = this.br;
+                _DVIZCore3DEvents_OnBeforeModelTreeFileLoadEventHandler handler2 = this.onBeforeModelTreeFileLoad;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnBeforeModelTreeFileLoadEventHandler handler3 = (_DVIZCore3DEvents_OnBeforeModelTreeFileLoadEventHandler)System.Delegate.Combine(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnBeforeModelTreeFileLoadEventHandler>(ref this.br, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnBeforeModelTreeFileLoadEventHandler>(ref this.onBeforeModelTreeFileLoad, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
             remove {
                 _DVIZCore3DEvents_OnBeforeModelTreeFileLoadEventHandler handler;
-                _DVIZCore3DEvents_OnBeforeModelTreeFileLoadEventHandler handler2 = this.br;
+                _DVIZCore3DEvents_OnBeforeModelTreeFileLoadEventHandler handler2 = this.onBeforeModelTreeFileLoad;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnBeforeModelTreeFileLoadEventHandler handler3 = (_DVIZCore3DEvents_OnBeforeModelTreeFileLoadEventHandler)System.Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnBeforeModelTreeFileLoadEventHandler>(ref this.br, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnBeforeModelTreeFileLoadEventHandler>(ref this.onBeforeModelTreeFileLoad, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
         }
@@ -506,20 +506,20 @@ namespace AxVIZCore3DLib {
         public event _DVIZCore3DEvents_OnChangedSelectionBoxSizeEventHandler OnChangedSelectionBoxSize {
             add {
                 _DVIZCore3DEvents_OnChangedSelectionBoxSizeEventHandler handler;
-                _DVIZCore3DEvents_OnChangedSelectionBoxSizeEventHandler handler2 = this.bs;
+                _DVIZCore3DEvents_OnChangedSelectionBoxSizeEventHandler handler2 = this.onChangedSelectionBoxSize;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnChangedSelectionBoxSizeEventHandler handler3 = (_DVIZCore3DEvents_OnChangedSelectionBoxSizeEventHandler)System.Delegate.Combine(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangedSelectionBoxSizeEventHandler>(ref this.bs, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangedSelectionBoxSizeEventHandler>(ref this.onChangedSelectionBoxSize, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
             remove {
                 _DVIZCore3DEvents_OnChangedSelectionBoxSizeEventHandler handler;
-                _DVIZCore3DEvents_OnChangedSelectionBoxSizeEventHandler handler2 = this.bs;
+                _DVIZCore3DEvents_OnChangedSelectionBoxSizeEventHandler handler2 = this.onChangedSelectionBoxSize;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnChangedSelectionBoxSizeEventHandler handler3 = (_DVIZCore3DEvents_OnChangedSelectionBoxSizeEventHandler)System.Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangedSelectionBoxSizeEventHandler>(ref this.bs, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangedSelectionBoxSizeEventHandler>(ref this.onChangedSelectionBoxSize, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
         }
@@ -531,20 +531,20 @@ namespace AxVIZCore3DLib {
         public event _DVIZCore3DEvents_OnMouseMoveEventHandler OnMouseMove {
             add {
                 _DVIZCore3DEvents_OnMouseMoveEventHandler handler;
-                _DVIZCore3DEvents_OnMouseMoveEventHandler handler2 = this.bt;
+                _DVIZCore3DEvents_OnMouseMoveEventHandler handler2 = this.onMouseMove;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnMouseMoveEventHandler handler3 = (_DVIZCore3DEvents_OnMouseMoveEventHandler)System.Delegate.Combine(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnMouseMoveEventHandler>(ref this.bt, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnMouseMoveEventHandler>(ref this.onMouseMove, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
             remove {
                 _DVIZCore3DEvents_OnMouseMoveEventHandler handler;
-                _DVIZCore3DEvents_OnMouseMoveEventHandler handler2 = this.bt;
+                _DVIZCore3DEvents_OnMouseMoveEventHandler handler2 = this.onMouseMove;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnMouseMoveEventHandler handler3 = (_DVIZCore3DEvents_OnMouseMoveEventHandler)System.Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnMouseMoveEventHandler>(ref this.bt, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnMouseMoveEventHandler>(ref this.onMouseMove, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
         }
@@ -556,20 +556,20 @@ namespace AxVIZCore3DLib {
         public event System.EventHandler OnInitializedVIZCore3D {
             add {
                 System.EventHandler handler;
-                System.EventHandler handler2 = this.bu;
+                System.EventHandler handler2 = this.plainEvent16;
                 do {
                     handler = handler2;
                     System.EventHandler handler3 = (System.EventHandler)System.Delegate.Combine(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.bu, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.plainEvent16, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
             remove {
                 System.EventHandler handler;
-                System.EventHandler handler2 = this.bu;
+                System.EventHandler handler2 = this.plainEvent16;
                 do {
                     handler = handler2;
                     System.EventHandler handler3 = (System.EventHandler)System.Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.bu, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.plainEvent16, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
         }
@@ -580,20 +580,20 @@ namespace AxVIZCore3DLib {
         public event _DVIZCore3DEvents_OnSelectedDrawItemEventHandler OnSelectedDrawItem {
             add {
                 _DVIZCore3DEvents_OnSelectedDrawItemEventHandler handler;
-                _DVIZCore3DEvents_OnSelectedDrawItemEventHandler handler2 = this.bv;
+                _DVIZCore3DEvents_OnSelectedDrawItemEventHandler handler2 = this.onSelectedDrawItem;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnSelectedDrawItemEventHandler handler3 = (_DVIZCore3DEvents_OnSelectedDrawItemEventHandler)System.Delegate.Combine(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnSelectedDrawItemEventHandler>(ref this.bv, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnSelectedDrawItemEventHandler>(ref this.onSelectedDrawItem, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
             remove {
                 _DVIZCore3DEvents_OnSelectedDrawItemEventHandler handler;
-                _DVIZCore3DEvents_OnSelectedDrawItemEventHandler handler2 = this.bv;
+                _DVIZCore3DEvents_OnSelectedDrawItemEventHandler handler2 = this.onSelectedDrawItem;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnSelectedDrawItemEventHandler handler3 = (_DVIZCore3DEvents_OnSelectedDrawItemEventHandler)System.Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnSelectedDrawItemEventHandler>(ref this.bv, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnSelectedDrawItemEventHandler>(ref this.onSelectedDrawItem, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
         }
@@ -604,20 +604,20 @@ namespace AxVIZCore3DLib {
         public event _DVIZCore3DEvents_OnChangedReviewEventHandler OnChangedReview {
             add {
                 _DVIZCore3DEvents_OnChangedReviewEventHandler handler;
-                _DVIZCore3DEvents_OnChangedReviewEventHandler handler2 = this.bw;
+                _DVIZCore3DEvents_OnChangedReviewEventHandler handler2 = this.onChangedReview;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnChangedReviewEventHandler handler3 = (_DVIZCore3DEvents_OnChangedReviewEventHandler)System.Delegate.Combine(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangedReviewEventHandler>(ref this.bw, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangedReviewEventHandler>(ref this.onChangedReview, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
             remove {
                 _DVIZCore3DEvents_OnChangedReviewEventHandler handler;
-                _DVIZCore3DEvents_OnChangedReviewEventHandler handler2 = this.bw;
+                _DVIZCore3DEvents_OnChangedReviewEventHandler handler2 = this.onChangedReview;
                 do {
                     handler = handler2;
                     _DVIZCore3DEvents_OnChangedReviewEventHandler handler3 = (_DVIZCore3DEvents_OnChangedReviewEventHandler)System.Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangedReviewEventHandler>(ref this.bw, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangedReviewEventHandler>(ref this.onChangedReview, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
         }
@@ -628,20 +628,20 @@ namespace AxVIZCore3DLib {
         public event System.EventHandler OnUserViewText {
             add {
                 System.EventHandler handler;
-                System.EventHandler handler2 = this.bx;
+                System.EventHandler handler2 = this.plainEvent17;
                 do {
                     handler = handler2;
                     System.EventHandler handler3 = (System.EventHandler)System.Delegate.Combine(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.bx, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.plainEvent17, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
             remove {
                 System.EventHandler handler;
-                System.EventHandler handler2 = this.bx;
+                System.EventHandler handler2 = this.plainEvent17;
                 do {
                     handler = handler2;
                     System.EventHandler handler3 = (System.EventHandler)System.Delegate.Remove(handler, value);
-                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.bx, handler3, handler);
+                    handler2 = System.Threading.Interlocked.CompareExchange<System.EventHandler>(ref this.plainEvent17, handler3, handler);
                 } while ((object)handler2 != (object)handler);
             }
         }

@@ -19,39 +19,39 @@ namespace AxVIZCore3DLib
 			add { _DVIZCore3DEvents_OnChangedNodeIndexEventHandler e;
 			// The snapshot is read once before the loop. Each failed attempt reuses the value
 			// CompareExchange returned instead of reading the field again.
-			_DVIZCore3DEvents_OnChangedNodeIndexEventHandler d = this.v;
+			_DVIZCore3DEvents_OnChangedNodeIndexEventHandler d = this.onChangedNodeIndex;
 			// Delegates are immutable, so Combine builds a new list and the swap succeeds only if
 			// no other thread changed the stored list since it was read. If CompareExchange
 			// returns something other than the snapshot, the loop retries with that newer value,
 			// so concurrent subscriptions are never lost.
-			do { e = d; d = Interlocked.CompareExchange(ref this.v, (_DVIZCore3DEvents_OnChangedNodeIndexEventHandler)Delegate.Combine(e, value), e); }
+			do { e = d; d = Interlocked.CompareExchange(ref this.onChangedNodeIndex, (_DVIZCore3DEvents_OnChangedNodeIndexEventHandler)Delegate.Combine(e, value), e); }
 			// The casts to object force a reference comparison. Delegate equality would compare
 			// invocation lists, and a list rebuilt with the same targets could compare equal and
 			// end the loop too early.
 			while ((object)d !=(object)e); }
 			remove { _DVIZCore3DEvents_OnChangedNodeIndexEventHandler e;
-			_DVIZCore3DEvents_OnChangedNodeIndexEventHandler d = this.v;
+			_DVIZCore3DEvents_OnChangedNodeIndexEventHandler d = this.onChangedNodeIndex;
 			// Remove takes away the last matching occurrence, so a handler added twice stays
 			// subscribed once. If the handler is not present, the same list comes back and the
 			// swap is a harmless write of an unchanged value. When the last handler is removed,
 			// the stored value becomes null.
-			do { e = d; d = Interlocked.CompareExchange(ref this.v, (_DVIZCore3DEvents_OnChangedNodeIndexEventHandler)Delegate.Remove(e, value), e); }
+			do { e = d; d = Interlocked.CompareExchange(ref this.onChangedNodeIndex, (_DVIZCore3DEvents_OnChangedNodeIndexEventHandler)Delegate.Remove(e, value), e); }
 			while ((object)d !=(object)e); }
 		}
 
 		public event _DVIZCore3DEvents_OnProcessMessageEventHandler OnProcessMessage
 		{
 			add { _DVIZCore3DEvents_OnProcessMessageEventHandler e;
-			_DVIZCore3DEvents_OnProcessMessageEventHandler d = this.w;
+			_DVIZCore3DEvents_OnProcessMessageEventHandler d = this.onProcessMessage;
 			// This uses the same compare-and-swap retry as above. A lost race loops until the
 			// combined list is stored against the current value.
-			do { e = d; d = Interlocked.CompareExchange(ref this.w, (_DVIZCore3DEvents_OnProcessMessageEventHandler)Delegate.Combine(e, value), e); }
+			do { e = d; d = Interlocked.CompareExchange(ref this.onProcessMessage, (_DVIZCore3DEvents_OnProcessMessageEventHandler)Delegate.Combine(e, value), e); }
 			while ((object)d !=(object)e); }
 			remove { _DVIZCore3DEvents_OnProcessMessageEventHandler e;
-			_DVIZCore3DEvents_OnProcessMessageEventHandler d = this.w;
+			_DVIZCore3DEvents_OnProcessMessageEventHandler d = this.onProcessMessage;
 			// Removal retries the same way as adding. Removing a handler that was never added ends
 			// after one pass with the list unchanged.
-			do { e = d; d = Interlocked.CompareExchange(ref this.w, (_DVIZCore3DEvents_OnProcessMessageEventHandler)Delegate.Remove(e, value), e); }
+			do { e = d; d = Interlocked.CompareExchange(ref this.onProcessMessage, (_DVIZCore3DEvents_OnProcessMessageEventHandler)Delegate.Remove(e, value), e); }
 			while ((object)d !=(object)e); }
 		}
 
@@ -62,50 +62,50 @@ namespace AxVIZCore3DLib
 		public event System.EventHandler OnShowObjectProperty
 		{
 			add { System.EventHandler e;
-			System.EventHandler d = this.aa;
+			System.EventHandler d = this.plainEvent01;
 			// This uses the same retry pattern as the typed events. Only the delegate type in the
 			// casts differs.
-			do { e = d; d = Interlocked.CompareExchange(ref this.aa, (System.EventHandler)Delegate.Combine(e, value), e); }
+			do { e = d; d = Interlocked.CompareExchange(ref this.plainEvent01, (System.EventHandler)Delegate.Combine(e, value), e); }
 			while ((object)d !=(object)e); }
 			remove { System.EventHandler e;
-			System.EventHandler d = this.aa;
-			do { e = d; d = Interlocked.CompareExchange(ref this.aa, (System.EventHandler)Delegate.Remove(e, value), e); }
+			System.EventHandler d = this.plainEvent01;
+			do { e = d; d = Interlocked.CompareExchange(ref this.plainEvent01, (System.EventHandler)Delegate.Remove(e, value), e); }
 			while ((object)d !=(object)e); }
 		}
 
 		public event _DVIZCore3DEvents_OnShowValueChangedEventHandler OnShowValueChanged
 		{
 			add { _DVIZCore3DEvents_OnShowValueChangedEventHandler e;
-			_DVIZCore3DEvents_OnShowValueChangedEventHandler d = this.ab;
-			do { e = d; d = Interlocked.CompareExchange(ref this.ab, (_DVIZCore3DEvents_OnShowValueChangedEventHandler)Delegate.Combine(e, value), e); }
+			_DVIZCore3DEvents_OnShowValueChangedEventHandler d = this.onShowValueChanged;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onShowValueChanged, (_DVIZCore3DEvents_OnShowValueChangedEventHandler)Delegate.Combine(e, value), e); }
 			while ((object)d !=(object)e); }
 			remove { _DVIZCore3DEvents_OnShowValueChangedEventHandler e;
-			_DVIZCore3DEvents_OnShowValueChangedEventHandler d = this.ab;
-			do { e = d; d = Interlocked.CompareExchange(ref this.ab, (_DVIZCore3DEvents_OnShowValueChangedEventHandler)Delegate.Remove(e, value), e); }
+			_DVIZCore3DEvents_OnShowValueChangedEventHandler d = this.onShowValueChanged;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onShowValueChanged, (_DVIZCore3DEvents_OnShowValueChangedEventHandler)Delegate.Remove(e, value), e); }
 			while ((object)d !=(object)e); }
 		}
 
 		public event _DVIZCore3DEvents_OnRemovedNodeEventHandler OnRemovedNode
 		{
 			add { _DVIZCore3DEvents_OnRemovedNodeEventHandler e;
-			_DVIZCore3DEvents_OnRemovedNodeEventHandler d = this.ac;
-			do { e = d; d = Interlocked.CompareExchange(ref this.ac, (_DVIZCore3DEvents_OnRemovedNodeEventHandler)Delegate.Combine(e, value), e); }
+			_DVIZCore3DEvents_OnRemovedNodeEventHandler d = this.onRemovedNode;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onRemovedNode, (_DVIZCore3DEvents_OnRemovedNodeEventHandler)Delegate.Combine(e, value), e); }
 			while ((object)d !=(object)e); }
 			remove { _DVIZCore3DEvents_OnRemovedNodeEventHandler e;
-			_DVIZCore3DEvents_OnRemovedNodeEventHandler d = this.ac;
-			do { e = d; d = Interlocked.CompareExchange(ref this.ac, (_DVIZCore3DEvents_OnRemovedNodeEventHandler)Delegate.Remove(e, value), e); }
+			_DVIZCore3DEvents_OnRemovedNodeEventHandler d = this.onRemovedNode;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onRemovedNode, (_DVIZCore3DEvents_OnRemovedNodeEventHandler)Delegate.Remove(e, value), e); }
 			while ((object)d !=(object)e); }
 		}
 
 		public event _DVIZCore3DEvents_OnChangingRenameNodeEventHandler OnChangingRenameNode
 		{
 			add { _DVIZCore3DEvents_OnChangingRenameNodeEventHandler e;
-			_DVIZCore3DEvents_OnChangingRenameNodeEventHandler d = this.ad;
-			do { e = d; d = Interlocked.CompareExchange(ref this.ad, (_DVIZCore3DEvents_OnChangingRenameNodeEventHandler)Delegate.Combine(e, value), e); }
+			_DVIZCore3DEvents_OnChangingRenameNodeEventHandler d = this.onChangingRenameNode;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onChangingRenameNode, (_DVIZCore3DEvents_OnChangingRenameNodeEventHandler)Delegate.Combine(e, value), e); }
 			while ((object)d !=(object)e); }
 			remove { _DVIZCore3DEvents_OnChangingRenameNodeEventHandler e;
-			_DVIZCore3DEvents_OnChangingRenameNodeEventHandler d = this.ad;
-			do { e = d; d = Interlocked.CompareExchange(ref this.ad, (_DVIZCore3DEvents_OnChangingRenameNodeEventHandler)Delegate.Remove(e, value), e); }
+			_DVIZCore3DEvents_OnChangingRenameNodeEventHandler d = this.onChangingRenameNode;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onChangingRenameNode, (_DVIZCore3DEvents_OnChangingRenameNodeEventHandler)Delegate.Remove(e, value), e); }
 			while ((object)d !=(object)e); }
 		}
 
@@ -116,12 +116,12 @@ namespace AxVIZCore3DLib
 		public event System.EventHandler OnChangedSectionPosition
 		{
 			add { System.EventHandler e;
-			System.EventHandler d = this.ae;
-			do { e = d; d = Interlocked.CompareExchange(ref this.ae, (System.EventHandler)Delegate.Combine(e, value), e); }
+			System.EventHandler d = this.plainEvent02;
+			do { e = d; d = Interlocked.CompareExchange(ref this.plainEvent02, (System.EventHandler)Delegate.Combine(e, value), e); }
 			while ((object)d !=(object)e); }
 			remove { System.EventHandler e;
-			System.EventHandler d = this.ae;
-			do { e = d; d = Interlocked.CompareExchange(ref this.ae, (System.EventHandler)Delegate.Remove(e, value), e); }
+			System.EventHandler d = this.plainEvent02;
+			do { e = d; d = Interlocked.CompareExchange(ref this.plainEvent02, (System.EventHandler)Delegate.Remove(e, value), e); }
 			while ((object)d !=(object)e); }
 		}
 
@@ -132,24 +132,24 @@ namespace AxVIZCore3DLib
 		public event _DVIZCore3DEvents_OnChangedReviewArrowPositionEventHandler OnChangedReviewArrowPosition
 		{
 			add { _DVIZCore3DEvents_OnChangedReviewArrowPositionEventHandler e;
-			_DVIZCore3DEvents_OnChangedReviewArrowPositionEventHandler d = this.af;
-			do { e = d; d = Interlocked.CompareExchange(ref this.af, (_DVIZCore3DEvents_OnChangedReviewArrowPositionEventHandler)Delegate.Combine(e, value), e); }
+			_DVIZCore3DEvents_OnChangedReviewArrowPositionEventHandler d = this.onChangedReviewArrowPosition;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onChangedReviewArrowPosition, (_DVIZCore3DEvents_OnChangedReviewArrowPositionEventHandler)Delegate.Combine(e, value), e); }
 			while ((object)d !=(object)e); }
 			remove { _DVIZCore3DEvents_OnChangedReviewArrowPositionEventHandler e;
-			_DVIZCore3DEvents_OnChangedReviewArrowPositionEventHandler d = this.af;
-			do { e = d; d = Interlocked.CompareExchange(ref this.af, (_DVIZCore3DEvents_OnChangedReviewArrowPositionEventHandler)Delegate.Remove(e, value), e); }
+			_DVIZCore3DEvents_OnChangedReviewArrowPositionEventHandler d = this.onChangedReviewArrowPosition;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onChangedReviewArrowPosition, (_DVIZCore3DEvents_OnChangedReviewArrowPositionEventHandler)Delegate.Remove(e, value), e); }
 			while ((object)d !=(object)e); }
 		}
 
 		public event _DVIZCore3DEvents_OnChangedSectionParamEventHandler OnChangedSectionParam
 		{
 			add { _DVIZCore3DEvents_OnChangedSectionParamEventHandler e;
-			_DVIZCore3DEvents_OnChangedSectionParamEventHandler d = this.ag;
-			do { e = d; d = Interlocked.CompareExchange(ref this.ag, (_DVIZCore3DEvents_OnChangedSectionParamEventHandler)Delegate.Combine(e, value), e); }
+			_DVIZCore3DEvents_OnChangedSectionParamEventHandler d = this.onChangedSectionParam;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onChangedSectionParam, (_DVIZCore3DEvents_OnChangedSectionParamEventHandler)Delegate.Combine(e, value), e); }
 			while ((object)d !=(object)e); }
 			remove { _DVIZCore3DEvents_OnChangedSectionParamEventHandler e;
-			_DVIZCore3DEvents_OnChangedSectionParamEventHandler d = this.ag;
-			do { e = d; d = Interlocked.CompareExchange(ref this.ag, (_DVIZCore3DEvents_OnChangedSectionParamEventHandler)Delegate.Remove(e, value), e); }
+			_DVIZCore3DEvents_OnChangedSectionParamEventHandler d = this.onChangedSectionParam;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onChangedSectionParam, (_DVIZCore3DEvents_OnChangedSectionParamEventHandler)Delegate.Remove(e, value), e); }
 			while ((object)d !=(object)e); }
 		}
 
@@ -159,24 +159,24 @@ namespace AxVIZCore3DLib
 		public event System.EventHandler OnActiveXFocused
 		{
 			add { System.EventHandler e;
-			System.EventHandler d = this.ah;
-			do { e = d; d = Interlocked.CompareExchange(ref this.ah, (System.EventHandler)Delegate.Combine(e, value), e); }
+			System.EventHandler d = this.plainEvent03;
+			do { e = d; d = Interlocked.CompareExchange(ref this.plainEvent03, (System.EventHandler)Delegate.Combine(e, value), e); }
 			while ((object)d !=(object)e); }
 			remove { System.EventHandler e;
-			System.EventHandler d = this.ah;
-			do { e = d; d = Interlocked.CompareExchange(ref this.ah, (System.EventHandler)Delegate.Remove(e, value), e); }
+			System.EventHandler d = this.plainEvent03;
+			do { e = d; d = Interlocked.CompareExchange(ref this.plainEvent03, (System.EventHandler)Delegate.Remove(e, value), e); }
 			while ((object)d !=(object)e); }
 		}
 
 		public event _DVIZCore3DEvents_OnExpanedNodeEventHandler OnExpanedNode
 		{
 			add { _DVIZCore3DEvents_OnExpanedNodeEventHandler e;
-			_DVIZCore3DEvents_OnExpanedNodeEventHandler d = this.ai;
-			do { e = d; d = Interlocked.CompareExchange(ref this.ai, (_DVIZCore3DEvents_OnExpanedNodeEventHandler)Delegate.Combine(e, value), e); }
+			_DVIZCore3DEvents_OnExpanedNodeEventHandler d = this.onExpanedNode;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onExpanedNode, (_DVIZCore3DEvents_OnExpanedNodeEventHandler)Delegate.Combine(e, value), e); }
 			while ((object)d !=(object)e); }
 			remove { _DVIZCore3DEvents_OnExpanedNodeEventHandler e;
-			_DVIZCore3DEvents_OnExpanedNodeEventHandler d = this.ai;
-			do { e = d; d = Interlocked.CompareExchange(ref this.ai, (_DVIZCore3DEvents_OnExpanedNodeEventHandler)Delegate.Remove(e, value), e); }
+			_DVIZCore3DEvents_OnExpanedNodeEventHandler d = this.onExpanedNode;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onExpanedNode, (_DVIZCore3DEvents_OnExpanedNodeEventHandler)Delegate.Remove(e, value), e); }
 			while ((object)d !=(object)e); }
 		}
 
@@ -187,36 +187,36 @@ namespace AxVIZCore3DLib
 		public event _DVIZCore3DEvents_OnChangedAnimationPosEventHandler OnChangedAnimationPos
 		{
 			add { _DVIZCore3DEvents_OnChangedAnimationPosEventHandler e;
-			_DVIZCore3DEvents_OnChangedAnimationPosEventHandler d = this.aj;
-			do { e = d; d = Interlocked.CompareExchange(ref this.aj, (_DVIZCore3DEvents_OnChangedAnimationPosEventHandler)Delegate.Combine(e, value), e); }
+			_DVIZCore3DEvents_OnChangedAnimationPosEventHandler d = this.onChangedAnimationPos;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onChangedAnimationPos, (_DVIZCore3DEvents_OnChangedAnimationPosEventHandler)Delegate.Combine(e, value), e); }
 			while ((object)d !=(object)e); }
 			remove { _DVIZCore3DEvents_OnChangedAnimationPosEventHandler e;
-			_DVIZCore3DEvents_OnChangedAnimationPosEventHandler d = this.aj;
-			do { e = d; d = Interlocked.CompareExchange(ref this.aj, (_DVIZCore3DEvents_OnChangedAnimationPosEventHandler)Delegate.Remove(e, value), e); }
+			_DVIZCore3DEvents_OnChangedAnimationPosEventHandler d = this.onChangedAnimationPos;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onChangedAnimationPos, (_DVIZCore3DEvents_OnChangedAnimationPosEventHandler)Delegate.Remove(e, value), e); }
 			while ((object)d !=(object)e); }
 		}
 
 		public event _DVIZCore3DEvents_OnChangedLockedHiddenEventHandler OnChangedLockedHidden
 		{
 			add { _DVIZCore3DEvents_OnChangedLockedHiddenEventHandler e;
-			_DVIZCore3DEvents_OnChangedLockedHiddenEventHandler d = this.ak;
-			do { e = d; d = Interlocked.CompareExchange(ref this.ak, (_DVIZCore3DEvents_OnChangedLockedHiddenEventHandler)Delegate.Combine(e, value), e); }
+			_DVIZCore3DEvents_OnChangedLockedHiddenEventHandler d = this.onChangedLockedHidden;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onChangedLockedHidden, (_DVIZCore3DEvents_OnChangedLockedHiddenEventHandler)Delegate.Combine(e, value), e); }
 			while ((object)d !=(object)e); }
 			remove { _DVIZCore3DEvents_OnChangedLockedHiddenEventHandler e;
-			_DVIZCore3DEvents_OnChangedLockedHiddenEventHandler d = this.ak;
-			do { e = d; d = Interlocked.CompareExchange(ref this.ak, (_DVIZCore3DEvents_OnChangedLockedHiddenEventHandler)Delegate.Remove(e, value), e); }
+			_DVIZCore3DEvents_OnChangedLockedHiddenEventHandler d = this.onChangedLockedHidden;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onChangedLockedHidden, (_DVIZCore3DEvents_OnChangedLockedHiddenEventHandler)Delegate.Remove(e, value), e); }
 			while ((object)d !=(object)e); }
 		}
 
 		public event System.EventHandler OnEnableHandle
 		{
 			add { System.EventHandler e;
-			System.EventHandler d = this.al;
-			do { e = d; d = Interlocked.CompareExchange(ref this.al, (System.EventHandler)Delegate.Combine(e, value), e); }
+			System.EventHandler d = this.plainEvent04;
+			do { e = d; d = Interlocked.CompareExchange(ref this.plainEvent04, (System.EventHandler)Delegate.Combine(e, value), e); }
 			while ((object)d !=(object)e); }
 			remove { System.EventHandler e;
-			System.EventHandler d = this.al;
-			do { e = d; d = Interlocked.CompareExchange(ref this.al, (System.EventHandler)Delegate.Remove(e, value), e); }
+			System.EventHandler d = this.plainEvent04;
+			do { e = d; d = Interlocked.CompareExchange(ref this.plainEvent04, (System.EventHandler)Delegate.Remove(e, value), e); }
 			while ((object)d !=(object)e); }
 		}
 
@@ -227,36 +227,36 @@ namespace AxVIZCore3DLib
 		public event _DVIZCore3DEvents_OnMouseDragSelectionBoxEventHandler OnMouseDragSelectionBox
 		{
 			add { _DVIZCore3DEvents_OnMouseDragSelectionBoxEventHandler e;
-			_DVIZCore3DEvents_OnMouseDragSelectionBoxEventHandler d = this.am;
-			do { e = d; d = Interlocked.CompareExchange(ref this.am, (_DVIZCore3DEvents_OnMouseDragSelectionBoxEventHandler)Delegate.Combine(e, value), e); }
+			_DVIZCore3DEvents_OnMouseDragSelectionBoxEventHandler d = this.onMouseDragSelectionBox;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onMouseDragSelectionBox, (_DVIZCore3DEvents_OnMouseDragSelectionBoxEventHandler)Delegate.Combine(e, value), e); }
 			while ((object)d !=(object)e); }
 			remove { _DVIZCore3DEvents_OnMouseDragSelectionBoxEventHandler e;
-			_DVIZCore3DEvents_OnMouseDragSelectionBoxEventHandler d = this.am;
-			do { e = d; d = Interlocked.CompareExchange(ref this.am, (_DVIZCore3DEvents_OnMouseDragSelectionBoxEventHandler)Delegate.Remove(e, value), e); }
+			_DVIZCore3DEvents_OnMouseDragSelectionBoxEventHandler d = this.onMouseDragSelectionBox;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onMouseDragSelectionBox, (_DVIZCore3DEvents_OnMouseDragSelectionBoxEventHandler)Delegate.Remove(e, value), e); }
 			while ((object)d !=(object)e); }
 		}
 
 		public event _DVIZCore3DEvents_OnMouseSelectSelectionBoxEventHandler OnMouseSelectSelectionBox
 		{
 			add { _DVIZCore3DEvents_OnMouseSelectSelectionBoxEventHandler e;
-			_DVIZCore3DEvents_OnMouseSelectSelectionBoxEventHandler d = this.an;
-			do { e = d; d = Interlocked.CompareExchange(ref this.an, (_DVIZCore3DEvents_OnMouseSelectSelectionBoxEventHandler)Delegate.Combine(e, value), e); }
+			_DVIZCore3DEvents_OnMouseSelectSelectionBoxEventHandler d = this.onMouseSelectSelectionBox;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onMouseSelectSelectionBox, (_DVIZCore3DEvents_OnMouseSelectSelectionBoxEventHandler)Delegate.Combine(e, value), e); }
 			while ((object)d !=(object)e); }
 			remove { _DVIZCore3DEvents_OnMouseSelectSelectionBoxEventHandler e;
-			_DVIZCore3DEvents_OnMouseSelectSelectionBoxEventHandler d = this.an;
-			do { e = d; d = Interlocked.CompareExchange(ref this.an, (_DVIZCore3DEvents_OnMouseSelectSelectionBoxEventHandler)Delegate.Remove(e, value), e); }
+			_DVIZCore3DEvents_OnMouseSelectSelectionBoxEventHandler d = this.onMouseSelectSelectionBox;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onMouseSelectSelectionBox, (_DVIZCore3DEvents_OnMouseSelectSelectionBoxEventHandler)Delegate.Remove(e, value), e); }
 			while ((object)d !=(object)e); }
 		}
 
 		public event _DVIZCore3DEvents_OnMouseAddSelectSelectionBoxEventHandler OnMouseAddSelectSelectionBox
 		{
 			add { _DVIZCore3DEvents_OnMouseAddSelectSelectionBoxEventHandler e;
-			_DVIZCore3DEvents_OnMouseAddSelectSelectionBoxEventHandler d = this.ao;
-			do { e = d; d = Interlocked.CompareExchange(ref this.ao, (_DVIZCore3DEvents_OnMouseAddSelectSelectionBoxEventHandler)Delegate.Combine(e, value), e); }
+			_DVIZCore3DEvents_OnMouseAddSelectSelectionBoxEventHandler d = this.onMouseAddSelectSelectionBox;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onMouseAddSelectSelectionBox, (_DVIZCore3DEvents_OnMouseAddSelectSelectionBoxEventHandler)Delegate.Combine(e, value), e); }
 			while ((object)d !=(object)e); }
 			remove { _DVIZCore3DEvents_OnMouseAddSelectSelectionBoxEventHandler e;
-			_DVIZCore3DEvents_OnMouseAddSelectSelectionBoxEventHandler d = this.ao;
-			do { e = d; d = Interlocked.CompareExchange(ref this.ao, (_DVIZCore3DEvents_OnMouseAddSelectSelectionBoxEventHandler)Delegate.Remove(e, value), e); }
+			_DVIZCore3DEvents_OnMouseAddSelectSelectionBoxEventHandler d = this.onMouseAddSelectSelectionBox;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onMouseAddSelectSelectionBox, (_DVIZCore3DEvents_OnMouseAddSelectSelectionBoxEventHandler)Delegate.Remove(e, value), e); }
 			while ((object)d !=(object)e); }
 		}
 
@@ -266,12 +266,12 @@ namespace AxVIZCore3DLib
 		public event System.EventHandler OnMouseDeSelectAllSelectionBox
 		{
 			add { System.EventHandler e;
-			System.EventHandler d = this.ap;
-			do { e = d; d = Interlocked.CompareExchange(ref this.ap, (System.EventHandler)Delegate.Combine(e, value), e); }
+			System.EventHandler d = this.plainEvent05;
+			do { e = d; d = Interlocked.CompareExchange(ref this.plainEvent05, (System.EventHandler)Delegate.Combine(e, value), e); }
 			while ((object)d !=(object)e); }
 			remove { System.EventHandler e;
-			System.EventHandler d = this.ap;
-			do { e = d; d = Interlocked.CompareExchange(ref this.ap, (System.EventHandler)Delegate.Remove(e, value), e); }
+			System.EventHandler d = this.plainEvent05;
+			do { e = d; d = Interlocked.CompareExchange(ref this.plainEvent05, (System.EventHandler)Delegate.Remove(e, value), e); }
 			while ((object)d !=(object)e); }
 		}
 
@@ -282,24 +282,24 @@ namespace AxVIZCore3DLib
 		public event _DVIZCore3DEvents_OnChangedUndoRedoStateEventHandler OnChangedUndoRedoState
 		{
 			add { _DVIZCore3DEvents_OnChangedUndoRedoStateEventHandler e;
-			_DVIZCore3DEvents_OnChangedUndoRedoStateEventHandler d = this.aq;
-			do { e = d; d = Interlocked.CompareExchange(ref this.aq, (_DVIZCore3DEvents_OnChangedUndoRedoStateEventHandler)Delegate.Combine(e, value), e); }
+			_DVIZCore3DEvents_OnChangedUndoRedoStateEventHandler d = this.onChangedUndoRedoState;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onChangedUndoRedoState, (_DVIZCore3DEvents_OnChangedUndoRedoStateEventHandler)Delegate.Combine(e, value), e); }
 			while ((object)d !=(object)e); }
 			remove { _DVIZCore3DEvents_OnChangedUndoRedoStateEventHandler e;
-			_DVIZCore3DEvents_OnChangedUndoRedoStateEventHandler d = this.aq;
-			do { e = d; d = Interlocked.CompareExchange(ref this.aq, (_DVIZCore3DEvents_OnChangedUndoRedoStateEventHandler)Delegate.Remove(e, value), e); }
+			_DVIZCore3DEvents_OnChangedUndoRedoStateEventHandler d = this.onChangedUndoRedoState;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onChangedUndoRedoState, (_DVIZCore3DEvents_OnChangedUndoRedoStateEventHandler)Delegate.Remove(e, value), e); }
 			while ((object)d !=(object)e); }
 		}
 
 		public event _DVIZCore3DEvents_OnMouseSelectSectionEventHandler OnMouseSelectSection
 		{
 			add { _DVIZCore3DEvents_OnMouseSelectSectionEventHandler e;
-			_DVIZCore3DEvents_OnMouseSelectSectionEventHandler d = this.ar;
-			do { e = d; d = Interlocked.CompareExchange(ref this.ar, (_DVIZCore3DEvents_OnMouseSelectSectionEventHandler)Delegate.Combine(e, value), e); }
+			_DVIZCore3DEvents_OnMouseSelectSectionEventHandler d = this.onMouseSelectSection;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onMouseSelectSection, (_DVIZCore3DEvents_OnMouseSelectSectionEventHandler)Delegate.Combine(e, value), e); }
 			while ((object)d !=(object)e); }
 			remove { _DVIZCore3DEvents_OnMouseSelectSectionEventHandler e;
-			_DVIZCore3DEvents_OnMouseSelectSectionEventHandler d = this.ar;
-			do { e = d; d = Interlocked.CompareExchange(ref this.ar, (_DVIZCore3DEvents_OnMouseSelectSectionEventHandler)Delegate.Remove(e, value), e); }
+			_DVIZCore3DEvents_OnMouseSelectSectionEventHandler d = this.onMouseSelectSection;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onMouseSelectSection, (_DVIZCore3DEvents_OnMouseSelectSectionEventHandler)Delegate.Remove(e, value), e); }
 			while ((object)d !=(object)e); }
 		}
 
@@ -309,24 +309,24 @@ namespace AxVIZCore3DLib
 		public event System.EventHandler OnMoveHandleDragEnd
 		{
 			add { System.EventHandler e;
-			System.EventHandler d = this.at;
-			do { e = d; d = Interlocked.CompareExchange(ref this.at, (System.EventHandler)Delegate.Combine(e, value), e); }
+			System.EventHandler d = this.plainEvent06;
+			do { e = d; d = Interlocked.CompareExchange(ref this.plainEvent06, (System.EventHandler)Delegate.Combine(e, value), e); }
 			while ((object)d !=(object)e); }
 			remove { System.EventHandler e;
-			System.EventHandler d = this.at;
-			do { e = d; d = Interlocked.CompareExchange(ref this.at, (System.EventHandler)Delegate.Remove(e, value), e); }
+			System.EventHandler d = this.plainEvent06;
+			do { e = d; d = Interlocked.CompareExchange(ref this.plainEvent06, (System.EventHandler)Delegate.Remove(e, value), e); }
 			while ((object)d !=(object)e); }
 		}
 
 		public event System.EventHandler OnResetTransform
 		{
 			add { System.EventHandler e;
-			System.EventHandler d = this.au;
-			do { e = d; d = Interlocked.CompareExchange(ref this.au, (System.EventHandler)Delegate.Combine(e, value), e); }
+			System.EventHandler d = this.plainEvent07;
+			do { e = d; d = Interlocked.CompareExchange(ref this.plainEvent07, (System.EventHandler)Delegate.Combine(e, value), e); }
 			while ((object)d !=(object)e); }
 			remove { System.EventHandler e;
-			System.EventHandler d = this.au;
-			do { e = d; d = Interlocked.CompareExchange(ref this.au, (System.EventHandler)Delegate.Remove(e, value), e); }
+			System.EventHandler d = this.plainEvent07;
+			do { e = d; d = Interlocked.CompareExchange(ref this.plainEvent07, (System.EventHandler)Delegate.Remove(e, value), e); }
 			while ((object)d !=(object)e); }
 		}
 
@@ -337,12 +337,12 @@ namespace AxVIZCore3DLib
 		public event System.EventHandler OnAddSimulation
 		{
 			add { System.EventHandler e;
-			System.EventHandler d = this.av;
-			do { e = d; d = Interlocked.CompareExchange(ref this.av, (System.EventHandler)Delegate.Combine(e, value), e); }
+			System.EventHandler d = this.plainEvent08;
+			do { e = d; d = Interlocked.CompareExchange(ref this.plainEvent08, (System.EventHandler)Delegate.Combine(e, value), e); }
 			while ((object)d !=(object)e); }
 			remove { System.EventHandler e;
-			System.EventHandler d = this.av;
-			do { e = d; d = Interlocked.CompareExchange(ref this.av, (System.EventHandler)Delegate.Remove(e, value), e); }
+			System.EventHandler d = this.plainEvent08;
+			do { e = d; d = Interlocked.CompareExchange(ref this.plainEvent08, (System.EventHandler)Delegate.Remove(e, value), e); }
 			while ((object)d !=(object)e); }
 		}
 
@@ -353,12 +353,12 @@ namespace AxVIZCore3DLib
 		public event _DVIZCore3DEvents_OnMouseClickedEventHandler OnMouseClicked
 		{
 			add { _DVIZCore3DEvents_OnMouseClickedEventHandler e;
-			_DVIZCore3DEvents_OnMouseClickedEventHandler d = this.aw;
-			do { e = d; d = Interlocked.CompareExchange(ref this.aw, (_DVIZCore3DEvents_OnMouseClickedEventHandler)Delegate.Combine(e, value), e); }
+			_DVIZCore3DEvents_OnMouseClickedEventHandler d = this.onMouseClicked;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onMouseClicked, (_DVIZCore3DEvents_OnMouseClickedEventHandler)Delegate.Combine(e, value), e); }
 			while ((object)d !=(object)e); }
 			remove { _DVIZCore3DEvents_OnMouseClickedEventHandler e;
-			_DVIZCore3DEvents_OnMouseClickedEventHandler d = this.aw;
-			do { e = d; d = Interlocked.CompareExchange(ref this.aw, (_DVIZCore3DEvents_OnMouseClickedEventHandler)Delegate.Remove(e, value), e); }
+			_DVIZCore3DEvents_OnMouseClickedEventHandler d = this.onMouseClicked;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onMouseClicked, (_DVIZCore3DEvents_OnMouseClickedEventHandler)Delegate.Remove(e, value), e); }
 			while ((object)d !=(object)e); }
 		}
 
@@ -369,12 +369,12 @@ namespace AxVIZCore3DLib
 		public event _DVIZCore3DEvents_OnChangedAnimationPosNIDEventHandler OnChangedAnimationPosNID
 		{
 			add { _DVIZCore3DEvents_OnChangedAnimationPosNIDEventHandler e;
-			_DVIZCore3DEvents_OnChangedAnimationPosNIDEventHandler d = this.ax;
-			do { e = d; d = Interlocked.CompareExchange(ref this.ax, (_DVIZCore3DEvents_OnChangedAnimationPosNIDEventHandler)Delegate.Combine(e, value), e); }
+			_DVIZCore3DEvents_OnChangedAnimationPosNIDEventHandler d = this.onChangedAnimationPosNID;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onChangedAnimationPosNID, (_DVIZCore3DEvents_OnChangedAnimationPosNIDEventHandler)Delegate.Combine(e, value), e); }
 			while ((object)d !=(object)e); }
 			remove { _DVIZCore3DEvents_OnChangedAnimationPosNIDEventHandler e;
-			_DVIZCore3DEvents_OnChangedAnimationPosNIDEventHandler d = this.ax;
-			do { e = d; d = Interlocked.CompareExchange(ref this.ax, (_DVIZCore3DEvents_OnChangedAnimationPosNIDEventHandler)Delegate.Remove(e, value), e); }
+			_DVIZCore3DEvents_OnChangedAnimationPosNIDEventHandler d = this.onChangedAnimationPosNID;
+			do { e = d; d = Interlocked.CompareExchange(ref this.onChangedAnimationPosNID, (_DVIZCore3DEvents_OnChangedAnimationPosNIDEventHandler)Delegate.Remove(e, value), e); }
 			while ((object)d !=(object)e); }
 		}
 
@@ -385,12 +385,12 @@ namespace AxVIZCore3DLib
 		public event System.EventHandler OnAddSimulationMulti
 		{
 			add { System.EventHandler e;
-			System.EventHandler d = this.ay;
-			do { e = d; d = Interlocked.CompareExchange(ref this.ay, (System.EventHandler)Delegate.Combine(e, value), e); }
+			System.EventHandler d = this.plainEvent09;
+			do { e = d; d = Interlocked.CompareExchange(ref this.plainEvent09, (System.EventHandler)Delegate.Combine(e, value), e); }
 			while ((object)d !=(object)e); }
 			remove { System.EventHandler e;
-			System.EventHandler d = this.ay;
-			do { e = d; d = Interlocked.CompareExchange(ref this.ay, (System.EventHandler)Delegate.Remove(e, value), e); }
+			System.EventHandler d = this.plainEvent09;
+			do { e = d; d = Interlocked.CompareExchange(ref this.plainEvent09, (System.EventHandler)Delegate.Remove(e, value), e); }
 			while ((object)d !=(object)e); }
 		}
 

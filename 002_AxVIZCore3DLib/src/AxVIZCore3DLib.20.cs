@@ -666,19 +666,19 @@ namespace AxVIZCore3DLib
         /// </summary>
         internal void RaiseOnOnSelectedObject(object sender, _DVIZCore3DEvents_OnSelectedObjectEvent e)
         {
-            if ((this.AxOnSelectedObject != null))
+            if ((this.onSelectedObject != null))
             {
                 // Handlers run on the thread that called this method. An exception thrown by a
                 // handler propagates back to that caller.
-                this.AxOnSelectedObject(sender, e);
+                this.onSelectedObject(sender, e);
             }
         }
         
         internal void RaiseOnOnKeyDown(object sender, _DVIZCore3DEvents_OnKeyDownEvent e)
         {
-            if ((this.AxOnKeyDown != null))
+            if ((this.onKeyDown != null))
             {
-                this.AxOnKeyDown(sender, e);
+                this.onKeyDown(sender, e);
             }
         }
         
@@ -688,41 +688,41 @@ namespace AxVIZCore3DLib
         /// </summary>
         internal void RaiseOnOnRateOfProgress(object sender, _DVIZCore3DEvents_OnRateOfProgressEvent e)
         {
-            if ((this.AxOnRateOfProgress != null))
+            if ((this.onRateOfProgress != null))
             {
-                this.AxOnRateOfProgress(sender, e);
+                this.onRateOfProgress(sender, e);
             }
         }
         
         internal void RaiseOnOnChangingObjectColor(object sender, _DVIZCore3DEvents_OnChangingObjectColorEvent e)
         {
-            if ((this.AxOnChangingObjectColor != null))
+            if ((this.onChangingObjectColor != null))
             {
-                this.AxOnChangingObjectColor(sender, e);
+                this.onChangingObjectColor(sender, e);
             }
         }
         
         internal void RaiseOnOnChangingObjectAlpha(object sender, _DVIZCore3DEvents_OnChangingObjectAlphaEvent e)
         {
-            if ((this.AxOnChangingObjectAlpha != null))
+            if ((this.onChangingObjectAlpha != null))
             {
-                this.AxOnChangingObjectAlpha(sender, e);
+                this.onChangingObjectAlpha(sender, e);
             }
         }
         
         internal void RaiseOnOnChangingMoveObject(object sender, _DVIZCore3DEvents_OnChangingMoveObjectEvent e)
         {
-            if ((this.AxOnChangingMoveObject != null))
+            if ((this.onChangingMoveObject != null))
             {
-                this.AxOnChangingMoveObject(sender, e);
+                this.onChangingMoveObject(sender, e);
             }
         }
         
         internal void RaiseOnOnChangingRotateObject(object sender, _DVIZCore3DEvents_OnChangingRotateObjectEvent e)
         {
-            if ((this.AxOnChangingRotateObject != null))
+            if ((this.onChangingRotateObject != null))
             {
-                this.AxOnChangingRotateObject(sender, e);
+                this.onChangingRotateObject(sender, e);
             }
         }
         
@@ -732,89 +732,89 @@ namespace AxVIZCore3DLib
         /// </summary>
         internal void RaiseOnOnSelectedObjects(object sender, System.EventArgs e)
         {
-            if ((this.AxOnSelectedObjects != null))
+            if ((this.onSelectedObjects != null))
             {
-                this.AxOnSelectedObjects(sender, e);
+                this.onSelectedObjects(sender, e);
             }
         }
         
         internal void RaiseOnOnChangedReviews(object sender, System.EventArgs e)
         {
-            if ((this.AxOnChangedReviews != null))
+            if ((this.onChangedReviews != null))
             {
-                this.AxOnChangedReviews(sender, e);
+                this.onChangedReviews(sender, e);
             }
         }
         
         internal void RaiseOnOnUnseletedAllReview(object sender, System.EventArgs e)
         {
-            if ((this.AxOnUnseletedAllReview != null))
+            if ((this.onUnseletedAllReview != null))
             {
-                this.AxOnUnseletedAllReview(sender, e);
+                this.onUnseletedAllReview(sender, e);
             }
         }
         
         internal void RaiseOnOnSeletedReview(object sender, _DVIZCore3DEvents_OnSeletedReviewEvent e)
         {
-            if ((this.AxOnSeletedReview != null))
+            if ((this.onSeletedReview != null))
             {
-                this.AxOnSeletedReview(sender, e);
+                this.onSeletedReview(sender, e);
             }
         }
         
         internal void RaiseOnOnAddSeletedReview(object sender, _DVIZCore3DEvents_OnAddSeletedReviewEvent e)
         {
-            if ((this.AxOnAddSeletedReview != null))
+            if ((this.onAddSeletedReview != null))
             {
-                this.AxOnAddSeletedReview(sender, e);
+                this.onAddSeletedReview(sender, e);
             }
         }
         
         internal void RaiseOnOnCancelReview(object sender, System.EventArgs e)
         {
-            if ((this.AxOnCancelReview != null))
+            if ((this.onCancelReview != null))
             {
-                this.AxOnCancelReview(sender, e);
+                this.onCancelReview(sender, e);
             }
         }
         
         internal void RaiseOnOnHidedReview(object sender, _DVIZCore3DEvents_OnHidedReviewEvent e)
         {
-            if ((this.AxOnHidedReview != null))
+            if ((this.onHidedReview != null))
             {
-                this.AxOnHidedReview(sender, e);
+                this.onHidedReview(sender, e);
             }
         }
         
         internal void RaiseOnOnEditingReview(object sender, _DVIZCore3DEvents_OnEditingReviewEvent e)
         {
-            if ((this.AxOnEditingReview != null))
+            if ((this.onEditingReview != null))
             {
-                this.AxOnEditingReview(sender, e);
+                this.onEditingReview(sender, e);
             }
         }
         
         internal void RaiseOnOnRemovedReview(object sender, _DVIZCore3DEvents_OnRemovedReviewEvent e)
         {
-            if ((this.AxOnRemovedReview != null))
+            if ((this.onRemovedReview != null))
             {
-                this.AxOnRemovedReview(sender, e);
+                this.onRemovedReview(sender, e);
             }
         }
         
         internal void RaiseOnOnFinishedClashTestTask(object sender, _DVIZCore3DEvents_OnFinishedClashTestTaskEvent e)
         {
-            if ((this.AxOnFinishedClashTestTask != null))
+            if ((this.onFinishedClashTestTask != null))
             {
-                this.AxOnFinishedClashTestTask(sender, e);
+                this.onFinishedClashTestTask(sender, e);
             }
         }
         
         internal void RaiseOnOnChangedNodeIndex(object sender, _DVIZCore3DEvents_OnChangedNodeIndexEvent e)
         {
-            if ((this.AxOnChangedNodeIndex != null))
+            if ((this.onChangedNodeIndex != null))
             {
-                this.AxOnChangedNodeIndex(sender, e);
+                this.onChangedNodeIndex(sender, e);
             }
         }
         
@@ -824,361 +824,361 @@ namespace AxVIZCore3DLib
         /// </summary>
         internal void RaiseOnOnProcessMessage(object sender, _DVIZCore3DEvents_OnProcessMessageEvent e)
         {
-            if ((this.AxOnProcessMessage != null))
+            if ((this.onProcessMessage != null))
             {
-                this.AxOnProcessMessage(sender, e);
+                this.onProcessMessage(sender, e);
             }
         }
         
         internal void RaiseOnOnShowObjectProperty(object sender, System.EventArgs e)
         {
-            if ((this.AxOnShowObjectProperty != null))
+            if ((this.plainEvent01 != null))
             {
-                this.AxOnShowObjectProperty(sender, e);
+                this.plainEvent01(sender, e);
             }
         }
         
         internal void RaiseOnOnShowValueChanged(object sender, _DVIZCore3DEvents_OnShowValueChangedEvent e)
         {
-            if ((this.AxOnShowValueChanged != null))
+            if ((this.onShowValueChanged != null))
             {
-                this.AxOnShowValueChanged(sender, e);
+                this.onShowValueChanged(sender, e);
             }
         }
         
         internal void RaiseOnOnRemovedNode(object sender, _DVIZCore3DEvents_OnRemovedNodeEvent e)
         {
-            if ((this.AxOnRemovedNode != null))
+            if ((this.onRemovedNode != null))
             {
-                this.AxOnRemovedNode(sender, e);
+                this.onRemovedNode(sender, e);
             }
         }
         
         internal void RaiseOnOnChangingRenameNode(object sender, _DVIZCore3DEvents_OnChangingRenameNodeEvent e)
         {
-            if ((this.AxOnChangingRenameNode != null))
+            if ((this.onChangingRenameNode != null))
             {
-                this.AxOnChangingRenameNode(sender, e);
+                this.onChangingRenameNode(sender, e);
             }
         }
         
         internal void RaiseOnOnChangedSectionPosition(object sender, System.EventArgs e)
         {
-            if ((this.AxOnChangedSectionPosition != null))
+            if ((this.plainEvent02 != null))
             {
-                this.AxOnChangedSectionPosition(sender, e);
+                this.plainEvent02(sender, e);
             }
         }
         
         internal void RaiseOnOnChangedReviewArrowPosition(object sender, _DVIZCore3DEvents_OnChangedReviewArrowPositionEvent e)
         {
-            if ((this.AxOnChangedReviewArrowPosition != null))
+            if ((this.onChangedReviewArrowPosition != null))
             {
-                this.AxOnChangedReviewArrowPosition(sender, e);
+                this.onChangedReviewArrowPosition(sender, e);
             }
         }
         
         internal void RaiseOnOnChangedSectionParam(object sender, _DVIZCore3DEvents_OnChangedSectionParamEvent e)
         {
-            if ((this.AxOnChangedSectionParam != null))
+            if ((this.onChangedSectionParam != null))
             {
-                this.AxOnChangedSectionParam(sender, e);
+                this.onChangedSectionParam(sender, e);
             }
         }
         
         internal void RaiseOnOnActiveXFocused(object sender, System.EventArgs e)
         {
-            if ((this.AxOnActiveXFocused != null))
+            if ((this.plainEvent03 != null))
             {
-                this.AxOnActiveXFocused(sender, e);
+                this.plainEvent03(sender, e);
             }
         }
         
         internal void RaiseOnOnExpanedNode(object sender, _DVIZCore3DEvents_OnExpanedNodeEvent e)
         {
-            if ((this.AxOnExpanedNode != null))
+            if ((this.onExpanedNode != null))
             {
-                this.AxOnExpanedNode(sender, e);
+                this.onExpanedNode(sender, e);
             }
         }
         
         internal void RaiseOnOnChangedAnimationPos(object sender, _DVIZCore3DEvents_OnChangedAnimationPosEvent e)
         {
-            if ((this.AxOnChangedAnimationPos != null))
+            if ((this.onChangedAnimationPos != null))
             {
-                this.AxOnChangedAnimationPos(sender, e);
+                this.onChangedAnimationPos(sender, e);
             }
         }
         
         internal void RaiseOnOnChangedLockedHidden(object sender, _DVIZCore3DEvents_OnChangedLockedHiddenEvent e)
         {
-            if ((this.AxOnChangedLockedHidden != null))
+            if ((this.onChangedLockedHidden != null))
             {
-                this.AxOnChangedLockedHidden(sender, e);
+                this.onChangedLockedHidden(sender, e);
             }
         }
         
         internal void RaiseOnOnEnableHandle(object sender, System.EventArgs e)
         {
-            if ((this.AxOnEnableHandle != null))
+            if ((this.plainEvent04 != null))
             {
-                this.AxOnEnableHandle(sender, e);
+                this.plainEvent04(sender, e);
             }
         }
         
         internal void RaiseOnOnMouseDragSelectionBox(object sender, _DVIZCore3DEvents_OnMouseDragSelectionBoxEvent e)
         {
-            if ((this.AxOnMouseDragSelectionBox != null))
+            if ((this.onMouseDragSelectionBox != null))
             {
-                this.AxOnMouseDragSelectionBox(sender, e);
+                this.onMouseDragSelectionBox(sender, e);
             }
         }
         
         internal void RaiseOnOnMouseSelectSelectionBox(object sender, _DVIZCore3DEvents_OnMouseSelectSelectionBoxEvent e)
         {
-            if ((this.AxOnMouseSelectSelectionBox != null))
+            if ((this.onMouseSelectSelectionBox != null))
             {
-                this.AxOnMouseSelectSelectionBox(sender, e);
+                this.onMouseSelectSelectionBox(sender, e);
             }
         }
         
         internal void RaiseOnOnMouseAddSelectSelectionBox(object sender, _DVIZCore3DEvents_OnMouseAddSelectSelectionBoxEvent e)
         {
-            if ((this.AxOnMouseAddSelectSelectionBox != null))
+            if ((this.onMouseAddSelectSelectionBox != null))
             {
-                this.AxOnMouseAddSelectSelectionBox(sender, e);
+                this.onMouseAddSelectSelectionBox(sender, e);
             }
         }
         
         internal void RaiseOnOnMouseDeSelectAllSelectionBox(object sender, System.EventArgs e)
         {
-            if ((this.AxOnMouseDeSelectAllSelectionBox != null))
+            if ((this.plainEvent05 != null))
             {
-                this.AxOnMouseDeSelectAllSelectionBox(sender, e);
+                this.plainEvent05(sender, e);
             }
         }
         
         internal void RaiseOnOnChangedUndoRedoState(object sender, _DVIZCore3DEvents_OnChangedUndoRedoStateEvent e)
         {
-            if ((this.AxOnChangedUndoRedoState != null))
+            if ((this.onChangedUndoRedoState != null))
             {
-                this.AxOnChangedUndoRedoState(sender, e);
+                this.onChangedUndoRedoState(sender, e);
             }
         }
         
         internal void RaiseOnOnMouseSelectSection(object sender, _DVIZCore3DEvents_OnMouseSelectSectionEvent e)
         {
-            if ((this.AxOnMouseSelectSection != null))
+            if ((this.onMouseSelectSection != null))
             {
-                this.AxOnMouseSelectSection(sender, e);
+                this.onMouseSelectSection(sender, e);
             }
         }
         
         internal void RaiseOnOnMoveHandleDragEnd(object sender, System.EventArgs e)
         {
-            if ((this.AxOnMoveHandleDragEnd != null))
+            if ((this.plainEvent06 != null))
             {
-                this.AxOnMoveHandleDragEnd(sender, e);
+                this.plainEvent06(sender, e);
             }
         }
         
         internal void RaiseOnOnResetTransform(object sender, System.EventArgs e)
         {
-            if ((this.AxOnResetTransform != null))
+            if ((this.plainEvent07 != null))
             {
-                this.AxOnResetTransform(sender, e);
+                this.plainEvent07(sender, e);
             }
         }
         
         internal void RaiseOnOnAddSimulation(object sender, System.EventArgs e)
         {
-            if ((this.AxOnAddSimulation != null))
+            if ((this.plainEvent08 != null))
             {
-                this.AxOnAddSimulation(sender, e);
+                this.plainEvent08(sender, e);
             }
         }
         
         internal void RaiseOnOnMouseClicked(object sender, _DVIZCore3DEvents_OnMouseClickedEvent e)
         {
-            if ((this.AxOnMouseClicked != null))
+            if ((this.onMouseClicked != null))
             {
-                this.AxOnMouseClicked(sender, e);
+                this.onMouseClicked(sender, e);
             }
         }
         
         internal void RaiseOnOnChangedAnimationPosNID(object sender, _DVIZCore3DEvents_OnChangedAnimationPosNIDEvent e)
         {
-            if ((this.AxOnChangedAnimationPosNID != null))
+            if ((this.onChangedAnimationPosNID != null))
             {
-                this.AxOnChangedAnimationPosNID(sender, e);
+                this.onChangedAnimationPosNID(sender, e);
             }
         }
         
         internal void RaiseOnOnAddSimulationMulti(object sender, System.EventArgs e)
         {
-            if ((this.AxOnAddSimulationMulti != null))
+            if ((this.plainEvent09 != null))
             {
-                this.AxOnAddSimulationMulti(sender, e);
+                this.plainEvent09(sender, e);
             }
         }
         
         internal void RaiseOnOnChangingCompartmentName(object sender, _DVIZCore3DEvents_OnChangingCompartmentNameEvent e)
         {
-            if ((this.AxOnChangingCompartmentName != null))
+            if ((this.onChangingCompartmentName != null))
             {
-                this.AxOnChangingCompartmentName(sender, e);
+                this.onChangingCompartmentName(sender, e);
             }
         }
         
         internal void RaiseOnOnExportCompartment(object sender, System.EventArgs e)
         {
-            if ((this.AxOnExportCompartment != null))
+            if ((this.plainEvent10 != null))
             {
-                this.AxOnExportCompartment(sender, e);
+                this.plainEvent10(sender, e);
             }
         }
         
         internal void RaiseOnOnImportCompartment(object sender, System.EventArgs e)
         {
-            if ((this.AxOnImportCompartment != null))
+            if ((this.plainEvent11 != null))
             {
-                this.AxOnImportCompartment(sender, e);
+                this.plainEvent11(sender, e);
             }
         }
         
         internal void RaiseOnOnChangingCompSize(object sender, _DVIZCore3DEvents_OnChangingCompSizeEvent e)
         {
-            if ((this.AxOnChangingCompSize != null))
+            if ((this.onChangingCompSize != null))
             {
-                this.AxOnChangingCompSize(sender, e);
+                this.onChangingCompSize(sender, e);
             }
         }
         
         internal void RaiseOnOnChangingCompartmentGroupName(object sender, _DVIZCore3DEvents_OnChangingCompartmentGroupNameEvent e)
         {
-            if ((this.AxOnChangingCompartmentGroupName != null))
+            if ((this.onChangingCompartmentGroupName != null))
             {
-                this.AxOnChangingCompartmentGroupName(sender, e);
+                this.onChangingCompartmentGroupName(sender, e);
             }
         }
         
         internal void RaiseOnOnAsyncLoadFinished(object sender, System.EventArgs e)
         {
-            if ((this.AxOnAsyncLoadFinished != null))
+            if ((this.plainEvent12 != null))
             {
-                this.AxOnAsyncLoadFinished(sender, e);
+                this.plainEvent12(sender, e);
             }
         }
         
         internal void RaiseOnOnAvatarPathListUpdate(object sender, _DVIZCore3DEvents_OnAvatarPathListUpdateEvent e)
         {
-            if ((this.AxOnAvatarPathListUpdate != null))
+            if ((this.onAvatarPathListUpdate != null))
             {
-                this.AxOnAvatarPathListUpdate(sender, e);
+                this.onAvatarPathListUpdate(sender, e);
             }
         }
         
         internal void RaiseOnOnSelectedStateChanged(object sender, _DVIZCore3DEvents_OnSelectedStateChangedEvent e)
         {
-            if ((this.AxOnSelectedStateChanged != null))
+            if ((this.onSelectedStateChanged != null))
             {
-                this.AxOnSelectedStateChanged(sender, e);
+                this.onSelectedStateChanged(sender, e);
             }
         }
         
         internal void RaiseOnOnChangedModelTab(object sender, _DVIZCore3DEvents_OnChangedModelTabEvent e)
         {
-            if ((this.AxOnChangedModelTab != null))
+            if ((this.onChangedModelTab != null))
             {
-                this.AxOnChangedModelTab(sender, e);
+                this.onChangedModelTab(sender, e);
             }
         }
         
         internal void RaiseOnOnChangedCompartment(object sender, _DVIZCore3DEvents_OnChangedCompartmentEvent e)
         {
-            if ((this.AxOnChangedCompartment != null))
+            if ((this.onChangedCompartment != null))
             {
-                this.AxOnChangedCompartment(sender, e);
+                this.onChangedCompartment(sender, e);
             }
         }
         
         internal void RaiseOnOnVRModeClosed(object sender, System.EventArgs e)
         {
-            if ((this.AxOnVRModeClosed != null))
+            if ((this.plainEvent13 != null))
             {
-                this.AxOnVRModeClosed(sender, e);
+                this.plainEvent13(sender, e);
             }
         }
         
         internal void RaiseOnOnAnimationStopped(object sender, System.EventArgs e)
         {
-            if ((this.AxOnAnimationStopped != null))
+            if ((this.plainEvent14 != null))
             {
-                this.AxOnAnimationStopped(sender, e);
+                this.plainEvent14(sender, e);
             }
         }
         
         internal void RaiseOnOnSelectedCompartment(object sender, _DVIZCore3DEvents_OnSelectedCompartmentEvent e)
         {
-            if ((this.AxOnSelectedCompartment != null))
+            if ((this.onSelectedCompartment != null))
             {
-                this.AxOnSelectedCompartment(sender, e);
+                this.onSelectedCompartment(sender, e);
             }
         }
         
         internal void RaiseOnOnSelectedCompartmentGroup(object sender, _DVIZCore3DEvents_OnSelectedCompartmentGroupEvent e)
         {
-            if ((this.AxOnSelectedCompartmentGroup != null))
+            if ((this.onSelectedCompartmentGroup != null))
             {
-                this.AxOnSelectedCompartmentGroup(sender, e);
+                this.onSelectedCompartmentGroup(sender, e);
             }
         }
         
         internal void RaiseOnOnChangingCompartment(object sender, _DVIZCore3DEvents_OnChangingCompartmentEvent e)
         {
-            if ((this.AxOnChangingCompartment != null))
+            if ((this.onChangingCompartment != null))
             {
-                this.AxOnChangingCompartment(sender, e);
+                this.onChangingCompartment(sender, e);
             }
         }
         
         internal void RaiseOnOnChangingModelTreeCheck(object sender, _DVIZCore3DEvents_OnChangingModelTreeCheckEvent e)
         {
-            if ((this.AxOnChangingModelTreeCheck != null))
+            if ((this.onChangingModelTreeCheck != null))
             {
-                this.AxOnChangingModelTreeCheck(sender, e);
+                this.onChangingModelTreeCheck(sender, e);
             }
         }
         
         internal void RaiseOnOnContextMenuClick(object sender, _DVIZCore3DEvents_OnContextMenuClickEvent e)
         {
-            if ((this.AxOnContextMenuClick != null))
+            if ((this.onContextMenuClick != null))
             {
-                this.AxOnContextMenuClick(sender, e);
+                this.onContextMenuClick(sender, e);
             }
         }
         
         internal void RaiseOnOnFinishAvatarAnimation(object sender, System.EventArgs e)
         {
-            if ((this.AxOnFinishAvatarAnimation != null))
+            if ((this.plainEvent15 != null))
             {
-                this.AxOnFinishAvatarAnimation(sender, e);
+                this.plainEvent15(sender, e);
             }
         }
         
         internal void RaiseOnOnBeforeModelTreeFileLoad(object sender, _DVIZCore3DEvents_OnBeforeModelTreeFileLoadEvent e)
         {
-            if ((this.AxOnBeforeModelTreeFileLoad != null))
+            if ((this.onBeforeModelTreeFileLoad != null))
             {
-                this.AxOnBeforeModelTreeFileLoad(sender, e);
+                this.onBeforeModelTreeFileLoad(sender, e);
             }
         }
         
         internal void RaiseOnOnChangedSelectionBoxSize(object sender, _DVIZCore3DEvents_OnChangedSelectionBoxSizeEvent e)
         {
-            if ((this.AxOnChangedSelectionBoxSize != null))
+            if ((this.onChangedSelectionBoxSize != null))
             {
-                this.AxOnChangedSelectionBoxSize(sender, e);
+                this.onChangedSelectionBoxSize(sender, e);
             }
         }
         
@@ -1188,9 +1188,9 @@ namespace AxVIZCore3DLib
         /// </summary>
         internal void RaiseOnOnMouseMove(object sender, _DVIZCore3DEvents_OnMouseMoveEvent e)
         {
-            if ((this.AxOnMouseMove != null))
+            if ((this.onMouseMove != null))
             {
-                this.AxOnMouseMove(sender, e);
+                this.onMouseMove(sender, e);
             }
         }
     }

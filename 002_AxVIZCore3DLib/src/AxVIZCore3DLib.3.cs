@@ -18,7 +18,7 @@ namespace AxVIZCore3DLib
             {
                 // This is a snapshot of the current handler list. Delegates are immutable, so
                 // adding never changes this object; a new delegate is built from it instead.
-                _DVIZCore3DEvents_OnChangingTextNumberBy2DViewEventHandler value2 = this.dt;
+                _DVIZCore3DEvents_OnChangingTextNumberBy2DViewEventHandler value2 = this.onChangingTextNumberBy2DView;
                 _DVIZCore3DEvents_OnChangingTextNumberBy2DViewEventHandler oNChangingTextNumberBy2DViewEvent;
                 // The loop ends only when the value returned equals the snapshot. The casts to
                 // object force a reference comparison, which matches how CompareExchange compares.
@@ -36,7 +36,7 @@ namespace AxVIZCore3DLib
                     // snapshot if another thread got in first. Without the loop, two concurrent
                     // subscriptions could both build on the same snapshot, and one of them would
                     // be lost.
-                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingTextNumberBy2DViewEventHandler>(ref this.dt, value3, oNChangingTextNumberBy2DViewEvent);
+                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingTextNumberBy2DViewEventHandler>(ref this.onChangingTextNumberBy2DView, value3, oNChangingTextNumberBy2DViewEvent);
                 }
                 while ((object)value2 != (object)oNChangingTextNumberBy2DViewEvent);
             }
@@ -44,7 +44,7 @@ namespace AxVIZCore3DLib
             {
                 // Removal uses the same snapshot-and-retry loop as add, so add and remove can race
                 // safely with each other.
-                _DVIZCore3DEvents_OnChangingTextNumberBy2DViewEventHandler value2 = this.dt;
+                _DVIZCore3DEvents_OnChangingTextNumberBy2DViewEventHandler value2 = this.onChangingTextNumberBy2DView;
                 _DVIZCore3DEvents_OnChangingTextNumberBy2DViewEventHandler oNChangingTextNumberBy2DViewEvent;
                 do
                 {
@@ -56,7 +56,7 @@ namespace AxVIZCore3DLib
                     // This is the same publish-or-retry step as in add. A failed exchange restarts
                     // from the list another thread stored, so a concurrent add is never
                     // overwritten by this removal.
-                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingTextNumberBy2DViewEventHandler>(ref this.dt, value3, oNChangingTextNumberBy2DViewEvent);
+                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingTextNumberBy2DViewEventHandler>(ref this.onChangingTextNumberBy2DView, value3, oNChangingTextNumberBy2DViewEvent);
                 }
                 while ((object)value2 != (object)oNChangingTextNumberBy2DViewEvent);
             }
@@ -70,25 +70,25 @@ namespace AxVIZCore3DLib
         {
             add
             {
-                _DVIZCore3DEvents_OnPreviewKeyDownEventHandler value2 = this.du;
+                _DVIZCore3DEvents_OnPreviewKeyDownEventHandler value2 = this.onPreviewKeyDown;
                 _DVIZCore3DEvents_OnPreviewKeyDownEventHandler oNPreviewKeyDownEvent;
                 do
                 {
                     oNPreviewKeyDownEvent = value2;
                     _DVIZCore3DEvents_OnPreviewKeyDownEventHandler value3 = (_DVIZCore3DEvents_OnPreviewKeyDownEventHandler)System.Delegate.Combine(oNPreviewKeyDownEvent, value);
-                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnPreviewKeyDownEventHandler>(ref this.du, value3, oNPreviewKeyDownEvent);
+                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnPreviewKeyDownEventHandler>(ref this.onPreviewKeyDown, value3, oNPreviewKeyDownEvent);
                 }
                 while ((object)value2 != (object)oNPreviewKeyDownEvent);
             }
             remove
             {
-                _DVIZCore3DEvents_OnPreviewKeyDownEventHandler value2 = this.du;
+                _DVIZCore3DEvents_OnPreviewKeyDownEventHandler value2 = this.onPreviewKeyDown;
                 _DVIZCore3DEvents_OnPreviewKeyDownEventHandler oNPreviewKeyDownEvent;
                 do
                 {
                     oNPreviewKeyDownEvent = value2;
                     _DVIZCore3DEvents_OnPreviewKeyDownEventHandler value3 = (_DVIZCore3DEvents_OnPreviewKeyDownEventHandler)System.Delegate.Remove(oNPreviewKeyDownEvent, value);
-                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnPreviewKeyDownEventHandler>(ref this.du, value3, oNPreviewKeyDownEvent);
+                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnPreviewKeyDownEventHandler>(ref this.onPreviewKeyDown, value3, oNPreviewKeyDownEvent);
                 }
                 while ((object)value2 != (object)oNPreviewKeyDownEvent);
             }
@@ -98,25 +98,25 @@ namespace AxVIZCore3DLib
         {
             add
             {
-                _DVIZCore3DEvents_OnDojangAnodePosBy2EdgeOffsetEventHandler value2 = this.dv;
+                _DVIZCore3DEvents_OnDojangAnodePosBy2EdgeOffsetEventHandler value2 = this.onDojangAnodePosBy2EdgeOffset;
                 _DVIZCore3DEvents_OnDojangAnodePosBy2EdgeOffsetEventHandler oNDojangAnodePosBy2EdgeOffsetEvent;
                 do
                 {
                     oNDojangAnodePosBy2EdgeOffsetEvent = value2;
                     _DVIZCore3DEvents_OnDojangAnodePosBy2EdgeOffsetEventHandler value3 = (_DVIZCore3DEvents_OnDojangAnodePosBy2EdgeOffsetEventHandler)System.Delegate.Combine(oNDojangAnodePosBy2EdgeOffsetEvent, value);
-                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnDojangAnodePosBy2EdgeOffsetEventHandler>(ref this.dv, value3, oNDojangAnodePosBy2EdgeOffsetEvent);
+                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnDojangAnodePosBy2EdgeOffsetEventHandler>(ref this.onDojangAnodePosBy2EdgeOffset, value3, oNDojangAnodePosBy2EdgeOffsetEvent);
                 }
                 while ((object)value2 != (object)oNDojangAnodePosBy2EdgeOffsetEvent);
             }
             remove
             {
-                _DVIZCore3DEvents_OnDojangAnodePosBy2EdgeOffsetEventHandler value2 = this.dv;
+                _DVIZCore3DEvents_OnDojangAnodePosBy2EdgeOffsetEventHandler value2 = this.onDojangAnodePosBy2EdgeOffset;
                 _DVIZCore3DEvents_OnDojangAnodePosBy2EdgeOffsetEventHandler oNDojangAnodePosBy2EdgeOffsetEvent;
                 do
                 {
                     oNDojangAnodePosBy2EdgeOffsetEvent = value2;
                     _DVIZCore3DEvents_OnDojangAnodePosBy2EdgeOffsetEventHandler value3 = (_DVIZCore3DEvents_OnDojangAnodePosBy2EdgeOffsetEventHandler)System.Delegate.Remove(oNDojangAnodePosBy2EdgeOffsetEvent, value);
-                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnDojangAnodePosBy2EdgeOffsetEventHandler>(ref this.dv, value3, oNDojangAnodePosBy2EdgeOffsetEvent);
+                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnDojangAnodePosBy2EdgeOffsetEventHandler>(ref this.onDojangAnodePosBy2EdgeOffset, value3, oNDojangAnodePosBy2EdgeOffsetEvent);
                 }
                 while ((object)value2 != (object)oNDojangAnodePosBy2EdgeOffsetEvent);
             }
@@ -126,25 +126,25 @@ namespace AxVIZCore3DLib
         {
             add
             {
-                _DVIZCore3DEvents_OnChangingTableTextBy2DViewEventHandler value2 = this.dw;
+                _DVIZCore3DEvents_OnChangingTableTextBy2DViewEventHandler value2 = this.onChangingTableTextBy2DView;
                 _DVIZCore3DEvents_OnChangingTableTextBy2DViewEventHandler oNChangingTableTextBy2DViewEvent;
                 do
                 {
                     oNChangingTableTextBy2DViewEvent = value2;
                     _DVIZCore3DEvents_OnChangingTableTextBy2DViewEventHandler value3 = (_DVIZCore3DEvents_OnChangingTableTextBy2DViewEventHandler)System.Delegate.Combine(oNChangingTableTextBy2DViewEvent, value);
-                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingTableTextBy2DViewEventHandler>(ref this.dw, value3, oNChangingTableTextBy2DViewEvent);
+                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingTableTextBy2DViewEventHandler>(ref this.onChangingTableTextBy2DView, value3, oNChangingTableTextBy2DViewEvent);
                 }
                 while ((object)value2 != (object)oNChangingTableTextBy2DViewEvent);
             }
             remove
             {
-                _DVIZCore3DEvents_OnChangingTableTextBy2DViewEventHandler value2 = this.dw;
+                _DVIZCore3DEvents_OnChangingTableTextBy2DViewEventHandler value2 = this.onChangingTableTextBy2DView;
                 _DVIZCore3DEvents_OnChangingTableTextBy2DViewEventHandler oNChangingTableTextBy2DViewEvent;
                 do
                 {
                     oNChangingTableTextBy2DViewEvent = value2;
                     _DVIZCore3DEvents_OnChangingTableTextBy2DViewEventHandler value3 = (_DVIZCore3DEvents_OnChangingTableTextBy2DViewEventHandler)System.Delegate.Remove(oNChangingTableTextBy2DViewEvent, value);
-                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingTableTextBy2DViewEventHandler>(ref this.dw, value3, oNChangingTableTextBy2DViewEvent);
+                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnChangingTableTextBy2DViewEventHandler>(ref this.onChangingTableTextBy2DView, value3, oNChangingTableTextBy2DViewEvent);
                 }
                 while ((object)value2 != (object)oNChangingTableTextBy2DViewEvent);
             }
@@ -154,25 +154,25 @@ namespace AxVIZCore3DLib
         {
             add
             {
-                _DVIZCore3DEvents_OnReviewTitleChangingEventHandler value2 = this.dx;
+                _DVIZCore3DEvents_OnReviewTitleChangingEventHandler value2 = this.onReviewTitleChanging;
                 _DVIZCore3DEvents_OnReviewTitleChangingEventHandler oNReviewTitleChangingEvent;
                 do
                 {
                     oNReviewTitleChangingEvent = value2;
                     _DVIZCore3DEvents_OnReviewTitleChangingEventHandler value3 = (_DVIZCore3DEvents_OnReviewTitleChangingEventHandler)System.Delegate.Combine(oNReviewTitleChangingEvent, value);
-                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnReviewTitleChangingEventHandler>(ref this.dx, value3, oNReviewTitleChangingEvent);
+                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnReviewTitleChangingEventHandler>(ref this.onReviewTitleChanging, value3, oNReviewTitleChangingEvent);
                 }
                 while ((object)value2 != (object)oNReviewTitleChangingEvent);
             }
             remove
             {
-                _DVIZCore3DEvents_OnReviewTitleChangingEventHandler value2 = this.dx;
+                _DVIZCore3DEvents_OnReviewTitleChangingEventHandler value2 = this.onReviewTitleChanging;
                 _DVIZCore3DEvents_OnReviewTitleChangingEventHandler oNReviewTitleChangingEvent;
                 do
                 {
                     oNReviewTitleChangingEvent = value2;
                     _DVIZCore3DEvents_OnReviewTitleChangingEventHandler value3 = (_DVIZCore3DEvents_OnReviewTitleChangingEventHandler)System.Delegate.Remove(oNReviewTitleChangingEvent, value);
-                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnReviewTitleChangingEventHandler>(ref this.dx, value3, oNReviewTitleChangingEvent);
+                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnReviewTitleChangingEventHandler>(ref this.onReviewTitleChanging, value3, oNReviewTitleChangingEvent);
                 }
                 while ((object)value2 != (object)oNReviewTitleChangingEvent);
             }
@@ -182,25 +182,25 @@ namespace AxVIZCore3DLib
         {
             add
             {
-                _DVIZCore3DEvents_OnCopyNodeNameChangingEventHandler value2 = this.dy;
+                _DVIZCore3DEvents_OnCopyNodeNameChangingEventHandler value2 = this.onCopyNodeNameChanging;
                 _DVIZCore3DEvents_OnCopyNodeNameChangingEventHandler oNCopyNodeNameChangingEvent;
                 do
                 {
                     oNCopyNodeNameChangingEvent = value2;
                     _DVIZCore3DEvents_OnCopyNodeNameChangingEventHandler value3 = (_DVIZCore3DEvents_OnCopyNodeNameChangingEventHandler)System.Delegate.Combine(oNCopyNodeNameChangingEvent, value);
-                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnCopyNodeNameChangingEventHandler>(ref this.dy, value3, oNCopyNodeNameChangingEvent);
+                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnCopyNodeNameChangingEventHandler>(ref this.onCopyNodeNameChanging, value3, oNCopyNodeNameChangingEvent);
                 }
                 while ((object)value2 != (object)oNCopyNodeNameChangingEvent);
             }
             remove
             {
-                _DVIZCore3DEvents_OnCopyNodeNameChangingEventHandler value2 = this.dy;
+                _DVIZCore3DEvents_OnCopyNodeNameChangingEventHandler value2 = this.onCopyNodeNameChanging;
                 _DVIZCore3DEvents_OnCopyNodeNameChangingEventHandler oNCopyNodeNameChangingEvent;
                 do
                 {
                     oNCopyNodeNameChangingEvent = value2;
                     _DVIZCore3DEvents_OnCopyNodeNameChangingEventHandler value3 = (_DVIZCore3DEvents_OnCopyNodeNameChangingEventHandler)System.Delegate.Remove(oNCopyNodeNameChangingEvent, value);
-                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnCopyNodeNameChangingEventHandler>(ref this.dy, value3, oNCopyNodeNameChangingEvent);
+                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnCopyNodeNameChangingEventHandler>(ref this.onCopyNodeNameChanging, value3, oNCopyNodeNameChangingEvent);
                 }
                 while ((object)value2 != (object)oNCopyNodeNameChangingEvent);
             }
@@ -215,25 +215,25 @@ namespace AxVIZCore3DLib
         {
             add
             {
-                EventHandler value2 = this.dz;
+                EventHandler value2 = this.plainEvent27;
                 EventHandler eventHandler;
                 do
                 {
                     eventHandler = value2;
                     EventHandler value3 = (EventHandler)System.Delegate.Combine(eventHandler, value);
-                    value2 = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.dz, value3, eventHandler);
+                    value2 = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.plainEvent27, value3, eventHandler);
                 }
                 while ((object)value2 != (object)eventHandler);
             }
             remove
             {
-                EventHandler value2 = this.dz;
+                EventHandler value2 = this.plainEvent27;
                 EventHandler eventHandler;
                 do
                 {
                     eventHandler = value2;
                     EventHandler value3 = (EventHandler)System.Delegate.Remove(eventHandler, value);
-                    value2 = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.dz, value3, eventHandler);
+                    value2 = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.plainEvent27, value3, eventHandler);
                 }
                 while ((object)value2 != (object)eventHandler);
             }
@@ -243,25 +243,25 @@ namespace AxVIZCore3DLib
         {
             add
             {
-                _DVIZCore3DEvents_OnGDTLineItemUpdateEventHandler value2 = this.ea;
+                _DVIZCore3DEvents_OnGDTLineItemUpdateEventHandler value2 = this.onGDTLineItemUpdate;
                 _DVIZCore3DEvents_OnGDTLineItemUpdateEventHandler oNGDTLineItemUpdateEvent;
                 do
                 {
                     oNGDTLineItemUpdateEvent = value2;
                     _DVIZCore3DEvents_OnGDTLineItemUpdateEventHandler value3 = (_DVIZCore3DEvents_OnGDTLineItemUpdateEventHandler)System.Delegate.Combine(oNGDTLineItemUpdateEvent, value);
-                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnGDTLineItemUpdateEventHandler>(ref this.ea, value3, oNGDTLineItemUpdateEvent);
+                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnGDTLineItemUpdateEventHandler>(ref this.onGDTLineItemUpdate, value3, oNGDTLineItemUpdateEvent);
                 }
                 while ((object)value2 != (object)oNGDTLineItemUpdateEvent);
             }
             remove
             {
-                _DVIZCore3DEvents_OnGDTLineItemUpdateEventHandler value2 = this.ea;
+                _DVIZCore3DEvents_OnGDTLineItemUpdateEventHandler value2 = this.onGDTLineItemUpdate;
                 _DVIZCore3DEvents_OnGDTLineItemUpdateEventHandler oNGDTLineItemUpdateEvent;
                 do
                 {
                     oNGDTLineItemUpdateEvent = value2;
                     _DVIZCore3DEvents_OnGDTLineItemUpdateEventHandler value3 = (_DVIZCore3DEvents_OnGDTLineItemUpdateEventHandler)System.Delegate.Remove(oNGDTLineItemUpdateEvent, value);
-                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnGDTLineItemUpdateEventHandler>(ref this.ea, value3, oNGDTLineItemUpdateEvent);
+                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnGDTLineItemUpdateEventHandler>(ref this.onGDTLineItemUpdate, value3, oNGDTLineItemUpdateEvent);
                 }
                 while ((object)value2 != (object)oNGDTLineItemUpdateEvent);
             }
@@ -271,25 +271,25 @@ namespace AxVIZCore3DLib
         {
             add
             {
-                _DVIZCore3DEvents_OnGDTMeasureItemUpdateEventHandler value2 = this.eb;
+                _DVIZCore3DEvents_OnGDTMeasureItemUpdateEventHandler value2 = this.onGDTMeasureItemUpdate;
                 _DVIZCore3DEvents_OnGDTMeasureItemUpdateEventHandler oNGDTMeasureItemUpdateEvent;
                 do
                 {
                     oNGDTMeasureItemUpdateEvent = value2;
                     _DVIZCore3DEvents_OnGDTMeasureItemUpdateEventHandler value3 = (_DVIZCore3DEvents_OnGDTMeasureItemUpdateEventHandler)System.Delegate.Combine(oNGDTMeasureItemUpdateEvent, value);
-                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnGDTMeasureItemUpdateEventHandler>(ref this.eb, value3, oNGDTMeasureItemUpdateEvent);
+                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnGDTMeasureItemUpdateEventHandler>(ref this.onGDTMeasureItemUpdate, value3, oNGDTMeasureItemUpdateEvent);
                 }
                 while ((object)value2 != (object)oNGDTMeasureItemUpdateEvent);
             }
             remove
             {
-                _DVIZCore3DEvents_OnGDTMeasureItemUpdateEventHandler value2 = this.eb;
+                _DVIZCore3DEvents_OnGDTMeasureItemUpdateEventHandler value2 = this.onGDTMeasureItemUpdate;
                 _DVIZCore3DEvents_OnGDTMeasureItemUpdateEventHandler oNGDTMeasureItemUpdateEvent;
                 do
                 {
                     oNGDTMeasureItemUpdateEvent = value2;
                     _DVIZCore3DEvents_OnGDTMeasureItemUpdateEventHandler value3 = (_DVIZCore3DEvents_OnGDTMeasureItemUpdateEventHandler)System.Delegate.Remove(oNGDTMeasureItemUpdateEvent, value);
-                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnGDTMeasureItemUpdateEventHandler>(ref this.eb, value3, oNGDTMeasureItemUpdateEvent);
+                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnGDTMeasureItemUpdateEventHandler>(ref this.onGDTMeasureItemUpdate, value3, oNGDTMeasureItemUpdateEvent);
                 }
                 while ((object)value2 != (object)oNGDTMeasureItemUpdateEvent);
             }
@@ -299,25 +299,25 @@ namespace AxVIZCore3DLib
         {
             add
             {
-                _DVIZCore3DEvents_OnUpdateReviewPointDataCPEventHandler value2 = this.ec;
+                _DVIZCore3DEvents_OnUpdateReviewPointDataCPEventHandler value2 = this.onUpdateReviewPointDataCP;
                 _DVIZCore3DEvents_OnUpdateReviewPointDataCPEventHandler oNUpdateReviewPointDataCPEvent;
                 do
                 {
                     oNUpdateReviewPointDataCPEvent = value2;
                     _DVIZCore3DEvents_OnUpdateReviewPointDataCPEventHandler value3 = (_DVIZCore3DEvents_OnUpdateReviewPointDataCPEventHandler)System.Delegate.Combine(oNUpdateReviewPointDataCPEvent, value);
-                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnUpdateReviewPointDataCPEventHandler>(ref this.ec, value3, oNUpdateReviewPointDataCPEvent);
+                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnUpdateReviewPointDataCPEventHandler>(ref this.onUpdateReviewPointDataCP, value3, oNUpdateReviewPointDataCPEvent);
                 }
                 while ((object)value2 != (object)oNUpdateReviewPointDataCPEvent);
             }
             remove
             {
-                _DVIZCore3DEvents_OnUpdateReviewPointDataCPEventHandler value2 = this.ec;
+                _DVIZCore3DEvents_OnUpdateReviewPointDataCPEventHandler value2 = this.onUpdateReviewPointDataCP;
                 _DVIZCore3DEvents_OnUpdateReviewPointDataCPEventHandler oNUpdateReviewPointDataCPEvent;
                 do
                 {
                     oNUpdateReviewPointDataCPEvent = value2;
                     _DVIZCore3DEvents_OnUpdateReviewPointDataCPEventHandler value3 = (_DVIZCore3DEvents_OnUpdateReviewPointDataCPEventHandler)System.Delegate.Remove(oNUpdateReviewPointDataCPEvent, value);
-                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnUpdateReviewPointDataCPEventHandler>(ref this.ec, value3, oNUpdateReviewPointDataCPEvent);
+                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnUpdateReviewPointDataCPEventHandler>(ref this.onUpdateReviewPointDataCP, value3, oNUpdateReviewPointDataCPEvent);
                 }
                 while ((object)value2 != (object)oNUpdateReviewPointDataCPEvent);
             }
@@ -327,25 +327,25 @@ namespace AxVIZCore3DLib
         {
             add
             {
-                _DVIZCore3DEvents_OnRemovedNodesEventHandler value2 = this.ed;
+                _DVIZCore3DEvents_OnRemovedNodesEventHandler value2 = this.onRemovedNodes;
                 _DVIZCore3DEvents_OnRemovedNodesEventHandler oNRemovedNodesEvent;
                 do
                 {
                     oNRemovedNodesEvent = value2;
                     _DVIZCore3DEvents_OnRemovedNodesEventHandler value3 = (_DVIZCore3DEvents_OnRemovedNodesEventHandler)System.Delegate.Combine(oNRemovedNodesEvent, value);
-                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnRemovedNodesEventHandler>(ref this.ed, value3, oNRemovedNodesEvent);
+                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnRemovedNodesEventHandler>(ref this.onRemovedNodes, value3, oNRemovedNodesEvent);
                 }
                 while ((object)value2 != (object)oNRemovedNodesEvent);
             }
             remove
             {
-                _DVIZCore3DEvents_OnRemovedNodesEventHandler value2 = this.ed;
+                _DVIZCore3DEvents_OnRemovedNodesEventHandler value2 = this.onRemovedNodes;
                 _DVIZCore3DEvents_OnRemovedNodesEventHandler oNRemovedNodesEvent;
                 do
                 {
                     oNRemovedNodesEvent = value2;
                     _DVIZCore3DEvents_OnRemovedNodesEventHandler value3 = (_DVIZCore3DEvents_OnRemovedNodesEventHandler)System.Delegate.Remove(oNRemovedNodesEvent, value);
-                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnRemovedNodesEventHandler>(ref this.ed, value3, oNRemovedNodesEvent);
+                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnRemovedNodesEventHandler>(ref this.onRemovedNodes, value3, oNRemovedNodesEvent);
                 }
                 while ((object)value2 != (object)oNRemovedNodesEvent);
             }
@@ -355,25 +355,25 @@ namespace AxVIZCore3DLib
         {
             add
             {
-                _DVIZCore3DEvents_OnShowMessageBoxFromVIZCoreEventHandler value2 = this.ee;
+                _DVIZCore3DEvents_OnShowMessageBoxFromVIZCoreEventHandler value2 = this.onShowMessageBoxFromVIZCore;
                 _DVIZCore3DEvents_OnShowMessageBoxFromVIZCoreEventHandler oNShowMessageBoxFromVIZCoreEvent;
                 do
                 {
                     oNShowMessageBoxFromVIZCoreEvent = value2;
                     _DVIZCore3DEvents_OnShowMessageBoxFromVIZCoreEventHandler value3 = (_DVIZCore3DEvents_OnShowMessageBoxFromVIZCoreEventHandler)System.Delegate.Combine(oNShowMessageBoxFromVIZCoreEvent, value);
-                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnShowMessageBoxFromVIZCoreEventHandler>(ref this.ee, value3, oNShowMessageBoxFromVIZCoreEvent);
+                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnShowMessageBoxFromVIZCoreEventHandler>(ref this.onShowMessageBoxFromVIZCore, value3, oNShowMessageBoxFromVIZCoreEvent);
                 }
                 while ((object)value2 != (object)oNShowMessageBoxFromVIZCoreEvent);
             }
             remove
             {
-                _DVIZCore3DEvents_OnShowMessageBoxFromVIZCoreEventHandler value2 = this.ee;
+                _DVIZCore3DEvents_OnShowMessageBoxFromVIZCoreEventHandler value2 = this.onShowMessageBoxFromVIZCore;
                 _DVIZCore3DEvents_OnShowMessageBoxFromVIZCoreEventHandler oNShowMessageBoxFromVIZCoreEvent;
                 do
                 {
                     oNShowMessageBoxFromVIZCoreEvent = value2;
                     _DVIZCore3DEvents_OnShowMessageBoxFromVIZCoreEventHandler value3 = (_DVIZCore3DEvents_OnShowMessageBoxFromVIZCoreEventHandler)System.Delegate.Remove(oNShowMessageBoxFromVIZCoreEvent, value);
-                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnShowMessageBoxFromVIZCoreEventHandler>(ref this.ee, value3, oNShowMessageBoxFromVIZCoreEvent);
+                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnShowMessageBoxFromVIZCoreEventHandler>(ref this.onShowMessageBoxFromVIZCore, value3, oNShowMessageBoxFromVIZCoreEvent);
                 }
                 while ((object)value2 != (object)oNShowMessageBoxFromVIZCoreEvent);
             }
@@ -383,25 +383,25 @@ namespace AxVIZCore3DLib
         {
             add
             {
-                _DVIZCore3DEvents_OnMovedObjectEventHandler value2 = this.ef;
+                _DVIZCore3DEvents_OnMovedObjectEventHandler value2 = this.onMovedObject;
                 _DVIZCore3DEvents_OnMovedObjectEventHandler oNMovedObjectEvent;
                 do
                 {
                     oNMovedObjectEvent = value2;
                     _DVIZCore3DEvents_OnMovedObjectEventHandler value3 = (_DVIZCore3DEvents_OnMovedObjectEventHandler)System.Delegate.Combine(oNMovedObjectEvent, value);
-                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnMovedObjectEventHandler>(ref this.ef, value3, oNMovedObjectEvent);
+                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnMovedObjectEventHandler>(ref this.onMovedObject, value3, oNMovedObjectEvent);
                 }
                 while ((object)value2 != (object)oNMovedObjectEvent);
             }
             remove
             {
-                _DVIZCore3DEvents_OnMovedObjectEventHandler value2 = this.ef;
+                _DVIZCore3DEvents_OnMovedObjectEventHandler value2 = this.onMovedObject;
                 _DVIZCore3DEvents_OnMovedObjectEventHandler oNMovedObjectEvent;
                 do
                 {
                     oNMovedObjectEvent = value2;
                     _DVIZCore3DEvents_OnMovedObjectEventHandler value3 = (_DVIZCore3DEvents_OnMovedObjectEventHandler)System.Delegate.Remove(oNMovedObjectEvent, value);
-                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnMovedObjectEventHandler>(ref this.ef, value3, oNMovedObjectEvent);
+                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnMovedObjectEventHandler>(ref this.onMovedObject, value3, oNMovedObjectEvent);
                 }
                 while ((object)value2 != (object)oNMovedObjectEvent);
             }
@@ -411,25 +411,25 @@ namespace AxVIZCore3DLib
         {
             add
             {
-                _DVIZCore3DEvents_OnRotatedObjectEventHandler value2 = this.eg;
+                _DVIZCore3DEvents_OnRotatedObjectEventHandler value2 = this.onRotatedObject;
                 _DVIZCore3DEvents_OnRotatedObjectEventHandler oNRotatedObjectEvent;
                 do
                 {
                     oNRotatedObjectEvent = value2;
                     _DVIZCore3DEvents_OnRotatedObjectEventHandler value3 = (_DVIZCore3DEvents_OnRotatedObjectEventHandler)System.Delegate.Combine(oNRotatedObjectEvent, value);
-                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnRotatedObjectEventHandler>(ref this.eg, value3, oNRotatedObjectEvent);
+                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnRotatedObjectEventHandler>(ref this.onRotatedObject, value3, oNRotatedObjectEvent);
                 }
                 while ((object)value2 != (object)oNRotatedObjectEvent);
             }
             remove
             {
-                _DVIZCore3DEvents_OnRotatedObjectEventHandler value2 = this.eg;
+                _DVIZCore3DEvents_OnRotatedObjectEventHandler value2 = this.onRotatedObject;
                 _DVIZCore3DEvents_OnRotatedObjectEventHandler oNRotatedObjectEvent;
                 do
                 {
                     oNRotatedObjectEvent = value2;
                     _DVIZCore3DEvents_OnRotatedObjectEventHandler value3 = (_DVIZCore3DEvents_OnRotatedObjectEventHandler)System.Delegate.Remove(oNRotatedObjectEvent, value);
-                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnRotatedObjectEventHandler>(ref this.eg, value3, oNRotatedObjectEvent);
+                    value2 = System.Threading.Interlocked.CompareExchange<_DVIZCore3DEvents_OnRotatedObjectEventHandler>(ref this.onRotatedObject, value3, oNRotatedObjectEvent);
                 }
                 while ((object)value2 != (object)oNRotatedObjectEvent);
             }

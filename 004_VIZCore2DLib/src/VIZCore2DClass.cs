@@ -15,7 +15,7 @@ namespace VIZCore2DLib
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
     [System.Runtime.InteropServices.GuidAttribute("6961213A-4D5C-43F5-94E0-979265F35C83")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class VIZCore2DClass : _DVIZCore2D, VIZCore2D, _DVIZCore2DEvents_Event {
+    public partial class VIZCore2DClass : _DVIZCore2D, VIZCore2D, _DVIZCore2DEvents_Event {
         
         /// <summary>
         /// -552 is the standard dispatch identifier for an about box. Hosts may call it by that

@@ -342,7 +342,7 @@ namespace VIZCore3DLib
         {
             // This runs the same cleanup as finalization now, then suppresses the finalizer so the
             // cleanup is not repeated.
-            this.Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
 

@@ -100,7 +100,6 @@ namespace DevExpress.XtraTreeList
 
 		public TreeListNode FindNodeByID(int id) { return Find(n => n.Id == id); }
 		public TreeListNode FindNodeByFieldValue(string fieldName, object value) { return Find(n => Equals(n.GetValue(fieldName), value) || (value != null && n.GetValue(fieldName) != null && n.GetValue(fieldName).ToString() == value.ToString())); }
-		public TreeListNode FindNodeByKeyID(object keyID) { return FindNodeByFieldValue(KeyFieldName, keyID); }
 
 		TreeListNode Find(Predicate<TreeListNode> match)
 		{

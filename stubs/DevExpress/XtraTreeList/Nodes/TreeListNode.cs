@@ -32,11 +32,9 @@ namespace DevExpress.XtraTreeList.Nodes
 		public object Tag { get; set; }
 		public TreeListNode ParentNode { get; internal set; }
 		public int Level { get { return ParentNode == null ? 0 : ParentNode.Level + 1; } }
-		public bool HasChildren { get { return Nodes.Count > 0; } }
 		public TreeListNode FirstNode { get { return Nodes.FirstNode; } }
 		public TreeListNode LastNode { get { return Nodes.LastNode; } }
 		public TreeListNode NextNode { get { return Sibling(1); } }
-		public TreeListNode PrevNode { get { return Sibling(-1); } }
 
 		TreeListNode Sibling(int offset)
 		{
@@ -119,7 +117,6 @@ namespace DevExpress.XtraTreeList.Nodes
 			set { selectImageIndex = value; if (TreeList != null) TreeList.ApplyImages(this); }
 		}
 
-		public int StateImageIndex { get; set; } = -1;
 
 		TreeListColumn ColumnOf(object column)
 		{

@@ -23,7 +23,6 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
         public List<IContentContainer> ContentContainers { get; } = new List<IContentContainer>();
         public SplashScreenProperties SplashScreenProperties { get; } = new SplashScreenProperties();
         public DevExpress.Utils.DefaultBoolean UseSplashScreen { get; set; }
-        public IContentContainer ActiveContentContainer => current;
 
         public event TileClickEventHandler TileClick;
         public event ContentContainerActionCustomizationEventHandler ContentContainerActionCustomization;
