@@ -3,6 +3,8 @@ namespace DevExpress.XtraBars.Ribbon
 {
     public class BackstageViewButtonItem : BackstageViewItem
     {
+        public string Description { get; set; }
+
         protected internal override void OnClick()
         {
             Owner?.Close();
