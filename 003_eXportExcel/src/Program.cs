@@ -8,7 +8,8 @@ namespace eXportExcel
     /// <summary>
     /// eXportExcel.exe MODE XMLFILE OUTPUTFILE, as the viewer starts it: it reads the export
     /// file the viewer wrote and writes the workbook. Modes: 1 clash results with their summary,
-    /// 3 compared clash results, 4 several clash tests (Summaries and Sheets), 5 simulation steps.
+    /// 2 clash results as CSV, 3 compared clash results, 4 several clash tests (Summaries and
+    /// Sheets), 5 simulation steps.
     /// Returns 0 when the workbook was written, 1 for an unknown mode or missing arguments.
     /// </summary>
     public static class Program
@@ -30,6 +31,9 @@ namespace eXportExcel
             {
                 case "1":
                     export.ExcelExport(ReadSummary(root["Summary"]), ReadClashResults(root["ClashResults"]), output);
+                    return 0;
+                case "2":
+                    export.CSVExport(ReadClashResults(root["ClashResults"]), output);
                     return 0;
                 case "3":
                     export.CompareExcelExport(ReadClashResults(root["ClashResults"]), output);

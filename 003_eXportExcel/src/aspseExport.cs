@@ -849,6 +849,23 @@ namespace eXportExcel
         }
 
         /// <summary>
+        /// Writes the clash-result sheet, the same columns and header as the workbook, as CSV.
+        /// </summary>
+        public void CSVExport(List<ClashResult> list, string Output)
+        {
+            License lc = new License();
+            lc.SetLicense("Aspose.Total.lic");
+
+
+            Workbook workbook = new Workbook(FileFormatType.Excel97To2003);
+            workbook.Worksheets.Clear();
+
+            MakeClashResultSheet(workbook, ResourceManager.GetResource("TXT0025", "간섭결과"), list);
+
+            workbook.Save(Output, SaveFormat.CSV);
+        }
+
+        /// <summary>
         /// Writes one comparison sheet of clash results. The layout without frame columns is always
         /// used, and rows are colour-coded by CompareFlag.
         /// </summary>

@@ -75,6 +75,21 @@ namespace eXportExcel.Tests
         }
 
         [Fact]
+        public void CsvExport_WritesTheHeaderAndOneLinePerResult()
+        {
+            string output = Path.Combine(dir, "clash.csv");
+            string xml = "<ClashResultExcelExport><ClashResults>" + Result("A1", "B,1", "3.14159", "") + Result("A2", "B2", "far", "") + "</ClashResults></ClashResultExcelExport>";
+
+            Assert.Equal(0, Program.Main(new[] { "2", WriteXml(xml), output }));
+
+            string[] lines = File.ReadAllLines(output);
+            Assert.Equal(3, lines.Length);
+            Assert.StartsWith("No.,항목1,항목2,상태,타입,거리,POS-X,", lines[0]);
+            Assert.StartsWith("1,A1,\"B,1\",New,Clash,3.14,", lines[1]);
+            Assert.StartsWith("2,A2,B2,New,Clash,far,", lines[2]);
+        }
+
+        [Fact]
         public void ClashResultSheet_FrameOfFirstResultMovesImagesAndComment()
         {
             string output = Path.Combine(dir, "frame.xlsx");

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using ClosedXML.Excel;
 
 namespace Aspose.Cells
@@ -11,6 +12,12 @@ namespace Aspose.Cells
     {
         Excel97To2003,
         Xlsx,
+    }
+
+    /// <summary>The format Workbook.Save(fileName, saveFormat) writes; the stand-in knows CSV only.</summary>
+    public enum SaveFormat
+    {
+        CSV,
     }
 
     /// <summary>Options for opening a workbook; the callers pass the defaults.</summary>
@@ -87,6 +94,28 @@ namespace Aspose.Cells
                 Book.SaveAs(ms);
                 File.WriteAllBytes(fileName, ms.ToArray());
             }
+        }
+
+        /// <summary>
+        /// Writes the first sheet's cells, as shown, to fileName as comma-separated lines in UTF-8.
+        /// A value holding a comma, quote or line break is quoted, its quotes doubled.
+        /// </summary>
+        public void Save(string fileName, SaveFormat saveFormat)
+        {
+            Cells cells = worksheets[0].Cells;
+            int columns = cells.MaxDataColumn + 1;
+            StringBuilder csv = new StringBuilder();
+            for (int r = 0; r <= cells.MaxDataRow; r++)
+            {
+                string[] values = new string[columns];
+                for (int c = 0; c < columns; c++)
+                {
+                    string value = cells[r, c].StringValue;
+                    values[c] = value.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0 ? value : "\"" + value.Replace("\"", "\"\"") + "\"";
+                }
+                csv.Append(string.Join(",", values)).Append("\r\n");
+            }
+            File.WriteAllText(fileName, csv.ToString(), Encoding.UTF8);
         }
     }
 
