@@ -1,7 +1,7 @@
 namespace PeldaNo
 {
     /// <summary>
-    /// Every value is explicit, and RK_MAX (63) is one past the last kind. Add new kinds below it
+    /// Every value is explicit, and RK_MAX (66) is one past the last kind. Add new kinds below it
     /// and raise RK_MAX to match.
     /// </summary>
     public enum Review_Kind : ushort
@@ -85,8 +85,14 @@ namespace PeldaNo
         RK_MEASURE_YZ_AXIS_POINT_DISTANCE = 61,   // yz화면 축 방향의 두 점 거리
         RK_MEASURE_ZX_AXIS_POINT_DISTANCE = 62,   // zx화면 축 방향의 두 점 거리
         /// <summary>
+        /// Notes: a comment, a note read from a BCF file, and a note written by hand.
+        /// </summary>
+        RK_COMMENT = 63,
+        RK_BCF_NOTE = 64,
+        RK_MANUAL_NOTE = 65,
+        /// <summary>
         /// Keep this at one past the highest kind.
         /// </summary>
-        RK_MAX = 63
+        RK_MAX = 66
     }
 }

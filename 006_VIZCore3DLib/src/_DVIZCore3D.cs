@@ -1786,5 +1786,26 @@ namespace VIZCore3DLib
         void WriteAniKeyAnimationFile(string strFileName);
         void WriteAniKeyAnimationSelection(string strFileName, string strAniIdxArr, ushort nIdListNum);
         void Zoom(ushort nMode, float fRatio);
+        // Ship-block (DSME) mould surface, measure and display members that the viewer's facade calls.
+        void AddGeoDSME3PointLineAngle();
+        void AddGeoDSME3PointSurfaceAngle();
+        void AddGeoDSMELineSurfaceAngle();
+        void ChangeDSMEModeKind(int modelKind);
+        void DSMEReadDesignPointsFromCSV(string szPath);
+        void DSMEReadMeasurePointsFromRaw(string szPath);
+        bool GetShowDSMEBevelText();
+        bool GetShowDSMEExcessValue();
+        bool GetShowDSMEMeasureTorelenceArrow();
+        bool GetShowDSMEMoldLine();
+        bool GetShowDSMEThickness();
+        ushort GetUseDSMEMoldSurface();
+        ushort GetUseDSMEOffsetMoldSurface();
+        void SetUseDSMEMoldSurface(ushort bUse);
+        void SetUseDSMEOffsetMoldSurface(ushort bUse);
+        void ShowDSMEBevelText(bool bShow);
+        void ShowDSMEExcessValue(bool bShow);
+        void ShowDSMEMeasureTorelenceArrow(bool bShow);
+        void ShowDSMEMoldLine(bool bShow);
+        void ShowDSMEThickness(bool bShow);
     }
 }

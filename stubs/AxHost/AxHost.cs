@@ -112,8 +112,14 @@ namespace System.Windows.Forms
         {
         }
 
+        /// <summary>
+        /// A control that is already placed on its parent is created at the end of its
+        /// initialisation, so the program may call it before the window is made.
+        /// </summary>
         public void EndInit()
         {
+            if (Parent != null)
+                CreateInstance();
         }
 
         protected static Color GetColorFromOleColor(uint color)
@@ -121,12 +127,17 @@ namespace System.Windows.Forms
             return ColorTranslator.FromOle((int)color);
         }
 
-        /// <summary>
-        /// Creates the control once, when the window is made, then attaches its interfaces and event sink.
-        /// </summary>
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
+            CreateInstance();
+        }
+
+        /// <summary>
+        /// Creates the control once, then attaches its interfaces and event sink.
+        /// </summary>
+        private void CreateInstance()
+        {
             if (instance != null)
                 return;
             Type type = FindClass(clsid);

@@ -32,7 +32,7 @@ namespace DevExpress.XtraBars
         public BarShortcut ItemShortcut { get; set; }
         public string ShortcutKeyDisplayString { get; set; }
         public BarItemPaintStyle PaintStyle { get; set; }
-        public string CategoryGuid { get; set; }
+        public System.Guid CategoryGuid { get; set; }
         public int Width { get; set; }
         public int LargeWidth { get; set; }
         public BarItemLinkAlignment Alignment { get; set; }

@@ -5,12 +5,14 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraBars
 {
-    public class PopupMenu : PopupControl
+    public class PopupMenu : PopupControl, ISupportInitialize
     {
         private ContextMenuStrip menu;
 
         public PopupMenu() { }
         public PopupMenu(IContainer container) { container?.Add(this); }
+        public void BeginInit() { }
+        public void EndInit() { }
 
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public string Name { get; set; }

@@ -7,5 +7,8 @@ namespace DevExpress.XtraEditors
     public class XtraForm : Form
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        /// <summary>Whether the skin paints the title bar; a form may turn it off.</summary>
+        protected virtual bool SupportAdvancedTitlePainting { get { return true; } }
     }
 }

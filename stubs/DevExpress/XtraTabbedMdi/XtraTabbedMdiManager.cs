@@ -8,7 +8,7 @@ using DevExpress.XtraTab;
 
 namespace DevExpress.XtraTabbedMdi
 {
-	public class XtraTabbedMdiManager : Component
+	public class XtraTabbedMdiManager : Component, ISupportInitialize
 	{
 		Form mdiParent;
 		readonly TabControl strip = new TabControl { Dock = DockStyle.Top, Height = 24 };
@@ -17,6 +17,8 @@ namespace DevExpress.XtraTabbedMdi
 
 		public XtraTabbedMdiManager() { Pages = new XtraMdiTabPageCollection(this); HookStrip(); }
 		public XtraTabbedMdiManager(IContainer container) : this() { container?.Add(this); }
+		public void BeginInit() { }
+		public void EndInit() { }
 
 		public XtraMdiTabPageCollection Pages { get; }
 		public List<Form> FloatForms { get; } = new List<Form>();

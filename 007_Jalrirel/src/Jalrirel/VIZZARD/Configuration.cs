@@ -9,6 +9,7 @@ using Jalrirel.VIZZARD.Options;
 using Jalrirel.VIZZARD.Util;
 using PeldaNo;
 using Jalrirel.License.Core;
+using RegistryHelper = PeldaNo.Utility.Win32.RegistryHelper;
 
 namespace Jalrirel.VIZZARD
 {
@@ -515,7 +516,7 @@ namespace Jalrirel.VIZZARD
             {
                 // The value is stored lower-case. Failures are swallowed, so the setting may not
                 // persist.
-                RegistryHelper.SetRegistryValue(RegistryAppPath, "Language", ResourceManager.GetLanguageString(type).ToLower());
+                RegistryHelper.SetRegistryValue(RegistryAppRootPath, RegistryAppPath, "Language", ResourceManager.GetLanguageString(type).ToLower());
             }
             catch (System.Exception)
             {
@@ -782,6 +783,10 @@ namespace Jalrirel.VIZZARD
         public static ClashTaskVO CustomClashTaskVO;
         public static CustomUIVO CustomUI;
         public static bool IsInforgetBtnActive;
+        /// <summary>
+        /// Whether the ribbon shows the body-merge and vertex-move editing buttons; off unless a build turns it on.
+        /// </summary>
+        public static bool IsRaltatiaBtnActive;
         public static bool IsDCS;
         /// <summary>
         /// A missing key means enabled; see IsEnableMessagebox.

@@ -225,8 +225,8 @@ namespace Jalrirel.VIZZARD
                 RuleItem item = Rules[i];
 
                 string nodeValue = string.Empty;
-                // Any target other than NODEA reads node B.
-                int nodeIndex = InputTarget == RuleInputTarget.NODEA ? vo.NodeAIndex : vo.NodeBIndex;
+                // Any target other than A reads node B.
+                int nodeIndex = InputTarget == RuleInputTarget.A ? vo.NodeAIndex : vo.NodeBIndex;
 
                 // Each rule climbs item.Level parents before reading its value.
                 NodeVO node = Jalrirel.VIZZARD.NodeManager.GetNode(nodeIndex, item.Level);

@@ -646,7 +646,6 @@ namespace Jalrirel.VIZZARD
                 return Configuration.ApplicationArguments;
         }
 
-        private delegate void DSetExitMessage(string caption, string description);
         public void SetExitMessage(string caption, string description)
         {
             if (this.InvokeRequired)
@@ -660,7 +659,6 @@ namespace Jalrirel.VIZZARD
 
         }
 
-        private delegate bool DOpenDocument(string file);
         public bool OpenDocument(string file)
         {
             // Service calls may arrive off the UI thread. Invoke re-enters this method on the
@@ -689,7 +687,6 @@ namespace Jalrirel.VIZZARD
             }
         }
 
-        private delegate void DOpenStream(string ModelName, byte[] Stream);
         public void OpenStream(string ModelName, byte[] Stream)
         {
             if (this.InvokeRequired)
@@ -705,7 +702,6 @@ namespace Jalrirel.VIZZARD
             }
         }
 
-        private delegate void DOpenUri(string Uri, URI_FILE_TYPES FILE_TYPE);
         public void OpenUri(string Uri, URI_FILE_TYPES FILE_TYPE)
         {
             if (Uri.ToUpper().IndexOf("HTTP://") != 0)
@@ -754,7 +750,6 @@ namespace Jalrirel.VIZZARD
             }
         }
 
-        private delegate void DOpenUriModel(string ModelName, string Uri, URI_FILE_TYPES FILE_TYPE);
         public void OpenUri(string ModelName, string Uri, URI_FILE_TYPES FILE_TYPE)
         {
             if (Uri.ToUpper().IndexOf("HTTP://") != 0)
@@ -784,7 +779,6 @@ namespace Jalrirel.VIZZARD
             }
         }
 
-        private delegate void DOpenPrimitive3DCreator(PeldaNo.Utility.Models.Primitive3DCreator creator, string ModelName, bool ADD);
         /// <summary>
         /// ADD defaults to true. The marshalling delegate has no default, so ADD is always passed
         /// explicitly on the Invoke path.
@@ -808,7 +802,6 @@ namespace Jalrirel.VIZZARD
             }
         }
 
-        private delegate void DImportStream(List<StreamDataVO> list);
         /// <summary>
         /// 외부의 Stream을 VIZZARD로 가져오기 : KIOSK의 OpenModel Interface Function과 동일함
         /// List(0) 은 MAINMODEL, List(1..n) 은 SUBMODEL</summary>
@@ -825,7 +818,6 @@ namespace Jalrirel.VIZZARD
             }
         }
 
-        private delegate void DImportUri(List<string> Uri);
         /// <summary>
         /// 외부의 Uri를 VIZZARD로 가져오기
         /// List(0) 은 MAINMODEL, List(1..n) 은 SUBMODEL
@@ -866,7 +858,6 @@ namespace Jalrirel.VIZZARD
             }
         }
 
-        private delegate void DImportUriModel(Dictionary<string, string> Uri);
         public void ImportUri(Dictionary<string, string> Uri)
         {
             // An empty dictionary returns before any thread switch, so AddStream is not called.
@@ -939,7 +930,6 @@ namespace Jalrirel.VIZZARD
             }
         }
 
-        private delegate string[] DAddAsPart(string file, ReadWriteModes mode);
         public string[] AddAsPart(string[] files)
         {
             if (this.InvokeRequired)
@@ -973,7 +963,6 @@ namespace Jalrirel.VIZZARD
             }
         }
 
-        private delegate string[] DAddAsAssemblyNode(string file, ReadWriteModes mode);
         public string[] AddAsAssemblyNode(string[] files)
         {
             if (this.InvokeRequired)

@@ -13,21 +13,11 @@ using Aspose.Slides;
 
 using PeldaNo;
 
-using Selrefen.IPC;
 
-using Jalrirel.VIZZARD.Connector;
-using Jalrirel.ViewManager.Util;
 
-using Jalrirel.Common.Vizzard;
 using Jalrirel.VIZZARD.Interface;
-using Jalrirel.VIZZARD.Command;
-using Jalrirel.VIZZARD.Main.UI;
-using Jalrirel.VIZZARD.CommandManager;
 
 
-using Jalrirel.VIZZARD.Main.GLCallback;
-using Jalrirel.VIZZARD.Bookmark;
-using Jalrirel.VIZZARD.KeyMap;
 
 namespace Jalrirel.VIZZARD
 {
@@ -657,9 +647,9 @@ namespace Jalrirel.VIZZARD
             {
                 // Each coordinate pair is reordered with Min and Max, so callers may pass opposite
                 // corners in any order. For example, (5, 0, 2) and (1, 3, 4) become min (1, 0, 2)
-                // and max (5, 3, 4). Boxes added here are tagged NOTE_SELECTION_BOX.
+                // and max (5, 3, 4). Boxes added here are tagged SELECTION_BOX.
                 return Jalrirel.VIZZARD.Interface.IVIZZARD.AddSelectionBox(vizcore, Math.Min(vMinX, vMaxX), Math.Min(vMinY, vMaxY), Math.Min(vMinZ, vMaxZ), Math.Max(vMinX, vMaxX), Math.Max(vMinY, vMaxY), Math.Max(vMinZ, vMaxZ),
-                    FaceColor, LineColor, Title, SelectionBoxTypes.NOTE_SELECTION_BOX);
+                    FaceColor, LineColor, Title, SelectionBoxTypes.SELECTION_BOX);
             }
         }
         public void SetSelectionBoxSize(int id, float fMinX, float fMinY, float fMinZ, float fMaxX, float fMaxY, float fMaxZ)

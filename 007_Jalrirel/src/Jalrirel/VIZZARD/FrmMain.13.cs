@@ -5,19 +5,16 @@ using System.Windows.Forms;
 using System.Drawing;
 using PeldaNo;
 using Jalrirel.VIZZARD.Interface;
-using Jalrirel.VIZZARD.Interface.VO;
 
 using System.IO;
 using System.ServiceModel;
 
-using Jalrirel.VIZZARD.Utilities;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using Jalrirel.VIZZARD.Controls;
 using System.Security.Permissions;
 using AxVIZCore3DLib;
 using DevExpress.XtraEditors;
-using Jalrirel.VIZZARD.VO;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraGrid;
@@ -31,56 +28,6 @@ namespace Jalrirel.VIZZARD
     public partial class FrmMain : DevExpress.XtraBars.Ribbon.RibbonForm, PeldaNo.IVIZZARDService
     {
         #region EXTERNAL INTERFACE
-        /// <summary>
-        /// Each delegate matches the signature of the public method it wraps, so Control.Invoke can
-        /// re-enter that same method on the UI thread. Changing a method's parameters means
-        /// changing its delegate too, or the delegate creation stops compiling or binds to a
-        /// different overload.
-        /// </summary>
-        private delegate void DSetSelectionBoxLineColor(int ID, Color LineColor);
-        private delegate int[] DGetSelectionBoxInnerObjects(int ID, CrossBoundBox nCrossBoundBox);
-        private delegate float[] DGetModelBoundBox();
-        private delegate void DSetMultiSelectSelectionBox(int ID, bool bSelect);
-        private delegate int[] DGetMultiSelectedSelectionBoxID();
-        private delegate void DDeselectAllSelectionBox();
-        private delegate void DSetFocusSelectionBox(int ID);
-        private delegate int DGetFocusedSelectionBoxID();
-        private delegate void DSetSelectionBoxMouseSelectMode(bool bUse);
-        private delegate bool DIsSelectionBoxMouseSelectMode();
-        private delegate void DViewSelectedSelectionBox();
-        private delegate void DViewAllSelectionBox();
-        private delegate void DSetSelectionBoxLabel(int ID, string strLabel);
-        private delegate string DGetSelectionBoxLabel(int ID);
-        private delegate Color DGetSelectionBoxFontColor(int ID);
-        private delegate void DSetSelectionBoxFontColorByID(int ID, Color FontColor);
-        private delegate void DSetSelectionBoxFontColor(Color FontColor);
-        private delegate void DSetSelectionBoxFontColorAll(Color FontColor);
-        private delegate SelectionBoxFontSize DGetSelectionBoxFontSize(int ID);
-        private delegate void DSetSelectionBoxFontSizeByID(int ID, SelectionBoxFontSize FontSize);
-        private delegate void DSetSelectionBoxFontSize(SelectionBoxFontSize FontSize);
-        private delegate void DSetSelectionBoxFontSizeAll(SelectionBoxFontSize FontSize);
-        private delegate void DShowSelectionBoxLabelByID(int ID, bool bShow);
-        private delegate void DShowSelectionBoxLabel(bool bShow);
-        private delegate void DShowSelectionBoxLabelAll(bool bShow);
-        private delegate bool DIsShowSelectionBoxLabel(int ID);
-        private delegate void DEnableSelectionBoxLabelByID(int ID, bool bEnable);
-        private delegate void DEnableSelectionBoxLabel(bool bEnable);
-        private delegate void DEnableSelectionBoxLabelAll(bool bEnable);
-        private delegate bool DIsEnableSelectionBoxLabel(int ID);
-        private delegate void DLoadNode(int NodeIndex, bool ApplyShapeCache, bool bShow);
-        private delegate FrameVO DGetFrameSnapString(float fPoint, Axis direction);
-        private delegate List<FrameVO> DGetGridItems(Axis axis);
-        private delegate bool DHasGridSystem();
-        private delegate string DGetImportedGridSysemFileName();
-        private delegate List<NodeVO> DFastSearchObject(string NodeName, bool IgnoreCase, bool OnlyAsm, bool OnlyVisible, bool ContainUserProperty, bool OnlySelectedNode, bool FullMatch);
-        private delegate void DSetVisibleObjectsColor(Color color);
-        private delegate void DSetVisibleObjectsAlpha(int alpha);
-        private delegate void DSetVisibleObjectsColorAndAlpha(Color color, int alpha);
-        private delegate List<ReviewVO> DGetMarkups();
-        private delegate ReviewVO DGetMarkup(int ID);
-        private delegate List<ReviewVO> DGetSelectedMarkups();
-        private delegate void DUpdateMarkup(int nID, string Title);
-        private delegate int DAddSurfaceNoteCustom(string Title, float PosX, float PosY, float PosZ, float TextX, float TextY, float TextZ);
 
         /// <summary>
         /// 선택한 객체의 BBox 라인 색상을 지정해준다.

@@ -21,17 +21,10 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList;
 using PeldaNo;
-using PeldaNo.PluginObject;
 using Jalrirel.Gantt;
-using Jalrirel.Gantt.GanttChart;
 using Jalrirel.License;
-using Jalrirel.VIZZARD.Component;
-using Jalrirel.VIZZARD.Component.TreeNodeCollection;
 using Jalrirel.VIZZARD.Controls;
 using Jalrirel.VIZZARD.Interface;
-using Jalrirel.VIZZARD.Object.TreeListToGridControlItem;
-using Jalrirel.VIZZARD.Plusin;
-using FileInfo = Jalrirel.VIZZARD.Component.FileInfo;
 
 namespace Jalrirel.VIZZARD
 {

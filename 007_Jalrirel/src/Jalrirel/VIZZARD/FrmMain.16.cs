@@ -1,74 +1,43 @@
 using System;
 using System.Windows.Forms;
 using Jalrirel.VIZZARD.Interface;
-using Jalrirel.VIZZARD.Manager;
-using Timeline.Utility;
 using DevExpress.XtraEditors;
 using System.ServiceModel;
 using System.Collections.Generic;
 using PeldaNo;
 using System.Drawing;
 using System.Linq;
-using Jalrirel.VIZZARD.DataManager;
 using Jalrirel.VIZZARD.Util;
 
 namespace Jalrirel.VIZZARD
 {
     public partial class FrmMain : DevExpress.XtraBars.Ribbon.RibbonForm, PeldaNo.IVIZZARDService
     {
-        /// <summary>
-        /// Each delegate matches one interface method, so the call can be re-invoked on the UI
-        /// thread through Control.Invoke.
-        /// </summary>
-        public delegate List<SimulationMarkerKeyVO> DGetSimulationMarkerKeyList();        
 
-        public delegate List<SimulationCameraKeyVO> DGetSimulationCameraKeyList();        
 
-        public delegate SimulationCameraKeyVO DGetSimulationCamerayKey(int ID);        
 
-        public delegate long DGetSimulationTicks();        
 
-        public delegate DateTime DGetSimulationPostionTime(int index);        
 
-        public delegate SimulationCameraKeyVO DAddSimulationCameraKey(long ticks);        
 
-        public delegate SimulationCameraKeyVO DUpdateSimulationCameraKey(int ID, long ticks);        
 
-        public delegate void DRemoveSimulationCameraKey(int ID);        
 
-        public delegate void DRemoveAllSimulationCameraKey();        
 
-        public delegate SimulationCameraKeyVO DGetSimulationCameraKeyByTimelineIndex(int index);        
 
         public delegate void DSetSelectSimulationTimelinePositionByID(int ID);        
 
-        public delegate void DSetSelectSimulationTimelinePositionByIndex(int index);        
 
-        public delegate int DSetSelectSimulationTimelinePosition(long ticks);        
 
-        public delegate void DEnableHandle(bool bEnable);        
 
-        public delegate float[] DGetCompartmentGroupInfo(int groupId);        
 
-        public delegate int DGetSelectedCompartmentGroupId();        
 
-        public delegate List<SelectionBoxVO> DGetChildCompartment(int nGroupID, ChildrenTypes type);        
         
-        public delegate ClashOption DGetClashOption();
 
-        public delegate void DSetClashOption(ClashOption vo);
 
-        public delegate ClashResultOption DGetClashResultOption();
 
-        public delegate void DSetClashResultOption(ClashResultOption vo);
       
-        public delegate bool DClash_StartCheck(ClashTaskVO task);
 
-        public delegate void DLoadClashTestExcludingRules(string file);
 
-        public delegate List<ClashResultVO> DGetClashTestExcludingList(List<ClashResultVO> list);
 
-        public delegate void DSetCustomUI(CustomUIVO customUI);
 
 
         public List<SimulationMarkerKeyVO> GetSimulationMarkerKeyList()

@@ -13,28 +13,14 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
 
-using Jalrirel.Common;
-using Jalrirel.Common.ValueObject;
-using Jalrirel.SHCad;
-using Jalrirel.SHCad.Cad;
-using Jalrirel.SHCad.Control.Interface;
-using Jalrirel.SHCad.Control.ValueObject;
-using Jalrirel.SHCad.Facade;
-using Jalrirel.SHCad.ListView;
-using Jalrirel.SHCad.Manager;
-using Jalrirel.SHCad.Structure.ValueObject;
-using Jalrirel.VIZZARD.Facade;
-using Jalrirel.VIZZARD.Manager;
-using Jalrirel.Model.Manager.Predefinition;
-using Jalrirel.Model.Manager.ValueObject;
 
 using Jalrirel.VIZZARD.Animation.ValueObject;
 
-using Message = Jalrirel.SHCad.Control.Message.Message;
 
 namespace Jalrirel.VIZZARD
 {
     using PeldaNo;
+    using SimulationVO = Jalrirel.VIZZARD.Animation.ValueObject.SimulationVO;
 	
 	public partial class FrmMain : RibbonForm, PeldaNo.IVIZZARDService
 	{
@@ -245,8 +231,8 @@ namespace Jalrirel.VIZZARD
             }
             else
             {
-                // Any mode other than DISABLE turns the cache on.
-                UseShapeCache = (mode == UsingShapeCacheModes.DISABLE) ? false : true;
+                // Any mode other than NOT_USE_SHAPE_CACHE turns the cache on.
+                UseShapeCache = (mode == UsingShapeCacheModes.NOT_USE_SHAPE_CACHE) ? false : true;
             }
         }
 

@@ -16,21 +16,13 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.Utils;
 using DevExpress.XtraSplashScreen;
 
-using Jalrirel.License.Client;
-using Jalrirel.Gantt.Net;
-using UserControl = Jalrirel.Gantt.Net.UserControl;
-using Jalrirel.VIZCORE3D;
 using Jalrirel.VIZZARD.Dialogs;
 using Jalrirel.VIZZARD.Interface;
 using Jalrirel.VIZZARD.Controls;
 
 using Simulation.Control;
-using Simulation.VO;
-using Db;
-using DAVIEW.Base;
 
 using PeldaNo;
-using AVIMAKERLib;
 
 namespace Jalrirel.VIZZARD
 {
@@ -43,57 +35,20 @@ namespace Jalrirel.VIZZARD
 
         #region Delegate
         #region For Task
-        /// <summary>
-        /// Each delegate matches the signature of the public method that creates it, so that method
-        /// can call itself again through Invoke. A signature change has to be made in both places.
-        /// </summary>
-        private delegate Simulation_Task DANI_GetTask( string strProjectUID, string strTaskUID );
-        private delegate List<Simulation_Task> DANI_GetTasks(string strProjectUID, List<string> listTaskUIDs);
-        private delegate List<Simulation_Task> DANI_GetAllTasks(string strProjectUID);
-        private delegate void DANI_SetCustomColumn( AnimationCustomColumnIndex nIndex, bool bVisible, string strTitle, int nWidth );
-        private delegate void DANI_SetCustomData( string strProjectUID, string strTaskUID, AnimationCustomColumnIndex nIndex, string strData );
-        private delegate void DANI_SaveProject( string[ ] arrProjectUIDs, string strFilePath );
-        private delegate bool DANI_SaveAVI( bool bShowSaveFileDlg, bool bShowMessageBox, string strFilePath );
-        private delegate void DANI_OpenFile( string strFilePath, bool bAdd );
-        private delegate bool DSaveScene( );
-        private delegate bool DRestoreScene( );
         #endregion
         
         #endregion
         #region For Simulation Preview
-        private delegate void DANI_InitSimulationPlayData( );
-        private delegate void DANI_PlaySimulation( );
-        private delegate void DANI_SimulationStop( );
-        private delegate void DANI_SimulationPause( );
-        private delegate void DANI_SimulaltionFirst( );
-        private delegate void DANI_SimulationLast( );
-        private delegate void DANI_SimulationForward( long tick );
-        private delegate void DANI_SimulationRewind( long tick );
-        private delegate void DANI_SimulationRepeat( );
         #endregion
         #region For Simulation Edit
         //Effect
-        private delegate Simulation_Effect DANI_AddEffect( Simulation_Effect Effect );
         //Shape
-        private delegate Simulation_Shape DANI_AddShape( Simulation_Shape Shape );
         //Transform
-        private delegate Simulation_Transform DANI_AddTransform( Simulation_Transform Transform );
-        private delegate Boolean DANI_UpdateEffect( Simulation_Effect Effect );
-        private delegate Boolean DANI_UpdateShape( Simulation_Shape Shape );
-        private delegate Boolean DANI_UpdateTransform( Simulation_Transform Transform );
-        private delegate List<NodeVO> DANI_GetTaskNodes( String strProjectUID, String strTaskUID );
-        private delegate Boolean DANI_SetTaskNodes( String strProjectUID, String strTaskUID, List<NodeVO> Nodes );
         #endregion
         #region For Animation Scene
-        private delegate Simulation_Animation DANI_AddAnimationScene( string Title );
-        private delegate Simulation_Animation DANI_AddAnimation( string ParentGUID, string Title, List<Int32> NodeIndexes, bool ModelAnimation );
-        private delegate Simulation_AnimationKey DANI_AddAnimationKey( string AnimationGUID, long Tick );
-        private delegate bool DANI_LinkAnimationToTask( string AnimationGUID, string TaskGUID );
 
-        private delegate void DANI_SetExcludeNode( List<Int32> NodeIndexList );
         #endregion
         #region For DA View
-        private delegate Boolean DConvertIDTF2U3D( String IDTF, String U3D );
         #endregion
 
         #region Public Function
@@ -732,10 +687,6 @@ namespace Jalrirel.VIZZARD
         #endregion
         #endregion
         #region Wait Dialog
-        delegate void DShowWaitDialog( bool ShowDialog );
-        delegate void DShowWaitDialogWithText( bool ShowDialog, string Caption, string Description );
-        delegate void DUpdateWaitDialogCaption( string Caption );
-        delegate void DUpdateWaitDialogDescription( string Description );
 
         public void ShowWaitDialog( bool ShowDialog )
         {
@@ -826,14 +777,11 @@ namespace Jalrirel.VIZZARD
             else FrameShowNumber = Show;
         }
 
-        delegate void DSetFrameColor( Color color );
-        delegate void DShowFrameNumber( bool Show );
         #endregion
 
         #endregion
 
         #region 페이지 그리드
-        delegate void DShowFrameInFrontOfModel( bool Show );
         public void ShowFrameInFrontOfModel( bool Show )
         {
             if( InvokeRequired ) { DShowFrameInFrontOfModel sd = new DShowFrameInFrontOfModel( ShowFrameInFrontOfModel ); Invoke( sd, new object[ ] { Show } ); }
@@ -842,7 +790,6 @@ namespace Jalrirel.VIZZARD
 
 
         #region FramePlane Set Visible
-        delegate void DShowFrameItem( FrameItemTypes item, bool Show );
         public void ShowFrameItem( FrameItemTypes item, bool Show )
         {
             if( InvokeRequired ) { DShowFrameItem sd = new DShowFrameItem( ShowFrameItem ); Invoke( sd, new object[ ] { item, Show } ); }
@@ -875,7 +822,6 @@ namespace Jalrirel.VIZZARD
         #endregion
         #endregion
         #region Interface Change Function
-        delegate void DSetInputPresetType( InputPresetTypes PresetType );
         public void SetInputPresetType( InputPresetTypes PresetType )
         {
             // The preset goes to the core view through IVIZZARD, on the UI thread like the other
@@ -885,7 +831,6 @@ namespace Jalrirel.VIZZARD
         }
         #endregion
         #region Section Box Control Function
-        delegate void DSetSectionBoxSize( int SectionBoxId, float MinX, float MinY, float MinZ, float MaxX, float MaxY, float MaxZ );
         public void SetSectionBoxSize( int SectionBoxId, float MinX, float MinY, float MinZ, float MaxX, float MaxY, float MaxZ )
         {
             if( InvokeRequired ) { DSetSectionBoxSize sd = new DSetSectionBoxSize( SetSectionBoxSize ); Invoke( sd, new object[ ] { SectionBoxId, MinX, MinY, MinZ, MaxX, MaxY, MaxZ } ); }
@@ -902,7 +847,6 @@ namespace Jalrirel.VIZZARD
         #endregion
         #region Grid System Function
 
-        delegate bool DImportGridSystemStream( Byte[ ] Stream, bool Visible );
         public bool ImportGridSystemStream( Byte[ ] Stream, bool Visible )
         {
             if( InvokeRequired ) { DImportGridSystemStream sd = new DImportGridSystemStream( ImportGridSystemStream ); return ( bool ) Invoke( sd, new object[ ] { Stream, Visible } ); }

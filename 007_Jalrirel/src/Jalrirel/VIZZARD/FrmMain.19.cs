@@ -5,41 +5,16 @@ using System.Windows.Forms;
 using Jalrirel;
 using PeldaNo;
 using Jalrirel.VIZZARD.Interface;
-using Jalrirel.VIZZARD.ExternalDialog;
-using Jalrirel.VIZZARD.HistoryManager;
-using Jalrirel.VIZZARD.TransformDialog;
-using Jalrirel.VIZZARD.Event.Touch;
 using Jalrirel.VIZZARD.Util;
 
-using Structure;
-using Structure.Entity.DbTable;
-using Jalrirel.VIZZARD.UserControlLibrary;
-using Jalrirel.VIZZARD.UserControlLibrary.Control;
-using Structure.Entity.IVIZZARD;
 using AxVIZCore2DLib;
 using System.IO.Compression;
 
 using Jalrirel.License;
-using Jalrirel.VIZZARD.XFileExchange;
 using AxVIZCore3DLib;
-using Jalrirel.VIZZARD.TestDialog;
-using Jalrirel.VIZZARD.Clash;
-using Jalrirel.VIZZARD.Clash.Manager;
-using Jalrirel.VIZZARD.Collision.Manager;
-using Structure.Util;
-using Jalrirel.VIZZARD.UserControlLibrary.Model;
-using Jalrirel.VIZZARD.UserControlLibrary.View;
-using Structure.Entity.DbCompare;
-using Jalrirel.VIZZARD.Clash.ClashComplete;
 using DevExpress.XtraBars;
 using System.Security.Permissions;
 using System.Security.Cryptography;
-using Jalrirel.VIZZARD.Sync;
-using Jalrirel.VIZZARD.Field;
-using Jalrirel.VIZZARD.Search.Model;
-using Jalrirel.VIZZARD.Search;
-using Structure.Entity;
-using Jalrirel.VIZZARD.Clash.Manager.ForTest;
 
 namespace Jalrirel.VIZZARD
 {

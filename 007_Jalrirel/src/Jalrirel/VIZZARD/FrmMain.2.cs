@@ -18,10 +18,11 @@ using DevExpress.XtraBars.Ribbon.ViewInfo;
 using DevExpress.XtraBars.Ribbon;
 
 using PeldaNo;
-using PeldaNo.VComm;
 
 using Jalrirel.VIZZARD.Dialogs;
 using Jalrirel.VIZZARD.Interface;
+using CAD2D_MOUSEMODE = Jalrirel.VIZZARD.Interface.CAD2D_MOUSEMODE;
+using DRAG_PROCESS_RET = Jalrirel.VIZZARD.Interface.DRAG_PROCESS_RET;
 
 using AxVIZCore3DLib;
 using DevExpress.LookAndFeel;
@@ -278,7 +279,7 @@ namespace Jalrirel.VIZZARD
         {
             // The measurement starts in the current 2D view only; the ribbon keeps no group state
             // for this button.
-            App.GetCurrent2DView().vizcore2D.Start2DMeasurement(CAD2D_MOUSEMODE.MM_MEASURE_REFERENCE);
+            IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_REFERENCE);
         }
 
         #endregion 2D 기준점 측정
@@ -287,7 +288,7 @@ namespace Jalrirel.VIZZARD
 
         private void btn2DCoord_ItemClick(object sender, ItemClickEventArgs e)
         {
-            App.GetCurrent2DView().vizcore2D.Start2DMeasurement(CAD2D_MOUSEMODE.MM_MEASURE_POINT);
+            IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_POINT);
         }
 
         #endregion 2D 좌표 측정
@@ -314,18 +315,18 @@ namespace Jalrirel.VIZZARD
         private void btn2DRefAxisCoord_ItemClick(object sender, ItemClickEventArgs e)
         {
             _2DRefMeasureButtonType = _2DRefMeasure._2DRefAxisCoord;
-            App.GetCurrent2DView().vizcore2D.Start2DMeasurement(CAD2D_MOUSEMODE.MM_MEASURE_POINT_FROM_REF);
+            IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_POINT_FROM_REF);
         }
 
         private void btn2DRefAxisXDirectionLength_ItemClick(object sender, ItemClickEventArgs e)
         {
             _2DRefMeasureButtonType = _2DRefMeasure._2DRefAxisXDirectionLength;
-            App.GetCurrent2DView().vizcore2D.Start2DMeasurement(CAD2D_MOUSEMODE.MM_MEASURE_XLENGTH_FROM_REF);
+            IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_XLENGTH_FROM_REF);
         }
         private void btn2DRefAxisYDirectionLength_ItemClick(object sender, ItemClickEventArgs e)
         {
             _2DRefMeasureButtonType = _2DRefMeasure._2DRefAxisYDirectionLength;
-            App.GetCurrent2DView().vizcore2D.Start2DMeasurement(CAD2D_MOUSEMODE.MM_MEASURE_YLENGTH_FROM_REF);
+            IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_YLENGTH_FROM_REF);
         }
         #endregion 2D 기준점 길이 측정
 
@@ -352,19 +353,19 @@ namespace Jalrirel.VIZZARD
         private void btn2DDiameter_ItemClick(object sender, ItemClickEventArgs e)
         {
             _2DCirlceMeasureButtonType = _2DCircleMeasure._2DDiameter;
-            App.GetCurrent2DView().vizcore2D.Start2DMeasurement(CAD2D_MOUSEMODE.MM_MEASURE_CIRCLE_DIAMETER);
+            IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_CIRCLE_DIAMETER);
         }
 
         private void btn2DRadius_ItemClick(object sender, ItemClickEventArgs e)
         {
             _2DCirlceMeasureButtonType = _2DCircleMeasure._2DRadius;
-            App.GetCurrent2DView().vizcore2D.Start2DMeasurement(CAD2D_MOUSEMODE.MM_MEASURE_CIRCLE_RADIUS);
+            IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_CIRCLE_RADIUS);
         }
 
         private void btn2DCircumferenceLength_ItemClick(object sender, ItemClickEventArgs e)
         {
             _2DCirlceMeasureButtonType = _2DCircleMeasure._2DCircumferenceLength; 
-            App.GetCurrent2DView().vizcore2D.Start2DMeasurement(CAD2D_MOUSEMODE.MM_MEASURE_ARC_LENGTH);
+            IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_ARC_LENGTH);
         }
 
         #endregion 2D 중심 좌표 / 직경, 반경, 원주 길이 측정
@@ -405,42 +406,42 @@ namespace Jalrirel.VIZZARD
             // The type is stored before the measurement starts so the group button's caption and
             // glyph already match the mode now running, and the next group click repeats it.
             _2DLengthMeasureButtonType = _2DLengthMeasure._2DStraightLineLength;
-            App.GetCurrent2DView().vizcore2D.Start2DMeasurement(CAD2D_MOUSEMODE.MM_MEASURE_LINE_LENGTH);
+            IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_LINE_LENGTH);
         }
 
         private void btn2DConnectedLineLength2_ItemClick(object sender, ItemClickEventArgs e)
         {
             _2DLengthMeasureButtonType = _2DLengthMeasure._2DConnectedLineLength;
-            App.GetCurrent2DView().vizcore2D.Start2DMeasurement(CAD2D_MOUSEMODE.MM_MEASURE_LINE_REP_LENGTH);
+            IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_LINE_REP_LENGTH);
         }
 
         private void btn2DLineLineLength_ItemClick(object sender, ItemClickEventArgs e)
         {
             _2DLengthMeasureButtonType = _2DLengthMeasure._2DLineLineLength;
-            App.GetCurrent2DView().vizcore2D.Start2DMeasurement(CAD2D_MOUSEMODE.MM_MEASURE_LINE2LINE_LENGTH);
+            IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_LINE2LINE_LENGTH);
         }
 
         private void btn2DPointPointLength_ItemClick(object sender, ItemClickEventArgs e)
         {
             _2DLengthMeasureButtonType = _2DLengthMeasure._2DPointPointLength;
-            App.GetCurrent2DView().vizcore2D.Start2DMeasurement(CAD2D_MOUSEMODE.MM_MEASURE_POINT2POINT_LENGTH);
+            IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_POINT2POINT_LENGTH);
         }
 
         private void btn2DPointPointXDirectionLength_ItemClick(object sender, ItemClickEventArgs e)
         {
             _2DLengthMeasureButtonType = _2DLengthMeasure._2DPointPointXDirectionLength;
-            App.GetCurrent2DView().vizcore2D.Start2DMeasurement(CAD2D_MOUSEMODE.MM_MEASURE_POINT2POINT_XAXIS_LENGTH);
+            IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_POINT2POINT_XAXIS_LENGTH);
         }
         private void btn2DPointPointYDirectionLength_ItemClick(object sender, ItemClickEventArgs e)
         {
             _2DLengthMeasureButtonType = _2DLengthMeasure._2DPointPointYDirectionLength;
-            App.GetCurrent2DView().vizcore2D.Start2DMeasurement(CAD2D_MOUSEMODE.MM_MEASURE_POINT2POINT_YAXIS_LENGTH);
+            IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_POINT2POINT_YAXIS_LENGTH);
         }
 
         private void btn2DPointInfiniteLineLength_ItemClick(object sender, ItemClickEventArgs e)
         {
             _2DLengthMeasureButtonType = _2DLengthMeasure._2DPointInfiniteLineLength;
-            App.GetCurrent2DView().vizcore2D.Start2DMeasurement(CAD2D_MOUSEMODE.MM_MEASURE_ENTITYCENTER_LINE_LENGTH);
+            IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_ENTITYCENTER_LINE_LENGTH);
         }
         #endregion 2D 점간 / 선간 / 점과 점 사이의 거리 측정
 
@@ -464,12 +465,12 @@ namespace Jalrirel.VIZZARD
         private void btn2D3PointAngel_ItemClick(object sender, ItemClickEventArgs e)
         {
             _2DAngleMeasureButtonType = _2DAngleMeasure._2D3PointAngle;
-            App.GetCurrent2DView().vizcore2D.Start2DMeasurement(CAD2D_MOUSEMODE.MM_MEASURE_3POINT_ANGLE);
+            IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_3POINT_ANGLE);
         }
         private void btn2D2LIneAngle_ItemClick(object sender, ItemClickEventArgs e)
         {
             _2DAngleMeasureButtonType = _2DAngleMeasure._2D2LineAngle;
-            App.GetCurrent2DView().vizcore2D.Start2DMeasurement(CAD2D_MOUSEMODE.MM_MEASURE_2LINE_ANGLE);
+            IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_2LINE_ANGLE);
         }
         #endregion 2D 각도 측정
 
@@ -492,13 +493,13 @@ namespace Jalrirel.VIZZARD
         private void btn2DPolygonArea_ItemClick(object sender, ItemClickEventArgs e)
         {
             _2DAreaMeasureButtonType = _2DAreaMeasure._2DPolygonArea;
-            App.GetCurrent2DView().vizcore2D.Start2DMeasurement(CAD2D_MOUSEMODE.MM_MEASURE_POLYGON_AREA);
+            IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_POLYGON_AREA);
         }
 
         private void btn2DCircleArea_ItemClick(object sender, ItemClickEventArgs e)
         {
             _2DAreaMeasureButtonType = _2DAreaMeasure._2DCircleArea;
-            App.GetCurrent2DView().vizcore2D.Start2DMeasurement(CAD2D_MOUSEMODE.MM_MEASURE_CIRCLE_AREA);
+            IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_CIRCLE_AREA);
         }
         #endregion 2D 면적 측정
 
@@ -512,7 +513,7 @@ namespace Jalrirel.VIZZARD
             _2DClipboardImageButtonType = _2DClipboardImage.DragArea2Clipboard;
             // With no selected area there is nothing to copy. The user is told to select one first
             // with Ctrl and a mouse drag, and the clipboard is left untouched.
-            if (App.GetCurrent2DView().vizcore2D.GetStateOfDragTextToClipboard() == DRAG_PROCESS_RET.DRAG_PROCESS_NO_SELECTED_AREA)
+            if (IVIZZARD2D.GetStateOfDragTextToClipboard(App.GetCurrent2DView().vizcore2D) == DRAG_PROCESS_RET.DRAG_PROCESS_NO_SELECTED_AREA)
             {
                 MessageBox.Show( ResourceManager.GetResource("MSG0133", "먼저 저장할 영역을 선택하세요.") + Environment.NewLine + ResourceManager.GetResource("MSG0138", "Ctrl + 영역선택(마우스)"));
                 
@@ -525,7 +526,7 @@ namespace Jalrirel.VIZZARD
         {
             _2DClipboardImageButtonType = _2DClipboardImage.DragArea2ClipboardInv;
             // Same check as the plain copy, but the message asks for a text area to be selected.
-            if (App.GetCurrent2DView().vizcore2D.GetStateOfDragTextToClipboard() == DRAG_PROCESS_RET.DRAG_PROCESS_NO_SELECTED_AREA)
+            if (IVIZZARD2D.GetStateOfDragTextToClipboard(App.GetCurrent2DView().vizcore2D) == DRAG_PROCESS_RET.DRAG_PROCESS_NO_SELECTED_AREA)
             {
                 MessageBox.Show( ResourceManager.GetResource("MSG0134", "먼저 저장할 텍스트 영역을 선택하세요.") + Environment.NewLine + ResourceManager.GetResource("MSG0138", "Ctrl + 영역선택(마우스)"));
                 
@@ -538,7 +539,7 @@ namespace Jalrirel.VIZZARD
         {
             _2DClipboardImageButtonType = _2DClipboardImage.DragArea2ClipboardGrey;
             // Same check as the plain copy. Nothing is copied in grey until an area is selected.
-            if (App.GetCurrent2DView().vizcore2D.GetStateOfDragTextToClipboard() == DRAG_PROCESS_RET.DRAG_PROCESS_NO_SELECTED_AREA)
+            if (IVIZZARD2D.GetStateOfDragTextToClipboard(App.GetCurrent2DView().vizcore2D) == DRAG_PROCESS_RET.DRAG_PROCESS_NO_SELECTED_AREA)
             {
                 MessageBox.Show( ResourceManager.GetResource("MSG0133", "먼저 저장할 영역을 선택하세요.") + Environment.NewLine + ResourceManager.GetResource("MSG0138", "Ctrl + 영역선택(마우스)"));
                 
@@ -577,13 +578,13 @@ namespace Jalrirel.VIZZARD
                 for (int i = 0; i < tabMdiManager.Pages.Count; i++)
                 {
                     if (tabMdiManager.Pages[i].MdiChild is Frm2D)
-                        ((Frm2D)tabMdiManager.Pages[i].MdiChild).vizcore2D.SetMeasureFontColor(value);
+                        IVIZZARD2D.SetMeasureFontColor(((Frm2D)tabMdiManager.Pages[i].MdiChild).vizcore2D, value);
                 }
                 // 전체 Frm2D 에 동기화 시키기
                 for (int i = 0; i < tabMdiManager.FloatForms.Count; i++)
                 {
                     if (tabMdiManager.FloatForms[i] is Frm2D)
-                        ((Frm2D)tabMdiManager.FloatForms[i]).vizcore2D.SetMeasureFontColor(value);
+                        IVIZZARD2D.SetMeasureFontColor(((Frm2D)tabMdiManager.FloatForms[i]).vizcore2D, value);
                 }
             }
         }
@@ -618,13 +619,13 @@ namespace Jalrirel.VIZZARD
                 for (int i = 0; i < tabMdiManager.Pages.Count; i++)
                 {
                     if (tabMdiManager.Pages[i].MdiChild is Frm2D)
-                        ((Frm2D)tabMdiManager.Pages[i].MdiChild).vizcore2D.SetMeasureBackColor(value);
+                        IVIZZARD2D.SetMeasureBackColor(((Frm2D)tabMdiManager.Pages[i].MdiChild).vizcore2D, value);
                 }
                 // 전체 Frm2D 에 동기화 시키기
                 for (int i = 0; i < tabMdiManager.FloatForms.Count; i++)
                 {
                     if (tabMdiManager.FloatForms[i] is Frm2D)
-                        ((Frm2D)tabMdiManager.FloatForms[i]).vizcore2D.SetMeasureBackColor(value);
+                        IVIZZARD2D.SetMeasureBackColor(((Frm2D)tabMdiManager.FloatForms[i]).vizcore2D, value);
                 }
             }
         }

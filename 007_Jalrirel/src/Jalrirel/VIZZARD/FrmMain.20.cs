@@ -8,13 +8,9 @@ using System.ServiceModel;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 using PeldaNo;
-using Jalrirel.Gantt.Net;
 using Jalrirel.VIZZARD.Controls;
 using Jalrirel.VIZZARD.Interface;
-using Jalrirel.VIZZARD.Popups;
-using Jalrirel.VIZZARD.Utils;
 using DevExpress.XtraBars.Docking;
-using JalriRel.License;
 
 namespace Jalrirel.VIZZARD
 {

@@ -7,10 +7,8 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using Jalrirel.License;
 using Jalrirel.VIZZARD.Controls;
-using Jalrirel.VIZZARD.DivisionItems.Controls;
 using Jalrirel.VIZZARD.Interface;
-using Jalrirel.VIZZARD.ToolItems;
-using Jalrirel.VIZZARD.Utilities;
+using Jalrirel.VIZZARD.Dialogs;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -452,14 +450,6 @@ namespace Jalrirel.VIZZARD
 
         #endregion PeldaNo.IVIZZARDService Methods
 
-        /// <summary>
-        /// All exceptions caught in this class go to the shared handler, so they are reported the
-        /// same way everywhere.
-        /// </summary>
-        public void ShowException(Exception ex)
-        {
-            ExceptionHandlerUtil.ShowException(ex);
-        }
 
         #endregion Hepler Methods
     }

@@ -78,7 +78,7 @@ namespace Jalrirel.VIZZARD
                 bool bLicense = false;
 
                 #region 서명 체크
-                var result = Jalrirel.VIZZARD.PluginSignTool.PluginSignTool.SignResult.OK;
+                var result = Jalrirel.VIZZARD.PluginSignTool.PluginSignTool.SignResult.SUCCESS;
                 // Only the VIZZARD product, and DAView with the POMIT customisation, act on the
                 // signature result. For any other product, loading goes on whatever CheckSign
                 // returns.
@@ -87,7 +87,7 @@ namespace Jalrirel.VIZZARD
                 {
                     // Without the toolkit licence, any result but OK rejects the plugin. With it,
                     // FAIL is let through and only EXPIRATION and LOCK_HARDWARE reject.
-                    if (!enableToolkitLicense && result != SignResult.OK)
+                    if (!enableToolkitLicense && result != SignResult.SUCCESS)
                     {
                         if (result == SignResult.FAIL)
                             ShowException(string.Format("{0} - {1}", "License Fail", item.AssemblyPath)
@@ -120,7 +120,7 @@ namespace Jalrirel.VIZZARD
                 }
                 else if (Configuration.ProductMajorType == ProductMajorTypes.DAView && Configuration.CustomizeFeature == CustomizeFeatures.POMIT)
                 {
-                    if (!enableToolkitLicense && result != SignResult.OK)
+                    if (!enableToolkitLicense && result != SignResult.SUCCESS)
                     {
                         if (result == SignResult.FAIL)
                             ShowException(string.Format("{0} - {1}", "License Fail", item.AssemblyPath)

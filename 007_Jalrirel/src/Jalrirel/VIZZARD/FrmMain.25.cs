@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms;
 using PeldaNo;
-using PeldaNo.Service;
 using Jalrirel.VIZZARD.Properties;
 using Jalrirel.VIZZARD.Util;
 using Jalrirel.VIZZARD.Interface;
-using Jalrirel.VIZZARD.Popup;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 using Jalrirel.VIZZARD.Controls;

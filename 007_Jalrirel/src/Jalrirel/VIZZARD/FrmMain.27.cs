@@ -10,7 +10,6 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars.Docking;
 
 using Jalrirel.VIZZARD.Controls;
-using Jalrirel.VIZZARD.Model;
 using DevExpress.XtraBars;
 using PeldaNo;
 using System.Collections.Generic;
@@ -21,6 +20,7 @@ using System.ComponentModel;
 using Jalrirel.VIZZARD.Main.KIOSK;
 using Jalrirel.VIZZARD.Data;
 using Jalrirel.VIZZARD.Util;
+using Jalrirel.VIZZARD.Dialogs;
 
 using Jalrirel.License.Core;
 using DevExpress.XtraSplashScreen;

@@ -24,15 +24,7 @@ using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Docking2010.Views;
 using DevExpress.XtraBars.Docking2010;
 using System.Threading;
-using Jalrirel.VIZZARD.DataManager;
-using Jalrirel.VIZZARD.Misc;
-using Jalrirel.VIZZARD.Controls.Simulation;
-using Jalrirel.VIZZARD.Controls.BMLS;
-using Jalrirel.VIZZARD.Controls.Animation;
-using Jalrirel.VIZZARD.Controls.Clips;
 
-using ClipInfo = Jalrirel.VIZZARD.Controls.Clips.SubANLInfo;
-using Jalrirel.VIZZARD.Clipping;
 using Jalrirel.VIZZARD.Interface;
 using DevExpress.Skins;
 using System.ServiceModel;

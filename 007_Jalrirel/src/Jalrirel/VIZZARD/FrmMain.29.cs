@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using VIZCore2DLib.Data;
 using VIZCore2DLib;
 using System.Data.OleDb;
 using System.Diagnostics;
@@ -18,13 +17,9 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraTreeList;
 using System.Reflection;
 using PeldaNo;
-using Jalrirel.VIZZARD.AddIns;
 using DevExpress.XtraSplashScreen;
 
 using VIZCore3DLib;
-using VIZCore2DLib.Services;
-using VIZCore2DLib.Services.Argument;
-using Jalrirel.SHLicenser;
 
 using System.Collections.Generic;
 using System.ServiceModel;
@@ -59,149 +54,13 @@ namespace Jalrirel.VIZZARD
         private bool m_bCreateModelTreeDone;
 
 
-        public struct ClosedObjectInfo
-        {
-            public MODELOBJECT ModelObj;
-            public StatusInfo Status;
-        }
 
         #endregion
 
         #region 기본 함수
 
-        public FrmMain()
-        {
-            InitializeComponent();
-        }
-
-        // 응요그램이 로드 되면서 가장 처음으로 호출 되는 이벤트 
-        private void MainForm_Load(object sender, EventArgs e)
-        {
-
-            m_VIZZARDShapeCacheKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\Jalrirel\\VIZZARD\\UseShapeCache");
-            if (m_VIZZARDShapeCacheKey != null)
-            {
-                btnHomeUseShapeCache.EditValue = int.Parse(m_VIZZARDShapeCacheKey.GetValue("Set1").ToString());
-                m_VIZZARDShapeCacheKey.Close();
-            }
-
-            VIZCore3DLib.VIZCore3D.Instance.ModelOpenSuccess += new VIZCore3DLib.ModelOpenSuccessEventHandler(Instance_ModelOpenSuccess);
-            VIZCore3DLib.VIZCore3D.Instance.ModelStructureOpenSuccess += new VIZCore3DLib.ModelStructureOpenSuccessEventHandler(Instance_ModelStructureOpenSuccess);
-            VIZCore3DLib.VIZCore3D.Instance.AddinStatusChanged += new VIZCore3DLib.AddinStatusChangedEventHandler(Instance_AddinStatusChanged);
 
 
-            m_VIZZARDExportOptionKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\Jalrirel\\VIZZARD\\ExportOption");
-            if (m_VIZZARDExportOptionKey != null)
-            {
-                txtExportWidth.Value = int.Parse(m_VIZZARDExportOptionKey.GetValue("width").ToString());
-                txtExportHeight.Value = int.Parse(m_VIZZARDExportOptionKey.GetValue("height").ToString());
-                m_VIZZARDExportOptionKey.Close();
-                cbExportOption.SelectedIndex = 0;
-            }
-            else
-            {
-                m_VIZZARDExportOptionKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\Jalrirel\\VIZZARD\\ExportOption");
-                m_VIZZARDExportOptionKey.SetValue("width", "1280");
-                m_VIZZARDExportOptionKey.SetValue("height", "1024");
-                m_VIZZARDExportOptionKey.Close();
-            }
-
-
-            m_VIZZARDAutoLoadKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\Jalrirel\\VIZZARD\\AutoLoadModelStructure");
-            if (m_VIZZARDAutoLoadKey != null)
-            {
-                btnAutoLoadModelStructure.EditValue = bool.Parse(m_VIZZARDAutoLoadKey.GetValue("Set1").ToString());
-                m_VIZZARDAutoLoadKey.Close();
-            }
-            else
-            {
-                m_VIZZARDAutoLoadKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\Jalrirel\\VIZZARD\\AutoLoadModelStructure");
-                m_VIZZARDAutoLoadKey.SetValue("Set1", "True");
-                m_VIZZARDAutoLoadKey.Close();
-            }
-
-            // 라이센스 체크
-            licenseCheckFrm = new LicenseCheck();
-            if (licenseCheckFrm.IsGood)
-            {
-                bool result = licenseCheckFrm.Check();
-                if (result == false)
-                {
-                    MessageBox.Show(licenseCheckFrm.StatusDescription + "\n" + "VIZZARD를 종료합니다.", "라이센스");
-                    this.Close();
-                    Application.Exit();
-                    return;
-                }
-            }
-            else
-            {
-                MessageBox.Show(licenseCheckFrm.StatusDescription + "\n" + "VIZZARD를 종료합니다.", "라이센스");
-                this.Close();
-                Application.Exit();
-                return;
-            }
-
-            if( licenseCheckFrm!= null && !licenseCheckFrm.IsWorkingPathCheck )
-                MessageBox.Show(licenseCheckFrm.StatusDescription, "라이센스");
-
-            this.Enabled = false;
-            ViewerControl1.BringToFront();
-
-            this.WindowState = FormWindowState.Maximized;
-            this.Activate();
-            FormClosing += new FormClosingEventHandler(MainForm_FormClosing);
-            Application.DoEvents();
-
-            #region 모델 패널 폭 조정
-            if (ViewerControl1.PanelModel.Width < PropGrid.Width + treeListFilter.Width)
-            {
-                ViewerControl1.PanelModel.Width = PropGrid.Width + treeListFilter.Width;
-            }
-            if (ViewerControl1.PanelModel.Width > 350)
-            {
-                ViewerControl1.PanelModel.Width = 350;
-            }
-            #endregion
-
-            CreateModelStructureView(true);
-            this.m_bCreateModelTreeDone = true;
-
-            lbState.Caption = "";
-
-            this.Enabled = true;
-
-        }
-
-        public void UpdatePerformanceCounter()
-        {
-            if (barStaticItemPerformance == null)
-                return;
-
-            m_PerfCpuCount = new PerformanceCounter("Process", "% Processor Time", System.Diagnostics.Process.GetCurrentProcess().ProcessName, true);
-            m_PerfMemoryCount = new PerformanceCounter("Process", "Working Set", System.Diagnostics.Process.GetCurrentProcess().ProcessName, true);
-            var cpu = Math.Round(m_PerfCpuCount.NextValue() / Environment.ProcessorCount, 0);
-
-            if (cpu > 30)
-                barStaticItemPerformance.ImageOptions.Image = imageCollection2.Images[0];
-            else if (cpu > 10)
-                barStaticItemPerformance.ImageOptions.Image = imageCollection2.Images[1];
-            else
-                barStaticItemPerformance.ImageOptions.Image = imageCollection2.Images[2];
-
-            this.barStaticItemPerformance.Caption = "CPU: " + Math.Round(m_PerfCpuCount.NextValue() / Environment.ProcessorCount, 0).ToString() + "% / RAM: " + Math.Round(m_PerfMemoryCount.RawValue / 1048576.0, 1).ToString() + "MB";
-
-            if (null != this.m_PerfCpuCount)
-            {
-                this.m_PerfCpuCount.Close();
-                this.m_PerfCpuCount = null;
-            }
-
-            if (null != this.m_PerfMemoryCount)
-            {
-                this.m_PerfMemoryCount.Close();
-                this.m_PerfMemoryCount = null;
-            }
-        }
 
         public void SetDataCenterSplashScreen(bool bDataCenter)
         {
@@ -209,393 +68,53 @@ namespace Jalrirel.VIZZARD
         #endregion
 
         #region 타이머
-        //타이머 이벤트
-        private void timEvent_Tick(object sender, EventArgs e)
-        {
-            if (ViewerControl1.Loading)
-            {
-                lbState.Caption = "(Loading) " + VIZCore3D.Instance.GetIndexText();
-            }
-            else
-            {
-                lbState.Caption = VIZCore3D.Instance.GetIndexText();
-            }
-            lbState.Refresh();
-            Application.DoEvents();
-        }
         #endregion
 
         #region 에드인 메세지 받기
 
-        public void Instance_AddinStatusChanged(object sender, AddinStatusChangedEventArgs e)
-        {
-            this.repositoryItemComboBox11.Items.Clear();
-            this.btnSelectAddin.EditValue = "Empty";
-
-            for (int i = 0; i < e.Status.Total; i++)
-            {
-                this.repositoryItemComboBox11.Items.Add(e.Status.AddinList[i].Name);
 
 
-            }
-            this.repositoryItemComboBox11.Items.Add("Empty");
-
-            if (e.Status.Total > 0)
-            {
-                this.rbAddInsItem1.Enabled = true;
-                this.pgAddins.Enabled = true;
-            }
-            else
-            {
-                this.rbAddInsItem1.Enabled = false;
-                this.pgAddins.Enabled = false;
-                this.rbAddInsItem1.Visibility = BarItemVisibility.Never;
-            }
-        }
-
-        void Instance_ModelStructureOpenSuccess(object sender, ModelStructureOpenSuccessEventArgs e)
-        {
-            btnScreenAutofit.Enabled = e.Result;
-            btnReloadModelStructure.Enabled = true;
-        }
-
-        void Instance_ModelOpenSuccess(object sender, ModelOpenSuccessEventArgs e)
-        {
-            if (e.Result)
-            {
-                if (VIZCore3D.Instance.IsTeklaConnect == true)
-                {
-                    VIZCore3D.Instance.SetGuidePath(e.FilePath[0]);
-                }
-
-                if (VIZCore3D.Instance.IsCellSolar == true)
-                {
-                    VIZCore3D.Instance.InitializeCommonGuideForCS();
-                }
-                VIZCore3D.Instance.AddinsProfileCheck();
-            }
-        }
         #endregion
 
         #region 아바타 그룹 이벤트 처리 부분
 
-        private void btnAddGroup_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            this.groupBox1.Visible = true;
-            this.btnAddGroup.Enabled = false;
-            this.btnCreateGroup.Text = "생성";
-            this.txtGroupName.Text = "Group_" + (this.cbGroupList.Items.Count + 1);
 
-        }
 
-        private void btnCreateGroup_Click(object sender, EventArgs e)
-        {
-            int i = this.cbGroupList.Items.Count;
-            if (this.btnCreateGroup.Text == "생성")
-            {
-                if (this.txtGroupName.Text == "")
-                {
-                    MessageBox.Show("그룹명을 입력해주세요!", "그룹 생성 실패", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return;
-                }
-
-                for (int j = 0; j < i; j++)
-                {
-                    if (this.cbGroupList.Items[j].ToString() == this.txtGroupName.Text)
-                    {
-                        MessageBox.Show("중복되는 그룹명입니다.\n다른 이름을 입력해주세요!", "그룹 생성 실패", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        return;
-                    }
-                }
-
-                VIZCore3D.Instance.CreateAvatarGroup(this.txtGroupName.Text);
-                this.cbGroupList.Items.Add(this.txtGroupName.Text);
-                this.cbGroupList.Text = this.txtGroupName.Text;
-                this.btnCreateGroup.Text = "확인";
-
-                this.txtGroupName.Enabled = false;
-                this.lbGroupName.Enabled = false;
-                this.lbGroupNameNamelbDot.Enabled = false;
-            }
-            else if (this.btnCreateGroup.Text == "확인")
-            {
-                this.lbCurrentAvatar.Text = VIZCore3D.Instance.GetCurrentAvatarInfo();
-
-                this.groupBox1.Visible = false;
-                this.btnAddGroup.Enabled = true;
-                this.txtGroupName.Enabled = true;
-                VIZCore3D.Instance.ShowAvatarGroupList();
-            }
-        }
-
-        private void btnGroupList_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            this.gcAvatarGroup.BringToFront();
-
-            this.cbGroupList.Items.Clear();
-            int i = VIZCore3D.Instance.AvatarManager.AvatarGroupCount;
-            for (int j = 0; j < i; j++)
-            {
-                this.cbGroupList.Items.Add(VIZCore3D.Instance.AvatarManager.GetAvatarGroupName(j));
-            }
-        }
         #endregion
 
         #region 여기는 아바타 옵션 구현하기
 
         // 아바타 옵션의 자동 ZOOM IN 버튼에 핸들러를 추가함
-        private void chkAutoZoom_CheckedChanged(object sender, ItemClickEventArgs e)
-        {
-            if (this.cbAvatarSelect.EditValue == null)
-                this.cbAvatarSelect.EditValue = "MAN1";
-            VIZCore3D.Instance.AvatarManager[(string)this.cbAvatarSelect.EditValue].ZoomInMode = this.chkAutoZoom.Checked;
-        }
 
         // 아바타 옵션의 충돌상자보기(숙이기 기능을 추가하기 위한 옵션으로 추가되어질 예정) 버튼에 핸들러를 추가함 
-        private void chkShowCollisionBox_CheckedChanged(object sender, ItemClickEventArgs e)
-        {
-            if (VIZCore3D.Instance.AvatarManager.IsEnableAvatarList == false)
-            {
-                MessageBox.Show("VIZZARD을 실행해 주세요", "InformationBox", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                this.chkShowCollisionBox.Checked = false;
-            }
-            else
-            {
-                if (this.cbAvatarSelect.EditValue == null)
-                    this.cbAvatarSelect.EditValue = "MAN1";
 
-                if (VIZCore3D.Instance.AvatarManager[(string)this.cbAvatarSelect.EditValue].IsEnableAvatar == true)
-                {
-                    VIZCore3D.Instance.AvatarManager[(string)this.cbAvatarSelect.EditValue].ShowAvatarCollisionBox = this.chkShowCollisionBox.Checked;
-                    VIZCore3D.Instance.AvatarManager[(string)this.cbAvatarSelect.EditValue].EnableAvatarCollisionBox = this.chkShowCollisionBox.Checked;
-                }
-            }
-        }
 
-        private void chkShowCollisionBox_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            if (VIZCore3D.Instance.AvatarManager.IsEnableAvatarList == false)
-            {
-                MessageBox.Show("VIZZARD을 실행하거나, 애니메이션에 파일을 불러오기 해주세요", "InformationBox", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                this.chkShowCollisionBox.Checked = false;
-            }
-        }
 
-        private void cbAvatarSelect_EditValueChanged(object sender, EventArgs e)
-        {
-            if (VIZCore3D.Instance.AvatarManager.IsEnableAvatarList == false)
-            {
-                MessageBox.Show("VIZZARD을 실행해 주세요", "InformationBox", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                this.cbAvatarSelect.EditValue = "MAN1";
-            }
-            else
-            {
-                if (this.cbAvatarSelect.EditValue == null)
-                    this.cbAvatarSelect.EditValue = "MAN1";
-
-                VIZCore3D.Instance.AvatarManager.EnableAvatar((string)this.cbAvatarSelect.EditValue, this.chkAvatar.Checked);
-                VIZCore3D.Instance.AvatarManager.ShowAvatarCollisionBox((string)this.cbAvatarSelect.EditValue, this.chkShowCollisionBox.Checked);
-                VIZCore3D.Instance.AvatarManager[(string)this.cbAvatarSelect.EditValue].ZoomInMode = this.chkAutoZoom.Checked;
-                VIZCore3D.Instance.AvatarManager.EnableAvatarCollisionBox((string)this.cbAvatarSelect.EditValue, this.chkAvatarCollision.Checked);
-                VIZCore3D.Instance.AvatarManager[(string)this.cbAvatarSelect.EditValue].EnableAvatarGravity = this.chkAvatarGravity.Checked;
-
-                this.txtBoxHeight.Value = (decimal)VIZCore3D.Instance.AvatarManager[(string)this.cbAvatarSelect.EditValue].AvatarHeight;
-                this.txtBoxRadius.Value = (decimal)VIZCore3D.Instance.AvatarManager[(string)this.cbAvatarSelect.EditValue].AvatorRadius;
-                this.txtFilpHeight.Value = (decimal)VIZCore3D.Instance.AvatarManager[(string)this.cbAvatarSelect.EditValue].FilpHeight;
-                this.lbCurrentAvatar.Text = VIZCore3D.Instance.GetCurrentAvatarInfo();
-
-                if (this.chkAvatarFlip.Checked)
-                {
-                    this.lbFilpHeightName.Enabled = true;
-                    this.lbFilpDefineName.Enabled = true;
-                    this.txtFilpHeight.Enabled = true;
-                }
-            }
-        }
-
-        private void cbAnimationCamSpeed_EditValueChanged(object sender, EventArgs e)
-        {
-            if (VIZCore3D.Instance.AvatarManager.IsEnableAvatarList == false)
-            {
-                MessageBox.Show("VIZZARD을 실행하거나, 애니메이션에 파일을 불러오기 해주세요", "InformationBox", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                this.chkShowCollisionBox.Checked = false;
-            }
-        }
 
         // 아바타 옵션의 충돌 체크 옵션 버튼에 핸들러를 추가함
-        private void chkAvatarCollision_CheckedChanged(object sender, ItemClickEventArgs e)
-        {
-            if (VIZCore3D.Instance.AvatarManager.IsEnableAvatarList == false)
-            {
-                MessageBox.Show("VIZZARD을 실행해 주세요", "InformationBox", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                this.chkAvatarGravity.Checked = false;
-            }
-            else
-            {
-                VIZCore3D.Instance.AvatarManager["MAN1"].EnableAvatarCollisionBox = this.chkAvatarCollision.Checked;
-                VIZCore3D.Instance.AvatarManager["MAN2"].EnableAvatarCollisionBox = this.chkAvatarCollision.Checked;
-            }
-        }
 
-        private void chkAvatarGravity_CheckedChanged(object sender, ItemClickEventArgs e)
-        {
-            if (VIZCore3D.Instance.AvatarManager.IsEnableAvatarList == false)
-            {
-                MessageBox.Show("VIZZARD을 실행해 주세요", "InformationBox", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                this.chkAvatarGravity.Checked = false;
-            }
-            else
-            {
-                VIZCore3D.Instance.AvatarManager["MAN1"].EnableAvatarGravity = this.chkAvatarGravity.Checked;
-                VIZCore3D.Instance.AvatarManager["MAN2"].EnableAvatarGravity = this.chkAvatarGravity.Checked;
-            }
-        }
 
         // 아바타 선택
-        private void chkAvatar_CheckedChanged(object sender, ItemClickEventArgs e)
-        {
-            if (VIZCore3D.Instance.AvatarManager.IsEnableAvatarList == false)
-            {
-                MessageBox.Show("VIZZARD을 실행해 주세요", "InformationBox", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                this.chkAvatar.Checked = false;
 
-            }
-            else
-            {
-                if (this.cbAvatarSelect.EditValue == null)
-                    this.cbAvatarSelect.EditValue = "MAN1";
 
-                VIZCore3D.Instance.AvatarManager[(string)this.cbAvatarSelect.EditValue].IsEnableAvatar = this.chkAvatar.Checked;
-                VIZCore3D.Instance.AvatarManager[(string)this.cbAvatarSelect.EditValue].ShowAvatarCollisionBox = this.chkShowCollisionBox.Checked;
-                VIZCore3D.Instance.AvatarManager[(string)this.cbAvatarSelect.EditValue].ZoomInMode = this.chkAutoZoom.Checked;
-                VIZCore3D.Instance.AvatarManager[(string)this.cbAvatarSelect.EditValue].EnableAvatarCollisionBox = this.chkAvatarCollision.Checked;
-                if (VIZCore3D.Instance.IsTeklaConnect == false)
-                    this.chkAvatarGravity.Checked = true;
-                VIZCore3D.Instance.AvatarManager[(string)this.cbAvatarSelect.EditValue].EnableAvatarGravity = this.chkAvatarGravity.Checked;
 
-                this.txtBoxHeight.Value = (decimal)VIZCore3D.Instance.AvatarManager[(string)this.cbAvatarSelect.EditValue].AvatarHeight;
-                this.txtBoxRadius.Value = (decimal)VIZCore3D.Instance.AvatarManager[(string)this.cbAvatarSelect.EditValue].AvatorRadius;
-                this.txtFilpHeight.Value = (decimal)VIZCore3D.Instance.AvatarManager[(string)this.cbAvatarSelect.EditValue].FilpHeight;
-                this.lbCurrentAvatar.Text = VIZCore3D.Instance.GetCurrentAvatarInfo();
-            }
-        }
 
-        private void chkAvatarFlip_CheckedChanged(object sender, ItemClickEventArgs e)
-        {
-            if (VIZCore3D.Instance.AvatarManager.IsEnableAvatarList == false)
-            {
-                MessageBox.Show("VIZZARD을 실행해 주세요", "InformationBox", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                this.chkAvatarGravity.Checked = false;
-            }
-            else
-            {
-                VIZCore3D.Instance.AvatarManager["MAN1"].AvatarFlipMode = this.chkAvatarFlip.Checked;
-                VIZCore3D.Instance.AvatarManager["MAN2"].AvatarFlipMode = this.chkAvatarFlip.Checked;
-                if (this.chkAvatarFlip.Checked)
-                {
-                    this.lbFilpHeightName.Enabled = true;
-                    this.lbFilpDefineName.Enabled = true;
-                    this.txtFilpHeight.Enabled = true;
-                }
-                else
-                {
-                    this.lbFilpHeightName.Enabled = false;
-                    this.lbFilpDefineName.Enabled = false;
-                    this.txtFilpHeight.Enabled = false;
-                }
-            }
-        }
-
-        private void txtBoxHeight_EditValueChanged(object sender, EventArgs e)
-        {
-            if (VIZCore3D.Instance.AvatarManager.IsEnableAvatarList == false)
-            {
-                MessageBox.Show("VIZZARD을 실행해 주세요", "InformationBox", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                this.chkAvatarGravity.Checked = false;
-            }
-            else
-            {
-                if (this.cbAvatarSelect.EditValue == null)
-                    this.cbAvatarSelect.EditValue = "MAN1";
-
-                VIZCore3D.Instance.AvatarManager[(string)this.cbAvatarSelect.EditValue].AvatarHeight = (float)ToDouble(this.txtBoxHeight.EditValue);
-            }
-        }
-
-        private void txtBoxRadius_EditValueChanged(object sender, EventArgs e)
-        {
-            if (VIZCore3D.Instance.AvatarManager.IsEnableAvatarList == false)
-            {
-                MessageBox.Show("VIZZARD을 실행해 주세요", "InformationBox", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                this.chkAvatarGravity.Checked = false;
-            }
-            else
-            {
-                if (this.cbAvatarSelect.EditValue == null)
-                    this.cbAvatarSelect.EditValue = "MAN1";
-
-                VIZCore3D.Instance.AvatarManager[(string)this.cbAvatarSelect.EditValue].AvatorRadius = (float)ToDouble(this.txtBoxRadius.EditValue);
-            }
-        }
-
-        private void txtFilpHeight_EditValueChanged(object sender, EventArgs e)
-        {
-            if (VIZCore3D.Instance.AvatarManager.IsEnableAvatarList == false)
-            {
-                MessageBox.Show("VIZZARD을 실행해 주세요", "InformationBox", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                this.chkAvatarGravity.Checked = false;
-            }
-            else
-            {
-                if (this.cbAvatarSelect.EditValue == null)
-                    this.cbAvatarSelect.EditValue = "MAN1";
-
-                VIZCore3D.Instance.AvatarManager[(string)this.cbAvatarSelect.EditValue].FilpHeight = (float)ToDouble(this.txtFilpHeight.EditValue);
-            }
-        }
         #endregion
 
         #region 애니메이션 버튼 컨트롤
 
         // 애니메이션 타임라인을 여는 버튼 핸들러를 추가함
-        private void btnAnimationTimeline_CheckedChanged(object sender, ItemClickEventArgs e)
-        {
 
-        }
-
-        private void btnAnimationSetTime_ItemClick(object sender, ItemClickEventArgs e)
-        {
-
-        }
 
         // 애니메이션 시작 버튼 핸들러를 추가함
-        private void btnAnimationPlay_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            VIZCore3D.Instance.AnimationPlay();
-        }
 
         // 애니메이션 일시정지 버튼 핸들러를 추가함
-        private void btnAnimationPause_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            VIZCore3D.Instance.AnimationPause();
-        }
 
         // 애니메이션 정지 버튼 핸들러를 추가함
-        private void btnAnimationStop_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            VIZCore3D.Instance.AnimationStop();
-        }
 
         // 애니메이션 반복 재생 버튼 핸들러를 추가함
-        private void btnAnimationRepeat_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            VIZCore3D.Instance.AnimationRepeat();
-        }
 
         // 애니메이션 카메라 포지션을 보는 버튼 핸들러를 추가함
-        private void btnAnimationCameraPlay_ItemClick(object sender, ItemClickEventArgs e)
-        {
-        }
         #endregion
 
         private double ToDouble(object value)
@@ -615,195 +134,37 @@ namespace Jalrirel.VIZZARD
 
         #region 텍스트 정보보기
 
-        private void btnShowTextInfo_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            this.ViewerControl1.OpenTextInformation();
-        }
 
-        private void btnHideTextInfo_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            this.ViewerControl1.CloseTextInformation();
-        }
 
-        private void btnOpenTextFile_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            VIZCore3D.Instance.OpenTextFileLoad();
-        }
 
-        private void btnSaveTextFile_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            VIZCore3D.Instance.SaveTextFileLoad();
-        }
         #endregion
         #endregion
 
-        private void btnHomeUseShapeCache_EditValueChanged(object sender, EventArgs e)
-        {
-            VIZCore3D.Instance.AssemblyInfoViewOption = int.Parse(btnHomeUseShapeCache.EditValue.ToString());
 
-            m_VIZZARDAutoLoadKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\Jalrirel\\VIZZARD\\UseShapeCache");
-            m_VIZZARDAutoLoadKey.SetValue("Set1", VIZCore3D.Instance.AssemblyInfoViewOption);
-            m_VIZZARDAutoLoadKey.Close();
-
-        }
-
-        private void btnPanelComments2_CheckedChanged(object sender, ItemClickEventArgs e)
-        {
-            
-        }
 
         #region 코디네이션 모델 표시
 
-        private void rbViewSelected_CheckedChanged(object sender, ItemClickEventArgs e)
-        {
-            if (VIZCore3D.Instance.FileLoadMode == 2)
-            {
-                VIZCore3D.Instance.SetViewMode(VIZCore2DLib.Services.SHInterfaces.ModelViewMode.SHOW_ALL_MODEL);
-                VIZCore3D.Instance.PaintArea.PaintAll();
-            }
 
-        }
-
-        private void repositoryItemComboBox12_EditValueChanging(object sender, ChangingEventArgs e)
-        {
-
-        }
 
 
         #endregion
 
         #region 이미지 크기 설정
 
-        private void btnScreenSize_EditValueChanged(object sender, EventArgs e)
-        {
-            string[] strSize;
-
-            if (btnScreenSize.EditValue.ToString() == "현재화면크기")
-            {
-                txtExportWidth.Enabled = false;
-                txtExportHeight.Enabled = false;
-
-                txtExportWidth.Value = int.Parse(ViewerControl1.ViewControl.Width.ToString());
-                txtExportHeight.Value = int.Parse(ViewerControl1.ViewControl.Height.ToString());
-            }
-            else if (btnScreenSize.EditValue.ToString() == "사용자정의크기")
-            {
-                txtExportWidth.Enabled = true;
-                txtExportHeight.Enabled = true;
-
-                if (m_VIZZARDExportOptionKey != null)
-                {
-                    txtExportWidth.Value = int.Parse(m_VIZZARDExportOptionKey.GetValue("width").ToString());
-                    txtExportHeight.Value = int.Parse(m_VIZZARDExportOptionKey.GetValue("height").ToString());
-                }
-            }
-            else
-            {
-                txtExportWidth.Enabled = false;
-                txtExportHeight.Enabled = false;
-
-                strSize = btnScreenSize.EditValue.ToString().Split('×');
-                txtExportWidth.Value = int.Parse(strSize[0]);
-                txtExportHeight.Value = int.Parse(strSize[1]);
-            }
-
-
-
-        }
 
         #endregion
 
-        private void FrmMain_Load(object sender, EventArgs e)
-        {
-            string MyVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
-            barStaticItem1.Caption = "VIZZARD v" + MyVersion;
-
-            VIZCore3D.Instance.AddinsProfileCheck();
-            VIZCore3D.Instance.InitializeCheckAddinFileLoad = barEnableInformAddInFileLoad.Checked;
-        }
-
-        private void btnAllHotPoint_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            
-        }
-
-        private void btnNavigationMoveAvatar_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            lbAnimationHeight.Enabled = false;
-            lbAnimationRadius.Enabled = false;
-            txtAnimationHeight.Enabled = false;
-            txtAnimationRadius.Enabled = false;
-            txtAnimationAI.Value = (decimal)(float)VIZCore3D.Instance.AnimationInteligence;
-            txtAnimationHeight.Value = (decimal)VIZCore3D.Instance.AvatarManager["MAN1"].AvatarHeight;
-            txtAnimationRadius.Value = (decimal)VIZCore3D.Instance.AvatarManager["MAN1"].AvatorRadius;
-
-            chkAnimationBoxView.Checked = VIZCore3D.Instance.AvatarManager["MAN1"].ShowAvatarCollisionBox;
-            chkAnimationCollision.Checked = VIZCore3D.Instance.AvatarManager["MAN1"].EnableAvatarCollisionBox;
-        }
-
-        private void btnExportOption_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            string parentpath = "";
-            Microsoft.Win32.RegistryKey HKEY_LOCAL_MACHINE_SHPlatform = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Jalrirel\\VIZZARDRenderer");
-
-            if (HKEY_LOCAL_MACHINE_SHPlatform != null)
-            {
-                parentpath = HKEY_LOCAL_MACHINE_SHPlatform.GetValue("LicenseFile").ToString();
-                parentpath = parentpath.Substring(0, parentpath.LastIndexOf("\\"));
 
 
-            }
 
-            Process exeProcess = new Process();
-            exeProcess.StartInfo.UseShellExecute = false; exeProcess.StartInfo.RedirectStandardOutput = true;
-            exeProcess.StartInfo.FileName = parentpath + @"\bin\RenderAdmin.exe";
-            exeProcess.StartInfo.Arguments = null;
-            exeProcess.StartInfo.CreateNoWindow = true;
-            exeProcess.Start();
-            exeProcess.WaitForExit();
 
-        }
-
-        private void repositoryItemButtonEdit6_Click(object sender, EventArgs e)
-        {
-            if (System.IO.File.Exists(ExportViewFileName) == false)
-            {
-                SHMessageBoxForm infoForm = new SHMessageBoxForm("파일이 존재하지 않습니다", "확인", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                infoForm.ShowDialog();
-                return;
-            }
-
-            VIZCore3D.Instance.BackupTool.RestoreFromVFA(ExportViewFileName);
-
-            SHMessageBoxForm infoForm2 = new SHMessageBoxForm("변경된 뷰가 복원되엇습니다.", "확인", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            infoForm2.ShowDialog();
-        }
 
         private void CreateModelStructureView(bool all)
         {
 
         }
 
-        private void PdfControl_CompleteLoadingModelControl(object sender, EventArgs e)
-        {
-            if (this.m_bCreateModelTreeDone)
-            {
-                this.Enabled = false;
 
-                if (VIZCore3D.Instance.ShapeViewOption == VIZCore3D.SHAPEVIEW_OPTION_ALL)
-                    CreateModelStructureView(true);
-                else
-                    CreateModelStructureView(false);
-
-                this.Enabled = true;
-
-            }
-        }
-
-        public void UpdateCollisionStat(CollisionDetector detector, object sender)
-        {
-
-        }
 
         private string _exportViewFileName = "";
         public string ExportViewFileName
@@ -813,25 +174,10 @@ namespace Jalrirel.VIZZARD
         }
 
         #region ShortCut Keys
-        public void RaiseShortcut(System.Windows.Forms.KeyEventArgs key)
-        {
-            if (VIZCore3D.Instance.ShortCut(key))
-                return;
-        }
         #endregion
 
         #region History(Undo, Redo) Controls
-        private void btnUndoHistory_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            if (VIZCore3D.Instance.Undo())
-                return;
-        }
 
-        private void btnRedoHistory_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            if (VIZCore3D.Instance.Redo())
-                return;
-        }
         #endregion
 
         #region Reference 기준점 설정 체크
@@ -842,69 +188,11 @@ namespace Jalrirel.VIZZARD
         #endregion
 
         #region Clipping plane processing with text files
-        private void btnShowAutoFit_ItemClick(object sender, ItemClickEventArgs e)
-        {
-#if EDM_ACTIVATE
-            if (sender == null)
-            {
-                if (pdfControl2.Enabled == true)
-                {
-                    this.pdfControl2.AutoFit();
-                }
-            }
-            else
-            {
-                if (pdfControl2.Enabled == true)
-                {
-                    this.pdfControl2.AutoFit();
-                    CreateModelStructureView(true);
-                    this.barShowAutofitModel.Checked = false;
-                }
-            }
-
-            return;
-#endif
-
-        }
         #endregion
 
-        private void btnClashResultItemOriginalColor_CheckedChanged(object sender, ItemClickEventArgs e)
-        {
-           
-
-        }
-
-        void FrmMain_Activated(object sender, EventArgs e)
-        {
-            if (layoutControl3.IsLayoutFeatureEnabled(DevExpress.XtraLayout.Customization.LayoutFeature.CustomizeLocalization) == false)
-            {
-
-                if (DevExpress.XtraLayout.LayoutControl.CustomizationFormType == typeof(MyCustomizationForm))
-                {
-                    return;
-                }
-
-                DevExpress.XtraLayout.LayoutControl.CustomizationFormType = typeof(MyCustomizationForm);
 
 
-                this.layoutControl3.AllowCustomizationMenu = true;
-                this.layoutControl3.AllowCustomization = true;
-                this.layoutControl3.OptionsView.UseDefaultDragAndDropRendering = true;
-                this.layoutControl3.BestFitMode = BestFitMode.BestFitResizeAllMoveOwn;
-                this.layoutControl3.Refresh();
-            }
-        }
 
-        private void cbClashResultRangeType_EditValueChanged(object sender, EventArgs e)
-        {
-          
-
-        }
-
-        private void rbClashResultSuroundType_EditValueChanged(object sender, EventArgs e)
-        {
-        
-        }
 
         private void InitializeComponentPart5()
         {

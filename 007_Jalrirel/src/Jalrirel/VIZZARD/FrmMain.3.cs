@@ -13,19 +13,13 @@ using DevExpress.XtraTreeList.Nodes;
 using Jalrirel.VIZZARD.Util;
 using Jalrirel.VIZZARD.Controls;
 using Jalrirel.VIZZARD.Interface;
+using CAD2D_MOUSEMODE = Jalrirel.VIZZARD.Interface.CAD2D_MOUSEMODE;
 using System.Xml.Serialization;
-using Jalrirel.Gantt.Net.Interface;
 using DevExpress.XtraTreeList;
 using Jalrirel.VIZZARD.Data;
 
-using Jalrirel.VIZZARD.Gantt;
-using Jalrirel.VIZZARD.Gantt.Dialogs;
 
-using Jalrirel.VIZZARD.Dialogs.Adapter;
-using Jalrirel.VIZZARD.Gantt.Dialogs.Adapter;
 using PeldaNo;
-using Jalrirel.VIZZARD.Utils;
-using Jalrirel.VIZZARD.Gantt.Data;
 
 namespace Jalrirel.VIZZARD
 {

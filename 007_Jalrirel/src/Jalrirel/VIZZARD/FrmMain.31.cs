@@ -24,7 +24,6 @@ using System.ServiceModel;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraVerticalGrid;
-using VIZCore;
 
 namespace Jalrirel.VIZZARD
 {

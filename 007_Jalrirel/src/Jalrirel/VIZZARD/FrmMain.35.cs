@@ -26,20 +26,13 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraBars.Docking;
 
-using Jalrirel.Gantt.Net.Controls;
 
 using PeldaNo;
 
 using Jalrirel.VIZZARD.Util;
-using Jalrirel.VIZZARD.Util.Log;
-using Jalrirel.VIZZARD.Util.SoundEffect;
 using Jalrirel.VIZZARD.Interface;
 using Jalrirel.VIZZARD.Dialogs;
-using Jalrirel.VIZZARD.CoTrace;
-using Jalrirel.VIZZARD.ViewRenders;
 
-using VIZFILETYPE;
-using VIZCOMMAND;
 
 namespace Jalrirel.VIZZARD
 {
@@ -337,7 +330,7 @@ namespace Jalrirel.VIZZARD
                     case 88://x
                         if (!OpenFile3DManager.IsEmpty() && e.bPressShift == 1) 
                         {
-                            CreateSection(SectionTypes.SECTION_X);
+                            CreateSection(0);
                         }
                         break;
                     case 89://y
@@ -345,7 +338,7 @@ namespace Jalrirel.VIZZARD
                         // not redo.
                         if (!OpenFile3DManager.IsEmpty() && e.bPressShift == 1)
                         {
-                            CreateSection(SectionTypes.SECTION_Y);
+                            CreateSection(1);
                         }
                         else if (!OpenFile3DManager.IsEmpty() && e.bPressCtrl == 1) 
                         {
@@ -363,7 +356,7 @@ namespace Jalrirel.VIZZARD
                     case 90://z
                         if (!OpenFile3DManager.IsEmpty() && e.bPressShift == 1)
                         {
-                            CreateSection(SectionTypes.SECTION_Z);
+                            CreateSection(2);
                         }
                         else if (!OpenFile3DManager.IsEmpty() && e.bPressCtrl == 1) 
                         {

@@ -4,9 +4,6 @@ using System.ServiceModel;
 using System.Security.Permissions;
 using System.Drawing.Drawing2D;
 
-using Jalrirel.Gantt.Net.Control;
-using Jalrirel.Gantt.Net.Model;
-using Jalrirel.Gantt.Net.Properties;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars;
 using DevExpress.XtraTab;
@@ -15,8 +12,6 @@ using VIZ3D = AxVIZCore3DLib;
 using VIZ2D = AxVIZCore2DLib;
 
 using PeldaNo;
-using PeldaNo.DataInterface;
-using PeldaNo.DataInterface.BDM;
 
 using DevExpress.Skins;
 using DevExpress.LookAndFeel;

@@ -519,7 +519,7 @@ namespace Jalrirel.VIZZARD
             // initial position.
             if (ClashResult.GetGridCount() == 0)
             {
-                if (this.ClashViewType == 0 || this.ClashViewType == 2)
+                if (ClashViewType == 0 || ClashViewType == 2)
                 {
                     IVIZZARD.ClearClashTestResultItemState(vizcore);
                 }

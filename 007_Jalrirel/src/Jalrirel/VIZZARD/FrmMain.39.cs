@@ -25,41 +25,6 @@ namespace Jalrirel.VIZZARD
 {
     public partial class FrmMain
     {
-        public bool PanelAnimationListControl { get; set; }
-        public bool PanelAnimationListControl2 { get; set; }
-
-        public ProjectionModes ControlProjection { get; set; }
-        public bool RenderingPhongShading { get; set; }
-
-        public bool ClashCheckMultiThread { get; set; }
-        public int ClashResultRangeType { get; set; }
-        public bool ClashAutoView { get; set; }
-
-        public bool FrameXYPlane { get; set; }
-        public bool FrameYZPlane { get; set; }
-        public bool FrameZXPlane { get; set; }
-        public bool FramePlan { get; set; }
-        public bool FrameSection { get; set; }
-        public bool FrameElevation { get; set; }
-        public bool FrameShowNumber { get; set; }
-
-        public bool GroupList { get; set; }
-        public bool AutoUnload { get; set; }
-        public int NormalCylinderSide { get; set; }
-        public int SmallCylinderSide { get; set; }
-        public bool PanelClash { get; set; }
-        public bool PanelSectionContol { get; set; }
-        public bool AutoLoadModelStructure { get; set; }
-        public bool UseShapeCache { get; set; }
-        public int VIZXMLtoVIZ { get; set; }
-
-        public bool bShowToolbar { get; set; }
-        public bool bShowStatusbar { get; set; }
-
-        public int SelectableNodeMode { get; set; }
-        public int SelectNodeMode { get; set; }
-        public Color SelectColor { get; set; }
-        public bool PreSelection { get; set; }
 
         /// <summary>
         /// Resets the clash mode caption to selection mode, then updates the result view. The

@@ -6,6 +6,7 @@ using System.Configuration;
 using System.IO;
 using PeldaNo;
 using Jalrirel.VIZZARD.Util;
+using Jalrirel.VIZZARD.Dialogs;
 using Jalrirel.VIZZARD.Animation;
 using Jalrirel.VIZZARD;
 using Jalrirel.VIZZARD.Interface;

@@ -20,8 +20,6 @@ using Jalrirel.VIZZARD.Interface;
 using Jalrirel.VIZZARD.Util;
 using Aspose.Cells;
 using Aspose.Slides;
-using Jalrirel.VIZZARD.View;
-using Jalrirel.VIZZARD.View.Gantt;
 using System.IO.Compression;
 
 namespace  Jalrirel.VIZZARD

@@ -31,7 +31,6 @@ using DevExpress.Utils;
 using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraBars.Docking2010.Views;
 using System.ServiceModel.Channels;
-using Jalrirel.Gantt.Net;
 
 namespace Jalrirel.VIZZARD
 {

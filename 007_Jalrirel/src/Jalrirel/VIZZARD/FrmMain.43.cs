@@ -30,13 +30,8 @@ using PeldaNo;
 
 using Jalrirel.VIZZARD.Controls;
 using Jalrirel.VIZZARD.Dialogs;
-using Jalrirel.VIZZARD.InformationPopup;
 using Jalrirel.VIZZARD.Interface;
-using Jalrirel.VIZZARD.Menu.Configuration;
-using Jalrirel.VIZZARD.Plugin;
 using Jalrirel.VIZZARD.Util;
-using Jalrirel.VIZZARD.Util.DocumentProperties;
-using Jalrirel.VIZZARD.Util.Document.Word;
 
 using AxVIZCore3DLib;
 
@@ -235,7 +230,7 @@ namespace Jalrirel.VIZZARD
 
                 try
                 {
-                    bool result = IVIZZARD.OpenFile(vizcore, file, btnAutoLoadModelStructure.EditValue.Equals(true) ? ImportModes.AUTO : ImportModes.NONE, UseShapeCache ? UsingShapeCacheModes.USE_SHAPE_CACHE : UsingShapeCacheModes.NON_USE_SHAPE_CACHE, OpenFileFilterIndex);
+                    bool result = IVIZZARD.OpenFile(vizcore, file, btnAutoLoadModelStructure.EditValue.Equals(true) ? ImportModes.BUILD_MODEL_TREE : ImportModes.LOAD_UNLOADED_STATE, UseShapeCache ? UsingShapeCacheModes.USE_SHAPE_CACHE : UsingShapeCacheModes.NOT_USE_SHAPE_CACHE, OpenFileFilterIndex);
                     // On failure the manager is emptied and New() resets the scene, so no
                     // half-loaded model remains.
                     if (!result)
@@ -750,8 +745,8 @@ namespace Jalrirel.VIZZARD
                         tabMdiManager.SelectedPage = tabMdiManager.Pages[GetDocPageIndex(DocumentTypes.THREE_DIMENSIONS)];
 
                     bool result = IVIZZARD.ImportFiles(vizcore, modelList,
-                                                        btnAutoLoadModelStructure.EditValue.Equals(true) ? ImportModes.AUTO : ImportModes.NONE,
-                                                        UseShapeCache ? UsingShapeCacheModes.USE_SHAPE_CACHE : UsingShapeCacheModes.NON_USE_SHAPE_CACHE,
+                                                        btnAutoLoadModelStructure.EditValue.Equals(true) ? ImportModes.BUILD_MODEL_TREE : ImportModes.LOAD_UNLOADED_STATE,
+                                                        UseShapeCache ? UsingShapeCacheModes.USE_SHAPE_CACHE : UsingShapeCacheModes.NOT_USE_SHAPE_CACHE,
                                                         AddFileFilterIndex != 0 ? AddFileFilterIndex : 1);
 
                     string[] nodeList = IVIZZARD.GetFileNodeList(vizcore);

@@ -9,11 +9,9 @@ using System.ServiceModel.Description;
 using System.Windows.Forms;
 
 using Jalrirel.VIZZARD.Controls;
-using Jalrirel.VIZZARD.DataAccess;
 using Jalrirel.VIZZARD.Dialogs;
 using Jalrirel.VIZZARD.Interface;
 using Jalrirel.VIZZARD.Util;
-using Jalrirel.VIZZARD.VO;
 
 using AxVIZCore2DLib;
 using AxVIZCore3DLib;
@@ -31,7 +29,6 @@ using DevExpress.XtraGrid;
 using PeldaNo;
 
 using Jalrirel.License.Core;
-using Jalrirel.License.Base;
 using System.Windows.Forms.VisualStyles;
 
 namespace Jalrirel.VIZZARD

@@ -18,18 +18,10 @@ using Jalrirel;
 using Jalrirel.Gantt;
 using Jalrirel.License;
 using Jalrirel.License.Core;
-using Jalrirel.License.Protect;
-using Jalrirel.License.ClientLib;
-using Jalrirel.License.VIZLicense;
-using Jalrirel.Plugins.Core;
-using Jalrirel.Plugins.Controls;
 using Jalrirel.VIZZARD;
 using Jalrirel.VIZZARD.Interface;
-using Jalrirel.VIZZARD.Language;
 using Jalrirel.VIZZARD.Controls;
 using Jalrirel.VIZZARD.Dialogs;
-using Jalrirel.VIZZARD.DataSystem;
-using Jalrirel.VIZZARD.DataSystem.VIZCore;
 
 
 namespace Jalrirel.VIZZARD 
@@ -59,7 +51,7 @@ namespace Jalrirel.VIZZARD
                 if (rPageDrawingOption.Visible) rPageDrawingOption.Visible = false;
 
                 // 3D모델이 로드된 경우 Menu 페이지를 띄운다                
-                if (IVIZZARD.GetModelStatus(vizcore) != ApplyModelStates.ModelErase)
+                if (IVIZZARD.GetModelStatus(vizcore) != ModelStatusType.EMPTY)
                 {
                     // The menu page appears only when a 3D model is loaded and the
                     // NO_RIBBONITEM_MODE flag is clear. With no model loaded, the menu page is
@@ -608,14 +600,14 @@ namespace Jalrirel.VIZZARD
         private void btnViewFocusObject_ItemClick(object sender, ItemClickEventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            IVIZZARD.FocusObject(vizcore, FocusObjectModes.ObjectExtentCenter, Configuration.IsViewAnimation);
+            IVIZZARD.FocusObject(vizcore, FocusObjectModes.FOCUS_OBJECT, Configuration.IsViewAnimation);
             this.Cursor = Cursors.Default;
         }
         // 객체에 초점 맞추기 with fit screen
         private void btnViewFocusObjectwithFitScreen_ItemClick(object sender, ItemClickEventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            IVIZZARD.FocusObject(vizcore, FocusObjectModes.PickCenter, Configuration.IsViewAnimation);
+            IVIZZARD.FocusObject(vizcore, FocusObjectModes.FOCUS_OBJECT_FIT_SCREEN, Configuration.IsViewAnimation);
             this.Cursor = Cursors.Default;
         }
 

@@ -13,18 +13,14 @@ using DevExpress.Utils.Drawing;
 using DevExpress.XtraSplashScreen;
 
 using Jalrirel.VIZZARD;
-using Jalrirel.VIZZARD.Manage;
-using Jalrirel.VIZZARD.User;
 using Jalrirel.VIZZARD.Util;
 using Jalrirel.VIZZARD.Controls;
-using Jalrirel.VIZZARD.Ani;
 using Jalrirel.VIZZARD.Interface;
 
 
 using PeldaNo;
 using AxVIZCore2DLib;
 using AxVIZCore3DLib;
-using Jalrirel.VIZZARD.Datagrid;
 using Jalrirel.VIZZARD.Dialogs;
 
 
@@ -34,8 +30,8 @@ namespace Jalrirel.VIZZARD
     public partial class FrmMain : DevExpress.XtraBars.Ribbon.RibbonForm, IVIZZARDService
     {
         #region Axis Move Values
-        static string AxisMoveDefault = "100";
-        static string AxisRotateDefault = "30";
+        public static string AxisMoveDefault = "100";
+        public static string AxisRotateDefault = "30";
         #endregion
 
         #region Axis Control

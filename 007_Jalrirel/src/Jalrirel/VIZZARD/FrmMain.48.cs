@@ -128,7 +128,6 @@ namespace Jalrirel.VIZZARD
         private delegate int DAddCompartmentGroup(int groupId, string title);
         private delegate void DAddContextMenu(int ID, CONTEXTMENU_TYPE MenuType, CONTEXTMENU_ITEMTYPE ItemType, string Title, bool Enable);
         private delegate int DAddCustomDrawItemFromFile(string strFile, float fThickness, Color colObject);
-        private delegate string[] DAddDocuments(string file);
         private delegate bool DAddGridLine(Axis direction, int gridId, float offset);
         private delegate void DAddMarkup(Review_Kind type);
         private delegate int DAddSectionCustom(SectionTypes type);

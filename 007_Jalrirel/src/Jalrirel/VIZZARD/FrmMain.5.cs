@@ -10,11 +10,9 @@ using DevExpress.XtraSplashScreen;
 
 using System.Security.Permissions;
 using Jalrirel.VIZZARD.Data;
-using Timeline.Model;
 using Timeline.ValueObject;
 using System.IO;
 using DevExpress.XtraEditors;
-using Jalrirel.VIZZARD.OptionForm.Dialogs;
 using Jalrirel.VIZZARD.Dialogs;
 
 namespace Jalrirel.VIZZARD
@@ -250,11 +248,11 @@ namespace Jalrirel.VIZZARD
                 processTimelineCtrl.Enabled = false;
 
                 timelineCtrl2.LoadAnimationKey(obj);
-                timelineCtrl2.SetRatioTime(new DateTime());
+                timelineCtrl2.SetRatioTime(new DateTime(), false);
                 timelineCtrl2.SetViewRange(new DateTime(), new DateTime(), new DateTime());
 
                 processTimelineCtrl.SetModelKeyList(timelineCtrl2.GetModelKeyList());
-                processTimelineCtrl.SetRatioTime(new DateTime());
+                processTimelineCtrl.SetRatioTime(new DateTime(), false);
                 processTimelineCtrl.SetViewRange(new DateTime(), new DateTime(), new DateTime());
             }
             else
@@ -270,11 +268,11 @@ namespace Jalrirel.VIZZARD
                 // Otherwise the timelines keep their previous range.
                 if (obj.StartDate.Year > 1900 && obj.EndDate.Year > 1900)
                 {
-                    timelineCtrl2.SetRatioTime(obj.StartDate);
+                    timelineCtrl2.SetRatioTime(obj.StartDate, false);
                     timelineCtrl2.SetViewRange(obj.StartDate, obj.EndDate, obj.CheckedDate);
                     timelineCtrl2.SetKeySchedule();
 
-                    processTimelineCtrl.SetRatioTime(obj.StartDate);
+                    processTimelineCtrl.SetRatioTime(obj.StartDate, false);
                     processTimelineCtrl.SetViewRange(obj.StartDate, obj.EndDate, obj.CheckedDate);
                 }
 

@@ -603,7 +603,7 @@ namespace Jalrirel.VIZZARD
             if (this.dockPanelRotate.Dock == DockingStyle.Float)
             {
                 // VIZZARD builds get a floating panel 20 pixels taller.
-                if (VIZZARD.Util.Configuration.ProductMajorType == ProductMajorTypes.VIZZARD)
+                if (VIZZARD.Configuration.ProductMajorType == ProductMajorTypes.VIZZARD)
                     this.dockPanelRotate.FloatSize = new Size(260, 280);
                 else
                     this.dockPanelRotate.FloatSize = new Size(260, 260);
@@ -659,7 +659,7 @@ namespace Jalrirel.VIZZARD
 
             if (this.dockPanelMove.Dock == DockingStyle.Float)
             {
-                if (VIZZARD.Util.Configuration.ProductMajorType == ProductMajorTypes.VIZZARD)
+                if (VIZZARD.Configuration.ProductMajorType == ProductMajorTypes.VIZZARD)
                     this.dockPanelMove.FloatSize = new Size(260, 280);
                 else
                     this.dockPanelMove.FloatSize = new Size(260, 260);

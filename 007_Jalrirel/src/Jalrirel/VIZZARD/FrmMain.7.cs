@@ -24,14 +24,10 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraVerticalGrid.Rows;
-using Jalrirel.Gantt.Net;
 using Jalrirel.License;
 using Jalrirel.VIZZARD.Data;
 using Jalrirel.VIZZARD.Dialogs;
-using Jalrirel.VIZZARD.Euclid;
-using Jalrirel.VIZZARD.IconLibrary;
 using Jalrirel.VIZZARD.Interface;
-using Jalrirel.VIZZARD.TransferDataService.Library;
 using Jalrirel.VIZZARD.Util;
 using PeldaNo;
 #endregion
@@ -740,13 +736,13 @@ namespace Jalrirel.VIZZARD
             // and Equals then throws.
             string sType = btnClashType.EditValue as string;
             if (sType.Equals(ResourceManager.GetResource("TXT0115", "모델검사")))
-                vo.CtType = CtType.CT_MODEL;
+                vo.CtType = CtType.CtTypeSelf;
             else if (sType.Equals(ResourceManager.GetResource("TXT0116", "장비검사")))
-                vo.CtType = CtType.CT_GROUP;
+                vo.CtType = CtType.CtTypeSelGroup;
             else if (sType.Equals(ResourceManager.GetResource("TXT0117", "그룹검사")))
-                vo.CtType = CtType.CT_COMPLEX_INTERNAL;
+                vo.CtType = CtType.CtTypeG2G;
             else if (sType.Equals(ResourceManager.GetResource("TXT0118", "이동검사")))
-                vo.CtType = CtType.CT_COMPLEX_FLY;
+                vo.CtType = CtType.CtTypeMoving;
 
             if ((bool)ckClearanceToleranceRange.EditValue)
             {

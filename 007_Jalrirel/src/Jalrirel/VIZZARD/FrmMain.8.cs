@@ -10,9 +10,6 @@ using System.ServiceModel.Description;
 using Aspose.Cells;
 using Jalrirel;
 
-using Configuration;
-using Base.Dialogs;
-using Base.Licensing;
 
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -22,16 +19,11 @@ using DevExpress.XtraTabbedMdi;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 
-using Jalrirel.Gantt.Net;
 using PeldaNo;
 using Jalrirel.VIZZARD.Interface;
 using Jalrirel.VIZZARD.Util;
 using Jalrirel.VIZZARD.Dialogs;
 using Jalrirel.VIZZARD.Controls;
-using Jalrirel.VIZZARD.POCO.CollectionAdapters;
-using Jalrirel.VIZZARD.POCO;
-using Jalrirel.VIZZARD.POCO.CustomBindingLists;
-using Jalrirel.VIZZARD.Util.Calc;
 
 namespace Jalrirel.VIZZARD
 {

@@ -21,9 +21,9 @@ using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 
 using Timeline.ValueObject;
+using EffectDistanceType = PeldaNo.EffectDistanceType;
 using Jalrirel.VIZZARD.Data;
 using Jalrirel.VIZZARD.Util;
-using Jalrirel.VIZZARD.Script;
 
 namespace Jalrirel.VIZZARD
 {

@@ -10,28 +10,17 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.ViewInfo;
 using PeldaNo;
-using PeldaNo.Constants;
-using PeldaNo.Interfaces;
 using PeldaNo.Utility;
 using PeldaNo.Utility.IPC.Interfaces;
 using PeldaNo.Utility.IPC.Server;
 using PeldaNo.Utility.Win32;
-using PeldaNo.Utility.Win32.API;
-using Jalrirel.VIZZARD.Constants;
 using Jalrirel.VIZZARD.Dialogs;
-using Jalrirel.VIZZARD.Dialogs.Argument;
 using Jalrirel.VIZZARD.Interface;
 using Jalrirel.VIZZARD.Util;
 using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
-using Jalrirel.VIZZARD.Info;
-using Jalrirel.VIZZARD.InfoPanel.Model;
-using Jalrirel.VIZZARD.InfoPanel.View;
-using Jalrirel.VIZZARD.Constants.Enum;
-using Jalrirel.VIZZARD.Info.Tag;
-using Jalrirel.VIZZARD.Info.Review;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using System.Linq;
@@ -221,12 +210,6 @@ namespace Jalrirel.VIZZARD
 
 		#region 2D BUTTON 
 
-		public enum _2DClipboardImage
-		{
-			DragArea2Clipboard,
-			DragArea2ClipboardInv,
-			DragArea2ClipboardGrey,
-		}
 
 		/// <summary>
 		/// The group button takes the caption and icon of the chosen item, and
@@ -808,12 +791,6 @@ namespace Jalrirel.VIZZARD
 			IVIZZARD2D.Print(App.GetCurrent2DView().vizcore2D);
 		}
 
-		public enum _2DRefMeasure
-		{
-			_2DRefAxisCoord,
-			_2DRefAxisXDirectionLength,
-			_2DRefAxisYDirectionLength,
-		}
 
 		/// <summary>
 		/// The group button shows the last chosen reference measure and uses its caption and icon.
@@ -836,12 +813,6 @@ namespace Jalrirel.VIZZARD
 		}
 
 
-		public enum _2DCircleMeasure
-		{
-			_2DDiameter,
-			_2DRadius,
-			_2DCircumferenceLength,
-		}
 
 		/// <summary>
 		/// The circle group button follows the chosen circle measure in the same way, so every enum

@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using PeldaNo;
-using PeldaNo.WcfService;
-using Jalrirel.VIZZARD.Models;
 using Jalrirel.VIZZARD.Util;
 
 using Jalrirel.VIZZARD.Interface;
-using Jalrirel.VIZZARD.Windows;
 
 namespace Jalrirel.VIZZARD
 {

@@ -5,7 +5,6 @@ namespace Jalrirel.VIZZARD {
 	using System.Globalization;
 	using System.Windows.Forms;
 	using Jalrirel.Gantt;
-	using Jalrirel.VIZZARD.View;
 	using Jalrirel.VIZZARD.Util;
 
 	public sealed class GanttManager

@@ -11,21 +11,10 @@ using Jalrirel.Gantt;
 using Jalrirel.VIZZARD;
 using Jalrirel.VIZZARD.Animation.ValueObject;
 using Jalrirel.VIZZARD.Animation.Control;
-using Jalrirel.VIZZARD.Float;
-using Jalrirel.VIZZARD.ImportExcel;
 using Jalrirel.VIZZARD.Util;
-using Jalrirel.VIZZARD.Simulation.Control;
-using Jalrirel.VIZZARD.Object;
-using Jalrirel.VIZZARD.Simulation.ValueObject;
-using Jalrirel.VIZZARD.Scene.Control;
-using Jalrirel.VIZZARD.Scene.ValueObject;
-using Jalrirel.VIZZARD.Camera.ValueObject;
-using Jalrirel.VIZZARD.Camera.Control;
 using Jalrirel.VIZZARD.Interface;
 using Timeline.ValueObject;
 using Timeline.Control;
-using Jalrirel.VIZZARD.WebService;
-using Jalrirel.VIZZARD.UtilServices;
 using DevExpress.XtraTreeList.Nodes;
 
 

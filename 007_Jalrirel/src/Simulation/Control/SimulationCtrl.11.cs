@@ -3,12 +3,11 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using Jalrirel.Gantt;
-using Jalrirel.Gantt.NonLinearTime;
+using static Jalrirel.Gantt.NonLinearTime;
 
 using Jalrirel.VIZZARD;
 using Jalrirel.VIZZARD.Util;
-using Jalrirel.VIZZARD.SkinManager;
-using Jalrirel.VIZZARD.PopupWindow;
+using static Jalrirel.VIZZARD.SkinManager;
 
 using Jalrirel.VIZZARD.Animation;
 using Jalrirel.VIZZARD.Animation.ValueObject;
@@ -17,6 +16,7 @@ using DevExpress.Data;
 using DevExpress.XtraGrid.Columns;
 using System.Collections.Generic;
 using DevExpress.XtraTreeList;
+using NodeEventArgs = Jalrirel.Gantt.NodeEventArgs;
 
 namespace Simulation.Control
 {

@@ -13,7 +13,6 @@ using DevExpress.XtraTab;
 using DevExpress.XtraGrid;
 using Jalrirel.VIZZARD.Util;
 using System.IO;
-using Jalrirel.VIZZARD.Animation.Core;
 
 namespace Simulation.Control
 {

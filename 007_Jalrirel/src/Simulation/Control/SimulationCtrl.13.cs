@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using Jalrirel.SHDataConverter;
 using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Xml.XPath;
@@ -12,7 +11,7 @@ using Jalrirel.VIZZARD;
 using Jalrirel.VIZZARD.Animation.ValueObject;
 using Jalrirel.VIZZARD.Dialogs;
 using PeldaNo;
-using Jalrirel.SHDataManager;
+using SimulationVO = Jalrirel.VIZZARD.Animation.ValueObject.SimulationVO;
 using AxVIZCore3DLib;
 using Jalrirel.VIZZARD.Util;
 using Jalrirel.VIZZARD.Interface;
@@ -202,7 +201,7 @@ namespace Simulation.Control
                     #endregion
                     // Only flags the title clash here. The merge and the overwrite choice happen
                     // in MappingData. This method sets the flag but never clears it.
-                    var iteShape = listSimulationShape.Where(p => p.Title == shape.Title);
+                    var iteShape = listSimulationShape.Where(p => p.Name == shape.Name);
                     if (iteShape.ToList().Count != 0)
                         bOverrideEffectData = true;
 
@@ -223,7 +222,7 @@ namespace Simulation.Control
                 try
                 {
                     SimulationTransformItem transform = new SimulationTransformItem(dr);
-                    var iteTransform = listSimulationTransform.Where(p => p.Title == transform.Title);
+                    var iteTransform = listSimulationTransform.Where(p => p.Name == transform.Name);
                     if (iteTransform.ToList().Count != 0)
                         bOverrideEffectData = true;
 
@@ -244,7 +243,7 @@ namespace Simulation.Control
                 try
                 {
                     SimulationEffectItem effect = new SimulationEffectItem(dr);
-                    var iteEffect = listSimulationEffect.Where(p => p.Title == effect.Title);
+                    var iteEffect = listSimulationEffect.Where(p => p.Name == effect.Name);
                     if (iteEffect.ToList().Count != 0)
                         bOverrideEffectData = true;
 
@@ -405,7 +404,7 @@ namespace Simulation.Control
             for (int i = 0; i < listShapeTmp.Count; i++)
             {
                 SimulationShapeItem shape = listShapeTmp[i];
-                var iteShape = listSimulationShape.Where(p => p.Title == shape.Title);
+                var iteShape = listSimulationShape.Where(p => p.Name == shape.Name);
                 List<SimulationShapeItem> shapes = iteShape.ToList();
 
                 if (bOverrideEffectData)
@@ -442,7 +441,7 @@ namespace Simulation.Control
             for (int i = 0; i < listTransformTmp.Count; i++)
             {
                 SimulationTransformItem transform = listTransformTmp[i];
-                var iteTransform = listSimulationTransform.Where(p => p.Title == transform.Title);
+                var iteTransform = listSimulationTransform.Where(p => p.Name == transform.Name);
                 List<SimulationTransformItem> transforms = iteTransform.ToList();
 
                 if (bOverrideEffectData)
@@ -480,21 +479,21 @@ namespace Simulation.Control
                 {
                     // First throws when no shape has the title. The catch leaves the link as the
                     // row set it.
-                    effect.StartShape = listSimulationShape.Where(p => p.Title == effect.strStartShape).First();
+                    effect.StartShape = listSimulationShape.Where(p => p.Name == effect.StartShapeName).First();
                 }
                 catch (Exception) { }
                 try
                 {
-                    effect.EndShape = listSimulationShape.Where(p => p.Title == effect.strEndShape).First();
+                    effect.EndShape = listSimulationShape.Where(p => p.Name == effect.EndShapeName).First();
                 }
                 catch (Exception) { }
                 try
                 {
-                    effect.Transform = listSimulationTransform.Where(p => p.Title == effect.strTransform).First();
+                    effect.Transform = listSimulationTransform.Where(p => p.Name == effect.TransformName).First();
                 }
                 catch (Exception) { }
 
-                var iteEffect = listSimulationEffect.Where(p => p.Title == effect.Title);
+                var iteEffect = listSimulationEffect.Where(p => p.Name == effect.Name);
                 List<SimulationEffectItem> effects = iteEffect.ToList();
 
                 if (bOverrideEffectData)
@@ -551,7 +550,7 @@ namespace Simulation.Control
             {
                 TaskItem task = listTaskTmp[i];
 
-                var ite = listTaskTmp.Where(p => p.ParentID == task.GUID);
+                var ite = listTaskTmp.Where(p => p.ParentUID == task.UID);
                 task.SubItems = ite.ToList();
 
                 for (int j = 0; j < task.SubItems.Count; j++)
@@ -559,10 +558,10 @@ namespace Simulation.Control
                     task.SubItems[j].Parent = task;
                 }
 
-                // Find returns null when no effect in listSimulationEffect carries this UID.
+                // Find returns null when no effect in listSimulationEffect carries this name.
                 // Effects that were dropped or folded into an existing same-title item during the
                 // merge are not in that list.
-                task.Effect = listSimulationEffect.Find(p => p.UID == task.EffectUID);
+                task.Effect = listSimulationEffect.Find(p => p.Name == task.EffectName);
                 try
                 {
                     if (string.IsNullOrEmpty(task.AnimationUID) == false)
@@ -577,7 +576,7 @@ namespace Simulation.Control
             for (int i = 0; i < listSimulationTmp.Count; i++)
             {
                 SimulationVO simulation = listSimulationTmp[i];
-                var ite = listTaskTmp.Where(p => p.ParentID == simulation.UID);
+                var ite = listTaskTmp.Where(p => p.ProjectUID == simulation.UID && p.Parent == null);
                 simulation.listTask = ite.ToList();
 
                 try

@@ -1,11 +1,8 @@
-using Simulation.Form;
-using Simulation.Util;
 using PeldaNo;
+using SimulationVO = Jalrirel.VIZZARD.Animation.ValueObject.SimulationVO;
 using Jalrirel.VIZZARD.Animation.Control;
-using Jalrirel.VIZZARD.Animation.Enum;
 using Jalrirel.VIZZARD.Animation.ValueObject;
 using Jalrirel.VIZZARD.Interface;
-using Simulation.Action;
 using System;
 using System.Collections.Generic;
 using System.Timers;

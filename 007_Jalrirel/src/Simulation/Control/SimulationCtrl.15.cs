@@ -6,11 +6,8 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Simulation.Dialogs;
-using Simulation.Util;
 using Jalrirel.Gantt;
 using Jalrirel.VIZZARD.Animation.ValueObject;
-using Jalrirel.VIZZARD.Configuration;
 using Jalrirel.VIZZARD.Dialogs;
 using Jalrirel.VIZZARD.Interface;
 using Jalrirel.VIZZARD.Util;
@@ -19,9 +16,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using VIZScheduler;
 using DevExpress.XtraSplashScreen;
 using PeldaNo;
+using SimulationVO = Jalrirel.VIZZARD.Animation.ValueObject.SimulationVO;
 using Aspose.Cells;
 using System.Text.RegularExpressions;
 using Jalrirel.VIZZARD;
@@ -590,9 +587,9 @@ namespace Simulation.Control
 
 				try
 				{
-					// Swaps in the matching effect from the current effect list by Key, so the
+					// Swaps in the matching effect from the current effect list by name, so the
 					// task refers to the shared instance. A task with no effect is left unchanged.
-					SimulationEffectItem effect = listSimulationEffect.Find(v => v.Key.Equals(source.Effect.Key));
+					SimulationEffectItem effect = listSimulationEffect.Find(v => v.Name.Equals(source.Effect.Name));
 					if (effect != null)
 						source.Effect = effect;
 				}

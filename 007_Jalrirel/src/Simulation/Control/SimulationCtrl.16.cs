@@ -21,26 +21,12 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using PeldaNo;
-using Simulation.Edit;
-using Simulation.Edit.Animation;
-using Simulation.Edit.Animation.Custom;
-using Simulation.Edit.Animation.Effect;
-using Simulation.Edit.Animation.Shape;
-using Simulation.Edit.Animation.Transform;
+using SimulationVO = Jalrirel.VIZZARD.Animation.ValueObject.SimulationVO;
 using Jalrirel.Gantt;
-using Jalrirel.Gantt.Classes;
-using Jalrirel.Gantt.EventArguments;
-using Jalrirel.Gantt.Structures;
 using Jalrirel.VIZZARD;
-using Jalrirel.VIZZARD.Animation.Shape;
 using Jalrirel.VIZZARD.Animation.ValueObject;
-using Jalrirel.VIZZARD.Dialogs.Animation;
-using Jalrirel.VIZZARD.Dialogs.Animation.Task;
 using Jalrirel.VIZZARD.Interface;
 using Jalrirel.VIZZARD.Util;
-using Jalrirel.VIZZARD.ValueObject;
-using Jalrirel.VIZZARD.WebServicePublic;
-using Jalrirel.VIZZARD.Program;
 
 namespace Simulation.Control
 {

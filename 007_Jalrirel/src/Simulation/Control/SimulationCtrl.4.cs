@@ -11,30 +11,12 @@ namespace Simulation.Control
     using Jalrirel.License;
     using Jalrirel.VIZZARD;
     using Jalrirel.VIZZARD.Animation.ValueObject;
-    using Jalrirel.VIZZARD.Configuration;
     using Jalrirel.VIZZARD.Interface;
-    using Jalrirel.VIZZARD.LineItems;
     using AxVIZCore3DLib;
     using PeldaNo;
 
     public partial class SimulationCtrl : UserControl
     {
-        public DateTime AnimationStandardDate;
-        public GanttCurrentLineItem SimulationLineItem;
-        public GanttCurrentLineItem SimulationStartLineItem;
-        public GanttCurrentLineItem SimulationEndLineItem;
-        public DateTime SimulationViewStartDate;
-        public DateTime SimulationViewEndDate;
-        private DateTime dtSimulationPlayStart;
-        private DateTime dtSimulationPlayEnd;
-        public DateTime SimulationStandardDate;
-        public float SimulationStartTime;
-        public AxVIZCore3DLib.AxVIZCore3D vizcore;
-        private Gantt ganttCtrl;
-        private Gantt ganttAnimation;
-        private Gantt ganttSimulation;
-        
-        public SimulationVO SelectSimulationVO;
         public AnimationItem AddAnimation(string parentGUID, string Title, List<int> nodeIndexes, bool bModelAnimation)
         {
             if (SelectSimulationVO == null)
@@ -166,7 +148,7 @@ namespace Simulation.Control
            DateTime startTime = new DateTime(1900, 1, 1);
            startTime = startTime.AddTicks(Tick);
            // A key is a zero-length time item, with start equal to stop.
-           TimeItem vo = AddAnimationTimeItem(animationGN, startTime, startTime, null,null,parentAI.type == AnimationItemType.MODEL?SkinManager.TimeItemMode.AnimationModel:SkinManager.TimeItemMode.AnimationCamera);
+           TimeItem vo = AddAnimationTimeItem(animationGN, startTime, startTime, null,null,parentAI.type == AnimationItemType.MODEL?SkinManager.TimeItemMode.AnimationKey_model:SkinManager.TimeItemMode.AnimationKey_camera);
            if (parentAI.type == AnimationItemType.MODEL)
                keyItem = AddAnimationKeyForAPI(parentAI, vo);
            else if (parentAI.type == AnimationItemType.CAMERA)

@@ -7,9 +7,7 @@ using System.Windows.Forms;
 using PeldaNo;
 using Jalrirel.VIZZARD;
 using Jalrirel.VIZZARD.Animation.ValueObject;
-using Jalrirel.VIZZARD.Configuration;
 using Jalrirel.Gantt;
-using Jalrirel.VIZZARD.Utils;
 using Jalrirel.VIZZARD.Interface;
 using VIZZARD = Jalrirel.VIZZARD.Interface.IVIZZARD;
 

@@ -14,7 +14,6 @@ using Jalrirel.VIZZARD;
 using Jalrirel.VIZZARD.Animation;
 using Jalrirel.VIZZARD.Animation.Control;
 using Jalrirel.VIZZARD.Animation.ValueObject;
-using Jalrirel.VIZZARD.Configuration;
 using Jalrirel.VIZZARD.Interface;
 using Jalrirel.VIZZARD.Util;
 using Jalrirel.Gantt;

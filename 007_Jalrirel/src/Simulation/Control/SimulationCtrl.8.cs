@@ -6,7 +6,6 @@ using Jalrirel.VIZZARD;
 using Jalrirel.VIZZARD.Animation.ValueObject;
 using System.Drawing;
 using DevExpress.XtraEditors;
-using Jalrirel.Gantt.ValueObject;
 using PeldaNo;
 using AxVIZCore3DLib;
 using Jalrirel.Gantt;

@@ -8,15 +8,9 @@ using AxVIZCore3DLib;
 using Jalrirel.VIZZARD;
 using Jalrirel.VIZZARD.Interface;
 using Jalrirel.VIZZARD.Animation.ValueObject;
-using Jalrirel.VIZZARD.Helper;
 using Jalrirel.VIZZARD.Animation;
-using Jalrirel.Data.VIZZARD;
-using Jalrirel.Agent.VIZZARD;
-using Jalrirel.VIZZARD.Define;
 using Jalrirel.Gantt;
 using PeldaNo;
-using Jalrirel.Resource.VIZZARD;
-using Jalrirel.VIZZARD.Convert;
 
 namespace Simulation.Control
 {

@@ -8,16 +8,12 @@ using System.ServiceModel.Description;
 
 using AxVIZCore3DLib;
 using Jalrirel.VIZZARD;
-using Jalrirel.VIZZARD.Common;
 using Jalrirel.VIZZARD.Animation;
 using Jalrirel.VIZZARD.Animation.ValueObject;
 using Jalrirel.VIZZARD.Interface;
-using Jalrirel.VIZZARD.ModelManager;
-using Jalrirel.VIZZARD.SkinManager;
-using Jalrirel.VIZZARD.ScheduleManager;
+using static Jalrirel.VIZZARD.SkinManager;
 
 using Jalrirel.License;
-using Jalrirel.Gantt.Export;
 using Jalrirel.Gantt;
 
 using DevExpress.XtraTreeList;
@@ -26,7 +22,6 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraSplashScreen;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
-using ShapeConnector;
 
 namespace Simulation.Control
 {
@@ -295,7 +290,7 @@ namespace Simulation.Control
 
         #region Simulation Variables
 
-        public List<SimulationVO> listSimulation = null;
+        public List<SimulationVO> listSimulation = new List<SimulationVO>();
 
         public SimulationVO SelectSimulationVO = null;
         #endregion
@@ -513,7 +508,7 @@ namespace Simulation.Control
                 DateTime dt = GetAnimationDateByCoreTime(animationKey.fStartTime);
                 // Each key becomes a zero-length time item whose start equals its end. A model
                 // item gets a model key marker. Every other type gets a camera key marker.
-                TimeItem item = AddAnimationTimeItem(node, dt, dt, null, null, animation.type == AnimationItemType.MODEL ? TimeItemMode.AnimationModelKey : TimeItemMode.AnimationCameraKey);
+                TimeItem item = AddAnimationTimeItem(node, dt, dt, null, null, animation.type == AnimationItemType.MODEL ? TimeItemMode.AnimationKey_model : TimeItemMode.AnimationKey_camera);
                 // The key is linked to the time item so edits on the chart can find the key again.
                 item.UserReference = animationKey;
 

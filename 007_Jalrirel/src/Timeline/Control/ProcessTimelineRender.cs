@@ -8,7 +8,7 @@ using Timeline.ValueObject;
 using Jalrirel.VIZZARD.Interface;
 using Jalrirel.VIZZARD;
 using PeldaNo;
-using Jalrirel.VIZZARD.Manager;
+using EffectDistanceType = Timeline.ValueObject.EffectDistanceType;
 using System.Threading;
 using AxVIZCore2DLib;
 

@@ -467,7 +467,7 @@ namespace Timeline.Control
 
                         render.SetMarkerSelect(render.GetIndex(pt.X));
                     }
-                    else if (render.ContainsMarkerString(pt, out i))
+                    else if (render.ContainsMarkerString(pt, ref i))
                     {
                         IsMarkerSelect = false;
 
@@ -539,7 +539,7 @@ namespace Timeline.Control
                                 int nMin = 0;
                                 int nMax = 0;
 
-                                render.SelectBox.GetIndex(out nMin, out nMax);
+                                render.SelectBox.GetIndex(ref nMin, ref nMax);
 
                                 // The range from nMin to nMax is inclusive. One key or camera item
                                 // anywhere in it is enough.
@@ -954,7 +954,7 @@ namespace Timeline.Control
             {
                 //키가 없을 경우는 실행하지 않음
                 int nMin = -1, nMax = -1;
-                render.GetKeyIndex(out nMin, out nMax);
+                render.GetKeyIndex(ref nMin, ref nMax);
                 if (nMin == -1 && nMax == -1)
                 {
                     tsStartAnimation.Checked = false;
@@ -1243,7 +1243,7 @@ namespace Timeline.Control
                         return;
                     }
                     //마커 텍스트 위에 있음
-                    else if (render.ContainsMarkerString(pt, out i))
+                    else if (render.ContainsMarkerString(pt, ref i))
                     {
                         this.Cursor = Cursors.Default;
                         return;
@@ -1298,7 +1298,7 @@ namespace Timeline.Control
                         int nMin = 0;
                         int nMax = 0;
 
-                        render.SelectBox.GetIndex(out nMin, out nMax);
+                        render.SelectBox.GetIndex(ref nMin, ref nMax);
 
                         for (int i = nMin; i <= nMax; i++)
                         {
@@ -1379,7 +1379,7 @@ namespace Timeline.Control
                     tsDeleteMarker.Enabled = true;
                 }
                 //마커 텍스트 위에 있음
-                else if (render.ContainsMarkerString(pt, out i))
+                else if (render.ContainsMarkerString(pt, ref i))
                 {
                     render.SetMarkerIndex(i);
 
@@ -1420,7 +1420,7 @@ namespace Timeline.Control
                     int nMin = 0;
                     int nMax = 0;
 
-                    render.SelectBox.GetIndex(out nMin, out nMax);
+                    render.SelectBox.GetIndex(ref nMin, ref nMax);
 
                     for (int i = nMin; i <= nMax; i++)
                     {
@@ -1619,7 +1619,7 @@ namespace Timeline.Control
         public void SaveFile(int nWidth, int nHeight)
         {
             int nMin = -1, nMax = -1;
-            render.GetKeyIndex(out nMin, out nMax);
+            render.GetKeyIndex(ref nMin, ref nMax);
             if (nMin == -1 && nMax == -1)
             {
                 System.Windows.Forms.MessageBox.Show(ResourceManager.GetResource("MSG0033", "애니메이션 정보가 없습니다."));

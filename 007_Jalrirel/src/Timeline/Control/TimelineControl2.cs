@@ -15,6 +15,7 @@ using Jalrirel.VIZZARD.Animation.Control;
 using System.IO;
 using Jalrirel.VIZZARD.Properties;
 using Jalrirel.VIZZARD.Interface;
+using EffectDistanceType = Timeline.ValueObject.EffectDistanceType;
 
 namespace Timeline.Control
 {

@@ -9,7 +9,7 @@ using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 using Timeline.ValueObject;
 using Jalrirel.VIZZARD;
-using Jalrirel.VIZZARD.Configuration;
+using static Jalrirel.VIZZARD.Configuration;
 using Jalrirel.VIZZARD.Interface;
 
 namespace Timeline.Control

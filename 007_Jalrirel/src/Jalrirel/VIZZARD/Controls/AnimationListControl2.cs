@@ -17,7 +17,6 @@ using DevExpress.XtraSplashScreen;
 using Jalrirel.VIZZARD.Interface;
 using Jalrirel.VIZZARD.Dialogs;
 using Jalrirel.VIZZARD.Util;
-using Jalrirel.VIZZARD.TabControl;
 using PeldaNo;
 
 namespace Jalrirel.VIZZARD.Controls

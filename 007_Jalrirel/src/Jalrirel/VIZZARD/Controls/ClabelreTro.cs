@@ -9,9 +9,9 @@ using Jalrirel.VIZZARD.Interface;
 using Jalrirel.VIZZARD.Dialogs;
 using System.Threading;
 using Jalrirel.VIZZARD.Util;
-using Jalrirel.VIZZARD.Configuration;
+using static Jalrirel.VIZZARD.Configuration;
 using Jalrirel.VIZZARD.Properties;
-using Jalrirel.VIZZARD.DataManager;
+using static Jalrirel.VIZZARD.DataManager;
 
 namespace Jalrirel.VIZZARD.Controls
 {

@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using Jalrirel.VIZZARD.Conf;
 using PeldaNo;
-using Utility;
 namespace Jalrirel.VIZZARD.Controls
 {
 	public partial class ClashGroupControl : DevExpress.XtraEditors.XtraUserControl

@@ -54,8 +54,8 @@ namespace Jalrirel.VIZZARD.Controls
 				{
 					for (int i = 0; i < result_list.Count; i++)
 					{
-						result_list[i].ResultFlagString = Jalrirel.VIZZARD.Util.enumUtil.GetStrClashResultFlag(result_list[i].ResultFlag);
-						result_list[i].ResultTypeString = Jalrirel.VIZZARD.Util.enumUtil.GetStrClashResultType(result_list[i].ResultType);
+						result_list[i].ResultFlagString = Jalrirel.VIZZARD.enumUtil.GetStrClashResultFlag(result_list[i].ResultFlag);
+						result_list[i].ResultTypeString = Jalrirel.VIZZARD.enumUtil.GetStrClashResultType(result_list[i].ResultType);
 
 					}
 					gcClashTestResult.DataSource = result_list;
@@ -63,7 +63,7 @@ namespace Jalrirel.VIZZARD.Controls
 
 				// This reads only global options, so the result is the same for every test. With
 				// an empty list it stays false.
-				if (Configuration.ClashTestOption.ResultExportImage1 == Configuration.CLASHRESULT_IMAGE1.NONE && Configuration.ClashTestOption.ResultExportImage2 == Configuration.CLASHRESULT_IMAGE2.NONE && Configuration.ClashTestOption.ResultExportImage3 == Configuration.CLASHRESULT_IMAGE3.NONE && Configuration.ClashTestOption.ResultExportImage4 == Configuration.CLASHRESULT_EXPORTTYPE.NONE)
+				if (Configuration.ClashTestOption.ResultExportImage1 == CLASHRESULT_EXPORTTYPE.NONE && Configuration.ClashTestOption.ResultExportImage2 == CLASHRESULT_EXPORTTYPE.NONE && Configuration.ClashTestOption.ResultExportImage3 == CLASHRESULT_EXPORTTYPE.NONE && Configuration.ClashTestOption.ResultExportImage4 == CLASHRESULT_EXPORTTYPE.NONE)
 				{
 					bHideSnapshot = true;
 				}
@@ -139,8 +139,8 @@ namespace Jalrirel.VIZZARD.Controls
 				{
 					for (int i = 0; i < result_list.Count; i++)
 					{
-						result_list[i].ResultFlagString = Jalrirel.VIZZARD.Util.enumUtil.GetStrClashResultFlag(result_list[i].ResultFlag);
-						result_list[i].ResultTypeString = Jalrirel.VIZZARD.Util.enumUtil.GetStrClashResultType(result_list[i].ResultType);
+						result_list[i].ResultFlagString = Jalrirel.VIZZARD.enumUtil.GetStrClashResultFlag(result_list[i].ResultFlag);
+						result_list[i].ResultTypeString = Jalrirel.VIZZARD.enumUtil.GetStrClashResultType(result_list[i].ResultType);
 
 					}
 					gcClashTestResult.DataSource = result_list;
@@ -239,8 +239,8 @@ namespace Jalrirel.VIZZARD.Controls
 					System.Xml.XmlElement elemClashResultVO = xmlDoc.CreateElement("ClashResult");
 					elemClashResultVO.SetAttribute("NodeAName", result_vo.NodeAName);
 					elemClashResultVO.SetAttribute("NodeBName", result_vo.NodeBName);
-					elemClashResultVO.SetAttribute("ResultFlag", Jalrirel.VIZZARD.Util.enumUtil.GetStrClashResultFlag(result_vo.ResultFlag));
-					elemClashResultVO.SetAttribute("ResultType", Jalrirel.VIZZARD.Util.enumUtil.GetStrClashResultType(result_vo.ResultType));
+					elemClashResultVO.SetAttribute("ResultFlag", Jalrirel.VIZZARD.enumUtil.GetStrClashResultFlag(result_vo.ResultFlag));
+					elemClashResultVO.SetAttribute("ResultType", Jalrirel.VIZZARD.enumUtil.GetStrClashResultType(result_vo.ResultType));
 					elemClashResultVO.SetAttribute("Distance", result_vo.Distance.ToString("0.00"));
 					elemClashResultVO.SetAttribute("strX", result_vo.strX);
 					elemClashResultVO.SetAttribute("strY", result_vo.strY);

@@ -6,7 +6,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Jalrirel.Gantt.Net;
 using Jalrirel.VIZZARD;
 using Jalrirel.VIZZARD.Dialogs;
 using Jalrirel.VIZZARD.Interface;

@@ -9,14 +9,11 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using Jalrirel.VIZZARD.Forms;
 
 using PeldaNo;
 using Jalrirel.VIZZARD.Util;
-using Jalrirel.VIZZARD.Common;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
-using PresentationControls;
 
 namespace Jalrirel.VIZZARD.Controls
 {

@@ -227,9 +227,9 @@ namespace Jalrirel.VIZZARD.Controls
                 // left-side result. Example: left {X, X} and right {X} give one shared X and one
                 // left-only X.
                 ClashResultVO findObj = list2copy.Find(p => p.AssemblyNodeA == r1.AssemblyNodeA && p.AssemblyNodeB == r1.AssemblyNodeB
-                    && r1.UniqueA == p.UniqueA && r1.UniqueB == p.UniqueB
-                    && r1.NodeAId == p.NodeAId && r1.PartAId == p.PartAId
-                    && r1.NodeBId == p.NodeBId && r1.PartBId == p.PartBId);
+                    && r1.NodePathA == p.NodePathA && r1.NodePathB == p.NodePathB
+                    && r1.NodeAId == p.NodeAId && r1.NodeAIndex == p.NodeAIndex
+                    && r1.NodeBId == p.NodeBId && r1.NodeBIndex == p.NodeBIndex);
 
                 if (findObj != null)
                 {
@@ -910,9 +910,9 @@ namespace Jalrirel.VIZZARD.Controls
             {
                 IVIZZARD.EnableRender(vizcore, false);
 
-                // nq is optional and is called only when set.
-                if (nq != null)
-                    nq();
+                // OnClashTestResultChange is optional and is called only when set.
+                if (OnClashTestResultChange != null)
+                    OnClashTestResultChange();
 
 
                 IVIZZARD.ClearClashTestResultItemState(vizcore);

@@ -17,16 +17,11 @@ using System.ServiceModel;
 
 using Jalrirel.VIZZARD;
 using Jalrirel.VIZZARD.Util;
-using Jalrirel.VIZZARD.Configuration;
-using Jalrirel.VIZZARD.Repository2;
-using Jalrirel.VIZZARD.Loader;
 using Jalrirel.VIZZARD.Dialogs;
-using Jalrirel.VIZZARD.Localization;
 using PeldaNo;
 using DevExpress.XtraLayout;
 using Aspose.Slides;
 using Jalrirel.VIZZARD.Interface;
-using Jalrirel.VIZZARD.Repository;
 
 namespace Jalrirel.VIZZARD.Controls
 {
@@ -61,7 +56,7 @@ namespace Jalrirel.VIZZARD.Controls
             // export follows what the user sees.
             int[] rowHandles = GridViewUtil.GetFilerSotringList(gvClashTestResult);
             IVIZZARD.SetClashTestResultViewMode(vizcore, true);
-            if (nr != null) nr(true);
+            if (OnClashTestResultViewModeChange != null) OnClashTestResultViewModeChange(true);
             for(int i = 0 ; i < rowHandles.Length; i++)
             
             {

@@ -35,7 +35,7 @@ namespace Jalrirel.VIZZARD.Controls
             // what the user sees. The handles feed GetRow below.
             int[] filerSotringList = GridViewUtil.GetFilerSotringList(this.gvClashTestResult);
             IVIZZARD.SetClashTestResultViewMode(this.vizcore, true);
-            if (nr != null) nr(true);
+            if (OnClashTestResultViewModeChange != null) OnClashTestResultViewModeChange(true);
             for (int i = 0; i < filerSotringList.Length; i++)
             {
                 // The progress bar steps once per listed row, including rows skipped because

@@ -6,8 +6,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using PeldaNo;
-using Jalrirel.VIZZARD.Addin.Navisworks;
-using Jalrirel.VIZZARD.Core;
 using Jalrirel.VIZZARD.Interface;
 using Jalrirel.VIZZARD.Util;
 using Color = System.Drawing.Color;
@@ -434,9 +432,9 @@ namespace Jalrirel.VIZZARD.Controls
                 } 
                 PeldaNo.ClashResultVO find;
                 if (this.rgCompare.SelectedIndex == 0)
-                    find = CompareOverlap1list.Find(o => (o.TaskID == CompareTotalList[i].TaskID && o.TranslationID == CompareTotalList[i].TranslationID && o.Item1VO.Index == CompareTotalList[i].Item1VO.Index && o.Item2VO.Index == CompareTotalList[i].Item2VO.Index && o.IsHotPoint1 == CompareTotalList[i].IsHotPoint1 && o.IsHotPoint2 == CompareTotalList[i].IsHotPoint2 && o.IsHotPoint3 == CompareTotalList[i].IsHotPoint3 && o.IsSnapshot1 == CompareTotalList[i].IsSnapshot1 && o.ResultFlag == CompareTotalList[i].ResultFlag && o.ResultType == CompareTotalList[i].ResultType && o.ResultID == CompareTotalList[i].ResultID));
+                    find = CompareOverlap1list.Find(o => (o.TaskID == CompareTotalList[i].TaskID && o.TranslationID == CompareTotalList[i].TranslationID && o.NodeAIndex == CompareTotalList[i].NodeAIndex && o.NodeBIndex == CompareTotalList[i].NodeBIndex && o.PointX == CompareTotalList[i].PointX && o.PointY == CompareTotalList[i].PointY && o.PointZ == CompareTotalList[i].PointZ && o.IsSnapshot1 == CompareTotalList[i].IsSnapshot1 && o.ResultFlag == CompareTotalList[i].ResultFlag && o.ResultType == CompareTotalList[i].ResultType && o.ResultID == CompareTotalList[i].ResultID));
                 else
-                    find = CompareOverlap2list.Find(o => (o.TaskID == CompareTotalList[i].TaskID && o.TranslationID == CompareTotalList[i].TranslationID && o.Item1VO.Index == CompareTotalList[i].Item1VO.Index && o.Item2VO.Index == CompareTotalList[i].Item2VO.Index && o.IsHotPoint1 == CompareTotalList[i].IsHotPoint1 && o.IsHotPoint2 == CompareTotalList[i].IsHotPoint2 && o.IsHotPoint3 == CompareTotalList[i].IsHotPoint3 && o.IsSnapshot1 == CompareTotalList[i].IsSnapshot1 && o.ResultFlag == CompareTotalList[i].ResultFlag && o.ResultType == CompareTotalList[i].ResultType && o.ResultID == CompareTotalList[i].ResultID));
+                    find = CompareOverlap2list.Find(o => (o.TaskID == CompareTotalList[i].TaskID && o.TranslationID == CompareTotalList[i].TranslationID && o.NodeAIndex == CompareTotalList[i].NodeAIndex && o.NodeBIndex == CompareTotalList[i].NodeBIndex && o.PointX == CompareTotalList[i].PointX && o.PointY == CompareTotalList[i].PointY && o.PointZ == CompareTotalList[i].PointZ && o.IsSnapshot1 == CompareTotalList[i].IsSnapshot1 && o.ResultFlag == CompareTotalList[i].ResultFlag && o.ResultType == CompareTotalList[i].ResultType && o.ResultID == CompareTotalList[i].ResultID));
 
                 CompareTotalList[i] = find;
             }
@@ -487,8 +485,8 @@ namespace Jalrirel.VIZZARD.Controls
                     clashResultvo.ResultFlag = ClashResultFlag.신규;
                 }
                 // Display strings are recomputed because the grid shows them, not the enum values.
-                clashResultvo.ResultFlagString = this.enumUtil.GetStrClashResultFlag(clashResultvo.ResultFlag);
-                clashResultvo.ResultTypeString = this.enumUtil.GetStrClashResultType(clashResultvo.ResultType);
+                clashResultvo.ResultFlagString = enumUtil.GetStrClashResultFlag(clashResultvo.ResultFlag);
+                clashResultvo.ResultTypeString = enumUtil.GetStrClashResultType(clashResultvo.ResultType);
 
                 Jalrirel.VIZZARD.Interface.IVIZZARD.SetClashTestResultItemFlag(this.vizcore, clashResultvo.TaskID, clashResultvo.TranslationID, clashResultvo.ResultID, nSelectState);
                 
@@ -523,8 +521,8 @@ namespace Jalrirel.VIZZARD.Controls
                         nSelectState = 0;
                         partResult.ResultFlag = ClashResultFlag.신규;
                     }
-                    partResult.ResultFlagString = this.enumUtil.GetStrClashResultFlag(partResult.ResultFlag);
-                    partResult.ResultTypeString = this.enumUtil.GetStrClashResultType(partResult.ResultType);
+                    partResult.ResultFlagString = enumUtil.GetStrClashResultFlag(partResult.ResultFlag);
+                    partResult.ResultTypeString = enumUtil.GetStrClashResultType(partResult.ResultType);
                     Jalrirel.VIZZARD.Interface.IVIZZARD.SetClashTestResultItemFlag(this.vizcore, partResult.TaskID, partResult.TranslationID, partResult.ResultID, nSelectState);
                 }
             }
@@ -585,9 +583,9 @@ namespace Jalrirel.VIZZARD.Controls
                 firingCheckEventExport = false;
             }
 
-            // nu is notified with the new type and except filter strings, only when it has a
+            // OnClashTestResultChangeFilterInfo is notified with the new type and except filter strings, only when it has a
             // subscriber.
-            if (nu != null) nu(GetClashTestResultTypeString(), GetClashTestResultExceptString());
+            if (OnClashTestResultChangeFilterInfo != null) OnClashTestResultChangeFilterInfo(GetClashTestResultTypeString(), GetClashTestResultExceptString());
 
             gvClashTestResult.ColumnFilterChanged += new EventHandler(gvClashTestResult_ColumnFilterChanged);
         }
@@ -618,7 +616,7 @@ namespace Jalrirel.VIZZARD.Controls
                 firingCheckEventExport = false;
             }
 
-            if (nu != null) nu(GetClashTestResultTypeString(), GetClashTestResultExceptString());
+            if (OnClashTestResultChangeFilterInfo != null) OnClashTestResultChangeFilterInfo(GetClashTestResultTypeString(), GetClashTestResultExceptString());
 
             gvClashTestResult.ColumnFilterChanged += new EventHandler(gvClashTestResult_ColumnFilterChanged);      
         }
@@ -648,7 +646,7 @@ namespace Jalrirel.VIZZARD.Controls
                 firingCheckEventExport = false;
             }
 
-            if (nu != null) nu(GetClashTestResultTypeString(), GetClashTestResultExceptString());
+            if (OnClashTestResultChangeFilterInfo != null) OnClashTestResultChangeFilterInfo(GetClashTestResultTypeString(), GetClashTestResultExceptString());
 
             gvClashTestResult.ColumnFilterChanged += new EventHandler(gvClashTestResult_ColumnFilterChanged);
         }
@@ -679,7 +677,7 @@ namespace Jalrirel.VIZZARD.Controls
                 firingCheckEventExport = false;
             }
 
-            if (nu != null) nu(GetClashTestResultTypeString(), GetClashTestResultExceptString());
+            if (OnClashTestResultChangeFilterInfo != null) OnClashTestResultChangeFilterInfo(GetClashTestResultTypeString(), GetClashTestResultExceptString());
 
             gvClashTestResult.ColumnFilterChanged += new EventHandler(gvClashTestResult_ColumnFilterChanged);
         }
@@ -763,7 +761,7 @@ namespace Jalrirel.VIZZARD.Controls
                     PeldaNo.ClashResultVO sourceItem = sourcesubExceptioList[i];
                     // Rows match on TaskID, TranslationID and the two item indexes, in order, so
                     // an item pair (A, B) does not match (B, A).
-                    PeldaNo.ClashResultVO find = targetList.Find(o => (o.TaskID == sourceItem.TaskID && o.TranslationID == sourceItem.TranslationID && o.Item1VO.Index == sourceItem.Item1VO.Index && o.Item2VO.Index == sourceItem.Item2VO.Index));
+                    PeldaNo.ClashResultVO find = targetList.Find(o => (o.TaskID == sourceItem.TaskID && o.TranslationID == sourceItem.TranslationID && o.NodeAIndex == sourceItem.NodeAIndex && o.NodeBIndex == sourceItem.NodeBIndex));
 
                     if (find != null)
                     {
@@ -809,8 +807,8 @@ namespace Jalrirel.VIZZARD.Controls
                 // shows them.
                 for (int i = 0; i < OverlapList.Count; i++)
                 {
-                    OverlapList[i].ResultFlagString = this.enumUtil.GetStrClashResultFlag(OverlapList[i].ResultFlag);                   
-                    OverlapList[i].ResultTypeString = this.enumUtil.GetStrClashResultType(OverlapList[i].ResultType);
+                    OverlapList[i].ResultFlagString = enumUtil.GetStrClashResultFlag(OverlapList[i].ResultFlag);                   
+                    OverlapList[i].ResultTypeString = enumUtil.GetStrClashResultType(OverlapList[i].ResultType);
                 }
 
                 gcClashTestResult.DataSource = OverlapList;

@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout;
-using Jalrirel.Gantt.Util;
 using Jalrirel.VIZZARD.Dialogs;
 using Jalrirel.VIZZARD.Interface;
 using Jalrirel.VIZZARD.Util;
@@ -139,8 +138,8 @@ namespace Jalrirel.VIZZARD.Controls
                 // show whatever those properties already hold.
                 for (int i = 0; i < list9.Count; i ++)
                 {
-                    list9[i].ResultFlagString = this.enumUtil.GetStrClashResultFlag(list9[i].ResultFlag);
-                    list9[i].ResultTypeString = this.enumUtil.GetStrClashResultType(list9[i].ResultType);
+                    list9[i].ResultFlagString = enumUtil.GetStrClashResultFlag(list9[i].ResultFlag);
+                    list9[i].ResultTypeString = enumUtil.GetStrClashResultType(list9[i].ResultType);
                 }
                 this.gcClashTestResult.DataSource = list9;
             }
@@ -391,17 +390,17 @@ namespace Jalrirel.VIZZARD.Controls
                 {
                     return;
                 }
-                if (this.OnClashTestResultPartPopup != null)
+                if (this.OnClashTestResultDoubleClick != null)
                 {
-                    this.OnClashTestResultPartPopup(clashResultVO.ClashTestResultPartList);
+                    this.OnClashTestResultDoubleClick(clashResultVO.ClashTestResultPartList);
                     return;
                 }
             }
             else
             {
-                if (this.OnClashTestResultSelectHotPoint != null)
+                if (this.OnClashResult_OnClashTestResultPopupOpen != null)
                 {
-                    this.OnClashTestResultSelectHotPoint(false);
+                    this.OnClashResult_OnClashTestResultPopupOpen(false);
                 }
             }
         }

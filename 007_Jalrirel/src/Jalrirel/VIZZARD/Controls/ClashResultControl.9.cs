@@ -16,12 +16,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using Excel = System;
 using Microsoft.Win32;
 using PeldaNo;
-using Jalrirel.VIZZARD.ClashTest;
 using Jalrirel.VIZZARD.Dialogs;
 using Jalrirel.VIZZARD.Util;
-using View = Jalrirel.VIZZARD.ClashTest.View;
-using Jalrirel.VIZZARD.ClashTest.Model;
-using Jalrirel.VIZZARD.ClashTest.Actions;
 using System.IO;
 using System.Xml.XPath;
 
@@ -532,10 +528,10 @@ div.spacer { clear: both; margin: 0px; padding: 0px; white-space: pre; }
 			// "Clash3_image4.jpg" in the folder "Clash_Files".
 			int ResultCnt = 0;
 
-			int[] rows = GridViewUtil.GetFilerSotringList(gvClashTestResult);
-			for (int i = 0; i < rows.Length; i++)
+			int[] exportRows = GridViewUtil.GetFilerSotringList(gvClashTestResult);
+			for (int i = 0; i < exportRows.Length; i++)
 			{
-				ClashResultVO vo = (ClashResultVO)gvClashTestResult.GetRow(rows[i]);
+				ClashResultVO vo = (ClashResultVO)gvClashTestResult.GetRow(exportRows[i]);
 				//IsExport True 인 경우
 				if (vo.IsExport ==false)
                 {
@@ -544,7 +540,7 @@ div.spacer { clear: both; margin: 0px; padding: 0px; white-space: pre; }
 
 				try
 				{
-					ClashResultVO Rvo = (ClashResultVO)gvClashTestResult.GetRow(rows[i]);
+					ClashResultVO Rvo = (ClashResultVO)gvClashTestResult.GetRow(exportRows[i]);
 					ResultCnt++;
 					string snapshots = "";
 					string HTMLpath = Path.GetFileNameWithoutExtension(strOutputPath);

@@ -10,10 +10,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraTreeList;
 using PeldaNo;
-using Jalrirel.HotLink.VIZ3D.Util;
-using Jalrirel.VIZZARD.Common;
 using Jalrirel.VIZZARD.Dialogs;
-using Jalrirel.VIZZARD.Forms;
 using Jalrirel.VIZZARD.Util;
 
 namespace Jalrirel.VIZZARD.Controls

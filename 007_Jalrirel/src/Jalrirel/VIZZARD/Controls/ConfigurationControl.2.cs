@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Jalrirel.VIZZARD.Util;
-using Jalrirel.VIZZARD.MVC;
 using Jalrirel.VIZZARD.Data;
 
-using OpenComposite.UI.Drawing;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

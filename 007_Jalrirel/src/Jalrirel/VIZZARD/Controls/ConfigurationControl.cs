@@ -13,12 +13,8 @@ namespace Jalrirel.VIZZARD.Controls
 
     using Jalrirel.VIZZARD;
     using Jalrirel.VIZZARD.Data;
-    using Jalrirel.VIZZARD.Tasks;
-    using Jalrirel.VIZZARD.Model.Utilities;
-    using Jalrirel.VIZZARD.Model;
     using DevExpress.Utils;
 
-    using PeldaNo.Access;
     using DevExpress.XtraEditors;
 
 

@@ -14,27 +14,10 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraTreeList.Nodes;
-using Jalrirel.Common;
-using Jalrirel.Common.Loggers;
-using Jalrirel.VIZZARD.CoreTreeControl.MouseControl;
-using Jalrirel.VIZZARD.CoreTreeControl.NodeControl;
-using Jalrirel.VIZZARD.CoreTreeControl.ProgressBox;
 using Jalrirel.VIZZARD.Interface;
-using Jalrirel.VIZZARD.Struct;
-using Jalrirel.VIZZARD.UI;
-using Jalrirel.VIZZARD.UI.GridNode;
-using Jalrirel.VIZZARD.Mouse;
-using Jalrirel.VIZZARD.Monitoring;
 using Jalrirel.VIZZARD.Util;
-using Jalrirel.VIZZARD.CoreTreeControl.Serializer;
-using Jalrirel.VIZZARD.Compare;
 using PeldaNo;
-using Jalrirel.VIZZARD.CoreTreeControl;
-using Jalrirel.VIZZARD.UI.ApprovalChain;
-using Jalrirel.VIZZARD.CoreTreeControl.ServerConnector;
 using System.Linq.Expressions;
-using Jalrirel.VIZZARD.Forms;
-using Jalrirel.VIZZARD.Extension;
 
 namespace Jalrirel.VIZZARD.Controls
 {
@@ -310,7 +293,7 @@ namespace Jalrirel.VIZZARD.Controls
             IVIZZARD.EnableRender(vizcore, false);
 			IVIZZARD.DeselectAll(vizcore);
 			IVIZZARD.SetSelected(vizcore, node.Index, true, true);
-            IVIZZARD.FocusObject(vizcore, FocusObjectModes.FocusAnimation, Configuration.IsViewAnimation);
+            IVIZZARD.FocusObject(vizcore, FocusObjectModes.FOCUS_OBJECT, Configuration.IsViewAnimation);
             IVIZZARD.EnableRender(vizcore, true);
             currentItemName.Text = ResourceManager.GetResource("TXT0055", "선택항목명") + @" : " + node.NodeName; 
             var nodeList = GetVisibleNodeList();
@@ -348,7 +331,7 @@ namespace Jalrirel.VIZZARD.Controls
                 idxs[i] = nodeList[i].Index;
             }
             IVIZZARD.SetSelectedMulti(vizcore, idxs, true, false, false);
-            IVIZZARD.FocusObject(vizcore, FocusObjectModes.FocusAnimation, Configuration.IsViewAnimation);
+            IVIZZARD.FocusObject(vizcore, FocusObjectModes.FOCUS_OBJECT, Configuration.IsViewAnimation);
             currentItemName.Text = ResourceManager.GetResource("TXT0055", "선택항목명") + @" : --";
             txtIndex.Text = string.Empty;
 
@@ -617,7 +600,7 @@ namespace Jalrirel.VIZZARD.Controls
 
         private void ftFocus_Click(object sender, EventArgs e)
         {
-            IVIZZARD.FocusObject(vizcore, FocusObjectModes.FocusAnimation, Configuration.IsViewAnimation);
+            IVIZZARD.FocusObject(vizcore, FocusObjectModes.FOCUS_OBJECT, Configuration.IsViewAnimation);
         }
 
         /// <summary>

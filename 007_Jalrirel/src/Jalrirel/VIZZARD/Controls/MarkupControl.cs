@@ -1,11 +1,9 @@
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using PeldaNo;
-using Jalrirel.VIZZARD.Controls.Options;
 using Jalrirel.VIZZARD.Dialogs;
 using Jalrirel.VIZZARD.Interface;
 using Jalrirel.VIZZARD.Util;
-using Jalrirel.VIZZARD.VO;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -147,7 +145,7 @@ namespace Jalrirel.VIZZARD.Controls
             if(Clear)
                 this.treeListView.Nodes.Clear();
 
-            int count = list.Count;
+            int count = this.list.Count;
             List<ReviewVO> list = IVIZZARD.GetMarkups(vizcore);
             // Assigned before the loop because UpdateTree and Binding read the field, not this
             // local. With Clear false, nodes already in the tree are updated in place by ID, and

@@ -5,8 +5,6 @@ using AxVIZCore2DLib;
 using DevExpress.XtraBars;
 using DevExpress.XtraLayout;
 using PeldaNo;
-using Jalrirel.VIZZARD.DAO;
-using Jalrirel.VIZZARD.DAO.Entity;
 using DevExpress.XtraBars.Docking;
 using System.Runtime.InteropServices;
 

@@ -168,7 +168,7 @@ namespace Jalrirel.VIZZARD.Dialogs
 			CurrentNode = node;
 			IVIZZARD.DeselectAll(vizcore);
 			IVIZZARD.SetSelected(vizcore, node.Index, true, true);
-			IVIZZARD.FocusObject(vizcore, FocusObjectModes.SELECTED, Configuration.IsViewAnimation);
+			IVIZZARD.FocusObject(vizcore, FocusObjectModes.FOCUS_OBJECT, Configuration.IsViewAnimation);
 			
 			currentItemName.Text = ResourceManager.GetResource("TXT0095", "선택항목명") + " : " + node.NodeName;
 			// Positions shown to the user are 1-based: list index 0 displays as 1.
@@ -187,7 +187,7 @@ namespace Jalrirel.VIZZARD.Dialogs
 			
 			IVIZZARD.DeselectAll(vizcore);
 			IVIZZARD.ShowFindResultItemAll(vizcore);
-			IVIZZARD.FocusObject(vizcore, FocusObjectModes.SELECTED, Configuration.IsViewAnimation);
+			IVIZZARD.FocusObject(vizcore, FocusObjectModes.FOCUS_OBJECT, Configuration.IsViewAnimation);
 			currentItemName.Text = ResourceManager.GetResource("TXT0095", "선택항목명") + " : --" ;
 			txtIndex.Text = string.Empty;
 			lbresultCount.Text = string.Empty;

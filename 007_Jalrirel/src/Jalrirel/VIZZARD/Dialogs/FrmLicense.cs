@@ -36,7 +36,7 @@ namespace Jalrirel.VIZZARD.Dialogs
         public FrmLicense()
         {
             InitializeComponent();
-            this.IsAlreadyAuth = Jalrirel.VIZZARD.Util.Configuration.IsCertifyLicense;
+            this.IsAlreadyAuth = Configuration.IsCertifyLicense;
             this.PrevAuthType = Configuration.CertifiedLicenseType;
             this.SetLanguage();
         }
@@ -276,7 +276,7 @@ namespace Jalrirel.VIZZARD.Dialogs
                         this.Cursor = Cursors.Default;
                         if (!DateTimeUtil.CompareLocalDate(serverTime))
                         {
-                            string resultMsg = Jalrirel.VIZZARD.Util.Configuration.licenseClient.GetCertificationResultMessage(CertificationResultCodes.WRONG_PC_TIME, Configuration.GetLanguageType().ToString().ToEnum<Jalrirel.License.Core.LanguageCodes>());
+                            string resultMsg = Configuration.licenseClient.GetCertificationResultMessage(CertificationResultCodes.WRONG_PC_TIME, Configuration.GetLanguageType().ToString().ToEnum<Jalrirel.License.Core.LanguageCodes>());
                             if (Configuration.UseLicenseCloud)
                             {
                                 MessageBox.Show(resultMsg, "License", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -172,7 +172,7 @@ namespace Jalrirel.VIZZARD.Dialogs
             // camera focuses on it.
             IVIZZARD.DeselectAll(vizcore);
             IVIZZARD.SetSelected(vizcore, node.Index, true, true);
-            IVIZZARD.FocusObject(vizcore, FocusObjectModes.FOCUS_SELECTED, Configuration.IsViewAnimation );
+            IVIZZARD.FocusObject(vizcore, FocusObjectModes.FOCUS_OBJECT, Configuration.IsViewAnimation );
 
             this.currentItemName.Text = ResourceManager.GetResource("TXT0096", "선택항목명") + " : " + node.NodeName;
 
@@ -187,7 +187,7 @@ namespace Jalrirel.VIZZARD.Dialogs
             // was stepped to.
             IVIZZARD.DeselectAll(vizcore);
             IVIZZARD.ShowFindResultItemAll(vizcore);
-            IVIZZARD.FocusObject(vizcore, FocusObjectModes.FOCUS_SELECTED, Configuration.IsViewAnimation );
+            IVIZZARD.FocusObject(vizcore, FocusObjectModes.FOCUS_OBJECT, Configuration.IsViewAnimation );
 
             currentItemName.Text = ResourceManager.GetResource("TXT0096", "선택항목명") + " : --";
 

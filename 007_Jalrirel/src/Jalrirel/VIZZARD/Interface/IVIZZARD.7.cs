@@ -5,7 +5,6 @@ using PeldaNo;
 using System.Windows.Forms; 
 using System.Drawing;
 using AxVIZCore3DLib;
-using Jalrirel.VIZZARD.CustomLogics;
 using System.Web;
 
 namespace Jalrirel.VIZZARD.Interface

@@ -711,6 +711,14 @@ namespace Jalrirel.VIZZARD.Interface
            
         }
 
+        /// <summary>
+        /// Creates the group with an empty description.
+        /// </summary>
+        public static int CreateGroupByNodeList(AxVIZCore3D ctrl, List<NodeVO> listNodes, string strTitle)
+        {
+            return CreateGroupByNodeList(ctrl, listNodes, strTitle, string.Empty);
+        }
+
         #endregion
     }
 }

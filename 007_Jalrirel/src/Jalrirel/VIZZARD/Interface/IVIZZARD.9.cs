@@ -37,6 +37,14 @@ namespace Jalrirel.VIZZARD.Interface
             }
         }
 
+        /// <summary>
+        /// Creates the group with an empty description.
+        /// </summary>
+        public static int CreateGroupByNodeIndexArray(AxVIZCore3D ctrl, List<NodeVO> listNodes, string strTitle)
+        {
+            return CreateGroupByNodeIndexArray(ctrl, listNodes, strTitle, string.Empty);
+        }
+
         public static void DeleteGroup(AxVIZCore3D ctrl, int nGroupID)
         {
             ctrl.DeleteGroup(nGroupID);

@@ -1,6 +1,4 @@
 using AxVIZCore3DLib;
-using Jalrirel.VIZZARD.Common.Modules;
-using Jalrirel.VIZZARD.Library;
 using PeldaNo;
 using System;
 using System.Collections;

@@ -1,11 +1,9 @@
 using System.Drawing;
 using Jalrirel.VIZZARD.Properties;
 using System.Collections.Generic;
-using Jalrirel.VIZZARD.Classes;
 using PeldaNo;
 using System.Resources;
 using System.Windows.Forms;
-using Jalrirel.VIZZARD.GaugeFTController;
 using AxVIZCore3DLib;
 using Aspose.Cells;
 using System.Linq;

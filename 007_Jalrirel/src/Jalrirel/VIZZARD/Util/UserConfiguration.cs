@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using System.Web;
-using Ini;
+using PeldaNo.Utility.Win32;
 
 namespace Jalrirel.VIZZARD.Util
 {

@@ -25,6 +25,10 @@ namespace Jalrirel.VIZZARD.Animation.ValueObject
         /// PlayAnimaton panel
         /// </summary>
         PlayAnimation,
+        /// <summary>
+        /// Model panel
+        /// </summary>
+        Model,
     }
     /// <summary>
     /// Item Type

@@ -7,7 +7,6 @@ using System.Security;
 
 
 using PeldaNo;
-using PeldaNo.Document;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -20,7 +19,6 @@ using PeldaNo.Utility;
 using Jalrirel.VIZZARD;
 using Jalrirel.VIZZARD.Main;
 using Jalrirel.VIZZARD.Interface;
-using DrareTec.WCFClient;
 
 
 namespace Jalrirel.VIZZARD.Main.KIOSK

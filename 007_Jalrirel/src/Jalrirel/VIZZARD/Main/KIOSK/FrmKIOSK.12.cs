@@ -1,10 +1,6 @@
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
-using Jalrirel.VIZZARD.Addin.KIOSK;
-using Jalrirel.VIZZARD.Addin.TreeCombo.SHExport;
-using Jalrirel.VIZZARD.Main.DataSets;
-using Jalrirel.VIZZARD.Main.DataSets.ModelView;
 using System;
 using System.Windows.Forms;
 

@@ -7,16 +7,11 @@ using System.Reflection;
 using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 using System.IO;
 using Jalrirel.VIZZARD.Dialogs;
-using Jalrirel.VIZZARD.Common.VO;
 using PeldaNo;
 using Jalrirel.License.Core;
-using Jalrirel.VIZZARD.Common.DAL.ServiceProxy;
 using Jalrirel.VIZZARD.PluginSignTool;
 using System.Drawing;
 using System.Xml;
-using Jalrirel.VIZZARD.Main.Library.Core.Proxy;
-using Jalrirel.VIZZARD.Main.Library.ScreenShotWin;
-using Jalrirel.VIZZARD.Main.Library.Core;
 
 namespace Jalrirel.VIZZARD.Main.KIOSK
 {

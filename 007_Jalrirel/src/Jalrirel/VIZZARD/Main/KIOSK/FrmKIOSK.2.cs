@@ -788,7 +788,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
                 vo.ID = TaskID;
                 vo.SectionType = SectionTypes.SECTION_BOX;
                 vo.Title = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0154", "단면상자");
-                vo.ClipingType = SectionClipingTypes.ClipBox;
+                vo.ClipingType = SectionClipingTypes.ONE_WAY_CLIPING;
 
                 IVIZZARD.UpdateSectionName(this.vizcore, vo.ID, vo.SubID, vo.Title);
 
@@ -807,13 +807,13 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
 
                 // For the inbox types, the value returned by CreateMultiSectionList becomes the
                 // section's ID.
-                int AnotherPlaneType = IVIZZARD.CreateMultiSectionList(this.vizcore, 4, false);
+                int AnotherPlaneType = IVIZZARD.CreateMultiSectionList(this.vizcore, 4, false, 0);
 
                 SectionVO vo = new SectionVO();
                 vo.ID = AnotherPlaneType;
                 vo.SectionType = SectionTypes.SECTION_INBOX;
                 vo.Title = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0275", "인박스 단면");
-                vo.ClipingType = SectionClipingTypes.ClipBox;
+                vo.ClipingType = SectionClipingTypes.ONE_WAY_CLIPING;
                 IVIZZARD.UpdateSectionName(this.vizcore, vo.ID, vo.SubID, vo.Title);
 
                 IVIZZARD.EnableRender(this.vizcore, true);
@@ -824,13 +824,13 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
                 if (this.NavigationMode == NavigationModes.Walking_Navigation || this.NavigationMode == NavigationModes.Flight_Navigation)
                     this.NavigationMode = NavigationModes.Rotate;
 
-                int AnotherPlaneType = IVIZZARD.CreateMultiSectionList(this.vizcore, 5, false);
+                int AnotherPlaneType = IVIZZARD.CreateMultiSectionList(this.vizcore, 5, false, 0);
 
                 SectionVO vo = new SectionVO();
                 vo.ID = AnotherPlaneType;
                 vo.SectionType = SectionTypes.SECTION_INBOX6;
                 vo.Title = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0283", "인박스(6) 단면");
-                vo.ClipingType = SectionClipingTypes.ClipBox;
+                vo.ClipingType = SectionClipingTypes.ONE_WAY_CLIPING;
                 IVIZZARD.UpdateSectionName(this.vizcore, vo.ID, vo.SubID, vo.Title);
 
                 IVIZZARD.EnableRender(this.vizcore, true);

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Jalrirel.VIZZARD.Main.Common.UI.VO;
 using Jalrirel.VIZZARD.Interface;
 using System.Linq;
-using Jalrirel.VIZZARD.Main.Common;
 
 namespace Jalrirel.VIZZARD.Main.KIOSK
 {

@@ -9,7 +9,6 @@ using AxVIZCore3DLib;
 using PeldaNo;
 
 using Jalrirel.VIZZARD.Interface;
-using Jalrirel.VIZZARD.Plugin.Forms;
 using System.Collections.Generic;
 
 namespace Jalrirel.VIZZARD.Main.KIOSK

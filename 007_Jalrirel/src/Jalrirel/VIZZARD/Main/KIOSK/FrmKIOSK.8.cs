@@ -729,7 +729,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
                         {
                         }
                     }
-                    int result = Jalrirel.VIZZARD.Interface.IVIZZARD.WriteAniKeyAnimationFile(vizcore, strPath);
+                    Jalrirel.VIZZARD.Interface.IVIZZARD.WriteAniKeyAnimationFile(vizcore, strPath);
                     // Success is judged by whether a file exists at the path after the write. The
                     // user gets a dialog either way, and the caller gets no return value.
                     if (File.Exists(strPath))

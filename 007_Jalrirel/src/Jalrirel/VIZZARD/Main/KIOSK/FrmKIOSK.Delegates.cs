@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Jalrirel.VIZZARD.Interface;
 using System.Collections.Generic;
 using System.Drawing;
-using Jalrirel.VIZZARD.SHFormat;
 using System.Drawing.Imaging;
 
 namespace Jalrirel.VIZZARD.Main.KIOSK

@@ -33,5 +33,19 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
 		public event global::PeldaNo.NearestEdgePointByPickingEventHandler OnNearestEdgePointByPickingEvent;
 		public event global::PeldaNo.OsnapPickingItemEventHandler OnOsnapPickingItemEvent;
 		public event global::PeldaNo.ObjectMovedEventHandler OnObjectMovedEvent;
+
+		private System.ComponentModel.IContainer components = null;
+		private DevExpress.XtraBars.Docking2010.DocumentManager docManager;
+		private DevExpress.XtraBars.BarManager toolbarManager;
+		private DevExpress.XtraBars.BarDockControl barDockControlTop;
+		private DevExpress.XtraBars.BarDockControl barDockControlBottom;
+		private DevExpress.XtraBars.BarDockControl barDockControlLeft;
+		private DevExpress.XtraBars.BarDockControl barDockControlRight;
+		private DevExpress.XtraBars.Docking2010.Views.WindowsUI.WindowsUIView windowsUIView;
+		private DevExpress.XtraBars.Docking2010.Views.WindowsUI.TileContainer WindowsTileContainer;
+		private DevExpress.XtraBars.Docking2010.Views.WindowsUI.PageGroup pageGroup;
+		private DevExpress.XtraBars.Docking2010.Views.WindowsUI.Page page;
+		private DevExpress.XtraBars.Docking2010.Views.WindowsUI.Flyout flyout;
+		private DevExpress.XtraBars.Docking2010.Views.WindowsUI.Document ucFlyout;
 	}
 }

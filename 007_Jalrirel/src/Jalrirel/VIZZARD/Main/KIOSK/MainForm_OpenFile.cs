@@ -3,14 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
-using Jalrirel.CommonViewer.SHLogger;
-using Jalrirel.VIZZARD.Base;
 using Jalrirel.VIZZARD.Interface;
 using DevExpress.XtraEditors;
 using PeldaNo;
-using PeldaNo.Properties;
 using Jalrirel.VIZZARD.Main.KIOSK;
-using Jalrirel.VIZZARD.KIOSK;
 
 namespace Jalrirel.VIZZARD.Main.KIOSK
 {

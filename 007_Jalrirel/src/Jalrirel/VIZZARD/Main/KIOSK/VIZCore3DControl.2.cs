@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using DevExpress.XtraBars;
-using Jalrirel.VIZZARD.Main.Utils;
-using Jalrirel.VIZZARD.Main.Controls.MapControl;
 
 using VIZCore3DLib;
 using DevExpress.XtraEditors;
-using Jalrirel.VIZZARD.Main.Loaders;
 using System.ServiceModel;
 using System.Linq;
 

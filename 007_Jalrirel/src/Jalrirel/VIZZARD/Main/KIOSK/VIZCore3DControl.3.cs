@@ -215,7 +215,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
             // so callers must check for 6 values before indexing.
             int index = IVIZZARD.GetMultiSectionListIndex(vizcore, nID);
             int nType = IVIZZARD.GetMultiSectionListType(vizcore, index);
-            if (nType != (int)SectionTypes.BOX)
+            if (nType != (int)SectionTypes.SECTION_BOX)
                 return bbox;
 
             // pos1 collects the minimum corner and pos2 the maximum corner. A coordinate no face
@@ -556,7 +556,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
             review.ID = nID;
             review.Title = strTitle;
             review.UserViewSnapshot = bmp;
-            review.Review_Kind = Review_Kind.REVIEW_USER_VIEW;
+            review.Review_Kind = Review_Kind.RK_USER_VIEW;
             return review;
         }
 
@@ -617,7 +617,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
             review.ParentID = nParentID;
             review.ID = nID;
             review.Title = strTitle;
-            review.Review_Kind = Review_Kind.REVIEW_USER_VIEW;
+            review.Review_Kind = Review_Kind.RK_USER_VIEW;
             return review;
         }
 

@@ -1,5 +1,4 @@
 using AxVIZCore3DLib;
-using Jalrirel.CommonViewer.SHLogger;
 using Jalrirel.VIZZARD.Interface;
 using System;
 using System.Collections.Generic;
@@ -8,13 +7,10 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using Jalrirel.VIZZARD.Props;
 using DevExpress.XtraBars;
 using System.Security.AccessControl;
 using DevExpress.XtraEditors;
 using PeldaNo;
-using Jalrirel.VIZZARD.KIOSK;
-using Jalrirel.VIZZARD.KIOSK.Utils;
 using System.Collections.Concurrent;
 
 namespace Jalrirel.VIZZARD.Main.KIOSK
@@ -566,7 +562,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
             SectionVO vo = new SectionVO();
             vo.ID = id;
             vo.SectionType = SectionTypes.SECTION_BOX;
-            vo.ClipingType = SectionClipingTypes.ManyA;
+            vo.ClipingType = SectionClipingTypes.ONE_WAY_CLIPING;
 
             // The parent box is not passed to SetSectionVO, which skips box types. Each of the six
             // planes gets SubID 0 to 5 and is registered as a plain SECTION, so its center and
@@ -577,7 +573,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
                 subVo.ID = id;
                 subVo.SubID = (short)i;
                 subVo.SectionType = SectionTypes.SECTION;    //6방향은 방식은 다중 단면 컨트롤과 같다.
-                subVo.ClipingType = SectionClipingTypes.ManyA;
+                subVo.ClipingType = SectionClipingTypes.ONE_WAY_CLIPING;
                 SetSectionVO(subVo);
             }
             return vo;
@@ -599,7 +595,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
             SectionVO vo = new SectionVO();
             vo.ID = id;
             vo.SectionType = SectionTypes.SECTION_INBOX;
-            vo.ClipingType = SectionClipingTypes.ManyA;
+            vo.ClipingType = SectionClipingTypes.ONE_WAY_CLIPING;
             
 
             // Three sub-planes with SubID 0 to 2, registered the same way as the six-plane box.
@@ -609,7 +605,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
                 subVo.ID = id;
                 subVo.SubID = (short)i;
                 subVo.SectionType = SectionTypes.SECTION;
-                subVo.ClipingType = SectionClipingTypes.ManyA;
+                subVo.ClipingType = SectionClipingTypes.ONE_WAY_CLIPING;
                 SetSectionVO(subVo);
             }
             return vo;
@@ -631,7 +627,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
             SectionVO vo = new SectionVO();
             vo.ID = id;
             vo.SectionType = SectionTypes.SECTION_INBOX6;
-            vo.ClipingType = SectionClipingTypes.ManyA;
+            vo.ClipingType = SectionClipingTypes.ONE_WAY_CLIPING;
 
 
             for (int i = 0; i < 6; i++)
@@ -640,7 +636,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
                 subVo.ID = id;
                 subVo.SubID = (short)i;
                 subVo.SectionType = SectionTypes.SECTION;    //6방향은 방식은 다중 단면 컨트롤과 같다.
-                subVo.ClipingType = SectionClipingTypes.ManyA;
+                subVo.ClipingType = SectionClipingTypes.ONE_WAY_CLIPING;
                 SetSectionVO(subVo);
             }
             return vo;

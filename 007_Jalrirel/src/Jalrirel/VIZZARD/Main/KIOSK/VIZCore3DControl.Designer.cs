@@ -774,7 +774,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         private bool Inner_AddDocuments(string[] files)
         {
             Jalrirel.VIZZARD.Interface.IVIZZARD.SetReadVizAsPart(vizcore, ReadWriteModes.DEFAULT);
-            bool success = Jalrirel.VIZZARD.Interface.IVIZZARD.ImportFiles(vizcore, files.ToList(), AutoLoadModelStructure ? ImportModes.LOAD : ImportModes.NONE, UseShapeCache ? UsingShapeCacheModes.USE : UsingShapeCacheModes.NOT_USE, 1);
+            bool success = Jalrirel.VIZZARD.Interface.IVIZZARD.ImportFiles(vizcore, files.ToList(), AutoLoadModelStructure ? ImportModes.BUILD_MODEL_TREE : ImportModes.LOAD_UNLOADED_STATE, UseShapeCache ? UsingShapeCacheModes.USE_SHAPE_CACHE : UsingShapeCacheModes.NOT_USE_SHAPE_CACHE, 1);
             {
                 if (success)
                 {
@@ -790,15 +790,6 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         }
         
         #region member variable
-        struct RenderModeShaderOptionSave
-        {
-            public bool bSave;
-            public bool bPhongEnable;
-            public bool bShdowEnable;
-            public bool bRefrectionEnable;
-            public bool bSSAOEnable;
-            public bool bEnvironmentEnable;
-        };
         #endregion
 
         #region Windows Form Designer generated code

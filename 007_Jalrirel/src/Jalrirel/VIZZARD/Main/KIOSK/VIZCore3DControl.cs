@@ -6,7 +6,6 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
     using PeldaNo;
     using Jalrirel.License.Core;
     using Jalrirel.VIZZARD.Main;
-    using Jalrirel.VIZZARD.Main.Schedule;
     using Jalrirel.VIZZARD.Main.SimpleView;
     using System;
     using System.ComponentModel;

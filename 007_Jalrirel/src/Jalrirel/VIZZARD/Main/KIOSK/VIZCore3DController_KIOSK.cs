@@ -10,7 +10,6 @@ using Jalrirel.VIZZARD.Dialogs;
 using DevExpress.XtraLayout;
 using PeldaNo;
 using DevExpress.XtraSplashScreen;
-using Jalrirel.VIZZARD.Helper;
 
 namespace Jalrirel.VIZZARD.Main.KIOSK
 {
@@ -41,7 +40,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         private void Inner_EnableShapeCache(UsingShapeCacheModes mode)
         {
             // Every mode other than None turns the shape cache on.
-            UseShapeCache = mode == UsingShapeCacheModes.None ? false : true;
+            UseShapeCache = mode == UsingShapeCacheModes.NOT_USE_SHAPE_CACHE ? false : true;
         }
         private void Inner_EnableRender(bool bEnable)
         {
@@ -731,7 +730,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
                 Math.Max(minX, maxX), Math.Max(minY, maxY), Math.Max(minZ, maxZ),
                 1, 1, 1, 0.5f,
                 1, 1, 1, 0.6f,
-                title, SelectionBoxTypes.Compartment);
+                title, SelectionBoxTypes.COMPARTMENT_BOX);
 
             // A group that does not exist falls back to -1 rather than failing.
             Inner_SetGroupToCompartmentBox(Inner_IsExistCompartmentGroup(groupId) ? groupId : -1, boxId);
