@@ -145,7 +145,9 @@ namespace System.Windows.Forms
                 throw new COMException("Class not registered: {" + clsid + "}", unchecked((int)0x80040154));
             object created = Activator.CreateInstance(type, true);
             instance = created is RealProxy proxy ? proxy.GetTransparentProxy() : created;
-            if (instance is Control control)
+            // A stand-in that shows a window offers it as its Control service.
+            Control control = instance as Control ?? (created as IServiceProvider)?.GetService(typeof(Control)) as Control;
+            if (control != null)
             {
                 control.Dock = DockStyle.Fill;
                 Controls.Add(control);

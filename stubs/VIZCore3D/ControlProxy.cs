@@ -19,7 +19,7 @@ namespace VIZCoreStandIn
     /// gives them back, keyed by GetX's leading in-arguments; anything else answers the default of
     /// its return type ("" for strings). Sinks advised on a connection point get the raised events.
     /// </summary>
-    internal abstract class ControlProxy : RealProxy, IRemotingTypeInfo, IConnectionPointContainer
+    internal abstract class ControlProxy : RealProxy, IRemotingTypeInfo, IConnectionPointContainer, IServiceProvider
     {
         private readonly Dictionary<string, object[]> stored = new Dictionary<string, object[]>();
         private readonly Dictionary<Guid, ConnectionPoint> points = new Dictionary<Guid, ConnectionPoint>();
@@ -111,6 +111,22 @@ namespace VIZCoreStandIn
             if (type == typeof(string))
                 return "";
             return type.IsValueType ? Activator.CreateInstance(type) : null;
+        }
+
+        /// <summary>
+        /// The host asks for the control's window (a System.Windows.Forms.Control) here.
+        /// </summary>
+        public object GetService(Type serviceType)
+        {
+            return View(serviceType);
+        }
+
+        /// <summary>
+        /// The control's window, or null when the stand-in shows none.
+        /// </summary>
+        protected virtual object View(Type serviceType)
+        {
+            return null;
         }
 
         /// <summary>

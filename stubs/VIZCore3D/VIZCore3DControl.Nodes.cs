@@ -123,12 +123,13 @@ namespace VIZCore3D
         }
 
         /// <summary>
-        /// The nodes from the root down to the node.
+        /// The node, then its ancestors up to the root (deepest first: callers skip row 0 to
+        /// read the ancestors, and reverse the rows for root first).
         /// </summary>
         private string GetObjectStructure(uint nIndex)
         {
             ModelNode node = model[nIndex];
-            return node == null ? "" : Rows(node.Ancestors().Reverse().Concat(new[] { node }));
+            return node == null ? "" : Rows(new[] { node }.Concat(node.Ancestors()));
         }
 
         private void RenameNode(uint nNodeIndex, string strNodeName)
@@ -136,6 +137,7 @@ namespace VIZCore3D
             ModelNode node = model[nNodeIndex];
             if (node != null)
                 node.Name = strNodeName ?? "";
+            ModelChanged(false);
         }
         #endregion
 
@@ -294,6 +296,7 @@ namespace VIZCore3D
                 return;
             foreach (ModelNode node in changed)
                 node.Selected = select;
+            ModelChanged(false);
             List<ModelNode> selection = Selection();
             if (selection.Count > 1)
                 Raise<_DVIZCore3DEvents>(sink => sink.OnSelectedObjects());
@@ -403,6 +406,7 @@ namespace VIZCore3D
                     foreach (ModelNode a in node.Ancestors())
                         a.Show = true;
             }
+            ModelChanged(false);
         }
         #endregion
 

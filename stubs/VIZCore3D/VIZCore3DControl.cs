@@ -36,6 +36,7 @@ namespace VIZCore3D
             Close();
             model.Add(file);
             opened = true;
+            ModelChanged(true);
             return 1;
         }
 
@@ -61,6 +62,7 @@ namespace VIZCore3D
                 model.Add(file);
                 added++;
             }
+            ModelChanged(true);
             return (ushort)(added > 0 && added == list.Length ? 1 : 0);
         }
 
@@ -69,6 +71,7 @@ namespace VIZCore3D
             model.Clear();
             opened = false;
             ClearFind();
+            ModelChanged(true);
         }
 
         /// <summary>

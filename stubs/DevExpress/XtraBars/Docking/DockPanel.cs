@@ -104,9 +104,24 @@ namespace DevExpress.XtraBars.Docking
             else
             {
                 if (floatForm != null && Parent == floatForm) { Parent = null; floatForm.Hide(); DockManager?.AddToForm(this); }
-                base.Dock = dock == DockingStyle.Top ? DockStyle.Top : dock == DockingStyle.Bottom ? DockStyle.Bottom : dock == DockingStyle.Right ? DockStyle.Right : dock == DockingStyle.Fill ? DockStyle.Fill : DockStyle.Left;
+                // Fill holds a panel as a tab of its parent panel; a Fill panel standing on the form itself
+                // goes to the side of the panel it was saved in (right when none), not over the document.
+                DockingStyle side = dock == DockingStyle.Fill && Parent != null && !(Parent is DockPanel) ? RootSide() : dock;
+                base.Dock = side == DockingStyle.Top ? DockStyle.Top : side == DockingStyle.Bottom ? DockStyle.Bottom : side == DockingStyle.Right ? DockStyle.Right : side == DockingStyle.Fill ? DockStyle.Fill : DockStyle.Left;
             }
             ApplyVisibility();
+        }
+
+        private DockingStyle RootSide()
+        {
+            DockingStyle saved = SavedParent == null ? DockingStyle.Right : SavedParent.Dock;
+            return saved == DockingStyle.Fill || saved == DockingStyle.Float ? DockingStyle.Right : saved;
+        }
+
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (dock == DockingStyle.Fill) ApplyDock();
         }
 
         internal void ApplyVisibility()

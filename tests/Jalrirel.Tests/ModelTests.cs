@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Jalrirel.VIZZARD;
+using Jalrirel.VIZZARD.Controls;
+using Jalrirel.VIZZARD.Data;
+using PeldaNo;
+using Xunit;
+
+namespace Jalrirel.Tests
+{
+    /// <summary>
+    /// The opened model in the main window: its model tree, property panel, hidden list and fast
+    /// search, driven the way the window's own handlers drive them. Each test opens its model.
+    /// </summary>
+    [Collection("main window")]
+    public sealed class ModelTests : IDisposable
+    {
+        private readonly MainWindow main;
+        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
+        private readonly string second = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
+
+        public ModelTests(MainWindow main)
+        {
+            this.main = main;
+            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
+                "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\" Material=\"Steel\"/><Node Name=\"DECK-02\" Type=\"Part\" Material=\"Wood\"/></Node>" +
+                "<Node Name=\"ENGINE\" Type=\"Part\"/></Model></VIZXML>");
+            File.WriteAllText(second, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Dock\">" +
+                "<Node Name=\"CRANE\" Type=\"Part\"/></Model></VIZXML>");
+            Assert.True(main.Form.OpenFile3D(model));
+        }
+
+        public void Dispose()
+        {
+            main.Form.CloseDocument(false);
+            File.Delete(model);
+            File.Delete(second);
+        }
+
+        /// <summary>
+        /// The 3D control's model navigation, the tree the window shows beside the 3D view.
+        /// </summary>
+        private TreeView Tree
+        {
+            get { return Descendants(main.Form.vizcore).OfType<TreeView>().Single(); }
+        }
+
+        private TreeNode Node(string name)
+        {
+            return Descendants(Tree.Nodes).Single(n => n.Text == name);
+        }
+
+        private static int Index(TreeNode node)
+        {
+            return int.Parse(node.Name);
+        }
+
+        private T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        [Fact]
+        public void ModelTree_ShowsTheOpenedModelsNodesByName()
+        {
+            Assert.True(Tree.Visible);
+            Assert.Equal(new[] { "Ship" }, Tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            TreeNode ship = Tree.Nodes[0];
+            Assert.Equal(new[] { "HULL", "ENGINE" }, ship.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal(new[] { "DECK-01", "DECK-02" }, ship.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.All(Descendants(Tree.Nodes), n => Assert.True(n.Checked));
+        }
+
+        [Fact]
+        public void SelectingANode_ShowsItsPropertiesInThePropertyPanel()
+        {
+            main.Form.PanelObjectProperty = true;
+            Tree.SelectedNode = Node("DECK-01");
+
+            NodePropertyControl panel = Field<NodePropertyControl>(main.Form, "propertyCtrl");
+            Assert.Equal(Index(Node("DECK-01")), panel.SeletedIndex);
+            VIZDesignObjectPropertyVO shape = Assert.IsType<VIZDesignObjectPropertyVO>(Field<DevExpress.XtraVerticalGrid.PropertyGridControl>(panel, "DataProperty").SelectedObject);
+            Assert.Equal("DECK-01", shape.PartName);
+            List<UserPropertyVO> properties = (List<UserPropertyVO>)Field<DevExpress.XtraGrid.GridControl>(panel, "gcUserProperty").DataSource;
+            Assert.Contains(properties, p => p.Key == "Material" && p.Value == "Steel");
+        }
+
+        [Fact]
+        public void HidingANode_ListsItInTheHiddenListAndShowingItAgainRemovesIt()
+        {
+            main.Form.PanelHiddenList = true;
+            HiddenListControl panel = Field<HiddenListControl>(main.Form, "hiddenCtrl");
+            int deck = Index(Node("DECK-02"));
+
+            main.Form.AddObjectsHideList(new[] { deck });
+            Assert.Equal(new[] { "DECK-02" }, Field<List<NodeVO>>(panel, "items").Select(n => n.NodeName));
+            Assert.False(Node("DECK-02").Checked);
+            Assert.True(Node("DECK-01").Checked);
+
+            main.Form.RemoveObjectsHideList(new[] { deck });
+            Assert.Empty(Field<List<NodeVO>>(panel, "items"));
+            Assert.True(Node("DECK-02").Checked);
+        }
+
+        [Fact]
+        public void FastSearch_FindsANodeByPartOfItsNameAndNothingForAnUnknownName()
+        {
+            Field<DevExpress.XtraBars.BarItem>(main.Form, "btnFastSearch").PerformClick();
+            FastSearchControl panel = Field<FastSearchControl>(main.Form, "fastSearchCtrl");
+            Assert.True(panel.Visible);
+            TextBoxBase text = Field<TextBoxBase>(panel, "txtSearchText");
+            Button search = Field<Button>(panel, "btnSearch");
+
+            // By default the search is by assembly; without that option parts are found too.
+            text.Text = "ul";
+            search.PerformClick();
+            Assert.Equal(new[] { "HULL" }, Field<List<NodeVO>>(panel, "SearchList").Select(n => n.NodeName));
+            Field<CheckBox>(panel, "ckAssembly").Checked = false;
+            text.Text = "deck";
+            search.PerformClick();
+            Assert.Equal(new[] { "DECK-01", "DECK-02" }, Field<List<NodeVO>>(panel, "SearchList").Select(n => n.NodeName));
+
+            int dialogs = main.Dialogs;
+            text.Text = "PROPELLER";
+            search.PerformClick();
+            Assert.Empty(Field<List<NodeVO>>(panel, "SearchList"));
+            Assert.Equal(dialogs + 1, main.Dialogs);
+            Field<CheckBox>(panel, "ckAssembly").Checked = true;
+        }
+
+        [Fact]
+        public void AddingAFile_AddsItsNodeAndClosingEmptiesTheTree()
+        {
+            Assert.Empty(main.Form.AddDocuments(new[] { second }));
+            Assert.Equal(new[] { "Ship", "Dock" }, Tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal("CRANE", Node("Dock").Nodes.Cast<TreeNode>().Single().Text);
+            Assert.True(OpenFile3DManager.IsOpenedFile(second));
+
+            main.Form.CloseDocument(false);
+            Assert.Empty(Tree.Nodes);
+            Assert.True(OpenFile3DManager.IsEmpty());
+        }
+
+        private static IEnumerable<Control> Descendants(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (Control c in Descendants(child))
+                    yield return c;
+            }
+        }
+
+        private static IEnumerable<TreeNode> Descendants(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                yield return node;
+                foreach (TreeNode n in Descendants(node.Nodes))
+                    yield return n;
+            }
+        }
+    }
+}
