@@ -55,13 +55,33 @@ namespace Jalrirel.Gantt
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
         }
 
+        private bool painting;
+
+        /// <summary>
+        /// Asks for a repaint. The paint handlers call this while the control paints; such a request is
+        /// already served by the paint under way, so it is dropped rather than starting the next paint
+        /// (which would repaint this control without end and starve the window's other paints).
+        /// </summary>
+        public new void Invalidate()
+        {
+            if (!painting) base.Invalidate();
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
-            base.OnPaint(e);
-            OffscreenDrawArgs args = new OffscreenDrawArgs(e.Graphics);
-            if (PaintBackground != null) PaintBackground(this, args);
-            DrawContent(e.Graphics);
-            if (PaintForeground != null) PaintForeground(this, args);
+            painting = true;
+            try
+            {
+                base.OnPaint(e);
+                OffscreenDrawArgs args = new OffscreenDrawArgs(e.Graphics);
+                if (PaintBackground != null) PaintBackground(this, args);
+                DrawContent(e.Graphics);
+                if (PaintForeground != null) PaintForeground(this, args);
+            }
+            finally
+            {
+                painting = false;
+            }
         }
 
         protected virtual void DrawContent(Graphics g)

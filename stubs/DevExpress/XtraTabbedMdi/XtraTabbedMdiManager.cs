@@ -53,6 +53,8 @@ namespace DevExpress.XtraTabbedMdi
 				mdiParent = value;
 				if (mdiParent == null) return;
 				mdiParent.MdiChildActivate += OnMdiChildActivate;
+				mdiParent.ControlAdded += (s, e) => { if (e.Control is MdiClient) e.Control.ControlAdded += (c, a) => AddPages(); };
+				foreach (Control c in mdiParent.Controls) if (c is MdiClient) c.ControlAdded += (s, a) => AddPages();
 				mdiParent.Controls.Add(strip);
 			}
 		}
@@ -80,8 +82,19 @@ namespace DevExpress.XtraTabbedMdi
 			};
 		}
 
-		// A new MDI child gets a page; the active child's page becomes the selected one.
+		// The active child's page becomes the selected one.
 		void OnMdiChildActivate(object sender, EventArgs e)
+		{
+			AddPages();
+			XtraMdiTabPage active = mdiParent.ActiveMdiChild == null ? null : Pages.Find(mdiParent.ActiveMdiChild);
+			RefreshStrip();
+			if (active == selectedPage) return;
+			selectedPage = active;
+			SelectedPageChanged?.Invoke(this, EventArgs.Empty);
+		}
+
+		// A new MDI child gets a page as soon as it is placed in the parent's MDI client, shown or not.
+		void AddPages()
 		{
 			foreach (Form child in mdiParent.MdiChildren)
 			{
@@ -93,11 +106,7 @@ namespace DevExpress.XtraTabbedMdi
 				Pages.AddCore(page);
 				PageAdded?.Invoke(this, new MdiTabPageEventArgs(page));
 			}
-			XtraMdiTabPage active = mdiParent.ActiveMdiChild == null ? null : Pages.Find(mdiParent.ActiveMdiChild);
 			RefreshStrip();
-			if (active == selectedPage) return;
-			selectedPage = active;
-			SelectedPageChanged?.Invoke(this, EventArgs.Empty);
 		}
 
 		void RemovePage(XtraMdiTabPage page)

@@ -581,7 +581,7 @@ namespace Simulation.Control
 
                 try
                 {
-                    simulation.Option = listOptionTmp.Find(p => p.SimulationUID == simulation.UID);
+                    simulation.Option = listOptionTmp.Find(p => p.UID == simulation.OptionUID);
                     List<ColumnTitle> lstColumns = listColumnTitleTmp.Where(p => p.ParentID == simulation.UID).ToList();
                     if (lstColumns != null)
                     {

@@ -542,6 +542,7 @@ namespace Simulation.Control
 				// An unknown parent returns an empty UID and the task is not added.
 				if (parent == null)
 					return "";
+				item.Parent = parent;
 				parent.SubItems.Add(item);
 			}
 

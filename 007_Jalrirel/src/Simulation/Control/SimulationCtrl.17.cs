@@ -63,9 +63,20 @@ namespace Simulation.Control
                 "System.Data.PropertyCollection"
             };
 
+            // The mscorlib containers in which the DataSet's binary form keeps its rows.
+            private static readonly string[] AllowedCoreTypes =
+            {
+                "System.Version",
+                "System.Collections.ArrayList",
+                "System.Collections.BitArray",
+                "System.Collections.Hashtable"
+            };
+
             public override Type BindToType(string assemblyName, string typeName)
             {
                 var name = new AssemblyName(assemblyName).Name;
+                if (string.Equals(name, "mscorlib", StringComparison.Ordinal) && Array.IndexOf(AllowedCoreTypes, typeName) >= 0)
+                    return Type.GetType(typeName + ", " + assemblyName, true);
                 if (!string.Equals(name, AllowedAssembly, StringComparison.Ordinal) ||
                     Array.IndexOf(AllowedTypes, typeName) < 0)
                     throw new SerializationException("Type not allowed: " + typeName);

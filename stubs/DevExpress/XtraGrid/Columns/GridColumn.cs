@@ -56,7 +56,13 @@ namespace DevExpress.XtraGrid.Columns
         public ColumnFilterInfo FilterInfo
         {
             get { return filterInfo; }
-            set { SetFilterInfo(value); if (View != null) View.OnFilterChanged(); }
+            set
+            {
+                // Raised only when the filter really changes, so a ColumnFilterChanged handler may set it again.
+                string old = filterInfo.FilterString;
+                SetFilterInfo(value);
+                if (View != null && filterInfo.FilterString != old) View.OnFilterChanged();
+            }
         }
 
         internal void SetFilterInfo(ColumnFilterInfo value) { filterInfo = value ?? new ColumnFilterInfo(); }

@@ -314,6 +314,7 @@ namespace Jalrirel.VIZZARD.Controls
             LoadClashResult();
 
             gvClashTestResult.FocusedRowChanged -= new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(gridView1_FocusedRowChanged);
+            ClashResultSetFilter(title, bAssembly, bSetFilter);
 
             try
             {

@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Jalrirel.Gantt;
+using Jalrirel.VIZZARD.Animation.ValueObject;
+using Jalrirel.VIZZARD.Interface;
+using PeldaNo;
+using Simulation.Control;
+using GanttChart = Jalrirel.Gantt.Gantt;
+using SimulationVO = Jalrirel.VIZZARD.Animation.ValueObject.SimulationVO;
+using Xunit;
+
+namespace Jalrirel.Tests
+{
+    /// <summary>
+    /// The schedule simulation in the main window's Gantt panel, driven through the window's
+    /// ribbon button and its simulation methods; the schedule goes to a file and back.
+    /// </summary>
+    [Collection("main window")]
+    public sealed class SimulationTests : IDisposable
+    {
+        private static readonly DateTime Day = new DateTime(2026, 3, 2);
+        private readonly MainWindow main;
+        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
+        private readonly string schedule = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".ani");
+
+        public SimulationTests(MainWindow main)
+        {
+            this.main = main;
+            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
+                "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/><Node Name=\"DECK-02\" Type=\"Part\"/></Node></Model></VIZXML>");
+            Assert.True(main.Form.OpenFile3D(model));
+            Field<DevExpress.XtraBars.BarItem>(main.Form, "btnSimulationControl").PerformClick();
+        }
+
+        public void Dispose()
+        {
+            Ctrl.DeleteAllSimulation();
+            Ctrl.GetEffectList().RemoveAll(e => e.Name == "Rise");
+            Field<DevExpress.XtraBars.BarItem>(main.Form, "btnSimulationControl").PerformClick();
+            main.Form.CloseDocument(false);
+            File.Delete(model);
+            File.Delete(schedule);
+        }
+
+        private SimulationCtrl Ctrl
+        {
+            get { return Field<SimulationCtrl>(main.Form, "simulationCtrl"); }
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        private List<NodeVO> Part(string name)
+        {
+            return IVIZZARD.GetAllObjects(main.Form.vizcore, false, false).Where(n => n.NodeName == name).ToList();
+        }
+
+        private string AddProject(string name)
+        {
+            return main.Form.ANI_AddProject("Ship", name, Day, Day.AddDays(9), Day, Day, "planner", "0", "");
+        }
+
+        private string AddTask(string parent, string name, int startDay, List<NodeVO> parts)
+        {
+            return main.Form.ANI_AddTask(parent, name, Day.AddDays(startDay), Day.AddDays(startDay + 1), Day.AddDays(startDay), Day.AddDays(startDay + 1), true, "", parts);
+        }
+
+        private static string Name(GridNode row)
+        {
+            return ((TaskItem)row.UserReference).Name;
+        }
+
+        [Fact]
+        public void Schedule_ShowsATaskWithItsSubTaskAndLoadsThemBackFromTheSavedFile()
+        {
+            string project = AddProject("Erection");
+            string hull = AddTask("", "Hull", 0, null);
+            AddTask(hull, "Deck", 1, Part("DECK-01"));
+
+            Field<DevExpress.XtraTab.XtraTabControl>(Ctrl, "tabCtrl").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(Ctrl, "tpSchedule");
+            GanttChart gantt = Field<GanttChart>(Ctrl, "ganttCtrl");
+            Assert.True(gantt.Visible);
+            GridNode row = Assert.Single(gantt.Grid.GridStructure.RootNodes);
+            Assert.Equal("Hull", Name(row));
+            Assert.Equal("Deck", Name(Assert.Single(row.SubNodes)));
+
+            int dialogs = main.Dialogs;
+            main.Form.ANI_SaveProject(new[] { project }, schedule);
+            main.Form.ANI_OpenFile(schedule, false);
+            Assert.Equal(dialogs, main.Dialogs);
+
+            SimulationVO loaded = Assert.Single(Ctrl.GetSimulationList());
+            Assert.Equal("Erection", loaded.Title);
+            TaskItem task = Assert.Single(loaded.listTask);
+            Assert.Equal("Hull", task.Name);
+            TaskItem sub = Assert.Single(task.SubItems);
+            Assert.Equal("Deck", sub.Name);
+            Assert.Same(task, sub.Parent);
+            Assert.Equal(Day.AddDays(1), sub.StartTime);
+            Assert.Equal("DECK-01", IVIZZARD.GetGroupNodeNames(main.Form.vizcore, sub.linkGroupID));
+
+            main.Form.ANI_SelectProject(loaded.UID);
+            row = Assert.Single(gantt.Grid.GridStructure.RootNodes);
+            Assert.Equal("Deck", Name(Assert.Single(row.SubNodes)));
+        }
+
+        [Fact]
+        public void LoadingTwoSimulations_GivesEachItsOwnTasksAndLinksEffectsByName()
+        {
+            main.Form.ANI_AddEffect(new Simulation_Effect { Name = "Rise" });
+            string erection = AddProject("Erection");
+            string hull = AddTask("", "Hull", 0, null);
+            Assert.True(main.Form.ANI_SetEffect(AddTask(hull, "Deck", 1, null), "Rise"));
+            string outfitting = AddProject("Outfitting");
+            AddTask("", "Engine", 3, null);
+
+            main.Form.ANI_SaveProject(new[] { erection, outfitting }, schedule);
+            main.Form.ANI_OpenFile(schedule, false);
+
+            List<SimulationVO> loaded = Ctrl.GetSimulationList();
+            Assert.Equal(new[] { "Erection", "Outfitting" }, loaded.Select(s => s.Title));
+            TaskItem task = Assert.Single(loaded[0].listTask);
+            TaskItem sub = Assert.Single(task.SubItems);
+            Assert.Equal(new[] { "Hull", "Deck" }, new[] { task.Name, sub.Name });
+            Assert.Same(Ctrl.GetEffectList().Single(e => e.Name == "Rise"), sub.Effect);
+            Assert.Null(task.Effect);
+            Assert.Equal("Engine", Assert.Single(loaded[1].listTask).Name);
+        }
+    }
+}
