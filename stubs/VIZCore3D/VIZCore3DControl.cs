@@ -70,6 +70,7 @@ namespace VIZCore3D
         {
             model.Clear();
             opened = false;
+            groupNodes.Clear();
             ClearFind();
             ModelChanged(true);
         }

@@ -207,6 +207,9 @@ namespace DevExpress.XtraTreeList
 		public void RefreshDataSource()
 		{
 			if (dataSource == null) { Nodes.Clear(); return; }
+			// As the real control, the rows whose records are still in the source stay selected.
+			List<object> selected = new List<object>();
+			foreach (TreeListNode n in Selection) selected.Add(n.Record);
 			BeginUpdate();
 			try
 			{
@@ -242,7 +245,11 @@ namespace DevExpress.XtraTreeList
 					else parent.Nodes.Add(node);
 				}
 			}
-			finally { EndUpdate(); }
+			finally
+			{
+				foreach (object r in selected) Selection.Add(Find(n => n.Record != null && n.Record == r));
+				EndUpdate();
+			}
 		}
 
 		void AddRecord(object record, TreeListNode parent)

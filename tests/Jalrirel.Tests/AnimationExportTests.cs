@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using DocumentFormat.OpenXml.Packaging;
+using Jalrirel.VIZZARD;
+using Jalrirel.VIZZARD.Controls;
+using Jalrirel.VIZZARD.Interface;
+using Jalrirel.VIZZARD.Util;
+using PeldaNo;
+using Xunit;
+
+namespace Jalrirel.Tests
+{
+    /// <summary>
+    /// The animation list's spreadsheet and presentation jobs on a simulation whose keys are added
+    /// through the window's own add-key method; the file dialogs are left out by giving the path.
+    /// </summary>
+    [Collection("main window")]
+    public sealed class AnimationExportTests : IDisposable
+    {
+        private static readonly DateTime Day = new DateTime(2026, 3, 2);
+        private readonly MainWindow main;
+        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
+        private readonly string output = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        private readonly string directory = Environment.CurrentDirectory;
+        private readonly int simulation;
+
+        public AnimationExportTests(MainWindow main)
+        {
+            this.main = main;
+            // eXportExcel.exe is started by name from the working directory (see ClashExportTests).
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
+                "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/><Node Name=\"DECK-02\" Type=\"Part\"/></Node></Model></VIZXML>");
+            Assert.True(main.Form.OpenFile3D(model));
+            simulation = main.Form.AddSimulation("Erection", 0, Day, Day.AddDays(9), Day);
+            main.Form.AddSimulationKey(new[] { Part("DECK-01") }, "Lift DECK-01", true, "Z", 2.5f, 300, EffectDistanceType.mm, Day.AddDays(1));
+            main.Form.AddSimulationKey(new[] { Part("DECK-02") }, "Lift DECK-02", false, "X", 1f, 20, EffectDistanceType.cm, Day.AddDays(2));
+        }
+
+        public void Dispose()
+        {
+            main.Form.DeleteAllSimulation();
+            main.Form.CloseDocument(false);
+            Environment.CurrentDirectory = directory;
+            File.Delete(model);
+            File.Delete(output + ".xlsx");
+            File.Delete(output + ".pptx");
+        }
+
+        private int Part(string name)
+        {
+            return IVIZZARD.GetAllObjects(main.Form.vizcore, false, false).Single(n => n.NodeName == name).Index;
+        }
+
+        private AnimationListControl2 Panel
+        {
+            get { return (AnimationListControl2)typeof(FrmMain).GetField("animationCtrl2", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(main.Form); }
+        }
+
+        private static string Key(SimulationKeyVO k)
+        {
+            return string.Join("|", k.Title, k.Axis, k.Time, k.Distance, k.DistanceType, k.Date);
+        }
+
+        [Fact]
+        public void ExcelExport_IsReadBackByTheImportAsTheSameKeys()
+        {
+            List<string> keys = main.Form.GetSimulationKeyList().Select(Key).ToList();
+            Assert.Equal(2, keys.Count);
+
+            Panel.ExportExcel(output + ".xlsx");
+            Assert.Equal(1, ImportExcel.IsSimulationFile(output + ".xlsx"));
+
+            main.Form.DeleteAllSimulationKey();
+            Assert.Empty(main.Form.GetSimulationKeyList());
+            main.Form.ImportExcelSimulation(simulation, output + ".xlsx");
+
+            Assert.Equal(keys, main.Form.GetSimulationKeyList().Select(Key));
+            Assert.Equal(new[] { "DECK-01", "DECK-02" }, Panel.GetSimulationKeyList().Select(k => IVIZZARD.GetGroupNodeNames(main.Form.vizcore, k.GroupID)));
+        }
+
+        [Fact]
+        public void PptExport_WritesOneSlidePerKey()
+        {
+            List<Timeline.ValueObject.KeyItem2> list = Panel.GetSimulationKeyList();
+            Panel.MakeDefaultImage(list);
+            SimulationExport.ExportPPT(list, output + ".pptx");
+
+            using (PresentationDocument pptx = PresentationDocument.Open(output + ".pptx", false))
+            {
+                List<string> slides = pptx.PresentationPart.Presentation.SlideIdList.Elements<DocumentFormat.OpenXml.Presentation.SlideId>()
+                    .Select(id => ((SlidePart)pptx.PresentationPart.GetPartById(id.RelationshipId)).Slide.InnerText).ToList();
+                Assert.Equal(2, slides.Count);
+                Assert.Contains("1. Lift DECK-01", slides[0]);
+                Assert.Contains("2. Lift DECK-02", slides[1]);
+            }
+        }
+    }
+}

@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using Jalrirel.VIZZARD;
+using Jalrirel.VIZZARD.Controls;
+using PeldaNo;
+using Xunit;
+
+namespace Jalrirel.Tests
+{
+    /// <summary>
+    /// The review jobs on the opened model that the window's own panels do: node groups in the
+    /// group panel and user properties in the property panel, driven through their handlers.
+    /// </summary>
+    [Collection("main window")]
+    public sealed class GroupTests : IDisposable
+    {
+        private readonly MainWindow main;
+        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
+
+        public GroupTests(MainWindow main)
+        {
+            this.main = main;
+            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
+                "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\" Material=\"Steel\"/><Node Name=\"DECK-02\" Type=\"Part\"/></Node>" +
+                "<Node Name=\"ENGINE\" Type=\"Part\"/></Model></VIZXML>");
+            Assert.True(main.Form.OpenFile3D(model));
+        }
+
+        public void Dispose()
+        {
+            main.Form.CloseDocument(false);
+            File.Delete(model);
+        }
+
+        private TreeNode Node(string name)
+        {
+            TreeView tree = Descendants(main.Form.vizcore).OfType<TreeView>().Single();
+            return Descendants(tree.Nodes).Single(n => n.Text == name);
+        }
+
+        private int Index(string name)
+        {
+            return int.Parse(Node(name).Name);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        [Fact]
+        public void Group_MadeFromTheSelectionSelectsItsNodesAndIsDeleted()
+        {
+            main.Form.GroupList = true;
+            GroupControl panel = Field<GroupControl>(main.Form, "groupCtrl");
+            TreeList groups = Field<TreeList>(panel, "treeListView");
+
+            main.Form.SetSelectedMulti(new[] { Index("DECK-01"), Index("DECK-02") }, true, false, false);
+            Field<DevExpress.XtraBars.BarItem>(main.Form, "btnAddGroup").PerformClick();
+            TreeListNode group = groups.Nodes.Cast<TreeListNode>().Single();
+            TreeNode item = ((TreeView)groups).Nodes.Cast<TreeNode>().Single(n => n.Tag == group);
+            Assert.Equal(Assert.Single(Configuration.GroupMng.list).Title, item.Text);
+
+            // A click on the group in the panel selects its nodes in place of the selection.
+            Node("ENGINE").TreeView.SelectedNode = Node("ENGINE");
+            ((TreeView)groups).SelectedNode = item;
+            Cursor.Position = groups.PointToScreen(new Point(item.Bounds.X + item.Bounds.Width / 2, item.Bounds.Y + item.Bounds.Height / 2));
+            MainWindow.Pump(() => false, 200);
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(groups, new object[] { EventArgs.Empty });
+            Assert.True(main.Form.IsSelected(Index("DECK-01")) && main.Form.IsSelected(Index("DECK-02")));
+            Assert.False(main.Form.IsSelected(Index("ENGINE")));
+
+            Field<ToolStripMenuItem>(panel, "tmDelete").PerformClick();
+            Assert.Empty(groups.Nodes);
+            Assert.Empty(Configuration.GroupMng.list);
+            Assert.Equal(0, Jalrirel.VIZZARD.Interface.IVIZZARD.GetGroupNodeCount(main.Form.vizcore));
+            main.Form.GroupList = false;
+        }
+
+        [Fact]
+        public void UserProperty_AddedAndChangedOnTheSelectedNodeSurvivesReselecting()
+        {
+            main.Form.PanelObjectProperty = true;
+            NodePropertyControl panel = Field<NodePropertyControl>(main.Form, "propertyCtrl");
+            DevExpress.XtraGrid.Views.Grid.GridView view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(panel, "gvUserProperty");
+            Node("DECK-01").TreeView.SelectedNode = Node("DECK-01");
+
+            Field<ToolStripMenuItem>(panel, "tmAdd").PerformClick();
+            List<UserPropertyVO> rows = (List<UserPropertyVO>)Field<DevExpress.XtraGrid.GridControl>(panel, "gcUserProperty").DataSource;
+            view.SetRowCellValue(rows.Count - 1, "Key", "Owner");
+            view.SetRowCellValue(rows.Count - 1, "Value", "Yard");
+            view.SetRowCellValue(rows.FindIndex(p => p.Key == "Material"), "Value", "Iron");
+            Field<Button>(panel, "btnSave").PerformClick();
+
+            Node("ENGINE").TreeView.SelectedNode = Node("ENGINE");
+            Node("DECK-01").TreeView.SelectedNode = Node("DECK-01");
+            rows = (List<UserPropertyVO>)Field<DevExpress.XtraGrid.GridControl>(panel, "gcUserProperty").DataSource;
+            Assert.Contains(rows, p => p.Key == "Owner" && p.Value == "Yard");
+            Assert.Contains(rows, p => p.Key == "Material" && p.Value == "Iron");
+        }
+
+        private static IEnumerable<Control> Descendants(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (Control c in Descendants(child))
+                    yield return c;
+            }
+        }
+
+        private static IEnumerable<TreeNode> Descendants(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                yield return node;
+                foreach (TreeNode n in Descendants(node.Nodes))
+                    yield return n;
+            }
+        }
+    }
+}
