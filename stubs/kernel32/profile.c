@@ -1,5 +1,6 @@
 /* Stand-in for the Windows kernel32 private profile (INI file) calls, which Mono does not have:
-   GetPrivateProfileString and WritePrivateProfileString on a plain "[section]" / "key=value" file. */
+   GetPrivateProfileString and WritePrivateProfileString on a plain "[section]" / "key=value" file.
+   A backslash in the path is a separator, as on Windows (the managed side maps them the same way). */
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
@@ -15,10 +16,19 @@ static char *trim(char *s)
 	return s;
 }
 
+/* Opens the file with the path's backslashes read as separators. */
+static FILE *open_path(const char *path, const char *mode)
+{
+	char unix_path[4096], *c;
+	strncpy(unix_path, path, sizeof unix_path - 1); unix_path[sizeof unix_path - 1] = 0;
+	for (c = unix_path; *c; c++) if (*c == '\\') *c = '/';
+	return fopen(unix_path, mode);
+}
+
 /* Reads the whole file into lines; returns the count (0 for a missing file). */
 static int read_lines(const char *path, char ***lines)
 {
-	FILE *f = fopen(path, "r");
+	FILE *f = open_path(path, "r");
 	char buf[65536];
 	int n = 0, cap = 0;
 	*lines = NULL;
@@ -95,7 +105,7 @@ int WritePrivateProfileString(const char *section, const char *key, const char *
 	sec = find_section(lines, n, section);
 	if (sec >= 0 && key) k = find_key(lines, n, sec, key, &end);
 	else if (sec >= 0) find_key(lines, n, sec, "", &end);
-	if (!(f = fopen(path, "w"))) return 0;
+	if (!(f = open_path(path, "w"))) return 0;
 	for (i = 0; i < n; i++) {
 		if (!key && sec >= 0 && i >= sec && i < end) continue;
 		if (i == k) { if (value) fprintf(f, "%s=%s\n", key, value); continue; }

@@ -323,7 +323,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
             {
                 IVIZZARD.SetReadVizAsPart(vizcore, PeldaNo.ReadWriteModes.DEFAULT);
 
-                return false;
+                return OpenFile3D(file);
             }
         }
 

@@ -1,0 +1,87 @@
+using System;
+using System.IO;
+using System.Reflection;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using Jalrirel.VIZZARD;
+using Jalrirel.VIZZARD.Controls;
+using Jalrirel.VIZZARD.Util;
+using Xunit;
+
+namespace Jalrirel.Tests
+{
+    /// <summary>
+    /// The configuration panel as the ribbon's settings button opens it: a change is applied by the
+    /// panel's own handler, written to the settings file as the window's close writes it, and read
+    /// back by the load that the window's constructor runs.
+    /// </summary>
+    [Collection("main window")]
+    public sealed class OptionsTests : IDisposable
+    {
+        private readonly MainWindow main;
+        private readonly string settings;
+        private readonly byte[] savedSettings;
+        private readonly bool autoUnload;
+        private readonly int normalCylinderSide;
+
+        public OptionsTests(MainWindow main)
+        {
+            this.main = main;
+            settings = (string)typeof(AppConfiguration).GetField("_FullFileName", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            savedSettings = File.Exists(settings) ? File.ReadAllBytes(settings) : null;
+            autoUnload = main.Form.AutoUnload;
+            normalCylinderSide = main.Form.NormalCylinderSide;
+        }
+
+        public void Dispose()
+        {
+            if (savedSettings != null) File.WriteAllBytes(settings, savedSettings);
+            else File.Delete(settings);
+            main.Form.AutoUnload = autoUnload;
+            main.Form.NormalCylinderSide = normalCylinderSide;
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        private void Run(string method)
+        {
+            typeof(FrmMain).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main.Form, null);
+        }
+
+        [Fact]
+        public void HomePanel_ChangedSettingIsSavedAndReadBackAtTheNextStart()
+        {
+            RibbonControl ribbon = Field<RibbonControl>(main.Form, "ribbonControl");
+            ribbon.SelectedPage = Field<RibbonPage>(main.Form, "rPageHome");
+            Field<BarButtonItem>(main.Form, "btnConfiguration").PerformClick();
+            ConfigurationControl panel = Field<ConfigurationControl>(main.Form, "configCtrl");
+            Assert.True(panel.IsConfigurationShow);
+
+            Field<CheckEdit>(panel, "ckAutoUnload").Checked = !autoUnload;
+            Assert.Equal(!autoUnload, main.Form.AutoUnload);
+
+            Run("SaveAppConfiguration");
+            Assert.Equal((!autoUnload).ToString(), AppConfiguration.GetAppConfiguration(APPCONFIGURATION_KEYS.HOME_AUTO_UNLOAD.ToString()));
+
+            main.Form.AutoUnload = autoUnload;
+            Run("LoadAppConfiguration");
+            Assert.Equal(!autoUnload, main.Form.AutoUnload);
+            panel.CloseControl();
+        }
+
+        [Fact]
+        public void MissingSettingsFile_LoadsTheDefaults()
+        {
+            File.Delete(settings);
+            main.Form.NormalCylinderSide = 30;
+
+            Run("LoadAppConfiguration");
+            Assert.Equal(12, main.Form.NormalCylinderSide);
+            Assert.False(main.Form.AutoUnload);
+        }
+    }
+}
