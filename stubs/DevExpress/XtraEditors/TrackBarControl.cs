@@ -19,6 +19,8 @@ namespace DevExpress.XtraEditors
             this.properties = properties ?? new RepositoryItemTrackBar();
             this.properties.Attach(this, ApplyProperties);
             ApplyProperties();
+            // Mono's TrackBar raises ValueChanged without calling OnValueChanged.
+            ValueChanged += OnTrackValueChanged;
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -60,10 +62,9 @@ namespace DevExpress.XtraEditors
             finally { codeChange--; }
         }
 
-        protected override void OnValueChanged(EventArgs e)
+        void OnTrackValueChanged(object sender, EventArgs e)
         {
-            if (properties != null && codeChange == 0 && !properties.ChangeValue(this, ref editValue, base.Value, true)) ShowValue();
-            base.OnValueChanged(e);
+            if (codeChange == 0 && !properties.ChangeValue(this, ref editValue, base.Value, true)) ShowValue();
         }
     }
 }
