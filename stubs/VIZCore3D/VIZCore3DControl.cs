@@ -71,6 +71,7 @@ namespace VIZCore3D
             model.Clear();
             opened = false;
             groupNodes.Clear();
+            ClearReviews();
             ClearFind();
             ModelChanged(true);
         }

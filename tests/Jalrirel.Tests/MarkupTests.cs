@@ -1,0 +1,78 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using Jalrirel.VIZZARD.Controls;
+using Jalrirel.VIZZARD.Interface;
+using PeldaNo;
+using Xunit;
+
+namespace Jalrirel.Tests
+{
+    /// <summary>
+    /// The review jobs on the opened model: a note listed in the markup panel and deleted there,
+    /// and a user view saved and listed in the user view panel.
+    /// </summary>
+    [Collection("main window")]
+    public sealed class MarkupTests : IDisposable
+    {
+        private readonly MainWindow main;
+        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
+
+        public MarkupTests(MainWindow main)
+        {
+            this.main = main;
+            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
+                "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/></Node></Model></VIZXML>");
+            Assert.True(main.Form.OpenFile3D(model));
+        }
+
+        public void Dispose()
+        {
+            main.Form.CloseDocument(false);
+            File.Delete(model);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        [Fact]
+        public void Note_AddedWithTheNoteTextShowsInTheMarkupPanelAndItsDeleteRemovesIt()
+        {
+            MarkupControl panel = Field<MarkupControl>(main.Form, "markupCtrl");
+            TreeList tree = Field<TreeList>(panel, "treeListView");
+
+            // What the 3D note handler does with the text of its note dialog answered OK.
+            IVIZZARD.Add3DNote(main.Form.vizcore, "Check weld seam");
+            panel.SetNewReviwCheck();
+            Assert.True(MainWindow.Pump(() => tree.Nodes.Count == 1));
+            TreeListNode note = tree.Nodes[0];
+            Assert.Equal("Check weld seam", note.GetDisplayText(0));
+            Assert.Equal(Review_Kind.RK_3D_NOTE, ((ReviewVO)note.Tag).Review_Kind);
+
+            note.Selected = true;
+            Field<ToolStripMenuItem>(panel, "tmDelete").PerformClick();
+            Assert.Empty(tree.Nodes);
+            Assert.Empty(IVIZZARD.GetMarkups(main.Form.vizcore));
+        }
+
+        [Fact]
+        public void UserView_SavedFromTheUserViewPanelShowsInItsList()
+        {
+            ViewSettingControl panel = Field<ViewSettingControl>(main.Form, "viewSettingCtrl");
+            TreeList tree = Field<TreeList>(panel, "treeListView");
+
+            Field<ToolStripMenuItem>(panel, "tmNewView").PerformClick();
+            ReviewVO view = Assert.Single(IVIZZARD.GetUserViews(main.Form.vizcore));
+            TreeListNode node = Assert.Single(tree.Nodes.Cast<TreeListNode>());
+            Assert.Equal(view.ID, ((ReviewVO)node.Tag).ID);
+            Assert.Equal(view.Title, node.GetDisplayText(0));
+            Assert.Equal(Review_Kind.RK_USER_VIEW, view.Review_Kind);
+        }
+    }
+}
