@@ -72,6 +72,8 @@ namespace VIZCore3D
             opened = false;
             groupNodes.Clear();
             ClearReviews();
+            clashTests.Clear();
+            DeleteMultiSectionListAll();
             ClearFind();
             ModelChanged(true);
         }

@@ -1428,6 +1428,10 @@ namespace Jalrirel.VIZZARD.Controls
 		/// <summary>Tree list의 노드에 대한 이름이 변경되었을 경우 SectionVO 와 클라이언트의 값 갱신</summary>
 		private void treeListView_CellValueChanged(object sender, DevExpress.XtraTreeList.CellValueChangedEventArgs e)
 		{
+			// The panel is not editable (names change through the rename dialog), so a change here
+			// is the label SetSectionVO writes, title plus axis text, which must not become the title.
+			if (!treeListView.OptionsBehavior.Editable)
+				return;
 			PeldaNo.SectionVO vo = GetSectionVO(e.Node);
 			// The edited text goes to both the entry and the viewer, with the axis text not added.
 			vo.Title = e.Value as string;

@@ -1,0 +1,189 @@
+// Stand-in for the 3D control (CLSID b61ec71a-b472-4d05-ac78-d966523510b7): the clash tests that the clash panels define, run and delete. The renderer's geometry check is not rebuilt: a run finds no clashes.
+namespace VIZCore3D
+{
+    using System;
+    using System.Collections.Generic;
+    using VIZCore3DLib;
+
+    /// <summary>
+    /// Clash tests by ID, the test's place in the list (a deletion moves the later ones down), each
+    /// with its name, author, type, check flags, tolerances and its two sides (targets 0 and 1) of
+    /// model nodes. A run computes nothing: it stamps the test time and reports the test finished
+    /// with OnFinishedClashTestTask later, as the control does when its check ends; the result
+    /// calls answer no items. Nothing is drawn. A test row (GetClashTestTaskOption) is ID, name,
+    /// type, range, clearance, contact, penetration, range, clearance and contact tolerance,
+    /// visible only, three reserved columns, user, machine, test time (seconds since 1970, 0 before
+    /// a run) and bottom level, as ClashTaskVO parses it.
+    /// </summary>
+    internal sealed partial class VIZCore3DControl
+    {
+        private sealed class ClashTest
+        {
+            public string Name = "";
+            public string MachineName = "";
+            public string UserName = "";
+            public ushort Type;
+            public ushort Range;
+            public ushort Clearance;
+            public ushort Contact;
+            public ushort Penet;
+            public ushort OnlyVisible;
+            public float RangeTolerance;
+            public float ClearanceTolerance;
+            public float ContactTolerance;
+            public ushort BottomLevel;
+            public long TestTime;
+            public readonly ushort[] CheckAsm = new ushort[2];
+            public readonly List<ModelNode>[] Sides = { new List<ModelNode>(), new List<ModelNode>() };
+        }
+
+        private readonly List<ClashTest> clashTests = new List<ClashTest>();
+
+        private short AddClashTestTask()
+        {
+            clashTests.Add(new ClashTest());
+            return (short)(clashTests.Count - 1);
+        }
+
+        private ushort GetClashTestTaskCount()
+        {
+            return (ushort)clashTests.Count;
+        }
+
+        private string GetClashTestTaskOption(ushort nTaskId)
+        {
+            ClashTest test = ClashTestOf(nTaskId);
+            if (test == null)
+                return "";
+            return Row(nTaskId, test.Name, test.Type, test.Range, test.Clearance, test.Contact, test.Penet, test.RangeTolerance,
+                test.ClearanceTolerance, test.ContactTolerance, test.OnlyVisible, 0, 0, 0, test.UserName, test.MachineName, test.TestTime, test.BottomLevel);
+        }
+
+        private void DeleteClashTestTask(ushort nTaskId)
+        {
+            if (nTaskId < clashTests.Count)
+                clashTests.RemoveAt(nTaskId);
+        }
+
+        private void SetClashTestTaskName(ushort nTaskId, string strName)
+        {
+            ClashTest test = ClashTestOf(nTaskId);
+            if (test != null)
+                test.Name = strName ?? "";
+        }
+
+        private void SetClashTestTaskAuthor(ushort nTaskId, string machineName, string userName)
+        {
+            ClashTest test = ClashTestOf(nTaskId);
+            if (test == null)
+                return;
+            test.MachineName = machineName ?? "";
+            test.UserName = userName ?? "";
+        }
+
+        /// <summary>
+        /// The type and check flags; the clearance flag comes in the first reserved place.
+        /// </summary>
+        private void SetClashTestType(ushort nTaskId, ushort nType, ushort nRange, ushort nContact, ushort nPenet, ushort nReserved1, ushort nReserved2, ushort nReserved3, ushort nOnlyVisible)
+        {
+            ClashTest test = ClashTestOf(nTaskId);
+            if (test == null)
+                return;
+            test.Type = nType;
+            test.Range = nRange;
+            test.Contact = nContact;
+            test.Penet = nPenet;
+            test.Clearance = nReserved1;
+            test.OnlyVisible = nOnlyVisible;
+        }
+
+        private void SetClashTestRangeTolerance(ushort nTaskId, float fTolerance)
+        {
+            ClashTest test = ClashTestOf(nTaskId);
+            if (test != null)
+                test.RangeTolerance = fTolerance;
+        }
+
+        private void SetClashTestClearanceTolerance(ushort nTaskId, float fTolerance)
+        {
+            ClashTest test = ClashTestOf(nTaskId);
+            if (test != null)
+                test.ClearanceTolerance = fTolerance;
+        }
+
+        private void SetClashTestContractTolerance(ushort nTaskId, float fTolerance)
+        {
+            ClashTest test = ClashTestOf(nTaskId);
+            if (test != null)
+                test.ContactTolerance = fTolerance;
+        }
+
+        private void SetClashTestTaskBottomLevel(ushort nTaskId, ushort nLevel)
+        {
+            ClashTest test = ClashTestOf(nTaskId);
+            if (test != null)
+                test.BottomLevel = nLevel;
+        }
+
+        #region Sides (target 0 the fixed group, 1 the moving or second group)
+        private void SetClashTestCheckAsm(ushort nTaskId, ushort nTarget, ushort nCheckAsm)
+        {
+            ClashTest test = ClashTestOf(nTaskId);
+            if (test != null && nTarget < 2)
+                test.CheckAsm[nTarget] = nCheckAsm;
+        }
+
+        private short GetClashTestCheckAsm(ushort nTaskId, ushort nTarget)
+        {
+            ClashTest test = ClashTestOf(nTaskId);
+            return (short)(test != null && nTarget < 2 ? test.CheckAsm[nTarget] : 0);
+        }
+
+        private void ClearClashTestGroup(ushort nTaskId, ushort nTarget)
+        {
+            ClashTest test = ClashTestOf(nTaskId);
+            if (test != null && nTarget < 2)
+                test.Sides[nTarget].Clear();
+        }
+
+        private void AddClashTestGroupObject(ushort nTaskId, ushort nTarget, uint nIndex)
+        {
+            ClashTest test = ClashTestOf(nTaskId);
+            if (test != null && nTarget < 2 && model[nIndex] != null && !test.Sides[nTarget].Contains(model[nIndex]))
+                test.Sides[nTarget].Add(model[nIndex]);
+        }
+
+        /// <summary>
+        /// The side's nodes as node rows.
+        /// </summary>
+        private string GetClashTestGroupObjects(ushort nTaskId, ushort nTarget)
+        {
+            ClashTest test = ClashTestOf(nTaskId);
+            return test != null && nTarget < 2 ? Rows(test.Sides[nTarget]) : "";
+        }
+        #endregion
+
+        /// <summary>
+        /// Runs the test: no geometry is checked, so it ends at once with no results; the finished
+        /// notice follows on the message loop, after this call has returned.
+        /// </summary>
+        private void StartClashTestTask(ushort nTaskId)
+        {
+            ClashTest test = ClashTestOf(nTaskId);
+            if (test == null)
+                return;
+            test.TestTime = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
+            Post(() => Raise<_DVIZCore3DEvents>(sink => sink.OnFinishedClashTestTask(nTaskId)));
+        }
+
+        private uint GetClashTestResultItemCount(ushort nTaskId)
+        {
+            return 0;
+        }
+
+        private ClashTest ClashTestOf(int id)
+        {
+            return id >= 0 && id < clashTests.Count ? clashTests[id] : null;
+        }
+    }
+}

@@ -1,0 +1,98 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using Jalrirel.VIZZARD;
+using Jalrirel.VIZZARD.Controls;
+using Jalrirel.VIZZARD.Interface;
+using PeldaNo;
+using Xunit;
+
+namespace Jalrirel.Tests
+{
+    /// <summary>
+    /// A clash test set up through the clash panels as the user does (a new test from the ribbon,
+    /// each of its two groups taken from the selected nodes, a tolerance), run, shown with its
+    /// result (empty: the stand-in 3D control computes no clashes) and deleted.
+    /// </summary>
+    [Collection("main window")]
+    public sealed class ClashTestTests : IDisposable
+    {
+        private readonly MainWindow main;
+        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
+
+        public ClashTestTests(MainWindow main)
+        {
+            this.main = main;
+            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
+                "<Node Name=\"PIPE-01\" Type=\"Part\"/><Node Name=\"BEAM-07\" Type=\"Part\"/></Model></VIZXML>");
+            Assert.True(main.Form.OpenFile3D(model));
+        }
+
+        public void Dispose()
+        {
+            main.Form.CloseDocument(false);
+            File.Delete(model);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        private int Index(string name)
+        {
+            return IVIZZARD.GetAllObjects(main.Form.vizcore, false, false).Single(n => n.NodeName == name).Index;
+        }
+
+        [Fact]
+        public void ClashTest_DefinedInThePanelsRunsToAnEmptyResultAndIsDeleted()
+        {
+            int dialogs = main.Dialogs;
+            Field<BarItem>(main.Form, "btnClashNew").PerformClick();
+            ClabelreTro tests = Field<ClabelreTro>(main.Form, "ClashCtrl");
+            ClashTaskVO task = tests.CurrentTask;
+            SelectGroupClashItemUserControl sides = Field<SelectGroupClashItemUserControl>(main.Form, "SelectClashCtrl");
+            main.Form.SetSelectedMulti(new[] { Index("PIPE-01") }, true, false, false);
+            Field<Button>(sides, "btnFixedGroupGetSelectedNode").PerformClick();
+            main.Form.DeselectAll();
+            main.Form.SetSelectedMulti(new[] { Index("BEAM-07") }, true, false, false);
+            Field<Button>(sides, "btnMovingGroupGetSelectedNode").PerformClick();
+            Field<BarEditItem>(main.Form, "btnClashCalibrationTolerance").EditValue = 2.5f;
+
+            TreeList list = Field<TreeList>(tests, "treeListView");
+            Assert.Equal(task.Title, Assert.Single(list.Nodes.Cast<TreeListNode>()).GetValue(0));
+
+            // Start saves the definition into the control's test, then runs it.
+            Field<BarItem>(main.Form, "btnClashStart").PerformClick();
+            ClashTaskVO held = new ClashTaskVO(IVIZZARD.GetClashTestTaskOption(main.Form.vizcore, task.Index));
+            Assert.Equal(task.Title, held.Title);
+            Assert.Equal(CtType.CtTypeG2G, held.CtType);
+            Assert.Equal(2.5f, held.ContractTolerance);
+            Assert.Equal("PIPE-01", Assert.Single(task.FixedGroupNodes).NodeName);
+            Assert.Equal("BEAM-07", Assert.Single(task.MovingGroupNodes).NodeName);
+            Assert.Equal("BEAM-07", IVIZZARD.GetRowData(IVIZZARD.GetClashTestGroupObjects(main.Form.vizcore, task.Index, ClashTarget.이동그룹)).Select(r => new NodeVO(r).NodeName).Single());
+
+            // The finished notice is handled by the window: it tells the user (one message box) and
+            // the result panel shows the test's empty result.
+            Assert.True(MainWindow.Pump(() => task.IsTested));
+            Assert.Equal(dialogs + 1, main.Dialogs);
+            Assert.False(Configuration.IsClashChecking);
+            ClashResultControl result = Field<ClashResultControl>(main.Form, "ClashResult");
+            Assert.Same(task, Field<ClashTaskVO>(result, "clashTaskVO"));
+            Assert.Empty(task.ResultList);
+            Assert.Equal(0, result.GetGridCount());
+            Assert.NotNull(task.TestTime);
+
+            list.Selection.Set(list.Nodes.Cast<TreeListNode>().ToList());
+            Field<ToolStripMenuItem>(tests, "tmDelete").PerformClick();
+            Assert.Empty(list.Nodes);
+            Assert.Empty(tests.list);
+            Assert.Equal(0, IVIZZARD.SetClashTestType(main.Form.vizcore));
+        }
+    }
+}

@@ -1,0 +1,85 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using Jalrirel.VIZZARD.Controls;
+using Jalrirel.VIZZARD.Interface;
+using PeldaNo;
+using Xunit;
+
+namespace Jalrirel.Tests
+{
+    /// <summary>
+    /// The section job on the opened model: planes and boxes made from the ribbon are held by the
+    /// 3D control and listed in the section panel, and its deletes remove them from both.
+    /// </summary>
+    [Collection("main window")]
+    public sealed class SectionTests : IDisposable
+    {
+        private readonly MainWindow main;
+        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
+        private readonly TreeList tree;
+
+        public SectionTests(MainWindow main)
+        {
+            this.main = main;
+            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
+                "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/></Node></Model></VIZXML>");
+            Assert.True(main.Form.OpenFile3D(model));
+            tree = Field<TreeList>(Field<SectionControl>(main.Form, "sectionCtrl"), "treeListView");
+        }
+
+        public void Dispose()
+        {
+            main.Form.CloseDocument(false);
+            File.Delete(model);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        private void Click(string button)
+        {
+            Field<BarItem>(main.Form, button).PerformClick();
+        }
+
+        [Fact]
+        public void Plane_MadeFromTheRibbonAndTurnedOnYIsListedAndTheRibbonDeleteRemovesIt()
+        {
+            Click("btnSectionAddBase");
+            Click("btnSectionArrangeY");
+            TreeListNode node = Assert.Single(tree.Nodes.Cast<TreeListNode>());
+            SectionVO plane = (SectionVO)node.Tag;
+            Assert.Equal(1, IVIZZARD.GetMultiSectionListCount(main.Form.vizcore));
+            Assert.Equal(plane.ID, IVIZZARD.GetMultiSectionListID(main.Form.vizcore, 0));
+            Assert.Equal(plane.Title, IVIZZARD.GetColumnData(IVIZZARD.GetMultiSectionListPlane(main.Form.vizcore, plane.ID, -1))[0]);
+            Assert.StartsWith(plane.Title + " (Y) ", node.GetDisplayText(0));
+
+            Click("btnSectionDeleteSection");
+            Assert.Empty(tree.Nodes);
+            Assert.Equal(0, IVIZZARD.GetMultiSectionListCount(main.Form.vizcore));
+        }
+
+        [Fact]
+        public void DeletingAPlaneFromThePanelRelistsTheBoxLeftInTheControlWithItsSixPlanes()
+        {
+            Click("btnSectionAddBox");
+            Click("btnSectionAddBase");
+            Assert.Equal(2, tree.Nodes.Count);
+
+            // The new plane is the panel's selection; its context menu's delete removes it.
+            Field<ToolStripMenuItem>(Field<SectionControl>(main.Form, "sectionCtrl"), "cmDelete").PerformClick();
+            TreeListNode box = Assert.Single(tree.Nodes.Cast<TreeListNode>());
+            Assert.Equal(SectionTypes.SECTION_BOX, ((SectionVO)box.Tag).SectionType);
+            Assert.Equal(IVIZZARD.GetColumnData(IVIZZARD.GetMultiSectionBoxInfo(main.Form.vizcore, ((SectionVO)box.Tag).ID))[2], box.GetDisplayText(0));
+            Assert.Equal(6, box.Nodes.Count);
+            Assert.Equal(1, IVIZZARD.GetMultiSectionListCount(main.Form.vizcore));
+        }
+    }
+}
