@@ -1,10 +1,11 @@
-// Stand-in for the 3D control (CLSID b61ec71a-b472-4d05-ac78-d966523510b7): the document's reviews (notes, user views, folders), which the markup and user view panels list.
+// Stand-in for the 3D control (CLSID b61ec71a-b472-4d05-ac78-d966523510b7): the document's reviews (notes, user views, folders) and their comments, which the markup, user view and comments panels list.
 namespace VIZCore3D
 {
     using System;
     using System.Collections.Generic;
     using System.Drawing;
     using System.Drawing.Imaging;
+    using System.Globalization;
     using System.IO;
     using System.Linq;
     using PeldaNo;
@@ -16,7 +17,7 @@ namespace VIZCore3D
     /// and reported with OnChangedReviews later, as after the user's placing click; a user view
     /// and deleted reviews are reported at once. A folder, a new title, a move or a selection
     /// raise nothing (the panels show those themselves). A review row is ID, parent ID, title,
-    /// kind, shown, selected, as ReviewVO parses it.
+    /// kind, shown, selected, as ReviewVO parses it. A review keeps its comments; they go with it.
     /// </summary>
     internal sealed partial class VIZCore3DControl
     {
@@ -32,6 +33,8 @@ namespace VIZCore3D
             public bool Selected;
             public string ExtStyle = "";
             public Size? Image;
+            public readonly List<Comment> Comments = new List<Comment>();
+            public int NextComment = 1;
 
             public bool IsUserView
             {
@@ -46,6 +49,22 @@ namespace VIZCore3D
             public string Row
             {
                 get { return string.Join(Util.DataSplitter.ToString(), ID, ParentID, Title, (int)Kind, Show ? 1 : 0, Selected ? 1 : 0); }
+            }
+        }
+
+        /// <summary>
+        /// A comment on a review; its ID (from 1 within the review) is not given again after a delete.
+        /// </summary>
+        private sealed class Comment
+        {
+            public int ID;
+            public string Description = "";
+            public string Author = "";
+            public DateTime Created;
+
+            public string Row
+            {
+                get { return string.Join(Util.DataSplitter.ToString(), ID, Description, Author, Created.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)); }
             }
         }
 
@@ -290,6 +309,54 @@ namespace VIZCore3D
         }
         #endregion
 
+        #region Comments
+        /// <summary>
+        /// Adds the comment to the review and answers its ID; 0 for an unknown review. Raises
+        /// nothing: the panels reload the comments themselves.
+        /// </summary>
+        private uint AddMarkupComment(uint nReviewID, string szDescription, string szAuthor)
+        {
+            Review review = ReviewOf((int)nReviewID);
+            if (review == null)
+                return 0;
+            Comment comment = new Comment { ID = review.NextComment++, Description = szDescription ?? "", Author = szAuthor ?? "", Created = DateTime.Now };
+            review.Comments.Add(comment);
+            return (uint)comment.ID;
+        }
+
+        /// <summary>
+        /// The review's comments in the order added, one row each: ID, description, author,
+        /// time (yyyy-MM-dd HH:mm:ss), as ReviewComment parses it; "" when none.
+        /// </summary>
+        private string GetMarkupComments(uint nReviewID)
+        {
+            Review review = ReviewOf((int)nReviewID);
+            return review == null ? "" : string.Join(Util.RowSplitter.ToString(), review.Comments.Select(c => c.Row));
+        }
+
+        /// <summary>
+        /// Changes the description and the author of the comment, each only when given non-empty.
+        /// </summary>
+        private void UpdateMarkupComment(uint nReviewID, uint nCommentID, string szDescription, string szAuthor)
+        {
+            Review review = ReviewOf((int)nReviewID);
+            Comment comment = review == null ? null : review.Comments.FirstOrDefault(c => c.ID == nCommentID);
+            if (comment == null)
+                return;
+            if (!string.IsNullOrEmpty(szDescription))
+                comment.Description = szDescription;
+            if (!string.IsNullOrEmpty(szAuthor))
+                comment.Author = szAuthor;
+        }
+
+        private void DeleteMarkupComment(uint nReviewID, uint nCommentID)
+        {
+            Review review = ReviewOf((int)nReviewID);
+            if (review != null)
+                review.Comments.RemoveAll(c => c.ID == nCommentID);
+        }
+        #endregion
+
         #region Snapshot
         /// <summary>
         /// Takes the review's snapshot: nothing is drawn, so a blank image of the size asked
@@ -336,7 +403,7 @@ namespace VIZCore3D
         }
 
         /// <summary>
-        /// Reviews belong to the document: closing it drops them.
+        /// Reviews belong to the document: closing it drops them with their comments.
         /// </summary>
         private void ClearReviews()
         {

@@ -142,7 +142,8 @@ namespace DevExpress.XtraTreeList.Nodes
 		public void SetValue(object column, object value)
 		{
 			TreeListColumn c = ColumnOf(column);
-			if (c == null) return;
+			// As the tree list does, an unchanged value raises no CellValueChanged (handlers that set the value again end).
+			if (c == null || Equals(GetValue(c), value)) return;
 			if (Record != null) { if (!TreeList.SetRecordValue(this, c, value)) return; }
 			else SetValueCore(c, value);
 			UpdateView();

@@ -1,0 +1,77 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
+using Jalrirel.VIZZARD.Controls;
+using Jalrirel.VIZZARD.Interface;
+using PeldaNo;
+using Xunit;
+
+namespace Jalrirel.Tests
+{
+    /// <summary>
+    /// The review comments job: a comment added to the selected note is kept with it, listed in
+    /// the comments panel and removed by the panel's delete.
+    /// </summary>
+    [Collection("main window")]
+    public sealed class CommentTests : IDisposable
+    {
+        private readonly MainWindow main;
+        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
+
+        public CommentTests(MainWindow main)
+        {
+            this.main = main;
+            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
+                "<Node Name=\"HULL\"/></Model></VIZXML>");
+            Assert.True(main.Form.OpenFile3D(model));
+        }
+
+        public void Dispose()
+        {
+            main.Form.CloseDocument(false);
+            File.Delete(model);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        [Fact]
+        public void Comment_AddedToTheSelectedNoteIsListedInTheCommentsPanelAndItsDeleteRemovesIt()
+        {
+            MarkupControl markup = Field<MarkupControl>(main.Form, "markupCtrl");
+            CommentsControl panel = Field<CommentsControl>(main.Form, "commentsCtrl");
+            GridView grid = Field<GridView>(panel, "gvComments");
+
+            IVIZZARD.Add3DNote(main.Form.vizcore, "Check weld seam");
+            IVIZZARD.Add3DNote(main.Form.vizcore, "Paint");
+            markup.SetNewReviwCheck();
+            TreeList tree = Field<TreeList>(markup, "treeListView");
+            Assert.True(MainWindow.Pump(() => tree.Nodes.Count == 2));
+            tree.Nodes[1].Selected = true;
+            ReviewVO note = markup.GetSelectItem();
+            Assert.Equal("Paint", note.Title);
+
+            // What the markup panel's add comment handler does with the comment dialog's text
+            // answered OK: the comment is added, and the note's comments are shown in the panel.
+            int id = IVIZZARD.AddMarkupComment(main.Form.vizcore, note.ID, "Second coat", "PC01 / user1");
+            Field<Action<int>>(markup, "OnRefreshComments")(note.ID);
+            Assert.Equal(1, grid.RowCount);
+            ReviewComment comment = (ReviewComment)grid.GetRow(0);
+            Assert.Equal(id, comment.CommentID);
+            Assert.Equal("Second coat", comment.Description);
+            Assert.Equal("PC01 / user1", comment.Author);
+            Assert.InRange(DateTime.Now - comment.CreateDate, TimeSpan.Zero, TimeSpan.FromMinutes(1));
+            Assert.Equal("Second coat", grid.GetRowCellValue(0, "Description"));
+            Assert.Empty(IVIZZARD.GetMarkupComments(main.Form.vizcore, note.ID - 1));
+
+            Field<ToolStripMenuItem>(panel, "tmDeleteComments").PerformClick();
+            Assert.Equal(0, grid.RowCount);
+            Assert.Empty(IVIZZARD.GetMarkupComments(main.Form.vizcore, note.ID));
+        }
+    }
+}
