@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Ribbon;
+using Jalrirel.VIZZARD;
+using Jalrirel.VIZZARD.Controls;
+using Jalrirel.VIZZARD.Interface;
+using Jalrirel.VIZZARD.Util;
+using Xunit;
+
+namespace Jalrirel.Tests
+{
+    /// <summary>
+    /// The backstage's recent files and the outline search panel of the main window, driven
+    /// through the window's own handlers. The user's stored recent lists are put back afterwards.
+    /// </summary>
+    [Collection("main window")]
+    public sealed class RecentFilesTests : IDisposable
+    {
+        private readonly MainWindow main;
+        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
+        private readonly Dictionary<string, byte[]> stored = new Dictionary<string, byte[]>();
+
+        public RecentFilesTests(MainWindow main)
+        {
+            this.main = main;
+            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
+                "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/></Node><Node Name=\"ENGINE\" Type=\"Part\"/></Model></VIZXML>");
+            foreach (string name in new[] { MRUArrayList.MRUFileName, MRUArrayList.MRUFolderName })
+                stored[Stored(name)] = File.Exists(Stored(name)) ? File.ReadAllBytes(Stored(name)) : null;
+        }
+
+        public void Dispose()
+        {
+            main.Form.CloseDocument(false);
+            foreach (KeyValuePair<string, byte[]> file in stored)
+                if (file.Value != null) File.WriteAllBytes(file.Key, file.Value);
+                else File.Delete(file.Key);
+            Call("InitMostRecentFiles", Field<RecentItemControl>(main.Form, "recentItemControl1").MRUFileList);
+            File.Delete(model);
+        }
+
+        /// <summary>Where the program keeps its recent lists in the user's profile.</summary>
+        private static string Stored(string name)
+        {
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Jalrirel", "VIZZARD", name);
+        }
+
+        [Fact]
+        public void RecentFiles_ListTheOpenedModelKeepItForTheNextStartAndOpenItAgain()
+        {
+            RecentItemControl recent = Field<RecentItemControl>(main.Form, "recentItemControl1");
+            Assert.True(main.Form.OpenFile3D(model));
+            main.Form.CloseDocument(false);
+
+            // Saved as the window does when it closes, read back as it does when it starts.
+            Call("SaveMostRecentFiles", recent.MRUFileList, MRUArrayList.MRUFileName);
+            Call("SaveMostRecentFiles", recent.MRUFolderList, MRUArrayList.MRUFolderName);
+            Call("InitMostRecentFiles", recent.MRUFileList);
+
+            // The File button shows the backstage with the model first in the recent files.
+            Field<Button>(Field<RibbonControl>(main.Form, "ribbonControl"), "appButton").PerformClick();
+            BackstageViewControl backstage = Field<BackstageViewControl>(main.Form, "backstageViewControl1");
+            Assert.True(recent.Visible);
+            ListViewItem item = Field<ListView>(recent, "lvFiles").Items[0];
+            Assert.Equal(new[] { Path.GetFileName(model), model }, item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+            Assert.Equal(Path.GetDirectoryName(model), Field<ListView>(recent, "lvFolders").Items[0].SubItems[1].Text);
+
+            // Choosing it closes the backstage and opens the model again.
+            item.Selected = true;
+            typeof(ListView).GetMethod("OnItemActivate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item.ListView, new object[] { EventArgs.Empty });
+            Assert.False(backstage.Visible);
+            Assert.True(OpenFile3DManager.IsOpenedFile(model));
+        }
+
+        [Fact]
+        public void OutlineSearch_ListsWhatTheHandlerFindsAndAChosenRowSelectsItsNode()
+        {
+            Assert.True(main.Form.OpenFile3D(model));
+            main.Form.SetSelectedMulti(new[] { Index("DECK-01"), Index("ENGINE") }, true, false, false);
+            Field<DevExpress.XtraBars.BarItem>(main.Form, "btnSelectOutsidePart").PerformClick();
+
+            NodeListControl panel = Field<NodeListControl>(main.Form, "outlineSearchCtrl");
+            Assert.True(panel.Visible);
+            DataGridView grid = Descendants(panel).OfType<DataGridView>().Single();
+            List<string> shown = grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].FormattedValue)).ToList();
+            Assert.NotEmpty(shown);
+            Assert.Equal(IVIZZARD.GetSelectedParts(main.Form.vizcore).Select(n => n.NodeName), shown);
+
+            // A click on the DECK-01 row selects that node alone, in the view and in the model tree.
+            Node("HULL").TreeView.SelectedNode = Node("HULL");
+            int row = shown.IndexOf("DECK-01");
+            typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid,
+                new object[] { new DataGridViewCellMouseEventArgs(0, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+            Assert.True(main.Form.IsSelected(Index("DECK-01")));
+            Assert.False(main.Form.IsSelected(Index("ENGINE")) || main.Form.IsSelected(Index("HULL")));
+            Assert.Same(Node("DECK-01"), Node("DECK-01").TreeView.SelectedNode);
+            Field<DevExpress.XtraBars.Docking.DockPanel>(main.Form, "dpOutlineSearch").Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
+        }
+
+        private void Call(string method, params object[] args)
+        {
+            typeof(FrmMain).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main.Form, args);
+        }
+
+        private TreeNode Node(string name)
+        {
+            TreeView tree = Descendants(main.Form.vizcore).OfType<TreeView>().Single();
+            return Descendants(tree.Nodes).Single(n => n.Text == name);
+        }
+
+        private int Index(string name)
+        {
+            return int.Parse(Node(name).Name);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (field != null) return (T)field.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        private static IEnumerable<Control> Descendants(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (Control c in Descendants(child))
+                    yield return c;
+            }
+        }
+
+        private static IEnumerable<TreeNode> Descendants(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                yield return node;
+                foreach (TreeNode n in Descendants(node.Nodes))
+                    yield return n;
+            }
+        }
+    }
+}
