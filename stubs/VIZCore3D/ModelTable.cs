@@ -29,6 +29,8 @@ namespace VIZCore3D
         public bool LockedHidden;
         public uint? Color;
         public ushort Alpha = 100;
+        public float[] Moved = new float[3];
+        public float[] Rotated = new float[3];
 
         public int Depth
         {

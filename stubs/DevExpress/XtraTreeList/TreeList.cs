@@ -403,6 +403,12 @@ namespace DevExpress.XtraTreeList
 			if (node.Expanded) node.View.Expand(); else node.View.Collapse();
 		}
 
+		internal void DeleteRecord(TreeListNode node)
+		{
+			IList records = dataSource is IListSource ? ((IListSource)dataSource).GetList() : dataSource as IList;
+			if (records != null && node.Record != null && !records.IsReadOnly && !records.IsFixedSize) records.Remove(node.Record);
+		}
+
 		internal void OnNodeRemoved(TreeListNode node)
 		{
 			if (Selection.Contains(node)) Selection.Remove(node);

@@ -41,16 +41,24 @@ namespace DevExpress.XtraTreeList.Nodes
 			node.Owner = null;
 		}
 
+		// As the real control, a bound node's record is deleted from the data source with it.
 		public void Remove(TreeListNode node)
 		{
 			if (!list.Contains(node)) return;
-			Detach(node);
-			if (TreeList != null) TreeList.OnNodeRemoved(node);
+			Drop(node);
+			if (TreeList != null) TreeList.DeleteRecord(node);
 		}
 
+		// Clearing empties the tree only; the data source keeps its records.
 		public void Clear()
 		{
-			foreach (TreeListNode node in list.ToArray()) Remove(node);
+			foreach (TreeListNode node in list.ToArray()) Drop(node);
+		}
+
+		void Drop(TreeListNode node)
+		{
+			Detach(node);
+			if (TreeList != null) TreeList.OnNodeRemoved(node);
 		}
 
 		public IEnumerator<TreeListNode> GetEnumerator() { return list.GetEnumerator(); }
