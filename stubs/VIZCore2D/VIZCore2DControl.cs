@@ -13,8 +13,6 @@ namespace VIZCore2D
     [Guid("6961213a-4d5c-43f5-94e0-979265f35c83")]
     internal sealed class VIZCore2DControl : ControlProxy
     {
-        private string document;
-
         public VIZCore2DControl() : base(typeof(_DVIZCore2D), typeof(_DVIZCore2DEvents))
         {
         }
@@ -28,7 +26,8 @@ namespace VIZCore2D
             try
             {
                 using (File.OpenRead(filename))
-                    document = filename;
+                {
+                }
             }
             catch (Exception ex)
             {

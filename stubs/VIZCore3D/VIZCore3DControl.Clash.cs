@@ -176,11 +176,6 @@ namespace VIZCore3D
             Post(() => Raise<_DVIZCore3DEvents>(sink => sink.OnFinishedClashTestTask(nTaskId)));
         }
 
-        private uint GetClashTestResultItemCount(ushort nTaskId)
-        {
-            return 0;
-        }
-
         private ClashTest ClashTestOf(int id)
         {
             return id >= 0 && id < clashTests.Count ? clashTests[id] : null;

@@ -12,7 +12,7 @@ namespace VIZCore3D
     using VIZCore3DLib;
 
     /// <summary>
-    /// Reviews by ID (from 1), in creation order, each with its kind, title, description, parent
+    /// Reviews by ID (from 1), in creation order, each with its kind, title, parent
     /// (-1 at the root), shown and selected flags. A note is placed at once (nothing is drawn)
     /// and reported with OnChangedReviews later, as after the user's placing click; a user view
     /// and deleted reviews are reported at once. A folder, a new title, a move or a selection
@@ -26,7 +26,6 @@ namespace VIZCore3D
             public int ID;
             public int ParentID = -1;
             public string Title = "";
-            public string Description = "";
             public Review_Kind Kind;
             public FolderKind Folder = FolderKind.MarkupView;
             public bool Show = true;
@@ -74,29 +73,29 @@ namespace VIZCore3D
         #region Add
         private void Add2DNote(string strTitle, string strDescription)
         {
-            AddReview(Review_Kind.RK_2D_NOTE, strTitle, strDescription);
+            AddReview(Review_Kind.RK_2D_NOTE, strTitle);
         }
 
         private void Add3DNote(string strTitle, string strDescription)
         {
-            AddReview(Review_Kind.RK_3D_NOTE, strTitle, strDescription);
+            AddReview(Review_Kind.RK_3D_NOTE, strTitle);
         }
 
         private void AddSurfaceNote(string strTile, string strDescription)
         {
-            AddReview(Review_Kind.RK_SURFACE_NOTE, strTile, strDescription);
+            AddReview(Review_Kind.RK_SURFACE_NOTE, strTile);
         }
 
         private void AddSurfaceNoteEx(string title, string description, ushort useExtStyle, string roundText, ushort fontSize, float roundRadius, uint roundTextColor, uint roundBackColor, ushort useTextRectangle, ushort frontBack)
         {
-            Review review = NewReview(Review_Kind.RK_SURFACE_NOTE, title, description);
+            Review review = NewReview(Review_Kind.RK_SURFACE_NOTE, title);
             review.ExtStyle = ExtStyleRow(useExtStyle, roundText, fontSize, roundRadius, roundTextColor, roundBackColor, useTextRectangle, frontBack);
             Post(ReviewsChanged);
         }
 
         private uint AddFolder(ushort nFolderKind, uint nParentID, string strTitle)
         {
-            Review folder = NewReview(Review_Kind.RK_FOLDER, strTitle, "");
+            Review folder = NewReview(Review_Kind.RK_FOLDER, strTitle);
             folder.Folder = (FolderKind)nFolderKind;
             folder.ParentID = ReviewOf((int)nParentID) == null ? -1 : (int)nParentID;
             return (uint)folder.ID;
@@ -104,7 +103,7 @@ namespace VIZCore3D
 
         private short AddUserView(string strSubject, string strDescription)
         {
-            return (short)AddReview(Review_Kind.RK_USER_VIEW, strSubject, strDescription);
+            return (short)AddReview(Review_Kind.RK_USER_VIEW, strSubject);
         }
 
         private short AddUserViewWithDraw(string szTitle, string szDescription)
@@ -112,17 +111,9 @@ namespace VIZCore3D
             return AddUserView(szTitle, szDescription);
         }
 
-        private uint AddUserViewToFolder(uint nFolderID, string szSubject)
+        private int AddReview(Review_Kind kind, string title)
         {
-            Review view = NewReview(Review_Kind.RK_USER_VIEW, szSubject, "");
-            view.ParentID = ReviewOf((int)nFolderID) == null ? -1 : (int)nFolderID;
-            ReviewsChanged();
-            return (uint)view.ID;
-        }
-
-        private int AddReview(Review_Kind kind, string title, string description)
-        {
-            Review review = NewReview(kind, title, description);
+            Review review = NewReview(kind, title);
             if (kind == Review_Kind.RK_USER_VIEW)
                 ReviewsChanged();
             else
@@ -130,9 +121,9 @@ namespace VIZCore3D
             return review.ID;
         }
 
-        private Review NewReview(Review_Kind kind, string title, string description)
+        private Review NewReview(Review_Kind kind, string title)
         {
-            Review review = new Review { ID = nextReview++, Kind = kind, Title = title ?? "", Description = description ?? "" };
+            Review review = new Review { ID = nextReview++, Kind = kind, Title = title ?? "" };
             reviews.Add(review);
             return review;
         }
@@ -160,27 +151,9 @@ namespace VIZCore3D
             return ReviewRows(reviews.Where(r => r.IsUserView));
         }
 
-        private short GetReviewItemCount()
-        {
-            return (short)reviews.Count;
-        }
-
         private short GetReviewItemIdByIndex(short nIndex)
         {
             return (short)(nIndex >= 0 && nIndex < reviews.Count ? reviews[nIndex].ID : -1);
-        }
-
-        private string GetMarkupDescription(uint nReviewID)
-        {
-            Review review = ReviewOf((int)nReviewID);
-            return review == null ? "" : review.Description;
-        }
-
-        private void SetMarkupDescription(uint nReviewID, string szDescription)
-        {
-            Review review = ReviewOf((int)nReviewID);
-            if (review != null)
-                review.Description = szDescription ?? "";
         }
 
         /// <summary>

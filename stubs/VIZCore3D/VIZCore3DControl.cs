@@ -41,14 +41,6 @@ namespace VIZCore3D
         }
 
         /// <summary>
-        /// Adds the file as a further document: 1 when it exists and can be read, else 0.
-        /// </summary>
-        private ushort ImportFile(string file, ushort nAutoLoadModel, ushort nUseShapeCache, ushort nFileType)
-        {
-            return ImportFiles(file, 1, nAutoLoadModel, nUseShapeCache, nFileType);
-        }
-
-        /// <summary>
         /// Adds each readable file of the DataSplitter-joined list: 1 when all were added, else 0.
         /// </summary>
         private ushort ImportFiles(string files, ushort nCount, ushort nAutoLoadModel, ushort nUseShapeCache, ushort nFileType)

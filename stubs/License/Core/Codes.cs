@@ -72,6 +72,5 @@ namespace Jalrirel.License.Core
     public enum ResponseMessageId
     {
         NOT_CONNECTED = 0,
-        DISCONNECTED,
     }
 }

@@ -39,10 +39,7 @@ namespace Jalrirel.License.Core
 
         public LicenseClient(LicenseClientModes mode)
         {
-            Mode = mode;
         }
-
-        public LicenseClientModes Mode { get; private set; }
 
         /// <summary>
         /// Address of the licence server (USING_LICENSE_SERVER).

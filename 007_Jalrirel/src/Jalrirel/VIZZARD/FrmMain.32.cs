@@ -5,6 +5,7 @@ using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraBars.Ribbon.Gallery;
 using DevExpress.XtraBars.Ribbon.ViewInfo;
 using DevExpress.XtraVerticalGrid;
 using Jalrirel.VIZZARD.Properties;

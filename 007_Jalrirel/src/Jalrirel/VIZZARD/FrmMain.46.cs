@@ -222,7 +222,7 @@ namespace Jalrirel.VIZZARD
             Jalrirel.License.Core.RegistryHelper.SetRegistryValue(hkLM_Root, hkLM_Sub, "LICENSE_CHECKSUM", saveTime.ToString("yyyy-MM-dd-HH-mm-ss"), true);
         }
 
-        private DateTime ReadCurrentDate()
+        private static DateTime ReadCurrentDate()
         {
             try
             {
@@ -258,7 +258,7 @@ namespace Jalrirel.VIZZARD
             }
         }
 
-        private bool CheckRegistryDate()
+        internal static bool CheckRegistryDate()
         {
             // Licence-server certification skips the stored-date check entirely and always passes.
             if (Configuration.IsCertifyLicense && Configuration.CertifiedLicenseType == CertifiedLicenseTypes.LICENSE_SERVER)

@@ -28,9 +28,8 @@ namespace Jalrirel.VIZZARD
     public partial class FrmMain : DevExpress.XtraBars.Ribbon.RibbonForm
     {
         /// <summary>
-        /// Creates the rest of the ribbon, docking panels, backstage view and timers and sets up the
-        /// ribbon. Each BeginInit and SuspendLayout here is paired with its EndInit and ResumeLayout
-        /// at the end of InitializeComponentPart12.
+        /// Builds the ribbon, docking panels, backstage view and timers. Each BeginInit and
+        /// SuspendLayout here must stay paired with its EndInit and ResumeLayout at the end of InitializeComponentPart12.
         /// </summary>
         private void InitializeComponentPart2()
         {

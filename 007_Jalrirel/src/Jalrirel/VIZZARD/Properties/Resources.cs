@@ -94,14 +94,7 @@ namespace Jalrirel.VIZZARD.Properties
         internal static Bitmap Key { get { return Blank(16); } }
         internal static Bitmap NewFolderSmall { get { return Blank(16); } }
         internal static Bitmap ProcessKey { get { return Blank(16); } }
-        internal static Bitmap Ribbon_Close_16x161 { get { return Blank(16); } }
-        internal static Bitmap Ribbon_Info_16x161 { get { return Blank(16); } }
-        internal static Bitmap Ribbon_New_16x161 { get { return Blank(16); } }
-        internal static Bitmap Ribbon_Open_16x161 { get { return Blank(16); } }
-        internal static Bitmap Ribbon_Open_16x162 { get { return Blank(16); } }
-        internal static Bitmap Ribbon_Protect_16x16 { get { return Blank(16); } }
         internal static Bitmap Ribbon_SaveAs_16x16 { get { return Blank(16); } }
-        internal static Bitmap Ribbon_Save_16x161 { get { return Blank(16); } }
         internal static Icon TELNEDOR { get { return BlankIcon(); } }
         internal static Bitmap TextBox2_16x16 { get { return Blank(16); } }
         internal static Icon VIZZARD { get { return BlankIcon(); } }

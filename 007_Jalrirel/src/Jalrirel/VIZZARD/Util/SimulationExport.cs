@@ -69,7 +69,7 @@ namespace Jalrirel.VIZZARD.Util
             SlideEx sld = pres.Slides[slideIndex];
             for (int k = sld.Shapes.Count - 1; k >= 0; k--) { sld.Shapes.RemoveAt(k); }
 
-            SetTitle(sld, string.Format("{0}. {1}", no, vo.EffectTitle));
+            SnapShotExport.SetTitle(sld, string.Format("{0}. {1}", no, vo.EffectTitle));
 
             if (!string.IsNullOrEmpty(vo.ImagePath) && File.Exists(vo.ImagePath))
             {
@@ -103,17 +103,6 @@ namespace Jalrirel.VIZZARD.Util
                 table.Rows[i][0].TextFrame.Text = rows[i, 0];
                 table.Rows[i][1].TextFrame.Text = rows[i, 1];
             }
-        }
-
-        private static void SetTitle(SlideEx sld, string text)
-        {
-            int idxShape = sld.Shapes.AddAutoShape(ShapeTypeEx.Rectangle, 10, 10, 700, 30);
-            AutoShapeEx ashp = (AutoShapeEx)sld.Shapes[idxShape];
-            ashp.AddTextFrame(text);
-            ashp.TextFrame.Paragraphs[0].Portions[0].FillFormat.FillType = FillTypeEx.Solid;
-            ashp.TextFrame.Paragraphs[0].Portions[0].FillFormat.SolidFillColor.Color = Color.Black;
-            ashp.ShapeStyle.LineColor.Color = Color.Black;
-            ashp.FillFormat.FillType = FillTypeEx.NoFill;
         }
 
         /// <summary>

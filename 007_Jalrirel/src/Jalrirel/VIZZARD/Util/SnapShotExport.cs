@@ -587,7 +587,7 @@ namespace Jalrirel.VIZZARD.Util
             }
         }
 
-        private static void SetTitle(SlideEx sld, string text)
+        internal static void SetTitle(SlideEx sld, string text)
         {
             int idxShape = sld.Shapes.AddAutoShape(ShapeTypeEx.Rectangle, 10, 10, 700, 30);
             AutoShapeEx ashp = (AutoShapeEx)sld.Shapes[idxShape];

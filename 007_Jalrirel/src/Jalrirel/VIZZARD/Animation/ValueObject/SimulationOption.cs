@@ -11,10 +11,6 @@ namespace Jalrirel.VIZZARD.Animation.ValueObject
     public class SimulationOption
     {
         public string UID { get; set; }
-        /// <summary>
-        /// UID of the simulation the option belongs to.
-        /// </summary>
-        public string SimulationUID { get; set; }
         public bool UsePeriod { get; set; }
         public DateTime StartDate { get; set; }
         public DateTime EndDate { get; set; }
@@ -29,7 +25,6 @@ namespace Jalrirel.VIZZARD.Animation.ValueObject
         public SimulationOption()
         {
             UID = Guid.NewGuid().ToString();
-            SimulationUID = string.Empty;
             UsePeriod = false;
             // Today from midnight to the same day a year on at 23:59:59.
             StartDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 0, 0, 0);
@@ -45,14 +40,12 @@ namespace Jalrirel.VIZZARD.Animation.ValueObject
 
         /// <summary>
         /// Reads a row of the "Option" table (the columns SimulationCtrl.SaveSimulationOptionTable
-        /// writes). SimulationUID and SimulationUseTime are read when the table has them. A missing
+        /// writes). SimulationUseTime is read when the table has it. A missing
         /// or unreadable column throws.
         /// </summary>
         public SimulationOption(DataRow row) : this()
         {
             UID = row["UID"].ToString();
-            if (row.Table.Columns.Contains("SimulationUID"))
-                SimulationUID = row["SimulationUID"].ToString();
             UsePeriod = Convert.ToBoolean(row["UsePeriod"].ToString());
             StartDate = Convert.ToDateTime(row["StartDate"].ToString());
             EndDate = Convert.ToDateTime(row["EndDate"].ToString());

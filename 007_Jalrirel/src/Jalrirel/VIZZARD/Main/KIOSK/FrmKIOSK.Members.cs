@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using AxVIZCore3DLib;
 using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 using DevExpress.XtraEditors;
-using Jalrirel.License.Core;
 using PeldaNo;
 
 namespace Jalrirel.VIZZARD.Main.KIOSK
@@ -148,56 +147,12 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
 
         #region Stored date check
         /// <summary>
-        /// Reads the time saved under the licence registry key (yyyy-MM-dd-HH-mm-ss). Year 2000
-        /// means that nothing is stored or the text cannot be read.
-        /// </summary>
-        private DateTime ReadCurrentDate()
-        {
-            try
-            {
-                string hkLM_Root = LicenseConfiguration.RegistryLicenseRoot;
-                string hkLM_Sub = LicenseConfiguration.RegistryLicenseRoot + "\\" + Configuration.ProductType.ToString();
-
-                Jalrirel.License.Core.RegistryHelper.InitRegistryConfiguration(hkLM_Root, hkLM_Sub);
-
-                string ret = Jalrirel.License.Core.RegistryHelper.GetRegistryValue(hkLM_Sub, "LICENSE_CHECKSUM", true);
-                if (!string.IsNullOrEmpty(ret))
-                {
-                    string[] resLabels = ret.Split(new char[] { '-' });
-                    return new DateTime(Convert.ToInt32(resLabels[0]),
-                                        Convert.ToInt32(resLabels[1]),
-                                        Convert.ToInt32(resLabels[2]),
-                                        Convert.ToInt32(resLabels[3]),
-                                        Convert.ToInt32(resLabels[4]),
-                                        Convert.ToInt32(resLabels[5]));
-                }
-                return new DateTime(2000, 1, 1);
-            }
-            catch (Exception)
-            {
-                return new DateTime(2000, 1, 1);
-            }
-        }
-
-        /// <summary>
-        /// Refuses the work (false, with the wrong-PC-time message) when the saved time lies after
-        /// the current clock, that is, when the clock was moved back. A licence-server licence
-        /// skips this check.
+        /// The main window's stored-date licence check: false (with the wrong-PC-time message) when
+        /// the time saved under the licence registry key lies after the current clock.
         /// </summary>
         private bool CheckRegistryDate()
         {
-            if (Configuration.IsCertifyLicense && Configuration.CertifiedLicenseType == CertifiedLicenseTypes.LICENSE_SERVER)
-                return true;
-
-            DateTime readTime = ReadCurrentDate();
-            if (readTime.Year != 2000 && readTime > DateTime.Now)
-            {
-                LicenseClient client = new LicenseClient();
-                string msg = client.GetCertificationResultMessage(CertificationResultCodes.WRONG_PC_TIME, ExtensionMethods.ToEnum<LanguageCodes>(Configuration.GetLanguageType().ToString()));
-                MessageBox.Show(msg, "License", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return false;
-            }
-            return true;
+            return FrmMain.CheckRegistryDate();
         }
         #endregion
     }

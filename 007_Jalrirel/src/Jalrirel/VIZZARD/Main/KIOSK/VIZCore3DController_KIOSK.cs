@@ -39,7 +39,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
 
         private void Inner_EnableShapeCache(UsingShapeCacheModes mode)
         {
-            // Every mode other than None turns the shape cache on.
+            // Every mode other than NOT_USE_SHAPE_CACHE turns the shape cache on.
             UseShapeCache = mode == UsingShapeCacheModes.NOT_USE_SHAPE_CACHE ? false : true;
         }
         private void Inner_EnableRender(bool bEnable)
