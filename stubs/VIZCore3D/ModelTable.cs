@@ -1,10 +1,12 @@
-// Node table of the 3D control stand-in: the model tree of the open documents, read from a VIZXML structure file or one node per other file.
+// Node table of the 3D control stand-in: the model tree of the open documents, read from a VIZXML structure file or one node per other file, and written back as VIZXML.
 namespace VIZCore3D
 {
     using System;
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
+    using System.Security;
+    using System.Xml;
     using PeldaNo;
     using PeldaNo.Utility.VIZXML;
 
@@ -152,6 +154,26 @@ namespace VIZCore3D
             Files.Add(file);
         }
 
+        /// <summary>
+        /// Writes the given nodes under their ancestors as a VIZXML structure file through
+        /// PeldaNo's VIZXMLHelper, in the form Read takes back: a lone document as the model,
+        /// several documents as its nodes. False when no node of a document is given.
+        /// </summary>
+        public bool Write(string file, IEnumerable<ModelNode> nodes)
+        {
+            HashSet<ModelNode> written = new HashSet<ModelNode>(nodes.SelectMany(n => n.Ancestors().Concat(new[] { n })));
+            List<ModelNode> documents = Nodes.Take(1).SelectMany(n => n.Children).Where(written.Contains).ToList();
+            VIZXMLHelper helper = new VIZXMLHelper();
+            if (documents.Count == 1 && documents[0].Children.Any(written.Contains))
+            {
+                helper.ModelName = SecurityElement.Escape(documents[0].Name);
+                documents = documents[0].Children.Where(written.Contains).ToList();
+            }
+            foreach (ModelNode node in documents)
+                helper.Nodes.Add(ToVIZXML(node, written));
+            return helper.ExportVIZXML(file);
+        }
+
         private void Append(ModelNode node)
         {
             foreach (ModelNode n in node.Subtree())
@@ -214,7 +236,7 @@ namespace VIZCore3D
                 Show = !source.HideAndLock,
             };
             foreach (KeyValuePair<string, string> attribute in source.NodeAttribute)
-                node.SetProperty(attribute.Key, attribute.Value);
+                node.SetProperty(XmlConvert.DecodeName(attribute.Key), attribute.Value);
             string[] values = { source.V1, source.V2, source.V3, source.V4, source.V5, source.V6, source.V7, source.V8, source.V9, source.T1, source.T2, source.T3 };
             for (int i = 0; i < values.Length; i++)
             {
@@ -226,6 +248,31 @@ namespace VIZCore3D
             if (node.LockedHidden)
                 foreach (ModelNode n in node.Subtree())
                     n.Show = false;
+            return node;
+        }
+
+        /// <summary>
+        /// The VIZXML node of a node and its written descendants, as FromVIZXML reads it back: the
+        /// properties (V1-V9, T1-T3 included) are attributes, keys encoded as XML names and values
+        /// escaped; a part not written as a link carries Type="Part" among them, as the helper
+        /// writes Type only for links.
+        /// </summary>
+        private static VIZXMLNode ToVIZXML(ModelNode source, HashSet<ModelNode> written)
+        {
+            VIZXMLNode node = new VIZXMLNode(source.Name)
+            {
+                NODE_TYPE = source.Kind == 1 ? VIZXML_MODEL_TYPES.Part : VIZXML_MODEL_TYPES.Assembly,
+                HideAndLock = source.LockedHidden,
+                VIZ_FILE = source.IsXml ? SecurityElement.Escape(source.FileLink) : "",
+                NODE_PATH = SecurityElement.Escape(source.NodeLink),
+                V1 = "",
+            };
+            foreach (KeyValuePair<string, string> property in source.Properties)
+                node.NodeAttribute[XmlConvert.EncodeLocalName(property.Key)] = SecurityElement.Escape(property.Value);
+            foreach (ModelNode child in source.Children.Where(written.Contains))
+                node.Nodes.Add(ToVIZXML(child, written));
+            if (source.Kind == 1 && (node.Nodes.Count > 0 || node.VIZ_FILE == ""))
+                node.NodeAttribute["Type"] = "Part";
             return node;
         }
     }

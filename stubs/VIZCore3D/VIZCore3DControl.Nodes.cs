@@ -410,6 +410,62 @@ namespace VIZCore3D
         }
         #endregion
 
+        #region Selection actions
+        /// <summary>
+        /// The ribbon's selection and show/hide actions (PeldaNo's ObjectSelectionAction). Hiding
+        /// the selection or the rest locks those nodes hidden, so they enter the hidden list, which
+        /// OnChangedLockedHidden reports; showing all unlocks and shows every node and reports the
+        /// list emptied; hiding all hides every node without locking it.
+        /// </summary>
+        private void SetObjectSelectionAction(ushort nAction)
+        {
+            List<ModelNode> selection = Selection();
+            switch ((ObjectSelectionAction)nAction)
+            {
+                case ObjectSelectionAction.SELECTION_ALL:
+                    SelectAll();
+                    break;
+                case ObjectSelectionAction.CANCEL_SELECTION:
+                    DeselectAll();
+                    break;
+                case ObjectSelectionAction.REVERSE_SELECTION:
+                    List<ModelNode> rest = Unselected().Where(n => n.Show).ToList();
+                    Select(selection, false);
+                    Select(rest, true);
+                    break;
+                case ObjectSelectionAction.HIDE_SELECTION:
+                    HideLocked(selection);
+                    break;
+                case ObjectSelectionAction.HIDE_DESELECTION:
+                    HideLocked(Unselected());
+                    break;
+                case ObjectSelectionAction.SHOW_ALL:
+                    ClearLockedHiddenNodes();
+                    ShowAll();
+                    Raise<_DVIZCore3DEvents>(sink => sink.OnChangedLockedHidden(""));
+                    break;
+                case ObjectSelectionAction.HIDE_ALL:
+                    SetShow(model.Nodes.Take(1), false, false);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// The highest nodes that neither lie in nor hold a selected node.
+        /// </summary>
+        private List<ModelNode> Unselected()
+        {
+            HashSet<ModelNode> keep = new HashSet<ModelNode>(Selected(1).Concat(Selection().SelectMany(n => n.Ancestors())));
+            return model.Nodes.Skip(1).Where(n => !keep.Contains(n) && (n.Depth == 1 || keep.Contains(n.Parent))).ToList();
+        }
+
+        private void HideLocked(List<ModelNode> nodes)
+        {
+            Lock(nodes, true);
+            Raise<_DVIZCore3DEvents>(sink => sink.OnChangedLockedHidden(Rows(nodes)));
+        }
+        #endregion
+
         #region Colour and transparency
         private void SetSelectedObjectColor(uint color)
         {

@@ -18,6 +18,8 @@ namespace VIZCore3D
     /// and deleted reviews are reported at once. A folder, a new title, a move or a selection
     /// raise nothing (the panels show those themselves). A review row is ID, parent ID, title,
     /// kind, shown, selected, as ReviewVO parses it. A review keeps its comments; they go with it.
+    /// Adding, changing or deleting a review or comment marks the reviews changed until the
+    /// document or a review file is opened or they are saved (VIZCore3DControl.ReviewFiles.cs).
     /// </summary>
     internal sealed partial class VIZCore3DControl
     {
@@ -26,6 +28,7 @@ namespace VIZCore3D
             public int ID;
             public int ParentID = -1;
             public string Title = "";
+            public string Description = "";
             public Review_Kind Kind;
             public FolderKind Folder = FolderKind.MarkupView;
             public bool Show = true;
@@ -69,33 +72,34 @@ namespace VIZCore3D
 
         private readonly List<Review> reviews = new List<Review>();
         private int nextReview = 1;
+        private bool reviewsChanged;
 
         #region Add
         private void Add2DNote(string strTitle, string strDescription)
         {
-            AddReview(Review_Kind.RK_2D_NOTE, strTitle);
+            AddReview(Review_Kind.RK_2D_NOTE, strTitle, strDescription);
         }
 
         private void Add3DNote(string strTitle, string strDescription)
         {
-            AddReview(Review_Kind.RK_3D_NOTE, strTitle);
+            AddReview(Review_Kind.RK_3D_NOTE, strTitle, strDescription);
         }
 
         private void AddSurfaceNote(string strTile, string strDescription)
         {
-            AddReview(Review_Kind.RK_SURFACE_NOTE, strTile);
+            AddReview(Review_Kind.RK_SURFACE_NOTE, strTile, strDescription);
         }
 
         private void AddSurfaceNoteEx(string title, string description, ushort useExtStyle, string roundText, ushort fontSize, float roundRadius, uint roundTextColor, uint roundBackColor, ushort useTextRectangle, ushort frontBack)
         {
-            Review review = NewReview(Review_Kind.RK_SURFACE_NOTE, title);
+            Review review = NewReview(Review_Kind.RK_SURFACE_NOTE, title, description);
             review.ExtStyle = ExtStyleRow(useExtStyle, roundText, fontSize, roundRadius, roundTextColor, roundBackColor, useTextRectangle, frontBack);
             Post(ReviewsChanged);
         }
 
         private uint AddFolder(ushort nFolderKind, uint nParentID, string strTitle)
         {
-            Review folder = NewReview(Review_Kind.RK_FOLDER, strTitle);
+            Review folder = NewReview(Review_Kind.RK_FOLDER, strTitle, "");
             folder.Folder = (FolderKind)nFolderKind;
             folder.ParentID = ReviewOf((int)nParentID) == null ? -1 : (int)nParentID;
             return (uint)folder.ID;
@@ -103,7 +107,7 @@ namespace VIZCore3D
 
         private short AddUserView(string strSubject, string strDescription)
         {
-            return (short)AddReview(Review_Kind.RK_USER_VIEW, strSubject);
+            return (short)AddReview(Review_Kind.RK_USER_VIEW, strSubject, strDescription);
         }
 
         private short AddUserViewWithDraw(string szTitle, string szDescription)
@@ -111,9 +115,9 @@ namespace VIZCore3D
             return AddUserView(szTitle, szDescription);
         }
 
-        private int AddReview(Review_Kind kind, string title)
+        private int AddReview(Review_Kind kind, string title, string description)
         {
-            Review review = NewReview(kind, title);
+            Review review = NewReview(kind, title, description);
             if (kind == Review_Kind.RK_USER_VIEW)
                 ReviewsChanged();
             else
@@ -121,10 +125,11 @@ namespace VIZCore3D
             return review.ID;
         }
 
-        private Review NewReview(Review_Kind kind, string title)
+        private Review NewReview(Review_Kind kind, string title, string description)
         {
-            Review review = new Review { ID = nextReview++, Kind = kind, Title = title ?? "" };
+            Review review = new Review { ID = nextReview++, Kind = kind, Title = title ?? "", Description = description ?? "" };
             reviews.Add(review);
+            reviewsChanged = true;
             return review;
         }
         #endregion
@@ -188,13 +193,16 @@ namespace VIZCore3D
             if (review == null)
                 return;
             review.Title = strTitle ?? "";
+            reviewsChanged = true;
         }
 
         private void ShowReview(uint nID, ushort nShow)
         {
             Review review = ReviewOf((int)nID);
-            if (review != null)
-                review.Show = nShow != 0;
+            if (review == null)
+                return;
+            review.Show = nShow != 0;
+            reviewsChanged = true;
         }
 
         /// <summary>
@@ -206,6 +214,7 @@ namespace VIZCore3D
             if (review == null || nParentID == review.ID)
                 return;
             review.ParentID = ReviewOf(nParentID) == null ? -1 : nParentID;
+            reviewsChanged = true;
         }
 
         private void SetSeletedReviewItem(uint nID)
@@ -266,6 +275,7 @@ namespace VIZCore3D
                 return;
             foreach (Review review in list)
                 Remove(review);
+            reviewsChanged = true;
             ReviewsChanged();
         }
 
@@ -294,6 +304,7 @@ namespace VIZCore3D
                 return 0;
             Comment comment = new Comment { ID = review.NextComment++, Description = szDescription ?? "", Author = szAuthor ?? "", Created = DateTime.Now };
             review.Comments.Add(comment);
+            reviewsChanged = true;
             return (uint)comment.ID;
         }
 
@@ -320,13 +331,14 @@ namespace VIZCore3D
                 comment.Description = szDescription;
             if (!string.IsNullOrEmpty(szAuthor))
                 comment.Author = szAuthor;
+            reviewsChanged = true;
         }
 
         private void DeleteMarkupComment(uint nReviewID, uint nCommentID)
         {
             Review review = ReviewOf((int)nReviewID);
-            if (review != null)
-                review.Comments.RemoveAll(c => c.ID == nCommentID);
+            if (review != null && review.Comments.RemoveAll(c => c.ID == nCommentID) > 0)
+                reviewsChanged = true;
         }
         #endregion
 
@@ -376,11 +388,14 @@ namespace VIZCore3D
         }
 
         /// <summary>
-        /// Reviews belong to the document: closing it drops them with their comments.
+        /// Reviews belong to the document: closing it drops them with their comments, their
+        /// changes and their review file.
         /// </summary>
         private void ClearReviews()
         {
             reviews.Clear();
+            reviewsChanged = false;
+            reviewFile = null;
         }
     }
 }

@@ -107,6 +107,28 @@ namespace Jalrirel.Tests
         }
 
         [Fact]
+        public void SelectionActions_HideTheSelectionShowAllAndHideTheUnselected()
+        {
+            main.Form.PanelHiddenList = true;
+            HiddenListControl panel = Field<HiddenListControl>(main.Form, "hiddenCtrl");
+            Tree.SelectedNode = Node("DECK-01");
+
+            Field<DevExpress.XtraBars.BarItem>(main.Form, "btnObjectHideSelection").PerformClick();
+            Assert.Equal(new[] { "DECK-01" }, Field<List<NodeVO>>(panel, "items").Select(n => n.NodeName));
+            Assert.False(Node("DECK-01").Checked);
+
+            Field<DevExpress.XtraBars.BarItem>(main.Form, "btnObjectShowAll").PerformClick();
+            Assert.Empty(Field<List<NodeVO>>(panel, "items"));
+            Assert.True(Node("DECK-01").Checked);
+
+            Tree.SelectedNode = Node("DECK-01");
+            Field<DevExpress.XtraBars.BarItem>(main.Form, "btnObjectHideNoneSelection").PerformClick();
+            Assert.True(Node("DECK-01").Checked);
+            Assert.False(Node("DECK-02").Checked);
+            Assert.False(Node("ENGINE").Checked);
+        }
+
+        [Fact]
         public void FastSearch_FindsANodeByPartOfItsNameAndNothingForAnUnknownName()
         {
             Field<DevExpress.XtraBars.BarItem>(main.Form, "btnFastSearch").PerformClick();

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Jalrirel.Gantt;
 using Jalrirel.VIZZARD.Animation.ValueObject;
 using Jalrirel.VIZZARD.Interface;
@@ -107,6 +108,25 @@ namespace Jalrirel.Tests
             main.Form.ANI_SelectProject(loaded.UID);
             row = Assert.Single(gantt.Grid.GridStructure.RootNodes);
             Assert.Equal("Deck", Name(Assert.Single(row.SubNodes)));
+        }
+
+        [Fact]
+        public void ListToolbar_ShowsAtItsDesignedHeightAndItsAddButtonAddsASchedule()
+        {
+            Field<DevExpress.XtraTab.XtraTabControl>(Ctrl, "tabCtrl").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(Ctrl, "tpSimulationList");
+            MainWindow.Pump(() => false, 300);
+            ToolStrip toolbar = Field<ToolStrip>(Ctrl, "toolBarList");
+            ToolStripItem add = Field<ToolStripItem>(Ctrl, "tsAddSimulationList");
+            // The designed height: 31 px inside its 35 px layout item.
+            Assert.True(toolbar.Visible);
+            Assert.Equal(31, toolbar.Height);
+            Assert.True(toolbar.ClientRectangle.Contains(add.Bounds));
+            Assert.True(toolbar.ClientRectangle.Contains(Field<ToolStripItem>(Ctrl, "tsExportSimulationList").Bounds));
+
+            add.PerformClick();
+            DevExpress.XtraGrid.Views.Grid.GridView list = Field<DevExpress.XtraGrid.Views.Grid.GridView>(Ctrl, "gvSimulationList");
+            Assert.Equal(1, list.RowCount);
+            Assert.Equal("시뮬레이션001", list.GetRowCellValue(0, "Title"));
         }
 
         [Fact]

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress LayoutControl (not served here): only what the program uses, on a Panel that places its items' controls at their designed places, growing the flexible ones with the panel.
+// Stand-in for DevExpress LayoutControl (not served here): only what the program uses, on a Panel that places its items' controls at their designed places, growing the flexible ones with the panel and keeping each at least at its MinSize.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -65,7 +65,7 @@ namespace DevExpress.XtraLayout
 
 		// Places a group (or item) in the given bounds. A group cuts its designed area into bands at its
 		// shown items' edges: bands no shown item covers (hidden items) close up, and the space the bounds
-		// add or take goes to the bands that no fixed-size item covers.
+		// add or take goes to the bands that no fixed-size item covers, none below its items' MinSize.
 		void Arrange(BaseLayoutItem item, Rectangle bounds)
 		{
 			LayoutGroup group = item as LayoutGroup;
@@ -101,11 +101,11 @@ namespace DevExpress.XtraLayout
 		}
 
 		// Cuts the designed length at the shown items' edges: each band's length (0 where no shown item covers it)
-		// and whether it may grow (no fixed-size item covers it).
-		static List<int> Cut(List<BaseLayoutItem> shown, bool horizontal, out int[] length, out bool[] flexible)
+		// whether it may grow (no fixed-size item covers it) and its least length (its items' least lengths, shared by designed length).
+		static List<int> Cut(List<BaseLayoutItem> shown, bool horizontal, out int[] length, out bool[] flexible, out int[] least)
 		{
 			int n = shown.Count;
-			int[] start = new int[n], end = new int[n];
+			int[] start = new int[n], end = new int[n], itemLeast = new int[n];
 			bool[] isFixed = new bool[n];
 			SortedSet<int> set = new SortedSet<int>();
 			for (int k = 0; k < n; k++)
@@ -113,12 +113,14 @@ namespace DevExpress.XtraLayout
 				start[k] = horizontal ? shown[k].Location.X : shown[k].Location.Y;
 				end[k] = start[k] + Extent(shown[k], horizontal);
 				isFixed[k] = IsFixed(shown[k], horizontal);
+				itemLeast[k] = Least(shown[k], horizontal);
 				set.Add(start[k]); set.Add(end[k]);
 			}
 			List<int> edges = new List<int>(set);
 			int count = Math.Max(0, edges.Count - 1);
 			length = new int[count];
 			flexible = new bool[count];
+			least = new int[count];
 			for (int i = 0; i < count; i++)
 			{
 				bool covered = false, held = false;
@@ -127,6 +129,7 @@ namespace DevExpress.XtraLayout
 					if (start[k] > edges[i] || end[k] < edges[i + 1]) continue;
 					covered = true;
 					held |= isFixed[k];
+					least[i] = Math.Max(least[i], (int)(((long)itemLeast[k] * (edges[i + 1] - edges[i]) + end[k] - start[k] - 1) / (end[k] - start[k])));
 				}
 				length[i] = covered ? edges[i + 1] - edges[i] : 0;
 				flexible[i] = covered && !held;
@@ -137,17 +140,24 @@ namespace DevExpress.XtraLayout
 		// Maps each designed edge of the shown items to its place in a length of the given size.
 		static Dictionary<int, int> Bands(List<BaseLayoutItem> shown, bool horizontal, int size)
 		{
-			int[] length;
+			int[] length, least;
 			bool[] flexible;
-			List<int> edges = Cut(shown, horizontal, out length, out flexible);
+			List<int> edges = Cut(shown, horizontal, out length, out flexible, out least);
 			int used = 0, flexLength = 0;
-			for (int i = 0; i < length.Length; i++) { used += length[i]; if (flexible[i]) flexLength += length[i]; }
+			// A flexible band that its share would bring below its least length keeps that length; the others share again.
+			for (int low = 0; low >= 0; )
+			{
+				used = 0; flexLength = 0; low = -1;
+				for (int i = 0; i < length.Length; i++) { used += length[i]; if (flexible[i]) flexLength += length[i]; }
+				for (int i = 0; i < length.Length && flexLength > 0; i++) if (flexible[i] && length[i] + (long)(size - used) * length[i] / flexLength < least[i]) low = i;
+				if (low >= 0) { length[low] = least[low]; flexible[low] = false; }
+			}
 			int extra = size - used, given = 0, lastFlexible = Array.LastIndexOf(flexible, true);
 			for (int i = 0; i < length.Length && flexLength > 0; i++)
 			{
 				if (!flexible[i]) continue;
 				int share = i == lastFlexible ? extra - given : (int)((long)extra * length[i] / flexLength);
-				share = Math.Max(share, -length[i]);
+				share = Math.Max(share, least[i] - length[i]);
 				length[i] += share;
 				given += share;
 			}
@@ -172,14 +182,28 @@ namespace DevExpress.XtraLayout
 			if (group == null) return designed;
 			int contentEnd = 0, used = 0;
 			foreach (BaseLayoutItem child in group.Items) contentEnd = Math.Max(contentEnd, horizontal ? child.Location.X + child.Width : child.Location.Y + child.Height);
-			int[] length;
+			int[] length, least;
 			bool[] flexible;
-			Cut(Shown(group), horizontal, out length, out flexible);
+			Cut(Shown(group), horizontal, out length, out flexible, out least);
 			foreach (int l in length) used += l;
 			return Math.Max(0, designed - contentEnd + used);
 		}
 
-		// Fixed in one direction: held by the item's size constraints, or (height) a one-line editor, or a group with no band that may grow.
+		// The least width (height) of an item: its MinSize, and for a group what its bands take at their least.
+		static int Least(BaseLayoutItem item, bool horizontal)
+		{
+			int least = horizontal ? item.MinSize.Width : item.MinSize.Height;
+			LayoutGroup group = item as LayoutGroup;
+			if (group == null) return least;
+			int[] length, bandLeast;
+			bool[] flexible;
+			Cut(Shown(group), horizontal, out length, out flexible, out bandLeast);
+			int need = Extent(item, horizontal);
+			for (int i = 0; i < length.Length; i++) if (flexible[i]) need += bandLeast[i] - length[i];
+			return Math.Max(least, need);
+		}
+
+		// Fixed in one direction: held by the item's size constraints, or (height) a one-line editor or tool strip, or a group with no band that may grow.
 		static bool IsFixed(BaseLayoutItem item, bool horizontal)
 		{
 			if (horizontal ? item.FixedWidth : item.FixedHeight) return true;
@@ -188,13 +212,13 @@ namespace DevExpress.XtraLayout
 			{
 				Control c = controlItem.Control;
 				TextBoxBase box = c as TextBoxBase;
-				if ((box != null && !box.Multiline) || c is ComboBox || c is UpDownBase || c is ButtonBase || c is DateTimePicker) return true;
+				if ((box != null && !box.Multiline) || c is ComboBox || c is UpDownBase || c is ButtonBase || c is DateTimePicker || c is ToolStrip) return true;
 			}
 			LayoutGroup group = item as LayoutGroup;
 			if (group == null) return false;
-			int[] length;
+			int[] length, least;
 			bool[] flexible;
-			Cut(Shown(group), horizontal, out length, out flexible);
+			Cut(Shown(group), horizontal, out length, out flexible, out least);
 			return length.Length > 0 && Array.IndexOf(flexible, true) < 0;
 		}
 

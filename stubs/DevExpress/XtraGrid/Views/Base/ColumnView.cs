@@ -109,7 +109,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetRowCellValue(int rowHandle, GridColumn column)
         {
             if (column == null || !IsValidRowHandle(rowHandle)) return null;
-            object row = list[rows[rowHandle]];
+            object row = GetRow(rowHandle);
             if (column.UnboundType != UnboundColumnType.Bound)
             {
                 CustomColumnDataEventArgs e = new CustomColumnDataEventArgs(column, row, null, true);

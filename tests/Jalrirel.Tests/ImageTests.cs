@@ -1,0 +1,63 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Reflection;
+using Jalrirel.VIZZARD;
+using Jalrirel.VIZZARD.Util;
+using Xunit;
+
+namespace Jalrirel.Tests
+{
+    /// <summary>
+    /// The Output ribbon's image of the view, saved through the window's own handler; the save
+    /// dialog is answered as a user does, with a file name and its save button.
+    /// </summary>
+    [Collection("main window")]
+    public sealed class ImageTests : IDisposable
+    {
+        private readonly MainWindow main;
+        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
+        private readonly string image = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bmp");
+
+        public ImageTests(MainWindow main)
+        {
+            this.main = main;
+            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
+                "<Node Name=\"DECK-01\" Type=\"Part\"/></Model></VIZXML>");
+            Assert.True(main.Form.OpenFile3D(model));
+        }
+
+        public void Dispose()
+        {
+            main.Form.CloseDocument(false);
+            File.Delete(model);
+            File.Delete(image);
+        }
+
+        private T Field<T>(string name)
+        {
+            return (T)typeof(FrmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(main.Form);
+        }
+
+        [Fact]
+        public void SaveImage_WritesABitmapOfTheUserDefinedSize()
+        {
+            Field<DevExpress.XtraBars.BarEditItem>("btnScreenSize").EditValue = ResourceManager.GetResource("TXT0124", "사용자정의크기");
+            Field<DevExpress.XtraBars.BarEditItem>("txtExportWidth").EditValue = 320;
+            Field<DevExpress.XtraBars.BarEditItem>("txtExportHeight").EditValue = 240;
+
+            // The save dialog gets the file name; the message that the image was saved is closed.
+            main.FileNames.Enqueue(image);
+            int dialogs = main.Dialogs;
+            Field<DevExpress.XtraBars.BarItem>("btnSaveImage").PerformClick();
+
+            Assert.Equal(dialogs + 1, main.Dialogs);
+            using (Image saved = Image.FromFile(image))
+            {
+                Assert.Equal(ImageFormat.Bmp.Guid, saved.RawFormat.Guid);
+                Assert.Equal(new Size(320, 240), saved.Size);
+            }
+        }
+    }
+}

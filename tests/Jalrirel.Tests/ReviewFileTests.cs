@@ -1,0 +1,87 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using Jalrirel.VIZZARD;
+using Jalrirel.VIZZARD.Controls;
+using Jalrirel.VIZZARD.Interface;
+using Xunit;
+
+namespace Jalrirel.Tests
+{
+    /// <summary>
+    /// The review file jobs: the reviews saved from the Output ribbon, and the review file opened
+    /// from the Home ribbon with the model named in it; a file that is not review data is refused.
+    /// </summary>
+    [Collection("main window")]
+    public sealed class ReviewFileTests : IDisposable
+    {
+        private readonly MainWindow main;
+        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
+        private readonly string review = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".cvr");
+
+        public ReviewFileTests(MainWindow main)
+        {
+            this.main = main;
+            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
+                "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/></Node></Model></VIZXML>");
+            Assert.True(main.Form.OpenFile3D(model));
+        }
+
+        public void Dispose()
+        {
+            main.Form.CloseDocument(false);
+            File.Delete(model);
+            File.Delete(review);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        private void Click(string item, params string[] files)
+        {
+            foreach (string file in files)
+                main.FileNames.Enqueue(file);
+            Field<BarItem>(main.Form, item).PerformClick();
+            Assert.Empty(main.FileNames);
+        }
+
+        [Fact]
+        public void ReviewFile_SavedWithANoteAndAUserViewOpensTheirModelAndListsThemAgain()
+        {
+            MarkupControl markup = Field<MarkupControl>(main.Form, "markupCtrl");
+            TreeList notes = Field<TreeList>(markup, "treeListView");
+            ViewSettingControl userViews = Field<ViewSettingControl>(main.Form, "viewSettingCtrl");
+            TreeList views = Field<TreeList>(userViews, "treeListView");
+
+            IVIZZARD.Add3DNote(main.Form.vizcore, "Check weld seam");
+            markup.SetNewReviwCheck();
+            Assert.True(MainWindow.Pump(() => notes.Nodes.Count == 1));
+            Field<ToolStripMenuItem>(userViews, "tmNewView").PerformClick();
+            string view = Assert.Single(views.Nodes.Cast<TreeListNode>()).GetDisplayText(0);
+
+            Click("btnReviewSaveAs", review);
+            Assert.True(File.Exists(review));
+            main.Form.CloseDocument(false);
+            Assert.True(OpenFile3DManager.IsEmpty());
+            Assert.Empty(notes.Nodes);
+
+            int dialogs = main.Dialogs;
+            Click("btnReviewOpenFile", review);
+            Assert.Equal(dialogs, main.Dialogs);
+            Assert.True(OpenFile3DManager.IsOpenedFile(model));
+            Assert.Equal("Check weld seam", Assert.Single(notes.Nodes.Cast<TreeListNode>()).GetDisplayText(0));
+            Assert.Equal(view, Assert.Single(views.Nodes.Cast<TreeListNode>()).GetDisplayText(0));
+
+            Click("btnReviewOpenFile", model);
+            Assert.Equal(dialogs + 1, main.Dialogs);
+            Assert.Equal("리뷰파일 형식이 일치하지 않습니다.", main.LastMessage);
+        }
+    }
+}
