@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using DocumentFormat.OpenXml.Packaging;
-using Jalrirel.VIZZARD;
 using Jalrirel.VIZZARD.Controls;
 using Jalrirel.VIZZARD.Interface;
 using Jalrirel.VIZZARD.Util;
@@ -57,7 +55,7 @@ namespace Jalrirel.Tests
 
         private AnimationListControl2 Panel
         {
-            get { return (AnimationListControl2)typeof(FrmMain).GetField("animationCtrl2", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(main.Form); }
+            get { return MainWindow.Field<AnimationListControl2>(main.Form, "animationCtrl2"); }
         }
 
         private static string Key(SimulationKeyVO k)

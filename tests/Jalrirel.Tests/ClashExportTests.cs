@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using ClosedXML.Excel;
 using Jalrirel.VIZZARD;
 using Jalrirel.VIZZARD.Controls;
@@ -28,7 +27,7 @@ namespace Jalrirel.Tests
             // The window starts eXportExcel.exe by name. Windows finds it beside the program; Mono
             // looks in the working directory, which the program's start (README) sets to its folder.
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
-            panel = (ClashResultControl)typeof(FrmMain).GetField("ClashResult", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main.Form);
+            panel = MainWindow.Field<ClashResultControl>(main.Form, "ClashResult");
             task.ResultList = new List<ClashResultVO>() { Result(1, "PIPE-01", "BEAM-07", 2.5f), Result(2, "PIPE-02", "DECK-01", 0.25f) };
             panel.SetResult(task.Title, task.ResultList, false, Configuration.ClashTestOption.ResultAssembly, task, true);
         }

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraTreeList;
@@ -39,11 +38,6 @@ namespace Jalrirel.Tests
             File.Delete(model);
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         private int Index(string name)
         {
             return IVIZZARD.GetAllObjects(main.Form.vizcore, false, false).Single(n => n.NodeName == name).Index;
@@ -53,22 +47,22 @@ namespace Jalrirel.Tests
         public void ClashTest_DefinedInThePanelsRunsToAnEmptyResultAndIsDeleted()
         {
             int dialogs = main.Dialogs;
-            Field<BarItem>(main.Form, "btnClashNew").PerformClick();
-            ClabelreTro tests = Field<ClabelreTro>(main.Form, "ClashCtrl");
+            MainWindow.Field<BarItem>(main.Form, "btnClashNew").PerformClick();
+            ClabelreTro tests = MainWindow.Field<ClabelreTro>(main.Form, "ClashCtrl");
             ClashTaskVO task = tests.CurrentTask;
-            SelectGroupClashItemUserControl sides = Field<SelectGroupClashItemUserControl>(main.Form, "SelectClashCtrl");
+            SelectGroupClashItemUserControl sides = MainWindow.Field<SelectGroupClashItemUserControl>(main.Form, "SelectClashCtrl");
             main.Form.SetSelectedMulti(new[] { Index("PIPE-01") }, true, false, false);
-            Field<Button>(sides, "btnFixedGroupGetSelectedNode").PerformClick();
+            MainWindow.Field<Button>(sides, "btnFixedGroupGetSelectedNode").PerformClick();
             main.Form.DeselectAll();
             main.Form.SetSelectedMulti(new[] { Index("BEAM-07") }, true, false, false);
-            Field<Button>(sides, "btnMovingGroupGetSelectedNode").PerformClick();
-            Field<BarEditItem>(main.Form, "btnClashCalibrationTolerance").EditValue = 2.5f;
+            MainWindow.Field<Button>(sides, "btnMovingGroupGetSelectedNode").PerformClick();
+            MainWindow.Field<BarEditItem>(main.Form, "btnClashCalibrationTolerance").EditValue = 2.5f;
 
-            TreeList list = Field<TreeList>(tests, "treeListView");
+            TreeList list = MainWindow.Field<TreeList>(tests, "treeListView");
             Assert.Equal(task.Title, Assert.Single(list.Nodes.Cast<TreeListNode>()).GetValue(0));
 
             // Start saves the definition into the control's test, then runs it.
-            Field<BarItem>(main.Form, "btnClashStart").PerformClick();
+            MainWindow.Field<BarItem>(main.Form, "btnClashStart").PerformClick();
             ClashTaskVO held = new ClashTaskVO(IVIZZARD.GetClashTestTaskOption(main.Form.vizcore, task.Index));
             Assert.Equal(task.Title, held.Title);
             Assert.Equal(CtType.CtTypeG2G, held.CtType);
@@ -82,14 +76,14 @@ namespace Jalrirel.Tests
             Assert.True(MainWindow.Pump(() => task.IsTested));
             Assert.Equal(dialogs + 1, main.Dialogs);
             Assert.False(Configuration.IsClashChecking);
-            ClashResultControl result = Field<ClashResultControl>(main.Form, "ClashResult");
-            Assert.Same(task, Field<ClashTaskVO>(result, "clashTaskVO"));
+            ClashResultControl result = MainWindow.Field<ClashResultControl>(main.Form, "ClashResult");
+            Assert.Same(task, MainWindow.Field<ClashTaskVO>(result, "clashTaskVO"));
             Assert.Empty(task.ResultList);
             Assert.Equal(0, result.GetGridCount());
             Assert.NotNull(task.TestTime);
 
             list.Selection.Set(list.Nodes.Cast<TreeListNode>().ToList());
-            Field<ToolStripMenuItem>(tests, "tmDelete").PerformClick();
+            MainWindow.Field<ToolStripMenuItem>(tests, "tmDelete").PerformClick();
             Assert.Empty(list.Nodes);
             Assert.Empty(tests.list);
             Assert.Equal(0, IVIZZARD.SetClashTestType(main.Form.vizcore));

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
@@ -35,22 +34,17 @@ namespace Jalrirel.Tests
             File.Delete(model);
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         [Fact]
         public void Comment_AddedToTheSelectedNoteIsListedInTheCommentsPanelAndItsDeleteRemovesIt()
         {
-            MarkupControl markup = Field<MarkupControl>(main.Form, "markupCtrl");
-            CommentsControl panel = Field<CommentsControl>(main.Form, "commentsCtrl");
-            GridView grid = Field<GridView>(panel, "gvComments");
+            MarkupControl markup = MainWindow.Field<MarkupControl>(main.Form, "markupCtrl");
+            CommentsControl panel = MainWindow.Field<CommentsControl>(main.Form, "commentsCtrl");
+            GridView grid = MainWindow.Field<GridView>(panel, "gvComments");
 
             IVIZZARD.Add3DNote(main.Form.vizcore, "Check weld seam");
             IVIZZARD.Add3DNote(main.Form.vizcore, "Paint");
             markup.SetNewReviwCheck();
-            TreeList tree = Field<TreeList>(markup, "treeListView");
+            TreeList tree = MainWindow.Field<TreeList>(markup, "treeListView");
             Assert.True(MainWindow.Pump(() => tree.Nodes.Count == 2));
             tree.Nodes[1].Selected = true;
             ReviewVO note = markup.GetSelectItem();
@@ -59,7 +53,7 @@ namespace Jalrirel.Tests
             // What the markup panel's add comment handler does with the comment dialog's text
             // answered OK: the comment is added, and the note's comments are shown in the panel.
             int id = IVIZZARD.AddMarkupComment(main.Form.vizcore, note.ID, "Second coat", "PC01 / user1");
-            Field<Action<int>>(markup, "OnRefreshComments")(note.ID);
+            MainWindow.Field<Action<int>>(markup, "OnRefreshComments")(note.ID);
             Assert.Equal(1, grid.RowCount);
             ReviewComment comment = (ReviewComment)grid.GetRow(0);
             Assert.Equal(id, comment.CommentID);
@@ -69,7 +63,7 @@ namespace Jalrirel.Tests
             Assert.Equal("Second coat", grid.GetRowCellValue(0, "Description"));
             Assert.Empty(IVIZZARD.GetMarkupComments(main.Form.vizcore, note.ID - 1));
 
-            Field<ToolStripMenuItem>(panel, "tmDeleteComments").PerformClick();
+            MainWindow.Field<ToolStripMenuItem>(panel, "tmDeleteComments").PerformClick();
             Assert.Equal(0, grid.RowCount);
             Assert.Empty(IVIZZARD.GetMarkupComments(main.Form.vizcore, note.ID));
         }

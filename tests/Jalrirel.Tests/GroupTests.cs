@@ -39,37 +39,26 @@ namespace Jalrirel.Tests
             File.Delete(model);
         }
 
-        private TreeNode Node(string name)
-        {
-            TreeView tree = Descendants(main.Form.vizcore).OfType<TreeView>().Single();
-            return Descendants(tree.Nodes).Single(n => n.Text == name);
-        }
-
         private int Index(string name)
         {
-            return int.Parse(Node(name).Name);
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+            return int.Parse(main.ModelNode(name).Name);
         }
 
         [Fact]
         public void Group_MadeFromTheSelectionSelectsItsNodesAndIsDeleted()
         {
             main.Form.GroupList = true;
-            GroupControl panel = Field<GroupControl>(main.Form, "groupCtrl");
-            TreeList groups = Field<TreeList>(panel, "treeListView");
+            GroupControl panel = MainWindow.Field<GroupControl>(main.Form, "groupCtrl");
+            TreeList groups = MainWindow.Field<TreeList>(panel, "treeListView");
 
             main.Form.SetSelectedMulti(new[] { Index("DECK-01"), Index("DECK-02") }, true, false, false);
-            Field<DevExpress.XtraBars.BarItem>(main.Form, "btnAddGroup").PerformClick();
+            MainWindow.Field<DevExpress.XtraBars.BarItem>(main.Form, "btnAddGroup").PerformClick();
             TreeListNode group = groups.Nodes.Cast<TreeListNode>().Single();
             TreeNode item = ((TreeView)groups).Nodes.Cast<TreeNode>().Single(n => n.Tag == group);
             Assert.Equal(Assert.Single(Configuration.GroupMng.list).Title, item.Text);
 
             // A click on the group in the panel selects its nodes in place of the selection.
-            Node("ENGINE").TreeView.SelectedNode = Node("ENGINE");
+            main.ModelNode("ENGINE").TreeView.SelectedNode = main.ModelNode("ENGINE");
             ((TreeView)groups).SelectedNode = item;
             Cursor.Position = groups.PointToScreen(new Point(item.Bounds.X + item.Bounds.Width / 2, item.Bounds.Y + item.Bounds.Height / 2));
             MainWindow.Pump(() => false, 200);
@@ -77,7 +66,7 @@ namespace Jalrirel.Tests
             Assert.True(main.Form.IsSelected(Index("DECK-01")) && main.Form.IsSelected(Index("DECK-02")));
             Assert.False(main.Form.IsSelected(Index("ENGINE")));
 
-            Field<ToolStripMenuItem>(panel, "tmDelete").PerformClick();
+            MainWindow.Field<ToolStripMenuItem>(panel, "tmDelete").PerformClick();
             Assert.Empty(groups.Nodes);
             Assert.Empty(Configuration.GroupMng.list);
             Assert.Equal(0, Jalrirel.VIZZARD.Interface.IVIZZARD.GetGroupNodeCount(main.Form.vizcore));
@@ -88,42 +77,22 @@ namespace Jalrirel.Tests
         public void UserProperty_AddedAndChangedOnTheSelectedNodeSurvivesReselecting()
         {
             main.Form.PanelObjectProperty = true;
-            NodePropertyControl panel = Field<NodePropertyControl>(main.Form, "propertyCtrl");
-            DevExpress.XtraGrid.Views.Grid.GridView view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(panel, "gvUserProperty");
-            Node("DECK-01").TreeView.SelectedNode = Node("DECK-01");
+            NodePropertyControl panel = MainWindow.Field<NodePropertyControl>(main.Form, "propertyCtrl");
+            DevExpress.XtraGrid.Views.Grid.GridView view = MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(panel, "gvUserProperty");
+            main.ModelNode("DECK-01").TreeView.SelectedNode = main.ModelNode("DECK-01");
 
-            Field<ToolStripMenuItem>(panel, "tmAdd").PerformClick();
-            List<UserPropertyVO> rows = (List<UserPropertyVO>)Field<DevExpress.XtraGrid.GridControl>(panel, "gcUserProperty").DataSource;
+            MainWindow.Field<ToolStripMenuItem>(panel, "tmAdd").PerformClick();
+            List<UserPropertyVO> rows = (List<UserPropertyVO>)MainWindow.Field<DevExpress.XtraGrid.GridControl>(panel, "gcUserProperty").DataSource;
             view.SetRowCellValue(rows.Count - 1, "Key", "Owner");
             view.SetRowCellValue(rows.Count - 1, "Value", "Yard");
             view.SetRowCellValue(rows.FindIndex(p => p.Key == "Material"), "Value", "Iron");
-            Field<Button>(panel, "btnSave").PerformClick();
+            MainWindow.Field<Button>(panel, "btnSave").PerformClick();
 
-            Node("ENGINE").TreeView.SelectedNode = Node("ENGINE");
-            Node("DECK-01").TreeView.SelectedNode = Node("DECK-01");
-            rows = (List<UserPropertyVO>)Field<DevExpress.XtraGrid.GridControl>(panel, "gcUserProperty").DataSource;
+            main.ModelNode("ENGINE").TreeView.SelectedNode = main.ModelNode("ENGINE");
+            main.ModelNode("DECK-01").TreeView.SelectedNode = main.ModelNode("DECK-01");
+            rows = (List<UserPropertyVO>)MainWindow.Field<DevExpress.XtraGrid.GridControl>(panel, "gcUserProperty").DataSource;
             Assert.Contains(rows, p => p.Key == "Owner" && p.Value == "Yard");
             Assert.Contains(rows, p => p.Key == "Material" && p.Value == "Iron");
-        }
-
-        private static IEnumerable<Control> Descendants(Control control)
-        {
-            foreach (Control child in control.Controls)
-            {
-                yield return child;
-                foreach (Control c in Descendants(child))
-                    yield return c;
-            }
-        }
-
-        private static IEnumerable<TreeNode> Descendants(TreeNodeCollection nodes)
-        {
-            foreach (TreeNode node in nodes)
-            {
-                yield return node;
-                foreach (TreeNode n in Descendants(node.Nodes))
-                    yield return n;
-            }
         }
     }
 }

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using System.Reflection;
-using Jalrirel.VIZZARD;
 using Jalrirel.VIZZARD.Util;
 using Xunit;
 
@@ -35,22 +33,17 @@ namespace Jalrirel.Tests
             File.Delete(image);
         }
 
-        private T Field<T>(string name)
-        {
-            return (T)typeof(FrmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(main.Form);
-        }
-
         [Fact]
         public void SaveImage_WritesABitmapOfTheUserDefinedSize()
         {
-            Field<DevExpress.XtraBars.BarEditItem>("btnScreenSize").EditValue = ResourceManager.GetResource("TXT0124", "사용자정의크기");
-            Field<DevExpress.XtraBars.BarEditItem>("txtExportWidth").EditValue = 320;
-            Field<DevExpress.XtraBars.BarEditItem>("txtExportHeight").EditValue = 240;
+            MainWindow.Field<DevExpress.XtraBars.BarEditItem>(main.Form, "btnScreenSize").EditValue = ResourceManager.GetResource("TXT0124", "사용자정의크기");
+            MainWindow.Field<DevExpress.XtraBars.BarEditItem>(main.Form, "txtExportWidth").EditValue = 320;
+            MainWindow.Field<DevExpress.XtraBars.BarEditItem>(main.Form, "txtExportHeight").EditValue = 240;
 
             // The save dialog gets the file name; the message that the image was saved is closed.
             main.FileNames.Enqueue(image);
             int dialogs = main.Dialogs;
-            Field<DevExpress.XtraBars.BarItem>("btnSaveImage").PerformClick();
+            MainWindow.Field<DevExpress.XtraBars.BarItem>(main.Form, "btnSaveImage").PerformClick();
 
             Assert.Equal(dialogs + 1, main.Dialogs);
             using (Image saved = Image.FromFile(image))

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -41,33 +40,27 @@ namespace Jalrirel.Tests
             File.Delete(model);
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         private void Select(string name)
         {
-            TreeView tree = Descendants(main.Form.vizcore).OfType<TreeView>().Single();
-            tree.SelectedNode = Descendants(tree.Nodes).Single(n => n.Text == name);
+            main.ModelTree.SelectedNode = main.ModelNode(name);
         }
 
         private static string[] Shown(ChangeObjectLocationControl panel)
         {
-            return new[] { "txtAxisX", "txtAxisY", "txtAxisZ" }.Select(box => Field<Control>(panel, box).Text).ToArray();
+            return new[] { "txtAxisX", "txtAxisY", "txtAxisZ" }.Select(box => MainWindow.Field<Control>(panel, box).Text).ToArray();
         }
 
         [Fact]
         public void MovePanel_MovesTheSelectionByTypedValuesShowsThemForItAndResetPutsItBack()
         {
             Select("DECK-01");
-            Field<DevExpress.XtraBars.BarItem>(main.Form, "btnControlMove").PerformClick();
-            ChangeObjectLocationControl panel = Field<ChangeObjectLocationControl>(main.Form, "MoveCtrl");
+            MainWindow.Field<DevExpress.XtraBars.BarItem>(main.Form, "btnControlMove").PerformClick();
+            ChangeObjectLocationControl panel = MainWindow.Field<ChangeObjectLocationControl>(main.Form, "MoveCtrl");
             Assert.Equal(new[] { "0", "0", "0" }, Shown(panel));
-            Field<Control>(panel, "txtAxisX").Text = "100";
-            Field<Control>(panel, "txtAxisY").Text = "20";
-            Field<Control>(panel, "txtAxisZ").Text = "-5";
-            Field<Button>(panel, "btnOK").PerformClick();
+            MainWindow.Field<Control>(panel, "txtAxisX").Text = "100";
+            MainWindow.Field<Control>(panel, "txtAxisY").Text = "20";
+            MainWindow.Field<Control>(panel, "txtAxisZ").Text = "-5";
+            MainWindow.Field<Button>(panel, "btnOK").PerformClick();
 
             // The panel shows the moved distance of whichever node is selected.
             Select("ENGINE");
@@ -75,9 +68,9 @@ namespace Jalrirel.Tests
             Select("DECK-01");
             Assert.Equal(new[] { "100", "20", "-5" }, Shown(panel));
 
-            Field<DevExpress.XtraBars.BarItem>(main.Form, "btnControlResetSelectedObjectMoveRotate").PerformClick();
+            MainWindow.Field<DevExpress.XtraBars.BarItem>(main.Form, "btnControlResetSelectedObjectMoveRotate").PerformClick();
             Assert.Equal(new[] { "0", "0", "0" }, Shown(panel));
-            Field<DockPanel>(main.Form, "dockPanelMove").Visibility = DockVisibility.Hidden;
+            MainWindow.Field<DockPanel>(main.Form, "dockPanelMove").Visibility = DockVisibility.Hidden;
         }
 
         [Fact]
@@ -88,37 +81,17 @@ namespace Jalrirel.Tests
             // The 3D view's context menu reports "add simulation key" through this event.
             typeof(FrmMain).GetMethod("vizcore_OnAddSimulation", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main.Form, new object[] { main.Form.vizcore, EventArgs.Empty });
 
-            TimelineControl2 timeline = Field<TimelineControl2>(main.Form, "timelineCtrl2");
+            TimelineControl2 timeline = MainWindow.Field<TimelineControl2>(main.Form, "timelineCtrl2");
             KeyItem2 key = timeline.GetModelKeyList().SelectMany(k => k.Value).Single();
             Assert.Equal("DECK-01", IVIZZARD.GetGroupNodeNames(main.Form.vizcore, key.GroupID));
 
-            AnimationListControl2 list = Field<AnimationListControl2>(main.Form, "animationCtrl2");
-            TreeList sequence = Field<TreeList>(list, "tlAnimationSequence");
+            AnimationListControl2 list = MainWindow.Field<AnimationListControl2>(main.Form, "animationCtrl2");
+            TreeList sequence = MainWindow.Field<TreeList>(list, "tlAnimationSequence");
             Assert.Same(key, sequence.GetDataRecordByNode(sequence.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Single()));
             sequence.Selection.Add(sequence.Nodes[0]);
-            Field<ToolStripMenuItem>(list, "tmDeleteGroup").PerformClick();
+            MainWindow.Field<ToolStripMenuItem>(list, "tmDeleteGroup").PerformClick();
             Assert.Empty(timeline.GetModelKeyList().SelectMany(k => k.Value));
             Assert.Empty(sequence.Nodes);
-        }
-
-        private static IEnumerable<Control> Descendants(Control control)
-        {
-            foreach (Control child in control.Controls)
-            {
-                yield return child;
-                foreach (Control c in Descendants(child))
-                    yield return c;
-            }
-        }
-
-        private static IEnumerable<TreeNode> Descendants(TreeNodeCollection nodes)
-        {
-            foreach (TreeNode node in nodes)
-            {
-                yield return node;
-                foreach (TreeNode n in Descendants(node.Nodes))
-                    yield return n;
-            }
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
@@ -36,16 +35,11 @@ namespace Jalrirel.Tests
             File.Delete(model);
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         [Fact]
         public void Note_AddedWithTheNoteTextShowsInTheMarkupPanelAndItsDeleteRemovesIt()
         {
-            MarkupControl panel = Field<MarkupControl>(main.Form, "markupCtrl");
-            TreeList tree = Field<TreeList>(panel, "treeListView");
+            MarkupControl panel = MainWindow.Field<MarkupControl>(main.Form, "markupCtrl");
+            TreeList tree = MainWindow.Field<TreeList>(panel, "treeListView");
 
             // What the 3D note handler does with the text of its note dialog answered OK.
             IVIZZARD.Add3DNote(main.Form.vizcore, "Check weld seam");
@@ -56,7 +50,7 @@ namespace Jalrirel.Tests
             Assert.Equal(Review_Kind.RK_3D_NOTE, ((ReviewVO)note.Tag).Review_Kind);
 
             note.Selected = true;
-            Field<ToolStripMenuItem>(panel, "tmDelete").PerformClick();
+            MainWindow.Field<ToolStripMenuItem>(panel, "tmDelete").PerformClick();
             Assert.Empty(tree.Nodes);
             Assert.Empty(IVIZZARD.GetMarkups(main.Form.vizcore));
         }
@@ -64,10 +58,10 @@ namespace Jalrirel.Tests
         [Fact]
         public void UserView_SavedFromTheUserViewPanelShowsInItsList()
         {
-            ViewSettingControl panel = Field<ViewSettingControl>(main.Form, "viewSettingCtrl");
-            TreeList tree = Field<TreeList>(panel, "treeListView");
+            ViewSettingControl panel = MainWindow.Field<ViewSettingControl>(main.Form, "viewSettingCtrl");
+            TreeList tree = MainWindow.Field<TreeList>(panel, "treeListView");
 
-            Field<ToolStripMenuItem>(panel, "tmNewView").PerformClick();
+            MainWindow.Field<ToolStripMenuItem>(panel, "tmNewView").PerformClick();
             ReviewVO view = Assert.Single(IVIZZARD.GetUserViews(main.Form.vizcore));
             TreeListNode node = Assert.Single(tree.Nodes.Cast<TreeListNode>());
             Assert.Equal(view.ID, ((ReviewVO)node.Tag).ID);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Jalrirel.VIZZARD;
 using Jalrirel.VIZZARD.Controls;
@@ -41,51 +40,33 @@ namespace Jalrirel.Tests
             File.Delete(second);
         }
 
-        /// <summary>
-        /// The 3D control's model navigation, the tree the window shows beside the 3D view.
-        /// </summary>
-        private TreeView Tree
-        {
-            get { return Descendants(main.Form.vizcore).OfType<TreeView>().Single(); }
-        }
-
-        private TreeNode Node(string name)
-        {
-            return Descendants(Tree.Nodes).Single(n => n.Text == name);
-        }
-
         private static int Index(TreeNode node)
         {
             return int.Parse(node.Name);
         }
 
-        private T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         [Fact]
         public void ModelTree_ShowsTheOpenedModelsNodesByName()
         {
-            Assert.True(Tree.Visible);
-            Assert.Equal(new[] { "Ship" }, Tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
-            TreeNode ship = Tree.Nodes[0];
+            Assert.True(main.ModelTree.Visible);
+            Assert.Equal(new[] { "Ship" }, main.ModelTree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            TreeNode ship = main.ModelTree.Nodes[0];
             Assert.Equal(new[] { "HULL", "ENGINE" }, ship.Nodes.Cast<TreeNode>().Select(n => n.Text));
             Assert.Equal(new[] { "DECK-01", "DECK-02" }, ship.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
-            Assert.All(Descendants(Tree.Nodes), n => Assert.True(n.Checked));
+            Assert.All(MainWindow.Descendants(main.ModelTree.Nodes), n => Assert.True(n.Checked));
         }
 
         [Fact]
         public void SelectingANode_ShowsItsPropertiesInThePropertyPanel()
         {
             main.Form.PanelObjectProperty = true;
-            Tree.SelectedNode = Node("DECK-01");
+            main.ModelTree.SelectedNode = main.ModelNode("DECK-01");
 
-            NodePropertyControl panel = Field<NodePropertyControl>(main.Form, "propertyCtrl");
-            Assert.Equal(Index(Node("DECK-01")), panel.SeletedIndex);
-            VIZDesignObjectPropertyVO shape = Assert.IsType<VIZDesignObjectPropertyVO>(Field<DevExpress.XtraVerticalGrid.PropertyGridControl>(panel, "DataProperty").SelectedObject);
+            NodePropertyControl panel = MainWindow.Field<NodePropertyControl>(main.Form, "propertyCtrl");
+            Assert.Equal(Index(main.ModelNode("DECK-01")), panel.SeletedIndex);
+            VIZDesignObjectPropertyVO shape = Assert.IsType<VIZDesignObjectPropertyVO>(MainWindow.Field<DevExpress.XtraVerticalGrid.PropertyGridControl>(panel, "DataProperty").SelectedObject);
             Assert.Equal("DECK-01", shape.PartName);
-            List<UserPropertyVO> properties = (List<UserPropertyVO>)Field<DevExpress.XtraGrid.GridControl>(panel, "gcUserProperty").DataSource;
+            List<UserPropertyVO> properties = (List<UserPropertyVO>)MainWindow.Field<DevExpress.XtraGrid.GridControl>(panel, "gcUserProperty").DataSource;
             Assert.Contains(properties, p => p.Key == "Material" && p.Value == "Steel");
         }
 
@@ -93,98 +74,78 @@ namespace Jalrirel.Tests
         public void HidingANode_ListsItInTheHiddenListAndShowingItAgainRemovesIt()
         {
             main.Form.PanelHiddenList = true;
-            HiddenListControl panel = Field<HiddenListControl>(main.Form, "hiddenCtrl");
-            int deck = Index(Node("DECK-02"));
+            HiddenListControl panel = MainWindow.Field<HiddenListControl>(main.Form, "hiddenCtrl");
+            int deck = Index(main.ModelNode("DECK-02"));
 
             main.Form.AddObjectsHideList(new[] { deck });
-            Assert.Equal(new[] { "DECK-02" }, Field<List<NodeVO>>(panel, "items").Select(n => n.NodeName));
-            Assert.False(Node("DECK-02").Checked);
-            Assert.True(Node("DECK-01").Checked);
+            Assert.Equal(new[] { "DECK-02" }, MainWindow.Field<List<NodeVO>>(panel, "items").Select(n => n.NodeName));
+            Assert.False(main.ModelNode("DECK-02").Checked);
+            Assert.True(main.ModelNode("DECK-01").Checked);
 
             main.Form.RemoveObjectsHideList(new[] { deck });
-            Assert.Empty(Field<List<NodeVO>>(panel, "items"));
-            Assert.True(Node("DECK-02").Checked);
+            Assert.Empty(MainWindow.Field<List<NodeVO>>(panel, "items"));
+            Assert.True(main.ModelNode("DECK-02").Checked);
         }
 
         [Fact]
         public void SelectionActions_HideTheSelectionShowAllAndHideTheUnselected()
         {
             main.Form.PanelHiddenList = true;
-            HiddenListControl panel = Field<HiddenListControl>(main.Form, "hiddenCtrl");
-            Tree.SelectedNode = Node("DECK-01");
+            HiddenListControl panel = MainWindow.Field<HiddenListControl>(main.Form, "hiddenCtrl");
+            main.ModelTree.SelectedNode = main.ModelNode("DECK-01");
 
-            Field<DevExpress.XtraBars.BarItem>(main.Form, "btnObjectHideSelection").PerformClick();
-            Assert.Equal(new[] { "DECK-01" }, Field<List<NodeVO>>(panel, "items").Select(n => n.NodeName));
-            Assert.False(Node("DECK-01").Checked);
+            MainWindow.Field<DevExpress.XtraBars.BarItem>(main.Form, "btnObjectHideSelection").PerformClick();
+            Assert.Equal(new[] { "DECK-01" }, MainWindow.Field<List<NodeVO>>(panel, "items").Select(n => n.NodeName));
+            Assert.False(main.ModelNode("DECK-01").Checked);
 
-            Field<DevExpress.XtraBars.BarItem>(main.Form, "btnObjectShowAll").PerformClick();
-            Assert.Empty(Field<List<NodeVO>>(panel, "items"));
-            Assert.True(Node("DECK-01").Checked);
+            MainWindow.Field<DevExpress.XtraBars.BarItem>(main.Form, "btnObjectShowAll").PerformClick();
+            Assert.Empty(MainWindow.Field<List<NodeVO>>(panel, "items"));
+            Assert.True(main.ModelNode("DECK-01").Checked);
 
-            Tree.SelectedNode = Node("DECK-01");
-            Field<DevExpress.XtraBars.BarItem>(main.Form, "btnObjectHideNoneSelection").PerformClick();
-            Assert.True(Node("DECK-01").Checked);
-            Assert.False(Node("DECK-02").Checked);
-            Assert.False(Node("ENGINE").Checked);
+            main.ModelTree.SelectedNode = main.ModelNode("DECK-01");
+            MainWindow.Field<DevExpress.XtraBars.BarItem>(main.Form, "btnObjectHideNoneSelection").PerformClick();
+            Assert.True(main.ModelNode("DECK-01").Checked);
+            Assert.False(main.ModelNode("DECK-02").Checked);
+            Assert.False(main.ModelNode("ENGINE").Checked);
         }
 
         [Fact]
         public void FastSearch_FindsANodeByPartOfItsNameAndNothingForAnUnknownName()
         {
-            Field<DevExpress.XtraBars.BarItem>(main.Form, "btnFastSearch").PerformClick();
-            FastSearchControl panel = Field<FastSearchControl>(main.Form, "fastSearchCtrl");
+            MainWindow.Field<DevExpress.XtraBars.BarItem>(main.Form, "btnFastSearch").PerformClick();
+            FastSearchControl panel = MainWindow.Field<FastSearchControl>(main.Form, "fastSearchCtrl");
             Assert.True(panel.Visible);
-            TextBoxBase text = Field<TextBoxBase>(panel, "txtSearchText");
-            Button search = Field<Button>(panel, "btnSearch");
+            TextBoxBase text = MainWindow.Field<TextBoxBase>(panel, "txtSearchText");
+            Button search = MainWindow.Field<Button>(panel, "btnSearch");
 
             // By default the search is by assembly; without that option parts are found too.
             text.Text = "ul";
             search.PerformClick();
-            Assert.Equal(new[] { "HULL" }, Field<List<NodeVO>>(panel, "SearchList").Select(n => n.NodeName));
-            Field<CheckBox>(panel, "ckAssembly").Checked = false;
+            Assert.Equal(new[] { "HULL" }, MainWindow.Field<List<NodeVO>>(panel, "SearchList").Select(n => n.NodeName));
+            MainWindow.Field<CheckBox>(panel, "ckAssembly").Checked = false;
             text.Text = "deck";
             search.PerformClick();
-            Assert.Equal(new[] { "DECK-01", "DECK-02" }, Field<List<NodeVO>>(panel, "SearchList").Select(n => n.NodeName));
+            Assert.Equal(new[] { "DECK-01", "DECK-02" }, MainWindow.Field<List<NodeVO>>(panel, "SearchList").Select(n => n.NodeName));
 
             int dialogs = main.Dialogs;
             text.Text = "PROPELLER";
             search.PerformClick();
-            Assert.Empty(Field<List<NodeVO>>(panel, "SearchList"));
+            Assert.Empty(MainWindow.Field<List<NodeVO>>(panel, "SearchList"));
             Assert.Equal(dialogs + 1, main.Dialogs);
-            Field<CheckBox>(panel, "ckAssembly").Checked = true;
+            MainWindow.Field<CheckBox>(panel, "ckAssembly").Checked = true;
         }
 
         [Fact]
         public void AddingAFile_AddsItsNodeAndClosingEmptiesTheTree()
         {
             Assert.Empty(main.Form.AddDocuments(new[] { second }));
-            Assert.Equal(new[] { "Ship", "Dock" }, Tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
-            Assert.Equal("CRANE", Node("Dock").Nodes.Cast<TreeNode>().Single().Text);
+            Assert.Equal(new[] { "Ship", "Dock" }, main.ModelTree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal("CRANE", main.ModelNode("Dock").Nodes.Cast<TreeNode>().Single().Text);
             Assert.True(OpenFile3DManager.IsOpenedFile(second));
 
             main.Form.CloseDocument(false);
-            Assert.Empty(Tree.Nodes);
+            Assert.Empty(main.ModelTree.Nodes);
             Assert.True(OpenFile3DManager.IsEmpty());
-        }
-
-        private static IEnumerable<Control> Descendants(Control control)
-        {
-            foreach (Control child in control.Controls)
-            {
-                yield return child;
-                foreach (Control c in Descendants(child))
-                    yield return c;
-            }
-        }
-
-        private static IEnumerable<TreeNode> Descendants(TreeNodeCollection nodes)
-        {
-            foreach (TreeNode node in nodes)
-            {
-                yield return node;
-                foreach (TreeNode n in Descendants(node.Nodes))
-                    yield return n;
-            }
         }
     }
 }

@@ -42,11 +42,6 @@ namespace Jalrirel.Tests
             main.Form.NormalCylinderSide = normalCylinderSide;
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         private void Run(string method)
         {
             typeof(FrmMain).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main.Form, null);
@@ -55,13 +50,13 @@ namespace Jalrirel.Tests
         [Fact]
         public void HomePanel_ChangedSettingIsSavedAndReadBackAtTheNextStart()
         {
-            RibbonControl ribbon = Field<RibbonControl>(main.Form, "ribbonControl");
-            ribbon.SelectedPage = Field<RibbonPage>(main.Form, "rPageHome");
-            Field<BarButtonItem>(main.Form, "btnConfiguration").PerformClick();
-            ConfigurationControl panel = Field<ConfigurationControl>(main.Form, "configCtrl");
+            RibbonControl ribbon = MainWindow.Field<RibbonControl>(main.Form, "ribbonControl");
+            ribbon.SelectedPage = MainWindow.Field<RibbonPage>(main.Form, "rPageHome");
+            MainWindow.Field<BarButtonItem>(main.Form, "btnConfiguration").PerformClick();
+            ConfigurationControl panel = MainWindow.Field<ConfigurationControl>(main.Form, "configCtrl");
             Assert.True(panel.IsConfigurationShow);
 
-            Field<CheckEdit>(panel, "ckAutoUnload").Checked = !autoUnload;
+            MainWindow.Field<CheckEdit>(panel, "ckAutoUnload").Checked = !autoUnload;
             Assert.Equal(!autoUnload, main.Form.AutoUnload);
 
             Run("SaveAppConfiguration");

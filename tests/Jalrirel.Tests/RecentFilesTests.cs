@@ -85,19 +85,19 @@ namespace Jalrirel.Tests
 
             NodeListControl panel = Field<NodeListControl>(main.Form, "outlineSearchCtrl");
             Assert.True(panel.Visible);
-            DataGridView grid = Descendants(panel).OfType<DataGridView>().Single();
+            DataGridView grid = MainWindow.Descendants(panel).OfType<DataGridView>().Single();
             List<string> shown = grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].FormattedValue)).ToList();
             Assert.NotEmpty(shown);
             Assert.Equal(IVIZZARD.GetSelectedParts(main.Form.vizcore).Select(n => n.NodeName), shown);
 
             // A click on the DECK-01 row selects that node alone, in the view and in the model tree.
-            Node("HULL").TreeView.SelectedNode = Node("HULL");
+            main.ModelNode("HULL").TreeView.SelectedNode = main.ModelNode("HULL");
             int row = shown.IndexOf("DECK-01");
             typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid,
                 new object[] { new DataGridViewCellMouseEventArgs(0, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
             Assert.True(main.Form.IsSelected(Index("DECK-01")));
             Assert.False(main.Form.IsSelected(Index("ENGINE")) || main.Form.IsSelected(Index("HULL")));
-            Assert.Same(Node("DECK-01"), Node("DECK-01").TreeView.SelectedNode);
+            Assert.Same(main.ModelNode("DECK-01"), main.ModelNode("DECK-01").TreeView.SelectedNode);
             Field<DevExpress.XtraBars.Docking.DockPanel>(main.Form, "dpOutlineSearch").Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
         }
 
@@ -106,15 +106,9 @@ namespace Jalrirel.Tests
             typeof(FrmMain).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main.Form, args);
         }
 
-        private TreeNode Node(string name)
-        {
-            TreeView tree = Descendants(main.Form.vizcore).OfType<TreeView>().Single();
-            return Descendants(tree.Nodes).Single(n => n.Text == name);
-        }
-
         private int Index(string name)
         {
-            return int.Parse(Node(name).Name);
+            return int.Parse(main.ModelNode(name).Name);
         }
 
         private static T Field<T>(object owner, string name)
@@ -125,26 +119,6 @@ namespace Jalrirel.Tests
                 if (field != null) return (T)field.GetValue(owner);
             }
             throw new MissingFieldException(owner.GetType().Name, name);
-        }
-
-        private static IEnumerable<Control> Descendants(Control control)
-        {
-            foreach (Control child in control.Controls)
-            {
-                yield return child;
-                foreach (Control c in Descendants(child))
-                    yield return c;
-            }
-        }
-
-        private static IEnumerable<TreeNode> Descendants(TreeNodeCollection nodes)
-        {
-            foreach (TreeNode node in nodes)
-            {
-                yield return node;
-                foreach (TreeNode n in Descendants(node.Nodes))
-                    yield return n;
-            }
         }
     }
 }

@@ -41,11 +41,6 @@ namespace Jalrirel.Tests
             File.Delete(model);
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         private int Index(string name)
         {
             return IVIZZARD.GetAllObjects(main.Form.vizcore, false, false).Single(n => n.NodeName == name).Index;
@@ -76,21 +71,21 @@ namespace Jalrirel.Tests
         [Fact]
         public void ResultPart_OpenedFromAnAssemblyResultListsItsPartsAndSelectsOneInTheModel()
         {
-            Field<BarCheckItem>(main.Form, "btnClashResult").Checked = true;
-            ClashResultControl results = Field<ClashResultControl>(main.Form, "ClashResult");
+            MainWindow.Field<BarCheckItem>(main.Form, "btnClashResult").Checked = true;
+            ClashResultControl results = MainWindow.Field<ClashResultControl>(main.Form, "ClashResult");
             ClashTaskVO task = new ClashTaskVO() { Title = "Hull" };
             task.ResultList = new List<ClashResultVO>() { Result(1, "PIPE-01", "PIPING", "DECK-01", "HULL"), Result(2, "DECK-01", "HULL", "SHAFT-01", "ENGINE") };
             results.SetResult(task.Title, task.ResultList, true, Configuration.ClashTestOption.ResultAssembly, task, true);
             MainWindow.Pump(() => false, 300);
 
             // A double-click on the second assembly row opens its parts in the part panel.
-            DevExpress.XtraGrid.GridControl grid = Field<DevExpress.XtraGrid.GridControl>(results, "gcClashTestResult");
-            int row = Enumerable.Range(0, 2).Single(r => ((ClashResultVO)Field<DevExpress.XtraGrid.Views.Grid.GridView>(results, "gvClashTestResult").GetRow(r)).NodeAName == "HULL");
+            DevExpress.XtraGrid.GridControl grid = MainWindow.Field<DevExpress.XtraGrid.GridControl>(results, "gcClashTestResult");
+            int row = Enumerable.Range(0, 2).Single(r => ((ClashResultVO)MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(results, "gvClashTestResult").GetRow(r)).NodeAName == "HULL");
             DataGridView view = Point(grid, row, 1);
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { EventArgs.Empty });
-            Assert.Equal(DevExpress.XtraBars.Docking.DockVisibility.Visible, Field<DevExpress.XtraBars.Docking.DockPanel>(main.Form, "dockPanelClashResultPart").Visibility);
-            ClashResultPartCtrl panel = Field<ClashResultPartCtrl>(main.Form, "clashResultPartCtrl");
-            DevExpress.XtraGrid.GridControl parts = Field<DevExpress.XtraGrid.GridControl>(panel, "gcClashTestResult");
+            Assert.Equal(DevExpress.XtraBars.Docking.DockVisibility.Visible, MainWindow.Field<DevExpress.XtraBars.Docking.DockPanel>(main.Form, "dockPanelClashResultPart").Visibility);
+            ClashResultPartCtrl panel = MainWindow.Field<ClashResultPartCtrl>(main.Form, "clashResultPartCtrl");
+            DevExpress.XtraGrid.GridControl parts = MainWindow.Field<DevExpress.XtraGrid.GridControl>(panel, "gcClashTestResult");
             DataGridView partView = parts.Controls.OfType<DataGridView>().Single();
             MainWindow.Pump(() => false, 300);
             Assert.Equal(1, partView.RowCount);
@@ -99,23 +94,23 @@ namespace Jalrirel.Tests
             // Its menu's second item selects that part in the model in place of the selection.
             main.Form.SetSelectedMulti(new[] { Index("PIPE-01") }, true, false, false);
             Point(parts, 0, 1);
-            ContextMenuStrip menu = Field<ContextMenuStrip>(panel, "cmClashTestResult");
+            ContextMenuStrip menu = MainWindow.Field<ContextMenuStrip>(panel, "cmClashTestResult");
             menu.Show(Cursor.Position);
-            Field<ToolStripMenuItem>(panel, "cmSelect2").PerformClick();
+            MainWindow.Field<ToolStripMenuItem>(panel, "cmSelect2").PerformClick();
             menu.Close();
             Assert.True(main.Form.IsSelected(Index("SHAFT-01")));
             Assert.False(main.Form.IsSelected(Index("PIPE-01")) || main.Form.IsSelected(Index("DECK-01")));
 
             results.Clear();
-            Field<BarCheckItem>(main.Form, "btnClashResult").Checked = false;
+            MainWindow.Field<BarCheckItem>(main.Form, "btnClashResult").Checked = false;
         }
 
         [Fact]
         public void UserView_RenamedInPlaceIsKeptByThe3DControlAndShownAgainOnReload()
         {
-            ViewSettingControl panel = Field<ViewSettingControl>(main.Form, "viewSettingCtrl");
-            TreeList tree = Field<TreeList>(panel, "treeListView");
-            Field<ToolStripMenuItem>(panel, "tmNewView").PerformClick();
+            ViewSettingControl panel = MainWindow.Field<ViewSettingControl>(main.Form, "viewSettingCtrl");
+            TreeList tree = MainWindow.Field<TreeList>(panel, "treeListView");
+            MainWindow.Field<ToolStripMenuItem>(panel, "tmNewView").PerformClick();
             TreeListNode node = Assert.Single(tree.Nodes.Cast<TreeListNode>());
 
             // The user clicks the view (which turns editing on), edits its label and confirms it.

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraTreeList;
@@ -39,31 +38,26 @@ namespace Jalrirel.Tests
             File.Delete(review);
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         private void Click(string item, params string[] files)
         {
             foreach (string file in files)
                 main.FileNames.Enqueue(file);
-            Field<BarItem>(main.Form, item).PerformClick();
+            MainWindow.Field<BarItem>(main.Form, item).PerformClick();
             Assert.Empty(main.FileNames);
         }
 
         [Fact]
         public void ReviewFile_SavedWithANoteAndAUserViewOpensTheirModelAndListsThemAgain()
         {
-            MarkupControl markup = Field<MarkupControl>(main.Form, "markupCtrl");
-            TreeList notes = Field<TreeList>(markup, "treeListView");
-            ViewSettingControl userViews = Field<ViewSettingControl>(main.Form, "viewSettingCtrl");
-            TreeList views = Field<TreeList>(userViews, "treeListView");
+            MarkupControl markup = MainWindow.Field<MarkupControl>(main.Form, "markupCtrl");
+            TreeList notes = MainWindow.Field<TreeList>(markup, "treeListView");
+            ViewSettingControl userViews = MainWindow.Field<ViewSettingControl>(main.Form, "viewSettingCtrl");
+            TreeList views = MainWindow.Field<TreeList>(userViews, "treeListView");
 
             IVIZZARD.Add3DNote(main.Form.vizcore, "Check weld seam");
             markup.SetNewReviwCheck();
             Assert.True(MainWindow.Pump(() => notes.Nodes.Count == 1));
-            Field<ToolStripMenuItem>(userViews, "tmNewView").PerformClick();
+            MainWindow.Field<ToolStripMenuItem>(userViews, "tmNewView").PerformClick();
             string view = Assert.Single(views.Nodes.Cast<TreeListNode>()).GetDisplayText(0);
 
             Click("btnReviewSaveAs", review);

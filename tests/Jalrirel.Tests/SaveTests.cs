@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Jalrirel.VIZZARD;
 using Jalrirel.VIZZARD.Controls;
@@ -37,69 +36,34 @@ namespace Jalrirel.Tests
             File.Delete(saved);
         }
 
-        private TreeView Tree
-        {
-            get { return Descendants(main.Form.vizcore).OfType<TreeView>().Single(); }
-        }
-
-        private TreeNode Node(string name)
-        {
-            return Descendants(Tree.Nodes).Single(n => n.Text == name);
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         [Fact]
         public void Save_WritesTheModelUnderANewVizNameThatOpensAgainWithTheAddedProperty()
         {
             main.Form.PanelObjectProperty = true;
-            NodePropertyControl panel = Field<NodePropertyControl>(main.Form, "propertyCtrl");
-            Tree.SelectedNode = Node("PLATE-01");
-            Field<ToolStripMenuItem>(panel, "tmAdd").PerformClick();
-            List<UserPropertyVO> rows = (List<UserPropertyVO>)Field<DevExpress.XtraGrid.GridControl>(panel, "gcUserProperty").DataSource;
-            DevExpress.XtraGrid.Views.Grid.GridView view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(panel, "gvUserProperty");
+            NodePropertyControl panel = MainWindow.Field<NodePropertyControl>(main.Form, "propertyCtrl");
+            main.ModelTree.SelectedNode = main.ModelNode("PLATE-01");
+            MainWindow.Field<ToolStripMenuItem>(panel, "tmAdd").PerformClick();
+            List<UserPropertyVO> rows = (List<UserPropertyVO>)MainWindow.Field<DevExpress.XtraGrid.GridControl>(panel, "gcUserProperty").DataSource;
+            DevExpress.XtraGrid.Views.Grid.GridView view = MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(panel, "gvUserProperty");
             view.SetRowCellValue(rows.Count - 1, "Key", "Owner");
             view.SetRowCellValue(rows.Count - 1, "Value", "Yard");
-            Field<Button>(panel, "btnSave").PerformClick();
-            string[] names = Descendants(Tree.Nodes).Select(n => n.Text).ToArray();
+            MainWindow.Field<Button>(panel, "btnSave").PerformClick();
+            string[] names = MainWindow.Descendants(main.ModelTree.Nodes).Select(n => n.Text).ToArray();
 
             // The model is not a VIZ file, so 저장 offers Save As, whose dialog gets the new name.
             main.FileNames.Enqueue(saved);
-            Field<DevExpress.XtraBars.BarItem>(main.Form, "btnSave").PerformClick();
+            MainWindow.Field<DevExpress.XtraBars.BarItem>(main.Form, "btnSave").PerformClick();
             Assert.True(File.Exists(saved));
             Assert.True(OpenFile3DManager.IsOpenedFile(saved));
 
             main.Form.CloseDocument(false);
-            Assert.Empty(Tree.Nodes);
+            Assert.Empty(main.ModelTree.Nodes);
             Assert.True(main.Form.OpenFile3D(saved));
-            Assert.Equal(names, Descendants(Tree.Nodes).Select(n => n.Text));
-            Tree.SelectedNode = Node("PLATE-01");
-            rows = (List<UserPropertyVO>)Field<DevExpress.XtraGrid.GridControl>(panel, "gcUserProperty").DataSource;
+            Assert.Equal(names, MainWindow.Descendants(main.ModelTree.Nodes).Select(n => n.Text));
+            main.ModelTree.SelectedNode = main.ModelNode("PLATE-01");
+            rows = (List<UserPropertyVO>)MainWindow.Field<DevExpress.XtraGrid.GridControl>(panel, "gcUserProperty").DataSource;
             Assert.Contains(rows, p => p.Key == "Owner" && p.Value == "Yard");
             Assert.Contains(rows, p => p.Key == "Material" && p.Value == "Steel");
-        }
-
-        private static IEnumerable<Control> Descendants(Control control)
-        {
-            foreach (Control child in control.Controls)
-            {
-                yield return child;
-                foreach (Control c in Descendants(child))
-                    yield return c;
-            }
-        }
-
-        private static IEnumerable<TreeNode> Descendants(TreeNodeCollection nodes)
-        {
-            foreach (TreeNode node in nodes)
-            {
-                yield return node;
-                foreach (TreeNode n in Descendants(node.Nodes))
-                    yield return n;
-            }
         }
     }
 }

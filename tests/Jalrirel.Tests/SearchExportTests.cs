@@ -44,21 +44,6 @@ namespace Jalrirel.Tests
             File.Delete(output);
         }
 
-        private T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
-        private static IEnumerable<Control> Descendants(Control control)
-        {
-            foreach (Control child in control.Controls)
-            {
-                yield return child;
-                foreach (Control c in Descendants(child))
-                    yield return c;
-            }
-        }
-
         private int Index(string name)
         {
             return IVIZZARD.GetAllObjects(main.Form.vizcore, false, true).Single(n => n.NodeName == name).Index;
@@ -67,12 +52,12 @@ namespace Jalrirel.Tests
         [Fact]
         public void FastSearchExport_WritesTheFoundNodesNamesToAWorkbook()
         {
-            Field<BarItem>(main.Form, "btnFastSearch").PerformClick();
-            FastSearchControl panel = Field<FastSearchControl>(main.Form, "fastSearchCtrl");
-            Field<CheckBox>(panel, "ckAssembly").Checked = false;
-            Field<TextBoxBase>(panel, "txtSearchText").Text = "deck";
-            Field<Button>(panel, "btnSearch").PerformClick();
-            Field<CheckBox>(panel, "ckAssembly").Checked = true;
+            MainWindow.Field<BarItem>(main.Form, "btnFastSearch").PerformClick();
+            FastSearchControl panel = MainWindow.Field<FastSearchControl>(main.Form, "fastSearchCtrl");
+            MainWindow.Field<CheckBox>(panel, "ckAssembly").Checked = false;
+            MainWindow.Field<TextBoxBase>(panel, "txtSearchText").Text = "deck";
+            MainWindow.Field<Button>(panel, "btnSearch").PerformClick();
+            MainWindow.Field<CheckBox>(panel, "ckAssembly").Checked = true;
 
             // What btneXport_Click writes for the spreadsheet entry of the save dialog.
             List<NodeVO> rows = (List<NodeVO>)typeof(FastSearchControl).GetMethod("GetVisibleNodeList", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, null);
@@ -98,13 +83,13 @@ namespace Jalrirel.Tests
             int deck = Index("DECK-01"), other = Index("DECK-02");
             Color original = IVIZZARD.GetObjectsColor(vizcore, new[] { deck })[deck];
             // Picked in the model tree beside the 3D view.
-            TreeView tree = Descendants(vizcore).OfType<TreeView>().Single();
+            TreeView tree = main.ModelTree;
             tree.SelectedNode = tree.Nodes.Find(deck.ToString(), true).Single();
-            BarEditItem alpha = Field<BarEditItem>(main.Form, "btnControlAlpha");
+            BarEditItem alpha = MainWindow.Field<BarEditItem>(main.Form, "btnControlAlpha");
 
             // The colour picked in the ribbon's colour editor and the transparency track bar moved.
-            Field<BarEditItem>(main.Form, "btnControlColor").EditValue = Color.Red;
-            TrackBarControl track = Field<List<BaseEdit>>(alpha, "editors").OfType<TrackBarControl>().First();
+            MainWindow.Field<BarEditItem>(main.Form, "btnControlColor").EditValue = Color.Red;
+            TrackBarControl track = MainWindow.Field<List<BaseEdit>>(alpha, "editors").OfType<TrackBarControl>().First();
             ((TrackBar)track).Value = 7;
 
             Assert.Equal(Color.Red.ToArgb(), IVIZZARD.GetObjectsColor(vizcore, new[] { deck })[deck].ToArgb());
@@ -112,7 +97,7 @@ namespace Jalrirel.Tests
             Assert.Equal(original.ToArgb(), IVIZZARD.GetObjectsColor(vizcore, new[] { other })[other].ToArgb());
             Assert.Equal(0, IVIZZARD.GetObjectsAlpha(vizcore, new[] { other })[other]);
 
-            Field<BarItem>(main.Form, "btnControlResetSelectedObjectColorAlpha").PerformClick();
+            MainWindow.Field<BarItem>(main.Form, "btnControlResetSelectedObjectColorAlpha").PerformClick();
             Assert.Equal(original.ToArgb(), IVIZZARD.GetObjectsColor(vizcore, new[] { deck })[deck].ToArgb());
             Assert.Equal(0, IVIZZARD.GetObjectsAlpha(vizcore, new[] { deck })[deck]);
             Assert.Equal(0, alpha.EditValue);

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraTreeList;
@@ -30,7 +29,7 @@ namespace Jalrirel.Tests
             File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
                 "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/></Node></Model></VIZXML>");
             Assert.True(main.Form.OpenFile3D(model));
-            tree = Field<TreeList>(Field<SectionControl>(main.Form, "sectionCtrl"), "treeListView");
+            tree = MainWindow.Field<TreeList>(MainWindow.Field<SectionControl>(main.Form, "sectionCtrl"), "treeListView");
         }
 
         public void Dispose()
@@ -39,14 +38,9 @@ namespace Jalrirel.Tests
             File.Delete(model);
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         private void Click(string button)
         {
-            Field<BarItem>(main.Form, button).PerformClick();
+            MainWindow.Field<BarItem>(main.Form, button).PerformClick();
         }
 
         [Fact]
@@ -74,7 +68,7 @@ namespace Jalrirel.Tests
             Assert.Equal(2, tree.Nodes.Count);
 
             // The new plane is the panel's selection; its context menu's delete removes it.
-            Field<ToolStripMenuItem>(Field<SectionControl>(main.Form, "sectionCtrl"), "cmDelete").PerformClick();
+            MainWindow.Field<ToolStripMenuItem>(MainWindow.Field<SectionControl>(main.Form, "sectionCtrl"), "cmDelete").PerformClick();
             TreeListNode box = Assert.Single(tree.Nodes.Cast<TreeListNode>());
             Assert.Equal(SectionTypes.SECTION_BOX, ((SectionVO)box.Tag).SectionType);
             Assert.Equal(IVIZZARD.GetColumnData(IVIZZARD.GetMultiSectionBoxInfo(main.Form.vizcore, ((SectionVO)box.Tag).ID))[2], box.GetDisplayText(0));

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Jalrirel.Gantt;
 using Jalrirel.VIZZARD.Animation.ValueObject;
@@ -33,14 +32,14 @@ namespace Jalrirel.Tests
             File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
                 "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/><Node Name=\"DECK-02\" Type=\"Part\"/></Node></Model></VIZXML>");
             Assert.True(main.Form.OpenFile3D(model));
-            Field<DevExpress.XtraBars.BarItem>(main.Form, "btnSimulationControl").PerformClick();
+            MainWindow.Field<DevExpress.XtraBars.BarItem>(main.Form, "btnSimulationControl").PerformClick();
         }
 
         public void Dispose()
         {
             Ctrl.DeleteAllSimulation();
             Ctrl.GetEffectList().RemoveAll(e => e.Name == "Rise");
-            Field<DevExpress.XtraBars.BarItem>(main.Form, "btnSimulationControl").PerformClick();
+            MainWindow.Field<DevExpress.XtraBars.BarItem>(main.Form, "btnSimulationControl").PerformClick();
             main.Form.CloseDocument(false);
             File.Delete(model);
             File.Delete(schedule);
@@ -48,12 +47,7 @@ namespace Jalrirel.Tests
 
         private SimulationCtrl Ctrl
         {
-            get { return Field<SimulationCtrl>(main.Form, "simulationCtrl"); }
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+            get { return MainWindow.Field<SimulationCtrl>(main.Form, "simulationCtrl"); }
         }
 
         private List<NodeVO> Part(string name)
@@ -83,8 +77,8 @@ namespace Jalrirel.Tests
             string hull = AddTask("", "Hull", 0, null);
             AddTask(hull, "Deck", 1, Part("DECK-01"));
 
-            Field<DevExpress.XtraTab.XtraTabControl>(Ctrl, "tabCtrl").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(Ctrl, "tpSchedule");
-            GanttChart gantt = Field<GanttChart>(Ctrl, "ganttCtrl");
+            MainWindow.Field<DevExpress.XtraTab.XtraTabControl>(Ctrl, "tabCtrl").SelectedTabPage = MainWindow.Field<DevExpress.XtraTab.XtraTabPage>(Ctrl, "tpSchedule");
+            GanttChart gantt = MainWindow.Field<GanttChart>(Ctrl, "ganttCtrl");
             Assert.True(gantt.Visible);
             GridNode row = Assert.Single(gantt.Grid.GridStructure.RootNodes);
             Assert.Equal("Hull", Name(row));
@@ -113,18 +107,18 @@ namespace Jalrirel.Tests
         [Fact]
         public void ListToolbar_ShowsAtItsDesignedHeightAndItsAddButtonAddsASchedule()
         {
-            Field<DevExpress.XtraTab.XtraTabControl>(Ctrl, "tabCtrl").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(Ctrl, "tpSimulationList");
+            MainWindow.Field<DevExpress.XtraTab.XtraTabControl>(Ctrl, "tabCtrl").SelectedTabPage = MainWindow.Field<DevExpress.XtraTab.XtraTabPage>(Ctrl, "tpSimulationList");
             MainWindow.Pump(() => false, 300);
-            ToolStrip toolbar = Field<ToolStrip>(Ctrl, "toolBarList");
-            ToolStripItem add = Field<ToolStripItem>(Ctrl, "tsAddSimulationList");
+            ToolStrip toolbar = MainWindow.Field<ToolStrip>(Ctrl, "toolBarList");
+            ToolStripItem add = MainWindow.Field<ToolStripItem>(Ctrl, "tsAddSimulationList");
             // The designed height: 31 px inside its 35 px layout item.
             Assert.True(toolbar.Visible);
             Assert.Equal(31, toolbar.Height);
             Assert.True(toolbar.ClientRectangle.Contains(add.Bounds));
-            Assert.True(toolbar.ClientRectangle.Contains(Field<ToolStripItem>(Ctrl, "tsExportSimulationList").Bounds));
+            Assert.True(toolbar.ClientRectangle.Contains(MainWindow.Field<ToolStripItem>(Ctrl, "tsExportSimulationList").Bounds));
 
             add.PerformClick();
-            DevExpress.XtraGrid.Views.Grid.GridView list = Field<DevExpress.XtraGrid.Views.Grid.GridView>(Ctrl, "gvSimulationList");
+            DevExpress.XtraGrid.Views.Grid.GridView list = MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(Ctrl, "gvSimulationList");
             Assert.Equal(1, list.RowCount);
             Assert.Equal("시뮬레이션001", list.GetRowCellValue(0, "Title"));
         }
