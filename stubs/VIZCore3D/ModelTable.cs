@@ -155,6 +155,27 @@ namespace VIZCore3D
         }
 
         /// <summary>
+        /// Takes the nodes with their descendants out of the tree (a document node with its file);
+        /// the nodes left keep their ids and are indexed again in tree order.
+        /// </summary>
+        public void Remove(IEnumerable<ModelNode> nodes)
+        {
+            foreach (ModelNode node in nodes)
+            {
+                node.Parent.Children.Remove(node);
+                if (node.Parent == Nodes[0])
+                    Files.Remove(node.FileLink);
+            }
+            List<ModelNode> rest = Nodes[0].Subtree().ToList();
+            Nodes.Clear();
+            foreach (ModelNode node in rest)
+            {
+                node.Index = Nodes.Count;
+                Nodes.Add(node);
+            }
+        }
+
+        /// <summary>
         /// Writes the given nodes under their ancestors as a VIZXML structure file through
         /// PeldaNo's VIZXMLHelper, in the form Read takes back: a lone document as the model,
         /// several documents as its nodes. False when no node of a document is given.

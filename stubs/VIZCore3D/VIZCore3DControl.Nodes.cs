@@ -139,6 +139,32 @@ namespace VIZCore3D
                 node.Name = strNodeName ?? "";
             ModelChanged(false);
         }
+
+        private void DeleteNode(uint nodeId)
+        {
+            Delete(new[] { model.ById(nodeId) });
+        }
+
+        private void DeleteNodes(object arrNodeIDs)
+        {
+            Delete(((int[])arrNodeIDs).Select(id => model.ById(id)));
+        }
+
+        /// <summary>
+        /// Removes the nodes of the ids (not the root) with their descendants; a removed selected
+        /// node leaves the selection, and the control reports the removed ids in OnChangedNodeIndex.
+        /// </summary>
+        private void Delete(IEnumerable<ModelNode> nodes)
+        {
+            List<ModelNode> removed = nodes.Where(n => n != null && n.Parent != null).Distinct().ToList();
+            if (removed.Count == 0)
+                return;
+            List<ModelNode> gone = removed.SelectMany(n => n.Subtree()).Distinct().ToList();
+            model.Remove(removed);
+            Select(gone, false);
+            ModelChanged(true);
+            Raise<_DVIZCore3DEvents>(sink => sink.OnChangedNodeIndex(0, "", string.Join(Util.DataSplitter.ToString(), gone.Select(n => n.Id)), "", ""));
+        }
         #endregion
 
         #region Properties

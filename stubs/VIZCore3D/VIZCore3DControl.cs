@@ -65,6 +65,7 @@ namespace VIZCore3D
             groupNodes.Clear();
             ClearReviews();
             clashTests.Clear();
+            animations.Clear();
             DeleteMultiSectionListAll();
             ClearFind();
             ModelChanged(true);

@@ -439,7 +439,7 @@ namespace DevExpress.XtraTreeList
 		protected override void OnHandleCreated(EventArgs e)
 		{
 			CheckBoxes = OptionsView.ShowCheckBoxes;
-			LabelEdit = OptionsBehavior.Editable && Columns.Count > 0;
+			LabelEdit = Columns.Count > 0; // OnBeforeLabelEdit asks OptionsBehavior.Editable, which may change later
 			base.OnHandleCreated(e);
 		}
 

@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Jalrirel.VIZZARD.Controls;
+using Jalrirel.VIZZARD.Data;
+using PeldaNo;
+using Xunit;
+
+namespace Jalrirel.Tests
+{
+    /// <summary>
+    /// Deleting nodes of the opened model through the main window's DeleteNode, as a plug-in asks
+    /// it through IVIZZARDService (the window's own buttons delete no nodes).
+    /// </summary>
+    [Collection("main window")]
+    public sealed class DeleteTests : IDisposable
+    {
+        private readonly MainWindow main;
+        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
+
+        public DeleteTests(MainWindow main)
+        {
+            this.main = main;
+            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
+                "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\" Material=\"Steel\"/><Node Name=\"DECK-02\" Type=\"Part\"/></Node>" +
+                "<Node Name=\"ENGINE\" Type=\"Part\"/></Model></VIZXML>");
+            Assert.True(main.Form.OpenFile3D(model));
+        }
+
+        public void Dispose()
+        {
+            main.Form.CloseDocument(false);
+            File.Delete(model);
+        }
+
+        [Fact]
+        public void DeleteNode_RemovesThePartFromTheTreeLookupsHiddenListAndPanelAndKeepsItsSiblings()
+        {
+            main.Form.PanelObjectProperty = true;
+            main.Form.PanelHiddenList = true;
+            HiddenListControl hidden = MainWindow.Field<HiddenListControl>(main.Form, "hiddenCtrl");
+            NodePropertyControl panel = MainWindow.Field<NodePropertyControl>(main.Form, "propertyCtrl");
+            int deck = main.Form.GetNodeIdByNodePath("Ship/HULL/DECK-01");
+            int sibling = main.Form.GetNodeIdByNodePath("Ship/HULL/DECK-02");
+            main.Form.AddObjectsHideList(new[] { main.Form.GetNodeIndex(deck) });
+            main.ModelTree.SelectedNode = main.ModelNode("DECK-01");
+            Assert.Equal(new[] { "DECK-01" }, MainWindow.Field<List<NodeVO>>(hidden, "items").Select(n => n.NodeName));
+
+            main.Form.DeleteNode(deck);
+
+            Assert.Equal(new[] { "DECK-02" }, main.ModelNode("HULL").Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal(new[] { "HULL", "ENGINE" }, main.ModelNode("Ship").Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal(-1, main.Form.GetNodeIndex(deck));
+            Assert.Equal(-1, main.Form.GetNodeIdByNodePath("Ship/HULL/DECK-01"));
+            Assert.DoesNotContain(main.Form.GetAllObjects(), n => n.NodeName == "DECK-01");
+            Assert.Equal(int.Parse(main.ModelNode("DECK-02").Name), main.Form.GetNodeIndex(sibling));
+            Assert.Empty(MainWindow.Field<List<NodeVO>>(hidden, "items"));
+            Assert.Empty((List<UserPropertyVO>)MainWindow.Field<DevExpress.XtraGrid.GridControl>(panel, "gcUserProperty").DataSource);
+        }
+    }
+}
