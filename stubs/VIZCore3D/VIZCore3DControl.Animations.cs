@@ -1,14 +1,19 @@
-// Stand-in for the 3D control (CLSID b61ec71a-b472-4d05-ac78-d966523510b7): its key animations, which the animation list makes, names, selects and deletes, and the keys its timeline adds and deletes.
+// Stand-in for the 3D control (CLSID b61ec71a-b472-4d05-ac78-d966523510b7): its key animations, which the animation list makes, names, selects, deletes, writes to and reads from animation files, and the keys and markers its timeline adds, moves and deletes.
 namespace VIZCore3D
 {
     using System;
     using System.Collections.Generic;
+    using System.IO;
     using System.Linq;
+    using System.Xml.Linq;
     using PeldaNo;
 
     /// <summary>
     /// Key animations in creation order; the key calls work on the selected one, whose model and
-    /// camera keys are given back as rows of "ID§time". Nothing is played.
+    /// camera keys are given back as rows of "ID§time", its markers as "ID§time§title". Nothing is
+    /// played. An animation file is the stand-in's own small XML form: an AnimationData root holding an
+    /// Animation per key animation (title, group flag) with its Keys (time, camera and model flags,
+    /// a marker's title). Animations and keys read from a file get new IDs in file order.
     /// </summary>
     internal sealed partial class VIZCore3DControl
     {
@@ -17,7 +22,17 @@ namespace VIZCore3D
             public int ID;
             public string Title;
             public bool Group;
-            public readonly List<Tuple<int, float, bool, bool>> Keys = new List<Tuple<int, float, bool, bool>>();
+            public readonly List<AniKey> Keys = new List<AniKey>();
+        }
+
+        private sealed class AniKey
+        {
+            public int ID;
+            public float Time;
+            public bool Camera;
+            public bool Model;
+            /// <summary>A marker's title; null for a camera or model key.</summary>
+            public string Title;
         }
 
         private readonly List<KeyAnimation> animations = new List<KeyAnimation>();
@@ -87,18 +102,43 @@ namespace VIZCore3D
         /// </summary>
         private int CreateAniKey(float fTime, ushort nUseCamera, ushort nUseModel)
         {
+            return AddKey(new AniKey { Time = fTime, Camera = nUseCamera == 1, Model = nUseModel == 1 });
+        }
+
+        private int CreateMakerAniKey(float fTime, string strTitle)
+        {
+            return AddKey(new AniKey { Time = fTime, Title = strTitle ?? "" });
+        }
+
+        private int AddKey(AniKey key)
+        {
             KeyAnimation animation = AnimationOf(selectedAnimation);
             if (animation == null)
                 return -1;
-            animation.Keys.Add(Tuple.Create(nextAniKey, fTime, nUseCamera == 1, nUseModel == 1));
-            return nextAniKey++;
+            key.ID = nextAniKey++;
+            animation.Keys.Add(key);
+            return key.ID;
+        }
+
+        private void MoveAniKey(int iD, float fTime)
+        {
+            AniKey key = KeyOf(iD);
+            if (key != null)
+                key.Time = fTime;
+        }
+
+        private void SetAniKeyTitle(int nID, string strTitle)
+        {
+            AniKey key = KeyOf(nID);
+            if (key != null)
+                key.Title = strTitle ?? "";
         }
 
         private void DeleteAniKey(int iD)
         {
             KeyAnimation animation = AnimationOf(selectedAnimation);
             if (animation != null)
-                animation.Keys.RemoveAll(k => k.Item1 == iD);
+                animation.Keys.RemoveAll(k => k.ID == iD);
         }
 
         private int GetAniKeyNum()
@@ -109,23 +149,95 @@ namespace VIZCore3D
 
         private string GetAnimationCameraDataString()
         {
-            return KeyRows(k => k.Item3);
+            return KeyRows(k => k.Camera);
         }
 
         private string GetAnimationModelDataString()
         {
-            return KeyRows(k => k.Item4);
+            return KeyRows(k => k.Model);
         }
 
-        private string KeyRows(Func<Tuple<int, float, bool, bool>, bool> kind)
+        private string GetAnimationMarkerDataString()
+        {
+            return KeyRows(k => k.Title != null);
+        }
+
+        private string KeyRows(Func<AniKey, bool> kind)
         {
             KeyAnimation animation = AnimationOf(selectedAnimation);
-            return animation == null ? "" : string.Join(Util.RowSplitter.ToString(), animation.Keys.Where(kind).Select(k => Row(k.Item1, k.Item2)));
+            return animation == null ? "" : string.Join(Util.RowSplitter.ToString(), animation.Keys.Where(kind)
+                .Select(k => k.Title == null ? Row(k.ID, k.Time) : Row(k.ID, k.Time, k.Title)));
         }
 
         private KeyAnimation AnimationOf(int id)
         {
             return animations.FirstOrDefault(a => a.ID == id);
+        }
+
+        private AniKey KeyOf(int id)
+        {
+            KeyAnimation animation = AnimationOf(selectedAnimation);
+            return animation == null ? null : animation.Keys.FirstOrDefault(k => k.ID == id);
+        }
+
+        private void WriteAniKeyAnimationFile(string strFileName)
+        {
+            WriteAnimations(strFileName, animations);
+        }
+
+        /// <summary>
+        /// Writes the animations whose IDs the DataSplitter-joined list names.
+        /// </summary>
+        private void WriteAniKeyAnimationSelection(string strFileName, string strAniIdxArr, ushort nIdListNum)
+        {
+            string[] ids = (strAniIdxArr ?? "").Split(Util.DataSplitter);
+            WriteAnimations(strFileName, animations.Where(a => ids.Contains(a.ID.ToString())));
+        }
+
+        private void ReadAniKeyAnimationFromFile(string strFileName)
+        {
+            ReadAnimations(strFileName, true);
+        }
+
+        private void ReadAndAddAniKeyAnimationFromFile(string strFileName)
+        {
+            ReadAnimations(strFileName, false);
+        }
+
+        private static void WriteAnimations(string file, IEnumerable<KeyAnimation> list)
+        {
+            new XDocument(new XElement("AnimationData", list.Select(a => new XElement("Animation", new XAttribute("Title", a.Title), new XAttribute("Group", a.Group),
+                a.Keys.Select(k => new XElement("Key", new XAttribute("Time", k.Time), new XAttribute("Camera", k.Camera), new XAttribute("Model", k.Model),
+                    k.Title == null ? null : new XAttribute("Title", k.Title))))))).Save(file);
+        }
+
+        /// <summary>
+        /// Appends the file's animations, after removing the document's when replace; nothing when
+        /// the file is not animation data.
+        /// </summary>
+        private void ReadAnimations(string file, bool replace)
+        {
+            XElement root;
+            try
+            {
+                using (Stream stream = File.OpenRead(file))
+                    root = XDocument.Load(stream).Root;
+            }
+            catch (Exception)
+            {
+                return;
+            }
+            if (root.Name != "AnimationData")
+                return;
+            if (replace)
+                animations.Clear();
+            foreach (XElement e in root.Elements("Animation"))
+            {
+                KeyAnimation animation = AnimationOf((int)CreateNewAniKayAnimation((string)e.Attribute("Title")));
+                animation.Group = (bool)e.Attribute("Group");
+                animation.Keys.AddRange(e.Elements("Key").Select(k => new AniKey { ID = nextAniKey++, Time = (float)k.Attribute("Time"),
+                    Camera = (bool)k.Attribute("Camera"), Model = (bool)k.Attribute("Model"), Title = (string)k.Attribute("Title") }));
+            }
         }
     }
 }

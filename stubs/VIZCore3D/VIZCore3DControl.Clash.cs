@@ -1,8 +1,12 @@
-// Stand-in for the 3D control (CLSID b61ec71a-b472-4d05-ac78-d966523510b7): the clash tests that the clash panels define, run and delete. The renderer's geometry check is not rebuilt: a run finds no clashes.
+// Stand-in for the 3D control (CLSID b61ec71a-b472-4d05-ac78-d966523510b7): the clash tests that the clash panels define, run, delete, save and open. The renderer's geometry check is not rebuilt: a run finds no clashes.
 namespace VIZCore3D
 {
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
+    using System.Linq;
+    using System.Reflection;
+    using System.Xml.Linq;
     using VIZCore3DLib;
 
     /// <summary>
@@ -13,7 +17,9 @@ namespace VIZCore3D
     /// calls answer no items. Nothing is drawn. A test row (GetClashTestTaskOption) is ID, name,
     /// type, range, clearance, contact, penetration, range, clearance and contact tolerance,
     /// visible only, three reserved columns, user, machine, test time (seconds since 1970, 0 before
-    /// a run) and bottom level, as ClashTaskVO parses it.
+    /// a run) and bottom level, as ClashTaskVO parses it. A clash test file is the stand-in's own
+    /// small XML form, whatever its extension: a ClashTests root holding a ClashTest per test (its
+    /// settings as attributes) with its two Sides (check flag and the nodes by index).
     /// </summary>
     internal sealed partial class VIZCore3DControl
     {
@@ -38,6 +44,11 @@ namespace VIZCore3D
         }
 
         private readonly List<ClashTest> clashTests = new List<ClashTest>();
+
+        /// <summary>
+        /// The test's settings: its fields but the sides.
+        /// </summary>
+        private static readonly FieldInfo[] ClashSettings = typeof(ClashTest).GetFields().Where(f => !f.IsInitOnly).ToArray();
 
         private short AddClashTestTask()
         {
@@ -174,6 +185,48 @@ namespace VIZCore3D
                 return;
             test.TestTime = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
             Post(() => Raise<_DVIZCore3DEvents>(sink => sink.OnFinishedClashTestTask(nTaskId)));
+        }
+
+        private void ExportClashTestTask(string file)
+        {
+            new XDocument(new XElement("ClashTests", clashTests.Select(t => new XElement("ClashTest", ClashSettings.Select(f => new XAttribute(f.Name, f.GetValue(t))),
+                Enumerable.Range(0, 2).Select(s => new XElement("Side", new XAttribute("CheckAsm", t.CheckAsm[s]),
+                    t.Sides[s].Select(n => new XElement("Node", new XAttribute("Index", n.Index))))))))).Save(file);
+        }
+
+        /// <summary>
+        /// Replaces the tests with the file's, as the caller rebuilds its whole list from them; 0 when
+        /// the file is not in the form above. Nodes the open model lacks are left out.
+        /// </summary>
+        private ushort ImportClashTestTask(string file, ushort nType)
+        {
+            List<ClashTest> read = new List<ClashTest>();
+            try
+            {
+                XElement root = XDocument.Load(file).Root;
+                if (root.Name != "ClashTests")
+                    return 0;
+                foreach (XElement e in root.Elements("ClashTest"))
+                {
+                    ClashTest test = new ClashTest();
+                    foreach (FieldInfo f in ClashSettings)
+                        f.SetValue(test, Convert.ChangeType((string)e.Attribute(f.Name), f.FieldType, CultureInfo.InvariantCulture));
+                    XElement[] sides = e.Elements("Side").ToArray();
+                    for (int s = 0; s < 2; s++)
+                    {
+                        test.CheckAsm[s] = (ushort)(int)sides[s].Attribute("CheckAsm");
+                        test.Sides[s].AddRange(sides[s].Elements("Node").Select(n => model[(int)n.Attribute("Index")]).Where(n => n != null));
+                    }
+                    read.Add(test);
+                }
+            }
+            catch (Exception)
+            {
+                return 0;
+            }
+            clashTests.Clear();
+            clashTests.AddRange(read);
+            return 1;
         }
 
         private ClashTest ClashTestOf(int id)

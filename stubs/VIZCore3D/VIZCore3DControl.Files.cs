@@ -15,6 +15,7 @@ namespace VIZCore3D
         private void SaveFile(string file, ushort nType)
         {
             model.Write(file, model.Nodes);
+            dataChanged = false;
         }
 
         /// <summary>

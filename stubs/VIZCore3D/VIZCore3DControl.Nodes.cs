@@ -137,6 +137,7 @@ namespace VIZCore3D
             ModelNode node = model[nNodeIndex];
             if (node != null)
                 node.Name = strNodeName ?? "";
+            dataChanged = true;
             ModelChanged(false);
         }
 
@@ -162,6 +163,7 @@ namespace VIZCore3D
             List<ModelNode> gone = removed.SelectMany(n => n.Subtree()).Distinct().ToList();
             model.Remove(removed);
             Select(gone, false);
+            dataChanged = true;
             ModelChanged(true);
             Raise<_DVIZCore3DEvents>(sink => sink.OnChangedNodeIndex(0, "", string.Join(Util.DataSplitter.ToString(), gone.Select(n => n.Id)), "", ""));
         }
@@ -199,24 +201,28 @@ namespace VIZCore3D
                 if (node.GetProperty(strKey) == null)
                     node.SetProperty(strKey, "");
             }
+            dataChanged = true;
         }
 
         private void UpdatePropertyValue(uint nIndex, string strKey, string strValue, ushort nRecursive, ushort nTarget)
         {
             foreach (ModelNode node in Targets(nIndex, nRecursive, nTarget))
                 node.SetProperty(strKey, strValue ?? "");
+            dataChanged = true;
         }
 
         private void ChangePropertyKey(uint nIndex, string strOldKey, string strNewKey, ushort nRecursive, ushort nTarget)
         {
             foreach (ModelNode node in Targets(nIndex, nRecursive, nTarget))
                 node.RenameProperty(strOldKey, strNewKey);
+            dataChanged = true;
         }
 
         private void RemovePropertyKey(uint nIndex, string strKey, ushort nRecursive, ushort nTarget)
         {
             foreach (ModelNode node in Targets(nIndex, nRecursive, nTarget))
                 node.RemoveProperty(strKey);
+            dataChanged = true;
         }
 
         private string GetObjectProperty(ushort nOnlyShow, uint nNodeIndex)

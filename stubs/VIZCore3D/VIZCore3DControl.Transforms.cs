@@ -15,12 +15,14 @@ namespace VIZCore3D
         {
             foreach (ModelNode node in Selection())
                 node.Moved = new[] { distanceX, distanceY, distanceZ };
+            dataChanged = true;
         }
 
         private void RotateSelectedObject(float angleX, float angleY, float angleZ)
         {
             foreach (ModelNode node in Selection())
                 node.Rotated = new[] { angleX, angleY, angleZ };
+            dataChanged = true;
         }
 
         private string GetMovedDistance()
@@ -62,8 +64,9 @@ namespace VIZCore3D
             return Row((node == null ? new float[3] : values(node)).Cast<object>().ToArray());
         }
 
-        private static void Reset(IEnumerable<ModelNode> nodes)
+        private void Reset(IEnumerable<ModelNode> nodes)
         {
+            dataChanged = true;
             foreach (ModelNode node in nodes)
             {
                 node.Moved = new float[3];

@@ -21,6 +21,7 @@ namespace VIZCore3D
         private string shaderLight = Row(0f, 0f, 0f, 0f, 0f, -1f, 0x404040u, 0xC0C0C0u, 0xFFFFFFu, 32f, 1f);
         private bool initialized;
         private bool opened;
+        private bool dataChanged;
 
         public VIZCore3DControl() : base(typeof(_DVIZCore3D), typeof(_DVIZCore3DEvents))
         {
@@ -62,6 +63,7 @@ namespace VIZCore3D
         {
             model.Clear();
             opened = false;
+            dataChanged = false;
             groupNodes.Clear();
             ClearReviews();
             clashTests.Clear();
@@ -77,6 +79,15 @@ namespace VIZCore3D
         private ushort GetModelStatus()
         {
             return (ushort)(model.Files.Count == 0 ? 0 : opened ? 1 : 3);
+        }
+
+        /// <summary>
+        /// 1 once nodes were renamed, moved, rotated or deleted or their properties changed since
+        /// the document was opened or saved with SaveFile, else 0.
+        /// </summary>
+        private ushort GetModelDataChanged()
+        {
+            return (ushort)(dataChanged ? 1 : 0);
         }
 
         private string GetFileNodeList()

@@ -65,13 +65,32 @@ namespace Jalrirel.Tests
             MainWindow.Field<ToolStripItem>(timeline, item).PerformClick();
         }
 
-        [Fact]
-        public void NewAnimations_KeepTheirOwnKeysAndTheirNamesAndDeletionsAreKeptByTheControl()
+        /// <summary>
+        /// A left press or release at (x, y) on the timeline, as the user's mouse gives it.
+        /// </summary>
+        private void Mouse(string handler, float x, float y)
+        {
+            Cursor.Position = timeline.PointToScreen(new Point((int)x, (int)y));
+            MainWindow.Pump(() => false, 300);
+            typeof(TimelineControl).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(timeline, new object[] { timeline, new MouseEventArgs(MouseButtons.Left, 1, (int)x, (int)y, 0) });
+        }
+
+        /// <summary>
+        /// Two new animations with a key in the second, as the first test makes them.
+        /// </summary>
+        private void AddTwoAnimationsAndAKey()
         {
             MainWindow.Field<BarItem>(main.Form, "barAddAnimation").PerformClick();
             MainWindow.Field<BarItem>(main.Form, "barAddAnimation").PerformClick();
             MainWindow.Field<BarCheckItem>(main.Form, "btnAnimationTimeline").Checked = true;
             ClickTimeline("tsKeyItem");
+        }
+
+        [Fact]
+        public void NewAnimations_KeepTheirOwnKeysAndTheirNamesAndDeletionsAreKeptByTheControl()
+        {
+            AddTwoAnimationsAndAKey();
             Assert.Single(timeline.render.dicKeyItem);
 
             // The key belongs to the new (second) animation: the first has none, the second has it again.
@@ -98,6 +117,60 @@ namespace Jalrirel.Tests
             Assert.Equal(new[] { "Lift" }, Titles());
             Click(0);
             Assert.Empty(timeline.render.dicKeyItem);
+        }
+
+        [Fact]
+        public void AnimationFile_SavedAndOpenedAfterClosingListsTheAnimationsWithTheirKeys()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".ani");
+            AddTwoAnimationsAndAKey();
+            string[] titles = Titles();
+
+            main.FileNames.Enqueue(file);
+            MainWindow.Field<BarItem>(main.Form, "barSaveAnimation").PerformClick();
+            Assert.Equal("[" + file + "]", main.LastMessage);
+            // The animation ribbon shows only with a document, so the model is opened again first.
+            main.Form.CloseDocument(false);
+            Assert.True(main.Form.OpenFile3D(model));
+            Assert.Empty(Titles());
+
+            main.FileNames.Enqueue(file);
+            MainWindow.Field<BarItem>(main.Form, "barOpenAnimation").PerformClick();
+            File.Delete(file);
+            Assert.Equal(titles, Titles());
+            Click(0);
+            Assert.Empty(timeline.render.dicKeyItem);
+            Click(1);
+            Assert.Single(timeline.render.dicKeyItem);
+        }
+
+        [Fact]
+        public void MovedKeysAndNamedMarkers_StayWithTheirAnimationWhenItIsSelectedAgainAndDeletedMarkersDoNot()
+        {
+            AddTwoAnimationsAndAKey();
+            RectangleF key = timeline.render.dicKeyItem.Values.Single().rect;
+            int top = MainWindow.Field<ToolStrip>(timeline, "tsMenu").Height;
+            float drop = key.X + key.Width * 10.5f;
+
+            // A click on the marker band makes a marker with a name box; pressing on the key
+            // commits the typed name, and releasing ten columns later moves the key there.
+            Mouse("TimelineControl_MouseDown", drop, top + 5);
+            Mouse("TimelineControl_MouseUp", drop, top + 5);
+            timeline.txtMarker.Text = "Weld";
+            Mouse("TimelineControl_MouseDown", key.X + key.Width / 2, top + key.Y + key.Height / 2);
+            Mouse("TimelineControl_MouseUp", drop, top + key.Y + key.Height / 2);
+            int column = timeline.render.GetIndex((int)drop);
+
+            Click(0);
+            Assert.Empty(timeline.render.dicMarker);
+            Click(1);
+            Assert.Equal(new[] { column }, timeline.render.dicKeyItem.Keys);
+            Assert.Equal("Weld", timeline.render.dicMarker.Values.Single().Title);
+
+            ClickTimeline("tsDeleteMarker");
+            Click(0);
+            Click(1);
+            Assert.Empty(timeline.render.dicMarker);
         }
     }
 }

@@ -16,7 +16,8 @@ namespace Jalrirel.Tests
     /// <summary>
     /// A clash test set up through the clash panels as the user does (a new test from the ribbon,
     /// each of its two groups taken from the selected nodes, a tolerance), run, shown with its
-    /// result (empty: the stand-in 3D control computes no clashes) and deleted.
+    /// result (empty: the stand-in 3D control computes no clashes) and deleted; or saved to a clash
+    /// file and opened again after the model is closed and reopened.
     /// </summary>
     [Collection("main window")]
     public sealed class ClashTestTests : IDisposable
@@ -87,6 +88,38 @@ namespace Jalrirel.Tests
             Assert.Empty(list.Nodes);
             Assert.Empty(tests.list);
             Assert.Equal(0, IVIZZARD.SetClashTestType(main.Form.vizcore));
+        }
+
+        [Fact]
+        public void ClashTest_SavedToAFileIsListedAgainWithItsSidesWhenTheFileIsOpened()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dcs");
+            MainWindow.Field<BarItem>(main.Form, "btnClashNew").PerformClick();
+            ClabelreTro tests = MainWindow.Field<ClabelreTro>(main.Form, "ClashCtrl");
+            ClashTaskVO task = tests.CurrentTask;
+            SelectGroupClashItemUserControl sides = MainWindow.Field<SelectGroupClashItemUserControl>(main.Form, "SelectClashCtrl");
+            main.Form.SetSelectedMulti(new[] { Index("PIPE-01") }, true, false, false);
+            MainWindow.Field<Button>(sides, "btnFixedGroupGetSelectedNode").PerformClick();
+            main.Form.DeselectAll();
+            main.Form.SetSelectedMulti(new[] { Index("BEAM-07") }, true, false, false);
+            MainWindow.Field<Button>(sides, "btnMovingGroupGetSelectedNode").PerformClick();
+            MainWindow.Field<BarItem>(main.Form, "btnClashStart").PerformClick();
+            Assert.True(MainWindow.Pump(() => task.IsTested));
+
+            main.FileNames.Enqueue(file);
+            MainWindow.Field<BarItem>(main.Form, "btnClashGetout").PerformClick();
+            main.Form.CloseDocument(false);
+            Assert.True(main.Form.OpenFile3D(model));
+            Assert.Empty(tests.list);
+            main.FileNames.Enqueue(file);
+            MainWindow.Field<BarItem>(main.Form, "btnOpenClashFile").PerformClick();
+            File.Delete(file);
+
+            ClashTaskVO read = Assert.Single(tests.list);
+            Assert.Equal(task.Title, Assert.Single(MainWindow.Field<TreeList>(tests, "treeListView").Nodes.Cast<TreeListNode>()).GetValue(0));
+            Assert.Equal(CtType.CtTypeG2G, read.CtType);
+            Assert.Equal("PIPE-01", Assert.Single(read.FixedGroupNodes).NodeName);
+            Assert.Equal("BEAM-07", Assert.Single(read.MovingGroupNodes).NodeName);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -65,6 +66,13 @@ namespace Jalrirel.Tests
             Field<Button>(Field<RibbonControl>(main.Form, "ribbonControl"), "appButton").PerformClick();
             BackstageViewControl backstage = Field<BackstageViewControl>(main.Form, "backstageViewControl1");
             Assert.True(recent.Visible);
+
+            // It covers the form below the ribbon's header, over the dock panels and the status bar, and the list shows whole in it.
+            Rectangle list = main.Form.RectangleToClient(recent.RectangleToScreen(recent.ClientRectangle));
+            Assert.True(list.Width > 0 && list.Height > 0 && main.Form.ClientRectangle.Contains(list));
+            int middle = list.Y + list.Height / 2, right = main.Form.ClientSize.Width - 1;
+            foreach (Point at in new[] { new Point(list.X + list.Width / 2, middle), new Point(right, middle), new Point(right, main.Form.ClientSize.Height - 1) })
+                Assert.Same(backstage, main.Form.GetChildAtPoint(at));
             ListViewItem item = Field<ListView>(recent, "lvFiles").Items[0];
             Assert.Equal(new[] { Path.GetFileName(model), model }, item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
             Assert.Equal(Path.GetDirectoryName(model), Field<ListView>(recent, "lvFolders").Items[0].SubItems[1].Text);

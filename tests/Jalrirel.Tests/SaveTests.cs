@@ -12,7 +12,8 @@ namespace Jalrirel.Tests
 {
     /// <summary>
     /// Saving the opened model through the window's save command, its Save As dialog answered as
-    /// a user does, and opening the saved file again.
+    /// a user does, opening the saved file again, and the question to save a changed model before
+    /// it is closed.
     /// </summary>
     [Collection("main window")]
     public sealed class SaveTests : IDisposable
@@ -39,15 +40,7 @@ namespace Jalrirel.Tests
         [Fact]
         public void Save_WritesTheModelUnderANewVizNameThatOpensAgainWithTheAddedProperty()
         {
-            main.Form.PanelObjectProperty = true;
-            NodePropertyControl panel = MainWindow.Field<NodePropertyControl>(main.Form, "propertyCtrl");
-            main.ModelTree.SelectedNode = main.ModelNode("PLATE-01");
-            MainWindow.Field<ToolStripMenuItem>(panel, "tmAdd").PerformClick();
-            List<UserPropertyVO> rows = (List<UserPropertyVO>)MainWindow.Field<DevExpress.XtraGrid.GridControl>(panel, "gcUserProperty").DataSource;
-            DevExpress.XtraGrid.Views.Grid.GridView view = MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(panel, "gvUserProperty");
-            view.SetRowCellValue(rows.Count - 1, "Key", "Owner");
-            view.SetRowCellValue(rows.Count - 1, "Value", "Yard");
-            MainWindow.Field<Button>(panel, "btnSave").PerformClick();
+            NodePropertyControl panel = AddProperty("Owner", "Yard");
             string[] names = MainWindow.Descendants(main.ModelTree.Nodes).Select(n => n.Text).ToArray();
 
             // The model is not a VIZ file, so 저장 offers Save As, whose dialog gets the new name.
@@ -61,9 +54,49 @@ namespace Jalrirel.Tests
             Assert.True(main.Form.OpenFile3D(saved));
             Assert.Equal(names, MainWindow.Descendants(main.ModelTree.Nodes).Select(n => n.Text));
             main.ModelTree.SelectedNode = main.ModelNode("PLATE-01");
-            rows = (List<UserPropertyVO>)MainWindow.Field<DevExpress.XtraGrid.GridControl>(panel, "gcUserProperty").DataSource;
+            List<UserPropertyVO> rows = (List<UserPropertyVO>)MainWindow.Field<DevExpress.XtraGrid.GridControl>(panel, "gcUserProperty").DataSource;
             Assert.Contains(rows, p => p.Key == "Owner" && p.Value == "Yard");
             Assert.Contains(rows, p => p.Key == "Material" && p.Value == "Steel");
+        }
+
+        [Fact]
+        public void New_AsksToSaveAChangedVizModelAndYesSavesItInPlace()
+        {
+            File.Copy(model, saved);
+            Assert.True(main.Form.OpenFile3D(saved));
+            AddProperty("Owner", "Yard");
+
+            // 새로 만들기 asks to save the changed model; the closed message box cancels the close.
+            int dialogs = main.Dialogs;
+            MainWindow.Field<DevExpress.XtraBars.BarItem>(main.Form, "btnNew").PerformClick();
+            Assert.Equal(dialogs + 1, main.Dialogs);
+            Assert.StartsWith("모델정보가 변경되었습니다", main.LastMessage);
+            Assert.True(OpenFile3DManager.IsOpenedFile(saved));
+
+            // Yes saves, and Yes to the overwrite question writes the file in place before it closes.
+            main.Answers.Enqueue(DialogResult.Yes);
+            main.Answers.Enqueue(DialogResult.Yes);
+            MainWindow.Field<DevExpress.XtraBars.BarItem>(main.Form, "btnNew").PerformClick();
+            Assert.Equal(dialogs + 3, main.Dialogs);
+            Assert.False(OpenFile3DManager.IsOpenedFile(saved));
+            Assert.Contains("Owner", File.ReadAllText(saved));
+        }
+
+        /// <summary>
+        /// Adds the user property to PLATE-01 through the property panel, as a user does.
+        /// </summary>
+        private NodePropertyControl AddProperty(string key, string value)
+        {
+            main.Form.PanelObjectProperty = true;
+            NodePropertyControl panel = MainWindow.Field<NodePropertyControl>(main.Form, "propertyCtrl");
+            main.ModelTree.SelectedNode = main.ModelNode("PLATE-01");
+            MainWindow.Field<ToolStripMenuItem>(panel, "tmAdd").PerformClick();
+            List<UserPropertyVO> rows = (List<UserPropertyVO>)MainWindow.Field<DevExpress.XtraGrid.GridControl>(panel, "gcUserProperty").DataSource;
+            DevExpress.XtraGrid.Views.Grid.GridView view = MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(panel, "gvUserProperty");
+            view.SetRowCellValue(rows.Count - 1, "Key", key);
+            view.SetRowCellValue(rows.Count - 1, "Value", value);
+            MainWindow.Field<Button>(panel, "btnSave").PerformClick();
+            return panel;
         }
     }
 }

@@ -889,11 +889,15 @@ namespace Timeline.Control
 
         public void DeleteAllMarker()
         {
+            foreach (Marker mk in dicMarker.Values)
+                IVIZZARD.DeleteAniKey(vizcore, mk.ID);
             dicMarker.Clear();
         }
 
         public void DeleteMarker()
         {
+            if (dicMarker.ContainsKey(timeScaler.MarkerIndex))
+                IVIZZARD.DeleteAniKey(vizcore, dicMarker[timeScaler.MarkerIndex].ID);
             dicMarker.Remove(timeScaler.MarkerIndex);
         }
 

@@ -17,7 +17,7 @@ namespace DevExpress.XtraBars.Ribbon
             Items = new BackstageViewItemCollection(this);
             Tabs = new BackstageViewTabs(Items);
             Visible = false;
-            Dock = DockStyle.Fill;
+            Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             Controls.Add(leftPane);
             backButton.Click += (s, e) => Close();
         }

@@ -105,7 +105,12 @@ namespace DevExpress.XtraBars.Ribbon
         public void ShowApplicationButtonContentControl()
         {
             if (ApplicationButtonDropDownControl is PopupControl popup) popup.ShowPopup(appButton.PointToScreen(new Point(0, appButton.Height)));
-            else if (ApplicationButtonDropDownControl is Control content) { content.Visible = true; content.BringToFront(); }
+            else if (ApplicationButtonDropDownControl is Control content)
+            {
+                // A backstage covers the form's client area below the header, over the dock panels and the MDI area.
+                if (content.Parent != null) content.Bounds = new Rectangle(0, Top + header.Height, content.Parent.ClientSize.Width, content.Parent.ClientSize.Height - Top - header.Height);
+                content.Visible = true; content.BringToFront();
+            }
         }
 
         public void HideApplicationButtonContentControl()
