@@ -16,34 +16,27 @@ namespace Jalrirel.Tests
     /// through the window's own add-key method; the file dialogs are left out by giving the path.
     /// </summary>
     [Collection("main window")]
-    public sealed class AnimationExportTests : IDisposable
+    public sealed class AnimationExportTests : OpenedModel
     {
         private static readonly DateTime Day = new DateTime(2026, 3, 2);
-        private readonly MainWindow main;
-        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
         private readonly string output = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
         private readonly string directory = Environment.CurrentDirectory;
         private readonly int simulation;
 
-        public AnimationExportTests(MainWindow main)
+        public AnimationExportTests(MainWindow main) : base(main, "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/><Node Name=\"DECK-02\" Type=\"Part\"/></Node>")
         {
-            this.main = main;
             // eXportExcel.exe is started by name from the working directory (see ClashExportTests).
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
-            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
-                "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/><Node Name=\"DECK-02\" Type=\"Part\"/></Node></Model></VIZXML>");
-            Assert.True(main.Form.OpenFile3D(model));
             simulation = main.Form.AddSimulation("Erection", 0, Day, Day.AddDays(9), Day);
             main.Form.AddSimulationKey(new[] { Part("DECK-01") }, "Lift DECK-01", true, "Z", 2.5f, 300, EffectDistanceType.mm, Day.AddDays(1));
             main.Form.AddSimulationKey(new[] { Part("DECK-02") }, "Lift DECK-02", false, "X", 1f, 20, EffectDistanceType.cm, Day.AddDays(2));
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             main.Form.DeleteAllSimulation();
-            main.Form.CloseDocument(false);
+            base.Dispose();
             Environment.CurrentDirectory = directory;
-            File.Delete(model);
             File.Delete(output + ".xlsx");
             File.Delete(output + ".pptx");
         }

@@ -17,29 +17,22 @@ namespace Jalrirel.Tests
     /// The animation tab's list of key animations and the keys its timeline adds to the selected one.
     /// </summary>
     [Collection("main window")]
-    public sealed class AnimationPanelTests : IDisposable
+    public sealed class AnimationPanelTests : OpenedModel
     {
-        private readonly MainWindow main;
-        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
         private readonly TreeList list;
         private readonly TimelineControl timeline;
 
-        public AnimationPanelTests(MainWindow main)
+        public AnimationPanelTests(MainWindow main) : base(main, "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/></Node>")
         {
-            this.main = main;
-            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
-                "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/></Node></Model></VIZXML>");
-            Assert.True(main.Form.OpenFile3D(model));
             list = MainWindow.Field<TreeList>(MainWindow.Field<AnimationListControl>(main.Form, "animationCtrl"), "tlAnimation");
             timeline = MainWindow.Field<TimelineControl>(main.Form, "timelineCtrl");
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             MainWindow.Field<BarCheckItem>(main.Form, "btnAnimationTimeline").Checked = false;
             main.Form.PanelAnimationListControl = false;
-            main.Form.CloseDocument(false);
-            File.Delete(model);
+            base.Dispose();
         }
 
         private string[] Titles()

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
@@ -15,23 +14,10 @@ namespace Jalrirel.Tests
     /// the comments panel and removed by the panel's delete.
     /// </summary>
     [Collection("main window")]
-    public sealed class CommentTests : IDisposable
+    public sealed class CommentTests : OpenedModel
     {
-        private readonly MainWindow main;
-        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
-
-        public CommentTests(MainWindow main)
+        public CommentTests(MainWindow main) : base(main, "<Node Name=\"HULL\"/>")
         {
-            this.main = main;
-            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
-                "<Node Name=\"HULL\"/></Model></VIZXML>");
-            Assert.True(main.Form.OpenFile3D(model));
-        }
-
-        public void Dispose()
-        {
-            main.Form.CloseDocument(false);
-            File.Delete(model);
         }
 
         [Fact]

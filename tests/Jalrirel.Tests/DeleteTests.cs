@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Jalrirel.VIZZARD.Controls;
@@ -15,24 +13,11 @@ namespace Jalrirel.Tests
     /// it through IVIZZARDService (the window's own buttons delete no nodes).
     /// </summary>
     [Collection("main window")]
-    public sealed class DeleteTests : IDisposable
+    public sealed class DeleteTests : OpenedModel
     {
-        private readonly MainWindow main;
-        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
-
-        public DeleteTests(MainWindow main)
+        public DeleteTests(MainWindow main) : base(main, "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\" Material=\"Steel\"/><Node Name=\"DECK-02\" Type=\"Part\"/></Node>" +
+                "<Node Name=\"ENGINE\" Type=\"Part\"/>")
         {
-            this.main = main;
-            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
-                "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\" Material=\"Steel\"/><Node Name=\"DECK-02\" Type=\"Part\"/></Node>" +
-                "<Node Name=\"ENGINE\" Type=\"Part\"/></Model></VIZXML>");
-            Assert.True(main.Form.OpenFile3D(model));
-        }
-
-        public void Dispose()
-        {
-            main.Form.CloseDocument(false);
-            File.Delete(model);
         }
 
         [Fact]

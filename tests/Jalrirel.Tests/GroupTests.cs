@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -19,24 +18,11 @@ namespace Jalrirel.Tests
     /// group panel and user properties in the property panel, driven through their handlers.
     /// </summary>
     [Collection("main window")]
-    public sealed class GroupTests : IDisposable
+    public sealed class GroupTests : OpenedModel
     {
-        private readonly MainWindow main;
-        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
-
-        public GroupTests(MainWindow main)
+        public GroupTests(MainWindow main) : base(main, "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\" Material=\"Steel\"/><Node Name=\"DECK-02\" Type=\"Part\"/></Node>" +
+                "<Node Name=\"ENGINE\" Type=\"Part\"/>")
         {
-            this.main = main;
-            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
-                "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\" Material=\"Steel\"/><Node Name=\"DECK-02\" Type=\"Part\"/></Node>" +
-                "<Node Name=\"ENGINE\" Type=\"Part\"/></Model></VIZXML>");
-            Assert.True(main.Form.OpenFile3D(model));
-        }
-
-        public void Dispose()
-        {
-            main.Form.CloseDocument(false);
-            File.Delete(model);
         }
 
         private int Index(string name)

@@ -12,24 +12,17 @@ namespace Jalrirel.Tests
     /// dialog is answered as a user does, with a file name and its save button.
     /// </summary>
     [Collection("main window")]
-    public sealed class ImageTests : IDisposable
+    public sealed class ImageTests : OpenedModel
     {
-        private readonly MainWindow main;
-        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
         private readonly string image = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bmp");
 
-        public ImageTests(MainWindow main)
+        public ImageTests(MainWindow main) : base(main, "<Node Name=\"DECK-01\" Type=\"Part\"/>")
         {
-            this.main = main;
-            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
-                "<Node Name=\"DECK-01\" Type=\"Part\"/></Model></VIZXML>");
-            Assert.True(main.Form.OpenFile3D(model));
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            main.Form.CloseDocument(false);
-            File.Delete(model);
+            base.Dispose();
             File.Delete(image);
         }
 

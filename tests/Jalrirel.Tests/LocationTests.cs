@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -19,25 +18,18 @@ namespace Jalrirel.Tests
     /// panel, and adding a simulation key for them to the animation timeline.
     /// </summary>
     [Collection("main window")]
-    public sealed class LocationTests : IDisposable
+    public sealed class LocationTests : OpenedModel
     {
         private static readonly DateTime Day = new DateTime(2026, 3, 2);
-        private readonly MainWindow main;
-        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
 
-        public LocationTests(MainWindow main)
+        public LocationTests(MainWindow main) : base(main, "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/></Node><Node Name=\"ENGINE\" Type=\"Part\"/>")
         {
-            this.main = main;
-            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
-                "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/></Node><Node Name=\"ENGINE\" Type=\"Part\"/></Model></VIZXML>");
-            Assert.True(main.Form.OpenFile3D(model));
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             main.Form.DeleteAllSimulation();
-            main.Form.CloseDocument(false);
-            File.Delete(model);
+            base.Dispose();
         }
 
         private void Select(string name)

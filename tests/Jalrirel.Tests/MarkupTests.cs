@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
@@ -16,23 +14,10 @@ namespace Jalrirel.Tests
     /// and a user view saved and listed in the user view panel.
     /// </summary>
     [Collection("main window")]
-    public sealed class MarkupTests : IDisposable
+    public sealed class MarkupTests : OpenedModel
     {
-        private readonly MainWindow main;
-        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
-
-        public MarkupTests(MainWindow main)
+        public MarkupTests(MainWindow main) : base(main, "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/></Node>")
         {
-            this.main = main;
-            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
-                "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/></Node></Model></VIZXML>");
-            Assert.True(main.Form.OpenFile3D(model));
-        }
-
-        public void Dispose()
-        {
-            main.Form.CloseDocument(false);
-            File.Delete(model);
         }
 
         [Fact]

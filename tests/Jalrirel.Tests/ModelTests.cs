@@ -16,27 +16,20 @@ namespace Jalrirel.Tests
     /// search, driven the way the window's own handlers drive them. Each test opens its model.
     /// </summary>
     [Collection("main window")]
-    public sealed class ModelTests : IDisposable
+    public sealed class ModelTests : OpenedModel
     {
-        private readonly MainWindow main;
-        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
         private readonly string second = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
 
-        public ModelTests(MainWindow main)
+        public ModelTests(MainWindow main) : base(main, "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\" Material=\"Steel\"/><Node Name=\"DECK-02\" Type=\"Part\" Material=\"Wood\"/></Node>" +
+                "<Node Name=\"ENGINE\" Type=\"Part\"/>")
         {
-            this.main = main;
-            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
-                "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\" Material=\"Steel\"/><Node Name=\"DECK-02\" Type=\"Part\" Material=\"Wood\"/></Node>" +
-                "<Node Name=\"ENGINE\" Type=\"Part\"/></Model></VIZXML>");
             File.WriteAllText(second, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Dock\">" +
                 "<Node Name=\"CRANE\" Type=\"Part\"/></Model></VIZXML>");
-            Assert.True(main.Form.OpenFile3D(model));
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            main.Form.CloseDocument(false);
-            File.Delete(model);
+            base.Dispose();
             File.Delete(second);
         }
 

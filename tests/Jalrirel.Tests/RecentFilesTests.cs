@@ -19,29 +19,23 @@ namespace Jalrirel.Tests
     /// through the window's own handlers. The user's stored recent lists are put back afterwards.
     /// </summary>
     [Collection("main window")]
-    public sealed class RecentFilesTests : IDisposable
+    public sealed class RecentFilesTests : OpenedModel
     {
-        private readonly MainWindow main;
-        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
         private readonly Dictionary<string, byte[]> stored = new Dictionary<string, byte[]>();
 
-        public RecentFilesTests(MainWindow main)
+        public RecentFilesTests(MainWindow main) : base(main, "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/></Node><Node Name=\"ENGINE\" Type=\"Part\"/>", false)
         {
-            this.main = main;
-            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
-                "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/></Node><Node Name=\"ENGINE\" Type=\"Part\"/></Model></VIZXML>");
             foreach (string name in new[] { MRUArrayList.MRUFileName, MRUArrayList.MRUFolderName })
                 stored[Stored(name)] = File.Exists(Stored(name)) ? File.ReadAllBytes(Stored(name)) : null;
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            main.Form.CloseDocument(false);
+            base.Dispose();
             foreach (KeyValuePair<string, byte[]> file in stored)
                 if (file.Value != null) File.WriteAllBytes(file.Key, file.Value);
                 else File.Delete(file.Key);
             Call("InitMostRecentFiles", Field<RecentItemControl>(main.Form, "recentItemControl1").MRUFileList);
-            File.Delete(model);
         }
 
         /// <summary>Where the program keeps its recent lists in the user's profile.</summary>

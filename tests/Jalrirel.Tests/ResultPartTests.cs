@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -21,24 +20,11 @@ namespace Jalrirel.Tests
     /// model, and the user view panel keeping a view renamed in place.
     /// </summary>
     [Collection("main window")]
-    public sealed class ResultPartTests : IDisposable
+    public sealed class ResultPartTests : OpenedModel
     {
-        private readonly MainWindow main;
-        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
-
-        public ResultPartTests(MainWindow main)
+        public ResultPartTests(MainWindow main) : base(main, "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/></Node><Node Name=\"ENGINE\"><Node Name=\"SHAFT-01\" Type=\"Part\"/></Node>" +
+                "<Node Name=\"PIPING\"><Node Name=\"PIPE-01\" Type=\"Part\"/></Node>")
         {
-            this.main = main;
-            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
-                "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/></Node><Node Name=\"ENGINE\"><Node Name=\"SHAFT-01\" Type=\"Part\"/></Node>" +
-                "<Node Name=\"PIPING\"><Node Name=\"PIPE-01\" Type=\"Part\"/></Node></Model></VIZXML>");
-            Assert.True(main.Form.OpenFile3D(model));
-        }
-
-        public void Dispose()
-        {
-            main.Form.CloseDocument(false);
-            File.Delete(model);
         }
 
         private int Index(string name)

@@ -17,24 +17,17 @@ namespace Jalrirel.Tests
     /// from the Home ribbon with the model named in it; a file that is not review data is refused.
     /// </summary>
     [Collection("main window")]
-    public sealed class ReviewFileTests : IDisposable
+    public sealed class ReviewFileTests : OpenedModel
     {
-        private readonly MainWindow main;
-        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
         private readonly string review = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".cvr");
 
-        public ReviewFileTests(MainWindow main)
+        public ReviewFileTests(MainWindow main) : base(main, "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/></Node>")
         {
-            this.main = main;
-            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
-                "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/></Node></Model></VIZXML>");
-            Assert.True(main.Form.OpenFile3D(model));
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            main.Form.CloseDocument(false);
-            File.Delete(model);
+            base.Dispose();
             File.Delete(review);
         }
 

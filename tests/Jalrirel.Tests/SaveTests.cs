@@ -16,24 +16,17 @@ namespace Jalrirel.Tests
     /// it is closed.
     /// </summary>
     [Collection("main window")]
-    public sealed class SaveTests : IDisposable
+    public sealed class SaveTests : OpenedModel
     {
-        private readonly MainWindow main;
-        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
         private readonly string saved = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".viz");
 
-        public SaveTests(MainWindow main)
+        public SaveTests(MainWindow main) : base(main, "<Node Name=\"BLOCK-01\"><Node Name=\"PLATE-01\" Type=\"Part\" Material=\"Steel\"/></Node>")
         {
-            this.main = main;
-            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
-                "<Node Name=\"BLOCK-01\"><Node Name=\"PLATE-01\" Type=\"Part\" Material=\"Steel\"/></Node></Model></VIZXML>");
-            Assert.True(main.Form.OpenFile3D(model));
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            main.Form.CloseDocument(false);
-            File.Delete(model);
+            base.Dispose();
             File.Delete(saved);
         }
 

@@ -22,25 +22,18 @@ namespace Jalrirel.Tests
     /// left out by giving the path the handler would take from it).
     /// </summary>
     [Collection("main window")]
-    public sealed class SearchExportTests : IDisposable
+    public sealed class SearchExportTests : OpenedModel
     {
-        private readonly MainWindow main;
-        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
         private readonly string output = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
 
-        public SearchExportTests(MainWindow main)
+        public SearchExportTests(MainWindow main) : base(main, "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/><Node Name=\"DECK-02\" Type=\"Part\"/></Node>" +
+                "<Node Name=\"ENGINE\" Type=\"Part\"/>")
         {
-            this.main = main;
-            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
-                "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/><Node Name=\"DECK-02\" Type=\"Part\"/></Node>" +
-                "<Node Name=\"ENGINE\" Type=\"Part\"/></Model></VIZXML>");
-            Assert.True(main.Form.OpenFile3D(model));
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            main.Form.CloseDocument(false);
-            File.Delete(model);
+            base.Dispose();
             File.Delete(output);
         }
 

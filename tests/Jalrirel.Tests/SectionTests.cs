@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -17,25 +15,13 @@ namespace Jalrirel.Tests
     /// 3D control and listed in the section panel, and its deletes remove them from both.
     /// </summary>
     [Collection("main window")]
-    public sealed class SectionTests : IDisposable
+    public sealed class SectionTests : OpenedModel
     {
-        private readonly MainWindow main;
-        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
         private readonly TreeList tree;
 
-        public SectionTests(MainWindow main)
+        public SectionTests(MainWindow main) : base(main, "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/></Node>")
         {
-            this.main = main;
-            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
-                "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/></Node></Model></VIZXML>");
-            Assert.True(main.Form.OpenFile3D(model));
             tree = MainWindow.Field<TreeList>(MainWindow.Field<SectionControl>(main.Form, "sectionCtrl"), "treeListView");
-        }
-
-        public void Dispose()
-        {
-            main.Form.CloseDocument(false);
-            File.Delete(model);
         }
 
         private void Click(string button)

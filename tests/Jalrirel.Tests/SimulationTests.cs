@@ -19,29 +19,22 @@ namespace Jalrirel.Tests
     /// ribbon button and its simulation methods; the schedule goes to a file and back.
     /// </summary>
     [Collection("main window")]
-    public sealed class SimulationTests : IDisposable
+    public sealed class SimulationTests : OpenedModel
     {
         private static readonly DateTime Day = new DateTime(2026, 3, 2);
-        private readonly MainWindow main;
-        private readonly string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
         private readonly string schedule = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".ani");
 
-        public SimulationTests(MainWindow main)
+        public SimulationTests(MainWindow main) : base(main, "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/><Node Name=\"DECK-02\" Type=\"Part\"/></Node>")
         {
-            this.main = main;
-            File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
-                "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/><Node Name=\"DECK-02\" Type=\"Part\"/></Node></Model></VIZXML>");
-            Assert.True(main.Form.OpenFile3D(model));
             MainWindow.Field<DevExpress.XtraBars.BarItem>(main.Form, "btnSimulationControl").PerformClick();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             Ctrl.DeleteAllSimulation();
             Ctrl.GetEffectList().RemoveAll(e => e.Name == "Rise");
             MainWindow.Field<DevExpress.XtraBars.BarItem>(main.Form, "btnSimulationControl").PerformClick();
-            main.Form.CloseDocument(false);
-            File.Delete(model);
+            base.Dispose();
             File.Delete(schedule);
         }
 
