@@ -1,4 +1,4 @@
-// Stand-in for the 3D control (CLSID b61ec71a-b472-4d05-ac78-d966523510b7): the clash tests that the clash panels define, run, delete, save and open. The renderer's geometry check is not rebuilt: a run finds no clashes.
+// Stand-in for the 3D control (CLSID b61ec71a-b472-4d05-ac78-d966523510b7): the clash tests that the clash panels define, run, delete, save, open, export and add. The renderer's geometry check is not rebuilt: a run finds no clashes.
 namespace VIZCore3D
 {
     using System;
@@ -19,7 +19,8 @@ namespace VIZCore3D
     /// visible only, three reserved columns, user, machine, test time (seconds since 1970, 0 before
     /// a run) and bottom level, as ClashTaskVO parses it. A clash test file is the stand-in's own
     /// small XML form, whatever its extension: a ClashTests root holding a ClashTest per test (its
-    /// settings as attributes) with its two Sides (check flag and the nodes by index).
+    /// settings as attributes) with its two Sides (check flag and the nodes by index), for the whole
+    /// list or the chosen tests; it is read in place of the list or appended to it.
     /// </summary>
     internal sealed partial class VIZCore3DControl
     {
@@ -44,6 +45,7 @@ namespace VIZCore3D
         }
 
         private readonly List<ClashTest> clashTests = new List<ClashTest>();
+        private int clashTestsLeftOut;
 
         /// <summary>
         /// The test's settings: its fields but the sides.
@@ -189,9 +191,16 @@ namespace VIZCore3D
 
         private void ExportClashTestTask(string file)
         {
-            new XDocument(new XElement("ClashTests", clashTests.Select(t => new XElement("ClashTest", ClashSettings.Select(f => new XAttribute(f.Name, f.GetValue(t))),
-                Enumerable.Range(0, 2).Select(s => new XElement("Side", new XAttribute("CheckAsm", t.CheckAsm[s]),
-                    t.Sides[s].Select(n => new XElement("Node", new XAttribute("Index", n.Index))))))))).Save(file);
+            WriteClashTests(file, clashTests);
+        }
+
+        /// <summary>
+        /// Writes the tests at the given places (DataSplitter-joined); a place past the list throws.
+        /// </summary>
+        private short ExportClashTests(string strPath, uint nCount, string strTestIdxArr)
+        {
+            WriteClashTests(strPath, strTestIdxArr.Split(PeldaNo.Util.DataSplitter).Select(i => clashTests[int.Parse(i)]));
+            return 1;
         }
 
         /// <summary>
@@ -200,12 +209,55 @@ namespace VIZCore3D
         /// </summary>
         private ushort ImportClashTestTask(string file, ushort nType)
         {
+            List<ClashTest> read = ReadClashTests(file);
+            if (read == null)
+                return 0;
+            read.ForEach(t => Array.ForEach(t.Sides, s => s.RemoveAll(n => n == null)));
+            clashTests.Clear();
+            clashTests.AddRange(read);
+            return 1;
+        }
+
+        /// <summary>
+        /// Appends the file's tests but those naming a node the open model lacks, which
+        /// GetClashTestImportCount then counts (no result images to unpack: a run finds none); 0
+        /// when the file is not in the form above.
+        /// </summary>
+        private short ImportClashTests(string strPath, string strImagePath)
+        {
+            List<ClashTest> read = ReadClashTests(strPath);
+            if (read == null)
+                return 0;
+            List<ClashTest> whole = read.Where(t => !t.Sides.Any(s => s.Contains(null))).ToList();
+            clashTests.AddRange(whole);
+            clashTestsLeftOut = read.Count - whole.Count;
+            return 1;
+        }
+
+        private ushort GetClashTestImportCount()
+        {
+            return (ushort)clashTestsLeftOut;
+        }
+
+        private void WriteClashTests(string file, IEnumerable<ClashTest> tests)
+        {
+            new XDocument(new XElement("ClashTests", tests.Select(t => new XElement("ClashTest", ClashSettings.Select(f => new XAttribute(f.Name, f.GetValue(t))),
+                Enumerable.Range(0, 2).Select(s => new XElement("Side", new XAttribute("CheckAsm", t.CheckAsm[s]),
+                    t.Sides[s].Select(n => new XElement("Node", new XAttribute("Index", n.Index))))))))).Save(file);
+        }
+
+        /// <summary>
+        /// The file's tests; null when it is not in the form above. Nodes the open model lacks are
+        /// null.
+        /// </summary>
+        private List<ClashTest> ReadClashTests(string file)
+        {
             List<ClashTest> read = new List<ClashTest>();
             try
             {
                 XElement root = XDocument.Load(file).Root;
                 if (root.Name != "ClashTests")
-                    return 0;
+                    return null;
                 foreach (XElement e in root.Elements("ClashTest"))
                 {
                     ClashTest test = new ClashTest();
@@ -215,18 +267,16 @@ namespace VIZCore3D
                     for (int s = 0; s < 2; s++)
                     {
                         test.CheckAsm[s] = (ushort)(int)sides[s].Attribute("CheckAsm");
-                        test.Sides[s].AddRange(sides[s].Elements("Node").Select(n => model[(int)n.Attribute("Index")]).Where(n => n != null));
+                        test.Sides[s].AddRange(sides[s].Elements("Node").Select(n => model[(int)n.Attribute("Index")]));
                     }
                     read.Add(test);
                 }
             }
             catch (Exception)
             {
-                return 0;
+                return null;
             }
-            clashTests.Clear();
-            clashTests.AddRange(read);
-            return 1;
+            return read;
         }
 
         private ClashTest ClashTestOf(int id)

@@ -68,6 +68,7 @@ namespace VIZCore3D
             ClearReviews();
             clashTests.Clear();
             animations.Clear();
+            avatarPaths.Clear();
             DeleteMultiSectionListAll();
             ClearFind();
             ModelChanged(true);

@@ -17,7 +17,8 @@ namespace Jalrirel.Tests
     /// A clash test set up through the clash panels as the user does (a new test from the ribbon,
     /// each of its two groups taken from the selected nodes, a tolerance), run, shown with its
     /// result (empty: the stand-in 3D control computes no clashes) and deleted; or saved to a clash
-    /// file and opened again after the model is closed and reopened.
+    /// file and opened again after the model is closed and reopened; or the chosen ones exported
+    /// from the list and added to another model's list.
     /// </summary>
     [Collection("main window")]
     public sealed class ClashTestTests : IDisposable
@@ -29,7 +30,7 @@ namespace Jalrirel.Tests
         {
             this.main = main;
             File.WriteAllText(model, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
-                "<Node Name=\"PIPE-01\" Type=\"Part\"/><Node Name=\"BEAM-07\" Type=\"Part\"/></Model></VIZXML>");
+                "<Node Name=\"PIPE-01\" Type=\"Part\"/><Node Name=\"BEAM-07\" Type=\"Part\"/><Node Name=\"DECK-01\" Type=\"Part\"/></Model></VIZXML>");
             Assert.True(main.Form.OpenFile3D(model));
         }
 
@@ -120,6 +121,62 @@ namespace Jalrirel.Tests
             Assert.Equal(CtType.CtTypeG2G, read.CtType);
             Assert.Equal("PIPE-01", Assert.Single(read.FixedGroupNodes).NodeName);
             Assert.Equal("BEAM-07", Assert.Single(read.MovingGroupNodes).NodeName);
+        }
+
+        /// <summary>
+        /// A new test between the two nodes, run as the user runs it.
+        /// </summary>
+        private ClashTaskVO Run(string fixedNode, string movingNode)
+        {
+            MainWindow.Field<BarItem>(main.Form, "btnClashNew").PerformClick();
+            ClashTaskVO task = MainWindow.Field<ClabelreTro>(main.Form, "ClashCtrl").CurrentTask;
+            SelectGroupClashItemUserControl sides = MainWindow.Field<SelectGroupClashItemUserControl>(main.Form, "SelectClashCtrl");
+            main.Form.DeselectAll();
+            main.Form.SetSelectedMulti(new[] { Index(fixedNode) }, true, false, false);
+            MainWindow.Field<Button>(sides, "btnFixedGroupGetSelectedNode").PerformClick();
+            main.Form.DeselectAll();
+            main.Form.SetSelectedMulti(new[] { Index(movingNode) }, true, false, false);
+            MainWindow.Field<Button>(sides, "btnMovingGroupGetSelectedNode").PerformClick();
+            MainWindow.Field<BarItem>(main.Form, "btnClashStart").PerformClick();
+            Assert.True(MainWindow.Pump(() => task.IsTested));
+            return task;
+        }
+
+        [Fact]
+        public void ClashTests_ChosenInTheListAreExportedAndAddedToAnotherModelsListButThoseOfMissingNodes()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dcs");
+            string other = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
+            File.WriteAllText(other, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
+                "<Node Name=\"PIPE-01\" Type=\"Part\"/><Node Name=\"BEAM-07\" Type=\"Part\"/></Model></VIZXML>");
+            ClabelreTro tests = MainWindow.Field<ClabelreTro>(main.Form, "ClashCtrl");
+            TreeList list = MainWindow.Field<TreeList>(tests, "treeListView");
+            ClashTaskVO pipeBeam = Run("PIPE-01", "BEAM-07");
+            Run("PIPE-01", "DECK-01");
+            Run("BEAM-07", "DECK-01");
+
+            // The first two tests are chosen and exported from the list's menu.
+            list.Selection.Set(list.Nodes.Cast<TreeListNode>().Take(2).ToList());
+            main.FileNames.Enqueue(file);
+            MainWindow.Field<ToolStripMenuItem>(tests, "tmExportTests").PerformClick();
+            main.Form.CloseDocument(false);
+            Assert.True(main.Form.OpenFile3D(other));
+            ClashTaskVO own = Run("BEAM-07", "PIPE-01");
+
+            // Added to the other model's list: the test of DECK-01, which this model lacks, is left
+            // out and the user is told so.
+            int dialogs = main.Dialogs;
+            main.FileNames.Enqueue(file);
+            MainWindow.Field<ToolStripMenuItem>(tests, "tmAddClashTest").PerformClick();
+            File.Delete(file);
+            File.Delete(other);
+
+            Assert.Equal(new[] { own.Title, pipeBeam.Title }, tests.list.Select(t => t.Title));
+            Assert.Equal(new[] { own.Title, pipeBeam.Title }, list.Nodes.Cast<TreeListNode>().Select(n => n.GetValue(0)));
+            Assert.Equal("PIPE-01", Assert.Single(tests.list[1].FixedGroupNodes).NodeName);
+            Assert.Equal("BEAM-07", Assert.Single(tests.list[1].MovingGroupNodes).NodeName);
+            Assert.Equal(dialogs + 1, main.Dialogs);
+            Assert.Contains("1/2", main.LastMessage);
         }
     }
 }
