@@ -81,6 +81,9 @@ namespace DevExpress.XtraEditors
             try
             {
                 int index = IndexOfValue(editValue);
+                // A list without a text box shows a value outside its items by the item of the same text.
+                if (index < 0 && editValue != null && DropDownStyle == ComboBoxStyle.DropDownList)
+                    index = Items.IndexOf(properties.GetDisplayText(editValue));
                 if (index < 0 && editValue != null && DropDownStyle == ComboBoxStyle.DropDown)
                 {
                     base.SelectedIndex = -1;

@@ -433,6 +433,7 @@ namespace DevExpress.XtraTreeList
 			TreeListNode old = focusedNode;
 			focusedNode = node;
 			if (old != null) ApplySelectionLook(old);
+			if (node != null) ApplySelectionLook(node); // the focused node has the tree's own selection look
 			FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, node));
 		}
 

@@ -305,6 +305,8 @@ namespace Simulation.Control
             // offsets from a fixed base date. The scale runs 11 hours past the base, so it covers
             // core times from 0 to 39,600 seconds. The first view shows one minute.
             ganttAnimation.DateScaler.LowerBound = new DateTime(1900, 1, 1, 0, 0, 0);
+            // Key times are seconds from this base, the scale's first time.
+            AnimationStandardDate = ganttAnimation.DateScaler.LowerBound;
             ganttAnimation.DateScaler.UpperBound = ganttAnimation.DateScaler.LowerBound.AddHours(11);
             ganttAnimation.DateScaler.StartTime = ganttAnimation.DateScaler.LowerBound;
             ganttAnimation.DateScaler.StopTime = ganttAnimation.DateScaler.StartTime.AddMinutes(1);

@@ -119,11 +119,21 @@ namespace DevExpress.XtraBars.Ribbon
             else if (ApplicationButtonDropDownControl is Control content) content.Visible = false;
         }
 
+        // Once shown, the ribbon keeps its own height, as DevExpress's does: the header, the page tabs' row and borders,
+        // and the tallest group of its pages with its margins and room for the page's scroll bar.
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (IsHandleCreated)
+                height = header.Height + tabs.Font.Height + 12 + Pages.Where(p => p.Visible).SelectMany(p => p.Groups).Select(g => g.View.PreferredSize.Height).DefaultIfEmpty(0).Max() + 6 + SystemInformation.HorizontalScrollBarHeight;
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
+
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
             SyncPages();
             UpdateHeader();
+            Height = 0; // its own height, now that its pages are shown
         }
 
         public void BeginInit() { }
