@@ -1,4 +1,4 @@
-// Stand-in for the 3D control (CLSID b61ec71a-b472-4d05-ac78-d966523510b7): its key animations, which the animation list makes, names, selects, deletes, writes to and reads from animation files, and the keys and markers its timeline adds, moves and deletes.
+// Stand-in for the 3D control (CLSID b61ec71a-b472-4d05-ac78-d966523510b7): its key animations, which the animation list makes, names, selects, deletes, writes to and reads from animation files, the schedule saves and opens by GUID as memory blocks, and the keys and markers its timeline adds, moves and deletes.
 namespace VIZCore3D
 {
     using System;
@@ -12,14 +12,16 @@ namespace VIZCore3D
     /// Key animations in creation order; the key calls work on the selected one, whose model and
     /// camera keys are given back as rows of "ID§time", its markers as "ID§time§title". Nothing is
     /// played. An animation file is the stand-in's own small XML form: an AnimationData root holding an
-    /// Animation per key animation (title, group flag) with its Keys (time, camera and model flags,
-    /// a marker's title). Animations and keys read from a file get new IDs in file order.
+    /// Animation per key animation (GUID, title, group flag) with its Keys (GUID, time, camera and model
+    /// flags, a marker's title); a memory block is that form's bytes. Animations and keys get a GUID
+    /// when made; those read from a file or block keep theirs and get new IDs in file order.
     /// </summary>
     internal sealed partial class VIZCore3DControl
     {
         private sealed class KeyAnimation
         {
             public int ID;
+            public string GUID = NewGUID();
             public string Title;
             public bool Group;
             public readonly List<AniKey> Keys = new List<AniKey>();
@@ -28,6 +30,7 @@ namespace VIZCore3D
         private sealed class AniKey
         {
             public int ID;
+            public string GUID = NewGUID();
             public float Time;
             public bool Camera;
             public bool Model;
@@ -39,6 +42,89 @@ namespace VIZCore3D
         private int nextAnimation;
         private int nextAniKey;
         private int selectedAnimation = -1;
+        private readonly Dictionary<int, string> groupGUIDs = new Dictionary<int, string>();
+
+        private static string NewGUID()
+        {
+            return Guid.NewGuid().ToString("B");
+        }
+
+        private string ANI_GetAnimationGUID(int nID)
+        {
+            KeyAnimation animation = AnimationOf(nID);
+            return animation != null ? animation.GUID : "";
+        }
+
+        private void ANI_SetAnimationGUID(int nID, string strGUID)
+        {
+            KeyAnimation animation = AnimationOf(nID);
+            if (animation != null)
+                animation.GUID = strGUID;
+        }
+
+        /// <summary>
+        /// The ID of the animation with that GUID, or -1.
+        /// </summary>
+        private int ANI_GetAnimationIDByGUID(string strGUID)
+        {
+            KeyAnimation animation = animations.FirstOrDefault(a => a.GUID == strGUID);
+            return animation != null ? animation.ID : -1;
+        }
+
+        private string ANI_GetAnimationKeyGUIDByKeyID(int nAnimationID, int nKeyID)
+        {
+            AniKey key = KeyOf(nAnimationID, k => k.ID == nKeyID);
+            return key != null ? key.GUID : "";
+        }
+
+        private void ANI_SetAnimationKeyGUID(int nID, int nKeyID, string strGUID)
+        {
+            AniKey key = KeyOf(nID, k => k.ID == nKeyID);
+            if (key != null)
+                key.GUID = strGUID;
+        }
+
+        /// <summary>
+        /// The ID of the animation's key with that GUID, or -1.
+        /// </summary>
+        private int ANI_GetAnimationKeyIDByGUID(int nAnimationID, string strGUID)
+        {
+            AniKey key = KeyOf(nAnimationID, k => k.GUID == strGUID);
+            return key != null ? key.ID : -1;
+        }
+
+        /// <summary>
+        /// A group's GUID: the one set for it, else one made when first asked.
+        /// </summary>
+        private string ANI_GetGroupGUID(int nGroupID)
+        {
+            if (!groupGUIDs.ContainsKey(nGroupID))
+                groupGUIDs[nGroupID] = NewGUID();
+            return groupGUIDs[nGroupID];
+        }
+
+        private void ANI_SetGroupGUID(int nGroupID, string strGUID)
+        {
+            groupGUIDs[nGroupID] = strGUID;
+        }
+
+        /// <summary>
+        /// The animations of the ID array as the bytes of an animation file.
+        /// </summary>
+        private object ANI_GetAnimationMemBlock(object pIDList)
+        {
+            MemoryStream stream = new MemoryStream();
+            WriteAnimations(stream, animations.Where(a => ((int[])pIDList).Contains(a.ID)));
+            return stream.ToArray();
+        }
+
+        /// <summary>
+        /// Adds the block's animations with their keys and GUIDs (after removing all when not bAdd).
+        /// </summary>
+        private void ANI_SetAnimationMemBlock(object pData, bool bAdd)
+        {
+            ReadAnimations(() => new MemoryStream((byte[])pData), !bAdd);
+        }
 
         private uint CreateNewAniKayAnimation(string title)
         {
@@ -176,13 +262,19 @@ namespace VIZCore3D
 
         private AniKey KeyOf(int id)
         {
-            KeyAnimation animation = AnimationOf(selectedAnimation);
-            return animation == null ? null : animation.Keys.FirstOrDefault(k => k.ID == id);
+            return KeyOf(selectedAnimation, k => k.ID == id);
+        }
+
+        private AniKey KeyOf(int animationID, Func<AniKey, bool> match)
+        {
+            KeyAnimation animation = AnimationOf(animationID);
+            return animation == null ? null : animation.Keys.FirstOrDefault(match);
         }
 
         private void WriteAniKeyAnimationFile(string strFileName)
         {
-            WriteAnimations(strFileName, animations);
+            using (Stream stream = File.Create(strFileName))
+                WriteAnimations(stream, animations);
         }
 
         /// <summary>
@@ -191,36 +283,37 @@ namespace VIZCore3D
         private void WriteAniKeyAnimationSelection(string strFileName, string strAniIdxArr, ushort nIdListNum)
         {
             string[] ids = (strAniIdxArr ?? "").Split(Util.DataSplitter);
-            WriteAnimations(strFileName, animations.Where(a => ids.Contains(a.ID.ToString())));
+            using (Stream stream = File.Create(strFileName))
+                WriteAnimations(stream, animations.Where(a => ids.Contains(a.ID.ToString())));
         }
 
         private void ReadAniKeyAnimationFromFile(string strFileName)
         {
-            ReadAnimations(strFileName, true);
+            ReadAnimations(() => File.OpenRead(strFileName), true);
         }
 
         private void ReadAndAddAniKeyAnimationFromFile(string strFileName)
         {
-            ReadAnimations(strFileName, false);
+            ReadAnimations(() => File.OpenRead(strFileName), false);
         }
 
-        private static void WriteAnimations(string file, IEnumerable<KeyAnimation> list)
+        private static void WriteAnimations(Stream stream, IEnumerable<KeyAnimation> list)
         {
-            new XDocument(new XElement("AnimationData", list.Select(a => new XElement("Animation", new XAttribute("Title", a.Title), new XAttribute("Group", a.Group),
-                a.Keys.Select(k => new XElement("Key", new XAttribute("Time", k.Time), new XAttribute("Camera", k.Camera), new XAttribute("Model", k.Model),
-                    k.Title == null ? null : new XAttribute("Title", k.Title))))))).Save(file);
+            new XDocument(new XElement("AnimationData", list.Select(a => new XElement("Animation", new XAttribute("GUID", a.GUID), new XAttribute("Title", a.Title), new XAttribute("Group", a.Group),
+                a.Keys.Select(k => new XElement("Key", new XAttribute("GUID", k.GUID), new XAttribute("Time", k.Time), new XAttribute("Camera", k.Camera), new XAttribute("Model", k.Model),
+                    k.Title == null ? null : new XAttribute("Title", k.Title))))))).Save(stream);
         }
 
         /// <summary>
-        /// Appends the file's animations, after removing the document's when replace; nothing when
-        /// the file is not animation data.
+        /// Appends the opened data's animations, after removing the document's when replace; nothing
+        /// when it is not animation data. GUIDs read are kept; data without them gets new ones.
         /// </summary>
-        private void ReadAnimations(string file, bool replace)
+        private void ReadAnimations(Func<Stream> open, bool replace)
         {
             XElement root;
             try
             {
-                using (Stream stream = File.OpenRead(file))
+                using (Stream stream = open())
                     root = XDocument.Load(stream).Root;
             }
             catch (Exception)
@@ -235,7 +328,8 @@ namespace VIZCore3D
             {
                 KeyAnimation animation = AnimationOf((int)CreateNewAniKayAnimation((string)e.Attribute("Title")));
                 animation.Group = (bool)e.Attribute("Group");
-                animation.Keys.AddRange(e.Elements("Key").Select(k => new AniKey { ID = nextAniKey++, Time = (float)k.Attribute("Time"),
+                animation.GUID = (string)e.Attribute("GUID") ?? animation.GUID;
+                animation.Keys.AddRange(e.Elements("Key").Select(k => new AniKey { ID = nextAniKey++, GUID = (string)k.Attribute("GUID") ?? NewGUID(), Time = (float)k.Attribute("Time"),
                     Camera = (bool)k.Attribute("Camera"), Model = (bool)k.Attribute("Model"), Title = (string)k.Attribute("Title") }));
             }
         }

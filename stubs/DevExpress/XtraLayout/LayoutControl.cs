@@ -248,7 +248,8 @@ namespace DevExpress.XtraLayout
 			if (!controlItem.FillControlToClientArea)
 			{
 				// The control keeps its own size, aligned in the item's area.
-				size = new Size(Math.Min(size.Width, control.Width), Math.Min(size.Height, control.Height));
+				// A button keeps at least the height a default button has for its font (23 for a 13 px font), as editors keep theirs.
+				size = new Size(Math.Min(size.Width, control.Width), Math.Min(size.Height, control is Button ? Math.Max(control.Height, control.Font.Height + 10) : control.Height));
 				int align = (int)controlItem.ControlAlignment;
 				if ((align & 0x444) != 0) r.X = r.Right - size.Width; else if ((align & 0x222) != 0) r.X += (r.Width - size.Width) / 2;
 				if (align >= 0x100) r.Y = r.Bottom - size.Height; else if (align >= 0x10) r.Y += (r.Height - size.Height) / 2;

@@ -109,6 +109,8 @@ namespace DevExpress.XtraBars.Docking
                 DockingStyle side = dock == DockingStyle.Fill && Parent != null && !(Parent is DockPanel) ? RootSide() : dock;
                 base.Dock = side == DockingStyle.Top ? DockStyle.Top : side == DockingStyle.Bottom ? DockStyle.Bottom : side == DockingStyle.Right ? DockStyle.Right : side == DockingStyle.Fill ? DockStyle.Fill : DockStyle.Left;
             }
+            // A floating panel's caption is its form's caption, so its own bar is not shown twice.
+            header.Visible = dock != DockingStyle.Float;
             ApplyVisibility();
         }
 
