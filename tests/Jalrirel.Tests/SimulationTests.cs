@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Jalrirel.Gantt;
 using Jalrirel.VIZZARD.Animation.ValueObject;
@@ -15,8 +16,8 @@ using Xunit;
 namespace Jalrirel.Tests
 {
     /// <summary>
-    /// The schedule simulation in the main window's Gantt panel, driven through the window's
-    /// ribbon button and its simulation methods; the schedule goes to a file and back.
+    /// The main window's Gantt panel, opened with its ribbon button: its schedule list, the schedule and
+    /// its animation tab, driven through the panel's items and the window's methods, to a file and back.
     /// </summary>
     [Collection("main window")]
     public sealed class SimulationTests : OpenedModel
@@ -32,6 +33,8 @@ namespace Jalrirel.Tests
         public override void Dispose()
         {
             Ctrl.DeleteAllSimulation();
+            // The emptied list is shown, so the next schedule added takes the focus.
+            MainWindow.Field<DevExpress.XtraGrid.GridControl>(Ctrl, "gcSimulationList").RefreshDataSource();
             Ctrl.GetEffectList().RemoveAll(e => e.Name == "Rise");
             MainWindow.Field<DevExpress.XtraBars.BarItem>(main.Form, "btnSimulationControl").PerformClick();
             base.Dispose();
@@ -41,6 +44,16 @@ namespace Jalrirel.Tests
         private SimulationCtrl Ctrl
         {
             get { return MainWindow.Field<SimulationCtrl>(main.Form, "simulationCtrl"); }
+        }
+
+        private void Click(string item)
+        {
+            MainWindow.Field<ToolStripItem>(Ctrl, item).PerformClick();
+        }
+
+        private void XtraTabControlSelect(string page)
+        {
+            MainWindow.Field<DevExpress.XtraTab.XtraTabControl>(Ctrl, "tabCtrl").SelectedTabPage = MainWindow.Field<DevExpress.XtraTab.XtraTabPage>(Ctrl, page);
         }
 
         private List<NodeVO> Part(string name)
@@ -137,6 +150,63 @@ namespace Jalrirel.Tests
             Assert.Same(Ctrl.GetEffectList().Single(e => e.Name == "Rise"), sub.Effect);
             Assert.Null(task.Effect);
             Assert.Equal("Engine", Assert.Single(loaded[1].listTask).Name);
+        }
+
+        [Fact]
+        public void SavedSchedule_OpensWithItsTasksAnimationAndKey()
+        {
+            string project = main.Form.ANI_AddProject("Ship", "Erection", Day, Day.AddDays(9), Day, Day, "planner", "0", "");
+            string task = main.Form.ANI_AddTask("", "Deck", Day, Day.AddDays(1), Day, Day.AddDays(1), true, "", null);
+            MainWindow.Field<DevExpress.XtraTab.XtraTabControl>(Ctrl, "tabCtrl").SelectedTabPage = MainWindow.Field<DevExpress.XtraTab.XtraTabPage>(Ctrl, "tpAnimation");
+            GanttChart gantt = MainWindow.Field<GanttChart>(Ctrl, "ganttAnimation");
+            Click("tsAddAnimation");
+            GridNode scene = Assert.Single(gantt.Grid.GridStructure.RootNodes);
+            gantt.Grid.FocusedCell = scene.GetCell(1);
+            Click("cmAddCamera");
+            GridNode camera = Assert.Single(scene.SubNodes);
+            // The row picked in the grid, as the grid reports a click on it.
+            typeof(SimulationCtrl).GetMethod("ganttAnimation_OnGridCellSelectChanged", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Ctrl, new object[] { camera.GetCell(1), new CellSelectChangedEventArgs(true) });
+            Click("tsAddAnimationKey");
+            Assert.True(main.Form.ANI_LinkAnimationToTask(((AnimationItem)camera.UserReference).GUID, task));
+
+            main.Form.ANI_SaveProject(new[] { project }, schedule);
+            main.Form.ANI_OpenFile(schedule, false);
+
+            SimulationVO loaded = Assert.Single(Ctrl.GetSimulationList());
+            AnimationItem animation = Assert.Single(loaded.listTask).linkAnimationItem;
+            Assert.Equal(AnimationItemType.CAMERA, animation.type);
+            Assert.Empty(animation.SubItems);
+            Assert.Equal(AnimationItemType.SCENE, animation.Parent.type);
+            Assert.Same(animation, Assert.Single(animation.Parent.SubItems));
+            AnimationKeyItem key = Assert.Single(animation.KeyItems);
+            Assert.NotEqual(-1, key.AnimationKeyID);
+            Assert.Equal(key.AnimationKeyGUID, IVIZZARD.ANI_GetAnimationKeyGUIDByKeyID(main.Form.vizcore, animation.AnimationID, key.AnimationKeyID));
+        }
+
+        [Fact]
+        public void AnimationKey_AddedAtTheMarkersStartIsAtTimeZeroAndTheLastButtonGoesToIt()
+        {
+            XtraTabControlSelect("tpSimulationList");
+            Click("tsAddSimulationList");
+            XtraTabControlSelect("tpAnimation");
+            GanttChart gantt = MainWindow.Field<GanttChart>(Ctrl, "ganttAnimation");
+            Click("cmAddScene");
+            GridNode scene = Assert.Single(gantt.Grid.GridStructure.RootNodes);
+            gantt.Grid.FocusedCell = scene.GetCell(1);
+            main.ModelTree.SelectedNode = main.ModelNode("DECK-01");
+            Click("cmAddAnimationSet");
+            GridNode model = Assert.Single(scene.SubNodes);
+            // The row picked in the grid, as the grid reports a click on it.
+            typeof(SimulationCtrl).GetMethod("ganttAnimation_OnGridCellSelectChanged", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Ctrl, new object[] { model.GetCell(1), new CellSelectChangedEventArgs(true) });
+
+            Click("tsAddAnimationKey");
+            AnimationKeyItem key = Assert.Single(((AnimationItem)model.UserReference).KeyItems);
+            Assert.Equal(0f, key.fStartTime);
+
+            Click("tsAnimationLast");
+            Assert.Equal(gantt.DateScaler.LowerBound, MainWindow.Field<GanttCurrentLineItem>(Ctrl, "currentAnimationLineItem").dateTime);
         }
     }
 }
