@@ -310,17 +310,8 @@ namespace VIZCore3D
         /// </summary>
         private void ReadAnimations(Func<Stream> open, bool replace)
         {
-            XElement root;
-            try
-            {
-                using (Stream stream = open())
-                    root = XDocument.Load(stream).Root;
-            }
-            catch (Exception)
-            {
-                return;
-            }
-            if (root.Name != "AnimationData")
+            XElement root = ReadRoot(open, "AnimationData");
+            if (root == null)
                 return;
             if (replace)
                 animations.Clear();

@@ -104,12 +104,20 @@ namespace VIZCore3D
         /// </summary>
         private static XElement ReadReviews(string file)
         {
+            return ReadRoot(() => File.OpenRead(file), "ReviewData");
+        }
+
+        /// <summary>
+        /// The XML root of the opened data when it has the name (the stand-in's own file forms); else null.
+        /// </summary>
+        private static XElement ReadRoot(Func<Stream> open, string name)
+        {
             try
             {
-                using (Stream stream = File.OpenRead(file))
+                using (Stream stream = open())
                 {
                     XElement root = XDocument.Load(stream).Root;
-                    return root.Name == "ReviewData" ? root : null;
+                    return root.Name == name ? root : null;
                 }
             }
             catch (Exception)
