@@ -130,6 +130,28 @@ namespace Jalrirel.Tests
         }
 
         [Fact]
+        public void ListDeleteButton_DeletesTheClickedScheduleAndLeavesTheOther()
+        {
+            XtraTabControlSelect("tpSimulationList");
+            Click("tsAddSimulationList");
+            Click("tsAddSimulationList");
+            MainWindow.Pump(() => false, 300);
+            DataGridView grid = MainWindow.Descendants(MainWindow.Field<DevExpress.XtraGrid.GridControl>(Ctrl, "gcSimulationList")).OfType<DataGridView>().Single();
+            // A left click on the second row, as the user's mouse gives it.
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(0, 1, false);
+            MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0);
+            grid.Focus();
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { press });
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { press });
+
+            Click("tsDeleteSimulationList");
+            Assert.Equal("시뮬레이션001", Assert.Single(Ctrl.GetSimulationList()).Title);
+            DevExpress.XtraGrid.Views.Grid.GridView list = MainWindow.Field<DevExpress.XtraGrid.Views.Grid.GridView>(Ctrl, "gvSimulationList");
+            Assert.Equal(1, list.RowCount);
+            Assert.Equal("시뮬레이션001", list.GetRowCellValue(0, "Title"));
+        }
+
+        [Fact]
         public void LoadingTwoSimulations_GivesEachItsOwnTasksAndLinksEffectsByName()
         {
             main.Form.ANI_AddEffect(new Simulation_Effect { Name = "Rise" });

@@ -236,9 +236,8 @@ namespace Simulation.Control
 		/// </summary>
 		public void DeleteSimulationList()
 		{
-			// Clearing focus first raises FocusedRowChanged with no row. That disables the tabs
-			// and unloads the current simulation before any of the simulations behind it are
-			// removed.
+			// While the list has rows, no row handle leaves the focus and the selection as they
+			// are, so the selected simulations are still found below.
 			gvSimulationList.FocusedRowHandle = -1;
 
 			// Selected rows are gathered before deleting, because removing items from the bound

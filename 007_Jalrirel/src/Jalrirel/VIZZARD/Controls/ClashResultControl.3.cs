@@ -335,8 +335,7 @@ namespace Jalrirel.VIZZARD.Controls
             // Closed whether or not it was shown, since visibility was only checked when stepping.
             progress.Close();
             this.Cursor = Cursors.Default;
-            // Setting -1 first makes the next assignment a real change of focus. Focus handling
-            // then runs again for the saved row even when its handle is the same.
+            // While the grid has rows, -1 leaves the focus as it is; the saved row keeps it.
             gvClashTestResult.FocusedRowHandle = -1;
             gvClashTestResult.FocusedRowHandle = focusedRow;
             // Redraws the grid so the snapshot paths filled in above are shown.

@@ -57,7 +57,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public int FocusedRowHandle
         {
             get { return focusedRowHandle; }
-            set { SetFocusedRow(IsValidRowHandle(value) ? value : GridControl.InvalidRowHandle, false); }
+            // An invalid handle while the view has rows changes nothing, as DevExpress documents.
+            set { if (IsValidRowHandle(value) || rows.Count == 0) SetFocusedRow(IsValidRowHandle(value) ? value : GridControl.InvalidRowHandle, false); }
         }
 
         public GridColumn FocusedColumn
