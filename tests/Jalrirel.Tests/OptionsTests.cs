@@ -1,9 +1,11 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
 using Jalrirel.VIZZARD;
 using Jalrirel.VIZZARD.Controls;
 using Jalrirel.VIZZARD.Util;
@@ -65,6 +67,26 @@ namespace Jalrirel.Tests
             main.Form.AutoUnload = autoUnload;
             Run("LoadAppConfiguration");
             Assert.Equal(!autoUnload, main.Form.AutoUnload);
+            panel.CloseControl();
+        }
+
+        [Fact]
+        public void HomePanel_CylinderSpinEditsAndFileOpenRadioGroupKeepTheirDesignedHeightInTheScrolledArea()
+        {
+            RibbonControl ribbon = MainWindow.Field<RibbonControl>(main.Form, "ribbonControl");
+            ribbon.SelectedPage = MainWindow.Field<RibbonPage>(main.Form, "rPageHome");
+            MainWindow.Field<BarButtonItem>(main.Form, "btnConfiguration").PerformClick();
+            ConfigurationControl panel = MainWindow.Field<ConfigurationControl>(main.Form, "configCtrl");
+            LayoutControl layout = MainWindow.Field<LayoutControl>(panel, "layoutControl2");
+            MainWindow.Pump(() => false, 300);
+
+            // Designed 20 px (a spin edit) and 40 px (two radio buttons) tall, in a page laid out taller than the panel.
+            foreach (string name in new[] { "seNormalCylinderSide", "seSmallCylinderSide", "rgUseShapeCache" })
+            {
+                Control control = MainWindow.Field<Control>(panel, name);
+                Assert.Equal(name == "rgUseShapeCache" ? 40 : 20, control.Height);
+                Assert.True(control.Visible && layout.DisplayRectangle.Contains(control.Bounds), name + " " + control.Bounds + " outside " + layout.DisplayRectangle);
+            }
             panel.CloseControl();
         }
 

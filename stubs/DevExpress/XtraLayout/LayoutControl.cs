@@ -1,4 +1,4 @@
-// Stand-in for DevExpress LayoutControl (not served here): only what the program uses, on a Panel that places its items' controls at their designed places, growing the flexible ones with the panel and keeping each at least at its MinSize.
+// Stand-in for DevExpress LayoutControl (not served here): only what the program uses, on a Panel that places its items' controls at their designed places, growing the flexible ones with the panel and keeping each at least at its MinSize (else what its control needs to show); with AutoScroll (on unless the program turns it off) it scrolls over what does not fit.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -15,10 +15,13 @@ namespace DevExpress.XtraLayout
 		LayoutControlGroup root;
 		readonly List<KeyValuePair<Rectangle, string>> captions = new List<KeyValuePair<Rectangle, string>>();
 		readonly List<Rectangle> borders = new List<Rectangle>();
+		Point arrangedAt;
+		Size reach;
+		int right;
 
 		public static Type CustomizationFormType { get; set; }
 
-		public LayoutControl() { SetStyle(ControlStyles.ResizeRedraw, true); }
+		public LayoutControl() { SetStyle(ControlStyles.ResizeRedraw, true); AutoScroll = true; }
 
 		public LayoutControlGroup Root
 		{
@@ -56,12 +59,34 @@ namespace DevExpress.XtraLayout
 		protected override void OnLayout(LayoutEventArgs levent)
 		{
 			base.OnLayout(levent);
+			Size client = ClientSize;
+			if (!AutoScroll) { Lay(client); return; }
+			// With AutoScroll the items keep at least their least size, and the panel scrolls over the content (controls,
+			// captions, borders) that its client area lacks. Mono's scroll bars lie inside the client area: a shown one
+			// takes its breadth from the other direction.
+			Size least = root == null ? Size.Empty : new Size(Least(root, true), Least(root, false));
+			Size content = Lay(new Size(Math.Max(client.Width, least.Width), Math.Max(client.Height, least.Height)));
+			bool down = content.Height > client.Height, across = content.Width > client.Width - (down ? SystemInformation.VerticalScrollBarWidth : 0);
+			down |= content.Height > client.Height - (across ? SystemInformation.HorizontalScrollBarHeight : 0);
+			if (down || across) content = Lay(new Size(Math.Max(client.Width - (down ? SystemInformation.VerticalScrollBarWidth : 0), least.Width), Math.Max(client.Height - (across ? SystemInformation.HorizontalScrollBarHeight : 0), least.Height)));
+			if (AutoScrollMinSize != content) AutoScrollMinSize = content;
+		}
+
+		// Arranges the items in the given size from the scrolled origin; answers how far their controls, captions and borders reach.
+		Size Lay(Size size)
+		{
 			captions.Clear();
 			borders.Clear();
-			if (root == null) return;
-			Rectangle area = DisplayRectangle;
-			Arrange(root, new Rectangle(area.Location, AutoScroll ? new Size(Math.Max(area.Width, root.Width), Math.Max(area.Height, root.Height)) : area.Size));
+			reach = Size.Empty;
+			arrangedAt = DisplayRectangle.Location;
+			right = arrangedAt.X + size.Width;
+			if (root != null) Arrange(root, new Rectangle(arrangedAt, size));
+			foreach (Rectangle r in borders) Reach(r);
+			foreach (KeyValuePair<Rectangle, string> c in captions) Reach(c.Key);
+			return reach;
 		}
+
+		void Reach(Rectangle r) { reach = new Size(Math.Max(reach.Width, r.Right - arrangedAt.X), Math.Max(reach.Height, r.Bottom - arrangedAt.Y)); }
 
 		// Places a group (or item) in the given bounds. A group cuts its designed area into bands at its
 		// shown items' edges: bands no shown item covers (hidden items) close up, and the space the bounds
@@ -189,11 +214,21 @@ namespace DevExpress.XtraLayout
 			return Math.Max(0, designed - contentEnd + used);
 		}
 
-		// The least width (height) of an item: its MinSize, and for a group what its bands take at their least.
+		// The least width (height) of an item: its MinSize, else (height) what its control needs to show: its MinimumSize, and up to
+		// the item's designed height a radio group 20 px for each row of its items, another control one text line; and for a group
+		// what its bands take at their least.
 		static int Least(BaseLayoutItem item, bool horizontal)
 		{
 			int least = horizontal ? item.MinSize.Width : item.MinSize.Height;
 			LayoutGroup group = item as LayoutGroup;
+			Control control = item is LayoutControlItem ? ((LayoutControlItem)item).Control : null;
+			if (control != null && !horizontal && least == 0)
+			{
+				RadioGroup radio = control as RadioGroup;
+				int columns = radio == null ? 0 : radio.Properties.Columns, padding = item.Padding.Top + item.Padding.Bottom;
+				int shows = radio == null ? control.Font.Height + 7 : (columns > 0 ? (radio.Properties.Items.Count + columns - 1) / columns : 1) * 20;
+				least = Math.Max(Math.Min(item.Height - padding, shows), control.MinimumSize.Height) + padding;
+			}
 			if (group == null) return least;
 			int[] length, bandLeast;
 			bool[] flexible;
@@ -203,7 +238,7 @@ namespace DevExpress.XtraLayout
 			return Math.Max(least, need);
 		}
 
-		// Fixed in one direction: held by the item's size constraints, or (height) a one-line editor or tool strip, or a group with no band that may grow.
+		// Fixed in one direction: held by the item's size constraints, or (height) a one-line editor, tool strip or track bar, or a group with no band that may grow.
 		static bool IsFixed(BaseLayoutItem item, bool horizontal)
 		{
 			if (horizontal ? item.FixedWidth : item.FixedHeight) return true;
@@ -212,7 +247,7 @@ namespace DevExpress.XtraLayout
 			{
 				Control c = controlItem.Control;
 				TextBoxBase box = c as TextBoxBase;
-				if ((box != null && !box.Multiline) || c is ComboBox || c is UpDownBase || c is ButtonBase || c is DateTimePicker || c is ToolStrip) return true;
+				if ((box != null && !box.Multiline) || c is ComboBox || c is UpDownBase || c is ButtonBase || c is DateTimePicker || c is ToolStrip || c is TrackBar) return true;
 			}
 			LayoutGroup group = item as LayoutGroup;
 			if (group == null) return false;
@@ -244,6 +279,8 @@ namespace DevExpress.XtraLayout
 			Control control = controlItem.Control;
 			if (control == null) return;
 			if (control.Parent != this) Controls.Add(control);
+			// A label that sizes itself to its text grows no further than the layout's right edge.
+			if (control is Label && control.AutoSize) control.MaximumSize = new Size(Math.Max(1, right - r.X), 0);
 			Size size = new Size(Math.Max(0, r.Width), Math.Max(0, r.Height));
 			if (!controlItem.FillControlToClientArea)
 			{
@@ -256,11 +293,14 @@ namespace DevExpress.XtraLayout
 			}
 			control.Bounds = new Rectangle(r.Location, size);
 			control.Visible = true;
+			Reach(control.Bounds);
 		}
 
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
+			// Captions and borders stay where they were laid out; scrolling since then moves them as it moved the controls.
+			e.Graphics.TranslateTransform(DisplayRectangle.X - arrangedAt.X, DisplayRectangle.Y - arrangedAt.Y);
 			foreach (Rectangle r in borders) ControlPaint.DrawBorder(e.Graphics, new Rectangle(r.X, r.Y + CaptionHeight / 2, r.Width, Math.Max(0, r.Height - CaptionHeight / 2)), SystemColors.ControlDark, ButtonBorderStyle.Solid);
 			foreach (KeyValuePair<Rectangle, string> c in captions)
 			{
