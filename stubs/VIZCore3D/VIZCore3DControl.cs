@@ -19,6 +19,7 @@ namespace VIZCore3D
         private readonly ModelTable model = new ModelTable();
         private string plasticColor = Row(192, 192, 192, 255);
         private string shaderLight = Row(0f, 0f, 0f, 0f, 0f, -1f, 0x404040u, 0xC0C0C0u, 0xFFFFFFu, 32f, 1f);
+        private float[] surroundRange = new float[3];
         private bool initialized;
         private bool opened;
         private bool dataChanged;
@@ -122,6 +123,21 @@ namespace VIZCore3D
         private void SetModelPlasticModeColor(float fAlpha, uint color)
         {
             plasticColor = Row(color & 0xFF, (color >> 8) & 0xFF, (color >> 16) & 0xFF, fAlpha);
+        }
+
+        /// <summary>
+        /// The clash result view's fixed surround size (x, y, z), as the floats that
+        /// SetResultViewSurroundShowRangeFixedParam gets in bytes; until it is set, 0 on each axis.
+        /// </summary>
+        private object GetResultViewSurroundShowRangeFixedParam()
+        {
+            return surroundRange.Clone();
+        }
+
+        private void SetResultViewSurroundShowRangeFixedParam(object vSize)
+        {
+            byte[] bytes = (byte[])vSize;
+            surroundRange = new[] { BitConverter.ToSingle(bytes, 0), BitConverter.ToSingle(bytes, 4), BitConverter.ToSingle(bytes, 8) };
         }
 
         private static string Row(params object[] columns)

@@ -3,6 +3,8 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Jalrirel.VIZZARD;
@@ -43,6 +45,23 @@ namespace Jalrirel.Tests
         private int Index(string name)
         {
             return IVIZZARD.GetAllObjects(main.Form.vizcore, false, false).Single(n => n.NodeName == name).Index;
+        }
+
+        [Fact]
+        public void OptionsPanel_ShowsTheClashPageAndKeepsItsResultViewRange()
+        {
+            MainWindow.Field<RibbonControl>(main.Form, "ribbonControl").SelectedPage = MainWindow.Field<RibbonPage>(main.Form, "rPageClash");
+            MainWindow.Field<BarButtonItem>(main.Form, "btnConfiguration").PerformClick();
+            ConfigurationControl panel = MainWindow.Field<ConfigurationControl>(main.Form, "configCtrl");
+            Assert.True(panel.IsConfigurationShow);
+            MainWindow.Field<SpinEdit>(panel, "seClashShowRange").EditValue = 250m;
+            panel.CloseControl();
+
+            // The ribbon button makes a new panel, which reads the range back from the window.
+            MainWindow.Field<BarButtonItem>(main.Form, "btnConfiguration").PerformClick();
+            panel = MainWindow.Field<ConfigurationControl>(main.Form, "configCtrl");
+            Assert.Equal(250f, Convert.ToSingle(MainWindow.Field<SpinEdit>(panel, "seClashShowRange").EditValue));
+            panel.CloseControl();
         }
 
         [Fact]
