@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
@@ -50,16 +49,13 @@ namespace Jalrirel.Tests
         [Fact]
         public void OptionsPanel_ShowsTheClashPageAndKeepsItsResultViewRange()
         {
-            MainWindow.Field<RibbonControl>(main.Form, "ribbonControl").SelectedPage = MainWindow.Field<RibbonPage>(main.Form, "rPageClash");
-            MainWindow.Field<BarButtonItem>(main.Form, "btnConfiguration").PerformClick();
-            ConfigurationControl panel = MainWindow.Field<ConfigurationControl>(main.Form, "configCtrl");
+            ConfigurationControl panel = main.OpenOptions("rPageClash");
             Assert.True(panel.IsConfigurationShow);
             MainWindow.Field<SpinEdit>(panel, "seClashShowRange").EditValue = 250m;
             panel.CloseControl();
 
             // The ribbon button makes a new panel, which reads the range back from the window.
-            MainWindow.Field<BarButtonItem>(main.Form, "btnConfiguration").PerformClick();
-            panel = MainWindow.Field<ConfigurationControl>(main.Form, "configCtrl");
+            panel = main.OpenOptions("rPageClash");
             Assert.Equal(250f, Convert.ToSingle(MainWindow.Field<SpinEdit>(panel, "seClashShowRange").EditValue));
             panel.CloseControl();
         }

@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using DevExpress.XtraBars;
-using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using Jalrirel.VIZZARD;
@@ -52,10 +50,7 @@ namespace Jalrirel.Tests
         [Fact]
         public void HomePanel_ChangedSettingIsSavedAndReadBackAtTheNextStart()
         {
-            RibbonControl ribbon = MainWindow.Field<RibbonControl>(main.Form, "ribbonControl");
-            ribbon.SelectedPage = MainWindow.Field<RibbonPage>(main.Form, "rPageHome");
-            MainWindow.Field<BarButtonItem>(main.Form, "btnConfiguration").PerformClick();
-            ConfigurationControl panel = MainWindow.Field<ConfigurationControl>(main.Form, "configCtrl");
+            ConfigurationControl panel = main.OpenOptions("rPageHome");
             Assert.True(panel.IsConfigurationShow);
 
             MainWindow.Field<CheckEdit>(panel, "ckAutoUnload").Checked = !autoUnload;
@@ -73,10 +68,7 @@ namespace Jalrirel.Tests
         [Fact]
         public void HomePanel_CylinderSpinEditsAndFileOpenRadioGroupKeepTheirDesignedHeightInTheScrolledArea()
         {
-            RibbonControl ribbon = MainWindow.Field<RibbonControl>(main.Form, "ribbonControl");
-            ribbon.SelectedPage = MainWindow.Field<RibbonPage>(main.Form, "rPageHome");
-            MainWindow.Field<BarButtonItem>(main.Form, "btnConfiguration").PerformClick();
-            ConfigurationControl panel = MainWindow.Field<ConfigurationControl>(main.Form, "configCtrl");
+            ConfigurationControl panel = main.OpenOptions("rPageHome");
             LayoutControl layout = MainWindow.Field<LayoutControl>(panel, "layoutControl2");
             MainWindow.Pump(() => false, 300);
 
