@@ -110,17 +110,8 @@ namespace Jalrirel.Tests
         public void ClashTest_SavedToAFileIsListedAgainWithItsSidesWhenTheFileIsOpened()
         {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dcs");
-            MainWindow.Field<BarItem>(main.Form, "btnClashNew").PerformClick();
             ClabelreTro tests = MainWindow.Field<ClabelreTro>(main.Form, "ClashCtrl");
-            ClashTaskVO task = tests.CurrentTask;
-            SelectGroupClashItemUserControl sides = MainWindow.Field<SelectGroupClashItemUserControl>(main.Form, "SelectClashCtrl");
-            main.Form.SetSelectedMulti(new[] { Index("PIPE-01") }, true, false, false);
-            MainWindow.Field<Button>(sides, "btnFixedGroupGetSelectedNode").PerformClick();
-            main.Form.DeselectAll();
-            main.Form.SetSelectedMulti(new[] { Index("BEAM-07") }, true, false, false);
-            MainWindow.Field<Button>(sides, "btnMovingGroupGetSelectedNode").PerformClick();
-            MainWindow.Field<BarItem>(main.Form, "btnClashStart").PerformClick();
-            Assert.True(MainWindow.Pump(() => task.IsTested));
+            ClashTaskVO task = Run("PIPE-01", "BEAM-07");
 
             main.FileNames.Enqueue(file);
             MainWindow.Field<BarItem>(main.Form, "btnClashGetout").PerformClick();
