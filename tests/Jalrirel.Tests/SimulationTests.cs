@@ -230,5 +230,44 @@ namespace Jalrirel.Tests
             Click("tsAnimationLast");
             Assert.Equal(gantt.DateScaler.LowerBound, MainWindow.Field<GanttCurrentLineItem>(Ctrl, "currentAnimationLineItem").dateTime);
         }
+
+        [Fact]
+        public void SavedEffects_AreListedByTheSchedulePanelOfTheNextStart()
+        {
+            string file = Ctrl.strSimulationCustomEffectPath;
+            byte[] kept = File.Exists(file) ? File.ReadAllBytes(file) : null;
+            XtraTabControlSelect("tpComposition");
+            Click("tsAddShape");
+            Click("tsAddTransform");
+            Click("tsAddEffect");
+            // The names and links the user gives the new rows in the grids.
+            SimulationShapeItem shape = Ctrl.GetShapeList().Last();
+            SimulationTransformItem transform = Ctrl.GetTransformList().Last();
+            SimulationEffectItem effect = Ctrl.GetEffectList().Last();
+            shape.Name = "Red";
+            transform.Name = "Lift";
+            effect.Name = "Rise";
+            effect.StartShape = shape;
+            effect.Transform = transform;
+            try
+            {
+                Click("tsSaveEffect");
+                using (SimulationCtrl next = new SimulationCtrl())
+                {
+                    Assert.Equal(Ctrl.GetShapeList().Select(i => i.Name), next.GetShapeList().Select(i => i.Name));
+                    Assert.Equal(Ctrl.GetTransformList().Select(i => i.Name), next.GetTransformList().Select(i => i.Name));
+                    SimulationEffectItem saved = next.GetEffectList().Single(i => i.Name == "Rise");
+                    Assert.Equal("Red", saved.StartShape.Name);
+                    Assert.Equal("Lift", saved.Transform.Name);
+                }
+            }
+            finally
+            {
+                Ctrl.GetShapeList().Remove(shape);
+                Ctrl.GetTransformList().Remove(transform);
+                if (kept != null) File.WriteAllBytes(file, kept);
+                else if (File.Exists(file)) File.Delete(file);
+            }
+        }
     }
 }

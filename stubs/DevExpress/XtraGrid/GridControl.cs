@@ -82,6 +82,14 @@ namespace DevExpress.XtraGrid
             if (mainView != null) mainView.RefreshData();
         }
 
+        // As DevExpress's grid, which binds its data source when it is first shown: a list filled
+        // after it was set shows its rows then.
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            RefreshDataSource();
+        }
+
         public void ExportToCsv(string filePath, CsvExportOptions options)
         {
             ColumnView view = mainView as ColumnView;

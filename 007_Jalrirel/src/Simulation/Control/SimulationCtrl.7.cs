@@ -121,9 +121,9 @@ namespace Simulation.Control
             XmlReaderSettings set = new XmlReaderSettings();
             set.IgnoreComments = true;
             set.ValidationType = ValidationType.DTD;
-            XmlReader reader = XmlReader.Create(strPath, set);
             XmlDocument dom = new XmlDocument();
-            dom.Load(reader);
+            using (XmlReader reader = XmlReader.Create(strPath, set))
+                dom.Load(reader);
             XmlNode root = dom.SelectSingleNode("Simulation");
             if (root == null) return;
             // Effects resolve their shapes and transform by name against the lists filled earlier

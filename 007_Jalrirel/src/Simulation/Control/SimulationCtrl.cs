@@ -67,8 +67,8 @@ namespace Simulation.Control
 
         public bool bInitBasicEffectAnimation = false;
 
-        public string strSimulationCustomEffectPath = null;
-        public string strSimulationEffectPath = null;
+        public string strSimulationCustomEffectPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\Jalrirel\VIZZARD\SimulationCustomEffect.xml";
+        public string strSimulationEffectPath = Application.StartupPath + "\\SimulationEffect.xml";
 
         public string strSimulationShapePath = null;
 
