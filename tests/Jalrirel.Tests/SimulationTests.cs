@@ -207,6 +207,38 @@ namespace Jalrirel.Tests
         }
 
         [Fact]
+        public void ScheduleSavedAndOpenedFromTheList_ListsItsScenesAndTheModelAnimationAgain()
+        {
+            XtraTabControlSelect("tpSimulationList");
+            Click("tsAddSimulationList");
+            XtraTabControlSelect("tpAnimation");
+            GanttChart gantt = MainWindow.Field<GanttChart>(Ctrl, "ganttAnimation");
+            Click("tsAddAnimation");
+            Click("tsAddAnimation");
+            gantt.Grid.FocusedCell = gantt.Grid.RootNodes[0].GetCell(1);
+            main.ModelTree.SelectedNode = main.ModelNode("DECK-01");
+            Click("cmAddAnimationSet");
+
+            // Saved and opened twice: the second save writes what the first open gave back (over
+            // the first file, removed so that no overwrite question comes).
+            for (int i = 0; i < 2; i++)
+            {
+                File.Delete(schedule);
+                XtraTabControlSelect("tpSimulationList");
+                main.FileNames.Enqueue(schedule);
+                Click("tsExportSimulationList");
+                main.FileNames.Enqueue(schedule);
+                Click("tsOpenSimulationList");
+                XtraTabControlSelect("tpAnimation");
+
+                Assert.Equal(3, Assert.Single(Ctrl.GetSimulationList()).listAnimation.Count);
+                Assert.Equal(new List<AnimationItemType> { AnimationItemType.SCENE, AnimationItemType.SCENE }, gantt.Grid.RootNodes.Select(n => ((AnimationItem)n.UserReference).type));
+                Assert.Equal(AnimationItemType.MODEL, ((AnimationItem)Assert.Single(gantt.Grid.RootNodes[0].SubNodes).UserReference).type);
+                Assert.Empty(gantt.Grid.RootNodes[1].SubNodes);
+            }
+        }
+
+        [Fact]
         public void AnimationKey_AddedAtTheMarkersStartIsAtTimeZeroAndTheLastButtonGoesToIt()
         {
             XtraTabControlSelect("tpSimulationList");

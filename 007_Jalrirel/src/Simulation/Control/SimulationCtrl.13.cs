@@ -602,11 +602,12 @@ namespace Simulation.Control
                 try
                 {
                     // When several animations match, Find returns the first. listAnimation below
-                    // receives every SIMULATION-parented animation, the planning one included.
-                    AnimationItem plan = listAnimationTmp.Find(p => p.ParentID == simulation.UID && p.ParentItemType == AnimationParentItemType.SIMULATION && p.PlayItemType == PlayItemType.PlaningAni);
+                    // receives every other animation saved for this simulation, sub-animations
+                    // included, as the flat list holds them when they are made.
+                    AnimationItem plan = listAnimationTmp.Find(p => p.ProjectID == simulation.UID && p.ParentItemType == AnimationParentItemType.SIMULATION && p.PlayItemType == PlayItemType.PlaningAni);
                     if (plan != null) simulation.LinkPlayAnimation = plan;
 
-                    simulation.listAnimation.AddRange(listAnimationTmp.Where(p => p.ParentID == simulation.UID && p.ParentItemType == AnimationParentItemType.SIMULATION));
+                    simulation.listAnimation.AddRange(listAnimationTmp.Where(p => p.ProjectID == simulation.UID && p.PlayItemType != PlayItemType.PlaningAni));
                 }
                 catch (Exception) { }
             }
