@@ -43,11 +43,11 @@ namespace PeldaNo.Utility.Models
             Matrix[10] = 1;
             Matrix[11] = 0;
 
-            // Rotation stays identity, and the translation slots get max minus min per axis: bound
-            // box (0,0,0,10,20,30) gives 10, 20 and 30.
-            Matrix[3] = boundbox[3] - boundbox[0];
-            Matrix[7] = boundbox[4] - boundbox[1];
-            Matrix[11] = boundbox[5] - boundbox[2];
+            // Rotation stays identity, and the translation slots get the midpoint of min and max per
+            // axis: bound box (0,0,0,10,20,30) gives 5, 10 and 15.
+            Matrix[3] = (boundbox[3] + boundbox[0]) * 0.5f;
+            Matrix[7] = (boundbox[4] + boundbox[1]) * 0.5f;
+            Matrix[11] = (boundbox[5] + boundbox[2]) * 0.5f;
 
             this.SetMinMaxPoints(boundbox, Matrix);
         }
