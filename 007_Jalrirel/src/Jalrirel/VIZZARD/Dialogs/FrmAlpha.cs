@@ -114,16 +114,24 @@ namespace Jalrirel.VIZZARD.Dialogs
 		{
 			IVIZZARD.RestoreAllObjectAlpha(this.vizcore);
 			this.bRestore = true;
+			this.tbAlpha.EditValueChanged -= new EventHandler(this.tbAlpha_EditValueChanged);
+			this.txtAlpha.EditValueChanged -= new EventHandler(this.txtAlpha_EditValueChanged);
 			this.tbAlpha.Value = this.PreviousAlpha;
 			this.txtAlpha.Text = this.PreviousAlpha.ToString();
+			this.tbAlpha.EditValueChanged += new EventHandler(this.tbAlpha_EditValueChanged);
+			this.txtAlpha.EditValueChanged += new EventHandler(this.txtAlpha_EditValueChanged);
 		}
 
 		private void btnRestoreSelectedNode_Click(object sender, EventArgs e)
 		{
 			IVIZZARD.RestoreSelectedObjectAlpha(this.vizcore);
 			this.bRestore = true;
+			this.tbAlpha.EditValueChanged -= new EventHandler(this.tbAlpha_EditValueChanged);
+			this.txtAlpha.EditValueChanged -= new EventHandler(this.txtAlpha_EditValueChanged);
 			this.tbAlpha.Value = this.PreviousAlpha;
 			this.txtAlpha.Text = this.PreviousAlpha.ToString();
+			this.tbAlpha.EditValueChanged += new EventHandler(this.tbAlpha_EditValueChanged);
+			this.txtAlpha.EditValueChanged += new EventHandler(this.txtAlpha_EditValueChanged);
 		}
 
 		private void btnOK_Click(object sender, EventArgs e)
