@@ -357,7 +357,7 @@ namespace Timeline.Control
         {
             try
             {
-                if (dicMarker.ContainsKey(timeScaler.MarkerSelectIndex))
+                if (dicMarker.ContainsKey(timeScaler.MarkerSelectIndex) && (nIndex == timeScaler.MarkerSelectIndex || !dicMarker.ContainsKey(nIndex)))
                 {
                     Marker marker = dicMarker[timeScaler.MarkerSelectIndex];
                     marker.Index = nIndex;
@@ -374,10 +374,14 @@ namespace Timeline.Control
         }
         public void DeleteAllMarker()
         {
+            foreach (Marker mk in dicMarker.Values)
+                IVIZZARD.DeleteAniKey(vizcore, mk.ID);
             dicMarker.Clear();
         }
         public void DeleteMarker()
         {
+            if (dicMarker.ContainsKey(timeScaler.MarkerIndex))
+                IVIZZARD.DeleteAniKey(vizcore, dicMarker[timeScaler.MarkerIndex].ID);
             dicMarker.Remove(timeScaler.MarkerIndex);
         }
 
@@ -1539,7 +1543,7 @@ namespace Timeline.Control
             {
                 if (dicKeyItem.ContainsKey(i))
                 {
-                    for (int j = 0; j < dicKeyItem[i].Count; j++)
+                    for (int j = dicKeyItem[i].Count - 1; j >= 0; j--)
                     {
                         if ((SelectBox.Rect.Left < dicKeyItem[i][j].rect.Left)
                             && (SelectBox.Rect.Right > dicKeyItem[i][j].rect.Right)
@@ -1547,9 +1551,10 @@ namespace Timeline.Control
                             && (SelectBox.Rect.Bottom > dicKeyItem[i][j].rect.Bottom))
                         {
                             IVIZZARD.DeleteAniKey(vizcore, dicKeyItem[i][j].ID);
+                            dicKeyItem[i].RemoveAt(j);
                         }
                     }
-                    dicKeyItem.Remove(i);
+                    if (dicKeyItem[i].Count == 0) dicKeyItem.Remove(i);
                 }
 
                 if (dicCameraItem.ContainsKey(i))
@@ -1635,19 +1640,26 @@ namespace Timeline.Control
                 }
             }
 
-            // Cells outside the range are carried over unchanged.
+            // Cells outside the range, and cells in it that the box does not hold, are carried over
+            // unchanged. A mirrored camera key takes its cell, because a cell holds only one.
             foreach (KeyValuePair<int, List<KeyItem2>> pair in dicKeyItem)
             {
-                if (pair.Key < nStart || pair.Key > nEnd)
+                if (pair.Key < nStart || pair.Key > nEnd || !ContainsKeyItemInSelectBox(pair.Key))
                 {
-                    dicKeyItemNew.Add(pair.Key, pair.Value);
+                    if (dicKeyItemNew.ContainsKey(pair.Key))
+                        dicKeyItemNew[pair.Key].AddRange(pair.Value);
+                    else
+                        dicKeyItemNew.Add(pair.Key, pair.Value);
                 }
             }
             foreach (KeyValuePair<int, CameraItem2> pair in dicCameraItem)
             {
-                if (pair.Key < nStart || pair.Key > nEnd)
+                if (pair.Key < nStart || pair.Key > nEnd || !ContainsCameraItemInSelectBox(pair.Key))
                 {
-                    dicCameraItemNew.Add(pair.Key, pair.Value);
+                    if (dicCameraItemNew.ContainsKey(pair.Key))
+                        IVIZZARD.DeleteAniKey(vizcore, pair.Value.ID);
+                    else
+                        dicCameraItemNew.Add(pair.Key, pair.Value);
                 }
             }
 
@@ -2067,37 +2079,45 @@ namespace Timeline.Control
             // whatever was applied before it.
             try
             {
+                Dictionary<int, List<KeyItem2>> dicMoved = new Dictionary<int, List<KeyItem2>>();
                 foreach (KeyValuePair<int, List<KeyItem2>> pair in dicMoveKeyItems)
                 {
-                    for (int j = 0; j < pair.Value.Count; j++)
+                    if (pair.Value.Count == 0) continue;
+                    List<KeyItem2> lst = dicKeyItem[pair.Key];
+                    int tempkey = pair.Value[0].Index;
+                    for (int i = 0; i < lst.Count; i++)
                     {
-                        List<KeyItem2> lst = dicKeyItem[pair.Key];
-                        int tempkey = -1;
-                        for (int i = 0; i < lst.Count; i++)
+                        lst[i].Index = tempkey;
+                        lst[i].StartTime = new DateTime(GetIndexStartTick(lst[i].Index));
+                        long tick = (long)GetIndexTick();
+                        lst[i].EndTime = lst[i].StartTime.AddTicks(tick);
+                        if (lst[i].IsEffectItem)
                         {
-                            tempkey = pair.Value[j].Index;
-
-                            lst[i].Index = pair.Value[j].Index;
-                            lst[i].StartTime = new DateTime(GetIndexStartTick(lst[i].Index));
-                            long tick = (long)GetIndexTick();
-                            lst[i].EndTime = lst[i].StartTime.AddTicks(tick);
-                            if (lst[i].IsEffectItem)
-                            {
-                                lst[i].effectItem2.Index = lst[i].Index;
-                                lst[i].effectItem2.StartTime = lst[i].StartTime;
-                                lst[i].effectItem2.EndTime = lst[i].EndTime;
-                            }
+                            lst[i].effectItem2.Index = lst[i].Index;
+                            lst[i].effectItem2.StartTime = lst[i].StartTime;
+                            lst[i].effectItem2.EndTime = lst[i].EndTime;
                         }
-                        dicKeyItem.Remove(pair.Key);
-                        dicKeyItem.Add(tempkey, lst);
+                        IVIZZARD.MoveAniKey(vizcore, lst[i].ID, GetCoreTime(lst[i].StartTime.Ticks));
                     }
+                    dicKeyItem.Remove(pair.Key);
+                    dicMoved.Add(tempkey, lst);
+                }
+                foreach (KeyValuePair<int, List<KeyItem2>> pair in dicMoved)
+                {
+                    if (dicKeyItem.ContainsKey(pair.Key))
+                        dicKeyItem[pair.Key].AddRange(pair.Value);
+                    else
+                        dicKeyItem.Add(pair.Key, pair.Value);
                 }
 
-                // Camera keys are found by IndexTmp, their original cell. A camera key already in
-                // the target cell is removed first, because a cell holds only one.
+                // Camera keys are found by IndexTmp, their original cell, and all are taken out
+                // before any is placed. A camera key already in the target cell is removed first,
+                // because a cell holds only one.
+                List<CameraItem2> listCamera = listMoveCameraItem.ConvertAll(m => dicCameraItem[m.IndexTmp]);
+                listMoveCameraItem.ForEach(m => dicCameraItem.Remove(m.IndexTmp));
                 for (int i = 0; i < listMoveCameraItem.Count; i++)
                 {
-                    CameraItem2 item = dicCameraItem[listMoveCameraItem[i].IndexTmp];
+                    CameraItem2 item = listCamera[i];
                     item.Index = listMoveCameraItem[i].Index;
                     item.StartTime = new DateTime(GetIndexStartTick(item.Index));
                     long tick = (long)GetIndexTick();
@@ -2106,12 +2126,10 @@ namespace Timeline.Control
 
                     if (dicCameraItem.ContainsKey(item.Index))
                     {
-                        IVIZZARD.DeleteAniKey(vizcore, item.ID);
+                        IVIZZARD.DeleteAniKey(vizcore, dicCameraItem[item.Index].ID);
 
                         dicCameraItem.Remove(item.Index);
                     }
-
-                    dicCameraItem.Remove(listMoveCameraItem[i].IndexTmp);
 
                     IVIZZARD.MoveAniKey(vizcore, item.ID, GetCoreTime(item.StartTime.Ticks));
 
@@ -2141,6 +2159,11 @@ namespace Timeline.Control
                     long tick = (long)GetIndexTick();
                     item.EndTime = item.StartTime.AddTicks(tick);
 
+                    if (nIndex != timeScaler.CameraItemSelectIndex && dicCameraItem.ContainsKey(nIndex))
+                    {
+                        IVIZZARD.DeleteAniKey(vizcore, dicCameraItem[nIndex].ID);
+                        dicCameraItem.Remove(nIndex);
+                    }
                     dicCameraItem.Remove(timeScaler.CameraItemSelectIndex);
                     IVIZZARD.MoveAniKey(vizcore, item.ID, GetCoreTime(item.StartTime.Ticks));
                     dicCameraItem.Add(item.Index, item);
@@ -3069,6 +3092,7 @@ namespace Timeline.Control
 
                     if (dicT2.ContainsKey(nIndex))
                     {
+                        pair.Value.Index = nIndex;
                         dicT2[nIndex] = pair.Value;
                     }
                     else
