@@ -883,7 +883,7 @@ namespace Timeline.Control
         {
             try
             {
-                if (dicMarker.ContainsKey(timeScaler.MarkerSelectIndex) == true)
+                if (dicMarker.ContainsKey(timeScaler.MarkerSelectIndex) == true && (nIndex == timeScaler.MarkerSelectIndex || !dicMarker.ContainsKey(nIndex)))
                 {
                     Marker temp = dicMarker[timeScaler.MarkerSelectIndex];
                     temp.Index = nIndex;
@@ -3246,21 +3246,28 @@ namespace Timeline.Control
                 #endregion
             }
 
-            // The mirror is one-to-one inside [start, end] and keys outside keep their indexes, so
-            // the Adds into temp cannot collide.
+            // Keys outside [start, end], and buckets in it that the box does not hold, keep their
+            // indexes. A mirrored bucket joins one it lands on, and a mirrored camera key takes its
+            // index, because an index holds one camera.
             foreach (KeyValuePair<int, List<KeyItem2>> item in dicKeyItem)
             {
-                if (item.Key < start || item.Key > end)
+                if (item.Key < start || item.Key > end || !ContainsKeyItemInSelectBox(item.Key))
                 {
-                    temp.Add(item.Key, item.Value);
+                    if (temp.ContainsKey(item.Key))
+                        temp[item.Key].AddRange(item.Value);
+                    else
+                        temp.Add(item.Key, item.Value);
                 }
             }
 
             foreach (KeyValuePair<int, CameraItem2> item in dicCameraItem)
             {
-                if (item.Key < start || item.Key > end)
+                if (item.Key < start || item.Key > end || !ContainsCameraItemInSelectBox(item.Key))
                 {
-                    tempCeameraItem.Add(item.Key, item.Value);
+                    if (tempCeameraItem.ContainsKey(item.Key))
+                        IVIZZARD.DeleteAniKey(vizcore, item.Value.ID);
+                    else
+                        tempCeameraItem.Add(item.Key, item.Value);
                 }
             }
 
@@ -3635,40 +3642,49 @@ namespace Timeline.Control
         public void EditMoveItem()
         {
             // Commits a box drag: every key in each moved bucket takes the bucket's new index, and
-            // the bucket is re-keyed. Any exception, such as a target index that already holds a
-            // bucket, ends the commit without a report.
+            // the bucket is re-keyed; a bucket it lands on is joined. Any exception ends the
+            // commit without a report.
             try
             {
+                Dictionary<int, List<KeyItem2>> dicMoved = new Dictionary<int, List<KeyItem2>>();
                 foreach (KeyValuePair<int, List<KeyItem2>> data in dicMoveKeyItems)
                 {
-                    for (int i = 0; i < data.Value.Count; i++)
+                    if (data.Value.Count == 0) continue;
+                    List<KeyItem2> ltemp = dicKeyItem[data.Key];
+                    int ntemp = data.Value[0].Index;
+                    for (int j = 0; j < ltemp.Count; j++)
                     {
-                        List<KeyItem2> ltemp = dicKeyItem[data.Key];
-                        int ntemp = -1;
-                        for (int j = 0; j < ltemp.Count; j++)
+                        ltemp[j].Index = ntemp;
+
+                        ltemp[j].StartTime = new DateTime(GetIndexStartTick(ltemp[j].Index));
+                        Int64 tempTicks = (Int64)GetIndexTick();
+                        ltemp[j].EndTime = ltemp[j].StartTime.AddTicks(tempTicks);
+
+                        if (ltemp[j].IsEffectItem == true)
                         {
-                            ntemp = data.Value[i].Index;
-                            ltemp[j].Index = data.Value[i].Index;
-
-                            ltemp[j].StartTime = new DateTime(GetIndexStartTick(ltemp[j].Index));
-                            Int64 tempTicks = (Int64)GetIndexTick();
-                            ltemp[j].EndTime = ltemp[j].StartTime.AddTicks(tempTicks);
-
-                            if (ltemp[j].IsEffectItem == true)
-                            {
-                                ltemp[j].effectItem2.Index = ltemp[j].Index;
-                                ltemp[j].effectItem2.StartTime = ltemp[j].StartTime;
-                                ltemp[j].effectItem2.EndTime = ltemp[j].EndTime;
-                            }
+                            ltemp[j].effectItem2.Index = ltemp[j].Index;
+                            ltemp[j].effectItem2.StartTime = ltemp[j].StartTime;
+                            ltemp[j].effectItem2.EndTime = ltemp[j].EndTime;
                         }
-                        dicKeyItem.Remove(data.Key);
-                        dicKeyItem.Add(ntemp, ltemp);
+                        IVIZZARD.MoveAniKey(vizcore, ltemp[j].ID, GetCoreTime(ltemp[j].StartTime.Ticks));
                     }
+                    dicKeyItem.Remove(data.Key);
+                    dicMoved.Add(ntemp, ltemp);
+                }
+                foreach (KeyValuePair<int, List<KeyItem2>> data in dicMoved)
+                {
+                    if (dicKeyItem.ContainsKey(data.Key))
+                        dicKeyItem[data.Key].AddRange(data.Value);
+                    else
+                        dicKeyItem.Add(data.Key, data.Value);
                 }
 
+                // All moving camera keys are taken out before any is placed.
+                List<CameraItem2> listCamera = listMoveCameraItem.ConvertAll(m => dicCameraItem[m.IndexTmp]);
+                listMoveCameraItem.ForEach(m => dicCameraItem.Remove(m.IndexTmp));
                 for (int i = 0; i < listMoveCameraItem.Count; i++)
                 {
-                    CameraItem2 temp = dicCameraItem[listMoveCameraItem[i].IndexTmp];
+                    CameraItem2 temp = listCamera[i];
                     temp.Index = listMoveCameraItem[i].Index;
                     temp.StartTime = new DateTime(GetIndexStartTick(temp.Index));
                     Int64 tempTicks = (Int64)GetIndexTick();
@@ -3678,11 +3694,10 @@ namespace Timeline.Control
                     // and the dictionary before the move.
                     if (dicCameraItem.ContainsKey(temp.Index) == true)
                     {
-                        IVIZZARD.DeleteAniKey(vizcore, temp.ID);
+                        IVIZZARD.DeleteAniKey(vizcore, dicCameraItem[temp.Index].ID);
                         dicCameraItem.Remove(temp.Index);
                     }
 
-                    dicCameraItem.Remove(listMoveCameraItem[i].IndexTmp);
                     IVIZZARD.MoveAniKey(vizcore, temp.ID, GetCoreTime(temp.StartTime.Ticks));
 
                     dicCameraItem.Add(temp.Index, temp);
