@@ -460,6 +460,7 @@ namespace Timeline.Control
                 // enumerated later.
                 if (dicKey.ContainsKey(index))
                 {
+                    pair.Value.Index = index;
                     dicKey[index] = pair.Value;
                 }
                 else
@@ -491,6 +492,7 @@ namespace Timeline.Control
                 int index = Convert.ToInt32(pair.Key * tick / animationTick);
                 if (dicKeyCamera.ContainsKey(index))
                 {
+                    pair.Value.Index = index;
                     dicKeyCamera[index] = pair.Value;
                 }
                 else
@@ -1754,7 +1756,8 @@ namespace Timeline.Control
 
             // New dictionaries are used so a mirrored key cannot overwrite one not yet processed.
             // Mirrored columns stay inside the range, so they never collide with the outside keys
-            // copied below.
+            // copied below. A key in the range that the box does not hold stays, unless a mirrored
+            // key takes its column.
             Dictionary<int, KeyItem> dicTempKey = new Dictionary<int, KeyItem>();
             Dictionary<int, CameraItem> dicTempCamera = new Dictionary<int, CameraItem>();
 
@@ -1794,17 +1797,23 @@ namespace Timeline.Control
             }
             foreach (KeyValuePair<int, KeyItem> Item in dicKeyItem)
             {
-                if (Item.Key < nStartIndex || Item.Key > nEndIndex)
+                if (Item.Key < nStartIndex || Item.Key > nEndIndex || !ContainsKeyItemInSelectBox(Item.Key))
                 {
-                    dicTempKey.Add(Item.Key, Item.Value);
+                    if (dicTempKey.ContainsKey(Item.Key))
+                        IVIZZARD.DeleteAniKey(vizcore, Item.Value.ID);
+                    else
+                        dicTempKey.Add(Item.Key, Item.Value);
                 }
             }
 
             foreach (KeyValuePair<int, CameraItem> Item in dicCameraItem)
             {
-                if (Item.Key < nStartIndex || Item.Key > nEndIndex)
+                if (Item.Key < nStartIndex || Item.Key > nEndIndex || !ContainsCameraItemInSelectBox(Item.Key))
                 {
-                    dicTempCamera.Add(Item.Key, Item.Value);
+                    if (dicTempCamera.ContainsKey(Item.Key))
+                        IVIZZARD.DeleteAniKey(vizcore, Item.Value.ID);
+                    else
+                        dicTempCamera.Add(Item.Key, Item.Value);
                 }
             }
 
@@ -2168,9 +2177,13 @@ namespace Timeline.Control
                 List<int> listKeyDel = new List<int>();
                 List<int> listCameraDel = new List<int>();
 
+                // All moving keys are taken out before any is placed, so only a key that stays can
+                // be the occupant whose engine key is deleted.
+                List<KeyItem> listKey = listMoveKeyItem.ConvertAll(m => dicKeyItem[m.IndexTmp]);
+                listMoveKeyItem.ForEach(m => dicKeyItem.Remove(m.IndexTmp));
                 for (int i = 0; i < listMoveKeyItem.Count; i++)
                 {
-                    KeyItem item = dicKeyItem[listMoveKeyItem[i].IndexTmp];
+                    KeyItem item = listKey[i];
 
                     item.Index = listMoveKeyItem[i].Index;
                     item.StartTime = new DateTime(GetIndexStartTick(item.Index));
@@ -2182,20 +2195,20 @@ namespace Timeline.Control
 
                     if (dicKeyItem.ContainsKey(item.Index))
                     {
-                        listKeyDel.Add(item.ID);
+                        listKeyDel.Add(dicKeyItem[item.Index].ID);
 
                         dicKeyItem.Remove(item.Index);
                     }
-
-                    dicKeyItem.Remove(listMoveKeyItem[i].IndexTmp);
 
                     IVIZZARD.MoveAniKey(vizcore, item.ID, GetCoreTime(item.StartTime.Ticks));
                     dicKeyItem.Add(item.Index, item);
                 }
 
+                List<CameraItem> listCamera = listMoveCameraItem.ConvertAll(m => dicCameraItem[m.IndexTmp]);
+                listMoveCameraItem.ForEach(m => dicCameraItem.Remove(m.IndexTmp));
                 for (int i = 0; i < listMoveCameraItem.Count; i++)
                 {
-                    CameraItem item = dicCameraItem[listMoveCameraItem[i].IndexTmp];
+                    CameraItem item = listCamera[i];
 
                     item.Index = listMoveCameraItem[i].Index;
                     item.StartTime = new DateTime(GetIndexStartTick(item.Index));
@@ -2207,12 +2220,10 @@ namespace Timeline.Control
 
                     if (dicCameraItem.ContainsKey(item.Index))
                     {
-                        listCameraDel.Add(item.ID);
+                        listCameraDel.Add(dicCameraItem[item.Index].ID);
 
                         dicCameraItem.Remove(item.Index);
                     }
-
-                    dicCameraItem.Remove(listMoveCameraItem[i].IndexTmp);
 
                     IVIZZARD.MoveAniKey(vizcore, item.ID, GetCoreTime(item.StartTime.Ticks));
                     dicCameraItem.Add(item.Index, item);
