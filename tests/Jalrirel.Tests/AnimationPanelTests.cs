@@ -165,5 +165,29 @@ namespace Jalrirel.Tests
             Click(1);
             Assert.Empty(timeline.render.dicMarker);
         }
+
+        [Fact]
+        public void KeyInADrawnBox_StaysInTheAnimationWhenItIsPressedAndReleasedWithoutMoving()
+        {
+            AddTwoAnimationsAndAKey();
+            MainWindow.Pump(() => false, 300);
+            RectangleF key = timeline.render.dicKeyItem.Values.Single().rect;
+            int top = MainWindow.Field<ToolStrip>(timeline, "tsMenu").Height;
+
+            // A drag along the key's row from two columns after it to its left edge draws a box
+            // around it; a press and release on the key then applies a box move that ends where
+            // it started.
+            float y = top + key.Y + key.Height / 2;
+            Mouse("TimelineControl_MouseDown", key.Right + key.Width * 2, y);
+            Mouse("TimelineControl_MouseMove", key.X, y);
+            Mouse("TimelineControl_MouseUp", key.X, y);
+            Mouse("TimelineControl_MouseDown", key.X + key.Width / 2, y);
+            Mouse("TimelineControl_MouseUp", key.X + key.Width / 2, y);
+            int column = timeline.render.dicKeyItem.Keys.Single();
+
+            Click(0);
+            Click(1);
+            Assert.Equal(new[] { column }, timeline.render.dicKeyItem.Keys);
+        }
     }
 }
