@@ -314,7 +314,7 @@ namespace Jalrirel.VIZZARD
                 // Presets are split on the "×" multiplication sign, not the letter x. For example,
                 // "1920×1080" gives Width 1920 and Height 1080. Only the user-defined branch
                 // catches parse errors, so a preset needs two numeric parts.
-                string strValue = ((object)btnScreenSize.EditValue).ToString();
+                string strValue = btnScreenSize.EditValue.ToString();
                 string[] arrValue = strValue.Split(new string[] { "×" }, StringSplitOptions.RemoveEmptyEntries);
                 Width = Convert.ToInt32(arrValue[0]);
                 Height = Convert.ToInt32(arrValue[1]);
@@ -415,7 +415,7 @@ namespace Jalrirel.VIZZARD
             }
             else
             {
-                string strValue = ((object)btnScreenSize.EditValue).ToString();
+                string strValue = btnScreenSize.EditValue.ToString();
                 string[] arrValue = strValue.Split(new string[] { "×" }, StringSplitOptions.RemoveEmptyEntries);
                 Width = Convert.ToInt32(arrValue[0]);
                 Height = Convert.ToInt32(arrValue[1]);                

@@ -645,17 +645,17 @@ namespace Jalrirel.VIZZARD
                             if (task.TranslationAxis.Equals("X"))
                             {
                                 item.X = Convert.ToInt32(i) + dX;
-                                val.X = (float)Convert.ToInt32(i);
+                                val.X = Convert.ToInt32(i);
                             }
                             else if (task.TranslationAxis.Equals("Y"))
                             {
                                 item.Y = Convert.ToInt32(i) + dY;
-                                val.Y = (float)Convert.ToInt32(i);
+                                val.Y = Convert.ToInt32(i);
                             }
                             else if (task.TranslationAxis.Equals("Z"))
                             {
                                 item.Z = Convert.ToInt32(i) + dZ;
-                                val.Z = (float)Convert.ToInt32(i);
+                                val.Z = Convert.ToInt32(i);
                             }
                             task.MovingRouteList.Add(item);
                             task.MovingTitleList.Add(val);
@@ -669,17 +669,17 @@ namespace Jalrirel.VIZZARD
                             if (task.TranslationAxis.Equals("X"))
                             {
                                 item.X = Convert.ToInt32(minValue) + dX;
-                                val.X = (float)Convert.ToInt32(minValue);
+                                val.X = Convert.ToInt32(minValue);
                             }
                             else if (task.TranslationAxis.Equals("Y"))
                             {
                                 item.Y = Convert.ToInt32(minValue) + dY;
-                                val.Y = (float)Convert.ToInt32(minValue);
+                                val.Y = Convert.ToInt32(minValue);
                             }
                             else if (task.TranslationAxis.Equals("Z"))
                             {
                                 item.Z = Convert.ToInt32(minValue) + dZ;
-                                val.Z = (float)Convert.ToInt32(minValue);
+                                val.Z = Convert.ToInt32(minValue);
                             }
                             task.MovingRouteList.Add(item);
                             task.MovingTitleList.Add(val);
@@ -696,17 +696,17 @@ namespace Jalrirel.VIZZARD
                             if (task.TranslationAxis.Equals("X"))
                             {
                                 item.X = Convert.ToInt32(i) + dX;
-                                val.X = (float)Convert.ToInt32(i);
+                                val.X = Convert.ToInt32(i);
                             }
                             else if (task.TranslationAxis.Equals("Y"))
                             {
                                 item.Y = Convert.ToInt32(i) + dY;
-                                val.Y = (float)Convert.ToInt32(i);
+                                val.Y = Convert.ToInt32(i);
                             }
                             else if (task.TranslationAxis.Equals("Z"))
                             {
                                 item.Z = Convert.ToInt32(i) + dZ;
-                                val.Z = (float)Convert.ToInt32(i);
+                                val.Z = Convert.ToInt32(i);
                             }
                             task.MovingRouteList.Add(item);
                             task.MovingTitleList.Add(val);
@@ -720,17 +720,17 @@ namespace Jalrirel.VIZZARD
                             if (task.TranslationAxis.Equals("X"))
                             {
                                 item.X = Convert.ToInt32(minValue) + dX;
-                                val.X = (float)Convert.ToInt32(minValue);
+                                val.X = Convert.ToInt32(minValue);
                             }
                             else if (task.TranslationAxis.Equals("Y"))
                             {
                                 item.Y = Convert.ToInt32(minValue) + dY;
-                                val.Y = (float)Convert.ToInt32(minValue);
+                                val.Y = Convert.ToInt32(minValue);
                             }
                             else if (task.TranslationAxis.Equals("Z"))
                             {
                                 item.Z = Convert.ToInt32(minValue) + dZ;
-                                val.Z = (float)Convert.ToInt32(minValue);
+                                val.Z = Convert.ToInt32(minValue);
                             }
                             task.MovingRouteList.Add(item);
                             task.MovingTitleList.Add(val);

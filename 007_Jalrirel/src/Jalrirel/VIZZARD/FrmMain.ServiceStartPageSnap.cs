@@ -374,8 +374,8 @@ namespace Jalrirel.VIZZARD
 
                 CameraViewInfoVO cameraViewInfoVO = new CameraViewInfoVO();
                 {
-                    if (3 == transform.Length) cameraViewInfoVO.Transform = new Vertex3D((float)transform[0], (float)transform[1], (float)transform[2]);
-                    if (3 == rotation.Length) cameraViewInfoVO.Rotation = new Vertex3D((float)rotation[0], (float)rotation[1], (float)rotation[2]);
+                    if (3 == transform.Length) cameraViewInfoVO.Transform = new Vertex3D(transform[0], transform[1], transform[2]);
+                    if (3 == rotation.Length) cameraViewInfoVO.Rotation = new Vertex3D(rotation[0], rotation[1], rotation[2]);
                     cameraViewInfoVO.Scale = scale;
                 }
                 return cameraViewInfoVO;
