@@ -483,7 +483,7 @@ namespace Jalrirel.VIZZARD
                 AxVIZCore3D vizcore = sender as AxVIZCore3DLib.AxVIZCore3D;
                 if (this.VIZCoreControls.ContainsKey(vizcore) == true)
                 {
-                    return this.VIZCoreControls[vizcore] as UserControl;
+                    return this.VIZCoreControls[vizcore];
                 }
                 else
                 {

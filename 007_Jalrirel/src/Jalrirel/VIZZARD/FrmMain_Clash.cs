@@ -223,7 +223,7 @@ namespace Jalrirel.VIZZARD
         /// </summary>
         private void ClashCtrl_OnStartClashTest(ClashTaskVO obj)
         {
-            ClashTaskVO task = obj as PeldaNo.ClashTaskVO;
+            ClashTaskVO task = obj;
             if (task == null)
                 return;
 
