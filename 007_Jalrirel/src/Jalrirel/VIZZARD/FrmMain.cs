@@ -286,7 +286,7 @@ namespace Jalrirel.VIZZARD
 
 			// SupportFileFormat is read as a flags value, and 2D drawings need the DWG_DXF bit
 			// set.
-			var isSupportFile = ((SUPPORT_FILE_FORMATS)Configuration.SupportFileFormat).HasFlag(SUPPORT_FILE_FORMATS.DWG_DXF);
+			var isSupportFile = Configuration.SupportFileFormat.HasFlag(SUPPORT_FILE_FORMATS.DWG_DXF);
 			if (!isSupportFile)
 				return false;
 
@@ -435,7 +435,7 @@ namespace Jalrirel.VIZZARD
 		{
 			// A non-zero state means no text area has been selected, so the user is told to select
 			// one with Ctrl and a mouse drag.
-			if ((int)IVIZZARD2D.GetStateOfDragTextToClipboard(App.GetCurrent2DView().vizcore2D) != 0)
+			if (IVIZZARD2D.GetStateOfDragTextToClipboard(App.GetCurrent2DView().vizcore2D) != Interface.DRAG_PROCESS_RET.DRAG_PROCESS_OK)
 			{
 				MessageBox.Show(
 					ResourceManager.GetResource("MSG0137", "먼저 저장할 텍스트 영역을 선택하세요.") + "\r\n" +
@@ -454,7 +454,7 @@ namespace Jalrirel.VIZZARD
 
 		void btnDragText2Clipboard_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			if ((int)IVIZZARD2D.GetStateOfDragTextToClipboard(App.GetCurrent2DView().vizcore2D) != 0)
+			if (IVIZZARD2D.GetStateOfDragTextToClipboard(App.GetCurrent2DView().vizcore2D) != Interface.DRAG_PROCESS_RET.DRAG_PROCESS_OK)
 			{
 				MessageBox.Show(
 					ResourceManager.GetResource("MSG0132", "먼저 저장할 영역을 선택하세요.") + "\r\n" +
