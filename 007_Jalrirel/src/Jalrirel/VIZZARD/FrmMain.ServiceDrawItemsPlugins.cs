@@ -141,12 +141,10 @@ namespace Jalrirel.VIZZARD
                 else
     {
                 Configuration.ClashTestOption.ResultExportBackColor = bUseBackColor;
-                // These casts convert by underlying numeric value, so each PeldaNo export type
-                // must share its number with the local enum member of the same meaning.
-                Configuration.ClashTestOption.ResultExportImage1 = (CLASHRESULT_EXPORTTYPE)Image1;
-                Configuration.ClashTestOption.ResultExportImage2 = (CLASHRESULT_EXPORTTYPE)Image2;
-                Configuration.ClashTestOption.ResultExportImage3 = (CLASHRESULT_EXPORTTYPE)Image3;
-                Configuration.ClashTestOption.ResultExportImage4 = (CLASHRESULT_EXPORTTYPE)Image4;
+                Configuration.ClashTestOption.ResultExportImage1 = Image1;
+                Configuration.ClashTestOption.ResultExportImage2 = Image2;
+                Configuration.ClashTestOption.ResultExportImage3 = Image3;
+                Configuration.ClashTestOption.ResultExportImage4 = Image4;
     }
     }
 

@@ -329,8 +329,8 @@ namespace Jalrirel.VIZZARD
         {
             if (OnOsnapPickingItem != null)
             {
-                int Type = (int)e.type;
-                int Subtype = (int)e.subType;
+                int Type = e.type;
+                int Subtype = e.subType;
                 // Each array is read at indexes 0 to 2, so each needs at least three elements.
                 // pos2 is read only for LINE and CIRCLE, and normal only for SURFACE and CIRCLE.
                 float[] nArrPoints1 = (float[])e.pos1;
@@ -516,8 +516,7 @@ namespace Jalrirel.VIZZARD
             if (OnChangedReview != null)
             {
                 ChangedReviewEventArgs args = new ChangedReviewEventArgs();
-                // The review index is passed as an int.
-                args.Index = (int)e.index;
+                args.Index = e.index;
                 OnChangedReview(this, args);
             }
         }
@@ -529,9 +528,8 @@ namespace Jalrirel.VIZZARD
                 DebugManager.Show("EVENT : OnMouseMove", string.Format("{0} {1}", e.x, e.y));
 
                 MouseMoveEventArgs args = new MouseMoveEventArgs();
-                // Coordinates are cast to int before being passed on.
-                args.X = (int)e.x;
-                args.Y = (int)e.y;
+                args.X = e.x;
+                args.Y = e.y;
                 OnMouseMove(this, args);
             }
         }
