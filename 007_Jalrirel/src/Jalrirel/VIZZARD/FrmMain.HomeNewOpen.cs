@@ -193,7 +193,7 @@ namespace Jalrirel.VIZZARD
                     PaperSize paperSize = pd.PrinterSettings.PaperSizes[i];
                     // Custom sizes are skipped, so only the printer's named paper kinds are
                     // listed.
-                    if ((int)paperSize.Kind != (int)PaperKind.Custom)
+                    if (paperSize.Kind != PaperKind.Custom)
                         Configuration.PaperSizes.Add(paperSize);                    
 
                 }
