@@ -443,8 +443,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void RemoveDSMEGDTGroupSelectedPoint(int groupId)
         {
-            bool flag = this.ocx == null;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("RemoveDSMEGDTGroupSelectedPoint", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -463,9 +462,8 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual int AddDSMEGDTGroupAvrPoint(int groupId)
         {
-            bool flag = this.ocx == null;
             int result;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("AddDSMEGDTGroupAvrPoint", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -483,8 +481,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void SetDSMEGDTDragBoxPointSelectMode(ushort bUse)
         {
-            bool flag = this.ocx == null;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetDSMEGDTDragBoxPointSelectMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -501,9 +498,8 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual ushort GetDSMEGDTDragBoxPointSelectMode()
         {
-            bool flag = this.ocx == null;
             ushort result;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetDSMEGDTDragBoxPointSelectMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -522,9 +518,8 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual int AddDSMEGDTPoint(float xPos, float yPos, float zPos)
         {
-            bool flag = this.ocx == null;
             int result;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("AddDSMEGDTPoint", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -542,9 +537,8 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual string GetDSMEGDTPointAll()
         {
-            bool flag = this.ocx == null;
             string result;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetDSMEGDTPointAll", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -562,9 +556,8 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual string GetDSMEGDTGroup(int groupId)
         {
-            bool flag = this.ocx == null;
             string result;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetDSMEGDTGroup", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -582,9 +575,8 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual string GetDSMEGDTPoint(int pointID)
         {
-            bool flag = this.ocx == null;
             string result;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetDSMEGDTPoint", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -602,8 +594,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void SetDSMEGDTGroupShow(int groupId, ushort bShow)
         {
-            bool flag = this.ocx == null;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetDSMEGDTGroupShow", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -620,8 +611,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void AddDSMEGDTGroupPoint(int groupId, int pointID)
         {
-            bool flag = this.ocx == null;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("AddDSMEGDTGroupPoint", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -638,8 +628,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void RemoveDSMEGDTGroupPoint(int groupId, int pointID)
         {
-            bool flag = this.ocx == null;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("RemoveDSMEGDTGroupPoint", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -656,9 +645,8 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual int GetDSMEGDTPointGroupID(int pointID)
         {
-            bool flag = this.ocx == null;
             int result;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetDSMEGDTPointGroupID", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -677,8 +665,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void SetDSMEGDTPointPos(int pointID, float xPos, float yPos, float zPos)
         {
-            bool flag = this.ocx == null;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetDSMEGDTPointPos", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -695,8 +682,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void SetDSMEGDTPointShow(int pointID, ushort bShow)
         {
-            bool flag = this.ocx == null;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetDSMEGDTPointShow", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -713,8 +699,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void SetDSMEGDTPointSelect(int pointID, ushort bSelect, ushort bAddSelect)
         {
-            bool flag = this.ocx == null;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetDSMEGDTPointSelect", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -731,8 +716,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void SetDSMEGDTGroupShowText(int groupId, ushort bShow)
         {
-            bool flag = this.ocx == null;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetDSMEGDTGroupShowText", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -749,8 +733,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void DeleteDSMEGDTPoint(int pointID)
         {
-            bool flag = this.ocx == null;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("DeleteDSMEGDTPoint", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -767,8 +750,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void SetDSMEGDTPointShowText(int pointID, ushort bShow)
         {
-            bool flag = this.ocx == null;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetDSMEGDTPointShowText", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -785,8 +767,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void SetDSMEGDTPointColor(int pointID, uint colColor)
         {
-            bool flag = this.ocx == null;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetDSMEGDTPointColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -803,9 +784,8 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual int CreateDSMEGDTAnalysisCircularPlannerItem()
         {
-            bool flag = this.ocx == null;
             int result;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("CreateDSMEGDTAnalysisCircularPlannerItem", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -823,9 +803,8 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual int CreateDSMEGDTAnalysisLinerItem()
         {
-            bool flag = this.ocx == null;
             int result;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("CreateDSMEGDTAnalysisLinerItem", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -842,9 +821,8 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual int CreateDSMEGDTAnalysisItemCenterPoint(int analysisID)
         {
-            bool flag = this.ocx == null;
             int result;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("CreateDSMEGDTAnalysisItemCenterPoint", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -862,8 +840,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void FlipDSMEGDTAnalysisItemZAxis(int analysisID)
         {
-            bool flag = this.ocx == null;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("FlipDSMEGDTAnalysisItemZAxis", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -879,9 +856,8 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual string GetDSMEGDTAnalysisItemAll()
         {
-            bool flag = this.ocx == null;
             string result;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetDSMEGDTAnalysisItemAll", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -898,9 +874,8 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual string GetDSMEGDTAnalysisItem(int analysisID)
         {
-            bool flag = this.ocx == null;
             string result;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetDSMEGDTAnalysisItem", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -918,8 +893,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void DeleteDSMEGDTAnalysisItem(int analysisID)
         {
-            bool flag = this.ocx == null;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("DeleteDSMEGDTAnalysisItem", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -935,8 +909,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void SetDSMEGDTAnalysisShowTol(int analysisID, ushort bShow)
         {
-            bool flag = this.ocx == null;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetDSMEGDTAnalysisShowTol", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -953,8 +926,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void SetDSMEGDTAnalysisTolAxis(int analysisID, ushort xAxis, ushort yAxis, ushort zAxis)
         {
-            bool flag = this.ocx == null;
-            if (flag)
+            if (this.ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetDSMEGDTAnalysisTolAxis", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
