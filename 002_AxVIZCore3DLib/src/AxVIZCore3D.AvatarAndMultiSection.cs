@@ -32,8 +32,7 @@ namespace AxVIZCore3DLib {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("IsAvatarUseCollision", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort res = ocx.IsAvatarUseCollision();
-            return res;
+            return ocx.IsAvatarUseCollision();
         }
         public virtual void SetAvatarUseGravity(ushort nUse) {
             if ((object)ocx == null) {
@@ -45,8 +44,7 @@ namespace AxVIZCore3DLib {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("IsAvatarUseGravity", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort res = ocx.IsAvatarUseGravity();
-            return res;
+            return ocx.IsAvatarUseGravity();
         }
         public virtual void SetAvatarUseBowWalk(ushort nUse) {
             if ((object)ocx == null) {
@@ -58,8 +56,7 @@ namespace AxVIZCore3DLib {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("IsAvatarUseBowWalk", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort res = ocx.IsAvatarUseBowWalk();
-            return res;
+            return ocx.IsAvatarUseBowWalk();
         }
         /// <summary>
         /// fPoint and nAxisId are passed through unchecked. The string comes back exactly as the
@@ -76,8 +73,7 @@ namespace AxVIZCore3DLib {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetBackgroundMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort res = ocx.GetBackgroundMode();
-            return res;
+            return ocx.GetBackgroundMode();
         }
         public virtual void SetMarineFrameFrontPos(ushort nFrontPos) {
             if ((object)ocx == null) {
@@ -89,8 +85,7 @@ namespace AxVIZCore3DLib {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetMarineFrameFrontPos", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort res = ocx.GetMarineFrameFrontPos();
-            return res;
+            return ocx.GetMarineFrameFrontPos();
         }
         public virtual void UseShipGridAsPositionMeasureCoord(ushort nUseShipGrid) {
             if ((object)ocx == null) {
@@ -102,8 +97,7 @@ namespace AxVIZCore3DLib {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("IsUseShipGridAsPositionMeasureCoord", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort res = ocx.IsUseShipGridAsPositionMeasureCoord();
-            return res;
+            return ocx.IsUseShipGridAsPositionMeasureCoord();
         }
         /// <summary>
         /// This wrapper keeps no state, so turning rendering off and back on is up to the caller.
@@ -124,8 +118,7 @@ namespace AxVIZCore3DLib {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("IsAvatarShowCollisionCylinder", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort res = ocx.IsAvatarShowCollisionCylinder();
-            return res;
+            return ocx.IsAvatarShowCollisionCylinder();
         }
         public virtual void SetAvatarShowCollisionCylinder(ushort nShow) {
             if ((object)ocx == null) {
@@ -139,8 +132,7 @@ namespace AxVIZCore3DLib {
             }
             // The cast keeps the result a float whatever numeric type the viewer declares, so the
             // public signature stays float.
-            float res = (float)ocx.GetAvatarHeight();
-            return res;
+            return (float)ocx.GetAvatarHeight();
         }
         public virtual void SetAvatarHeight(float fHeight) {
             if ((object)ocx == null) {
@@ -152,8 +144,7 @@ namespace AxVIZCore3DLib {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetAvatarCollisionRadius", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            float res = (float)ocx.GetAvatarCollisionRadius();
-            return res;
+            return (float)ocx.GetAvatarCollisionRadius();
         }
         public virtual void SetAvatarCollisionRadius(float fRadius) {
             if ((object)ocx == null) {
@@ -171,8 +162,7 @@ namespace AxVIZCore3DLib {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetAvatarModel", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort res = ocx.GetAvatarModel();
-            return res;
+            return ocx.GetAvatarModel();
         }
         /// <summary>
         /// strNodeIndex is passed through as given, with no parsing or check for null or empty. The
@@ -205,8 +195,7 @@ namespace AxVIZCore3DLib {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetMoveCameraBackDistAvoidViewCollision", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort res = ocx.GetMoveCameraBackDistAvoidViewCollision();
-            return res;
+            return ocx.GetMoveCameraBackDistAvoidViewCollision();
         }
         public virtual void CommandOut() {
             if ((object)ocx == null) {
@@ -227,8 +216,7 @@ namespace AxVIZCore3DLib {
             // All sixteen arguments go to the viewer in this order. Min and max corners, face RGBA
             // and line RGBA are not checked or swapped here, so a min that is larger than its max
             // reaches the viewer as given.
-            short res = ocx.AddSelectionBox(vMinX, vMinY, vMinZ, vMaxX, vMaxY, vMaxZ, faceColorR, faceColorG, faceColorB, faceColorA, lineColorR, lineColorG, lineColorB, lineColorA, title, dwType);
-            return res;
+            return ocx.AddSelectionBox(vMinX, vMinY, vMinZ, vMaxX, vMaxY, vMaxZ, faceColorR, faceColorG, faceColorB, faceColorA, lineColorR, lineColorG, lineColorB, lineColorA, title, dwType);
         }
         /// <summary>
         /// iD is unsigned here while AddSelectionBox returns a signed value. See the note on
@@ -270,8 +258,7 @@ namespace AxVIZCore3DLib {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetSelectedSelectionBoxID", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short res = ocx.GetSelectedSelectionBoxID(dwFlag);
-            return res;
+            return ocx.GetSelectedSelectionBoxID(dwFlag);
         }
         public virtual void SetSelectionBoxSelectedFaceColor(float faceColorR, float faceColorG, float faceColorB, float faceColorA, ushort dwFlag) {
             if ((object)ocx == null) {
@@ -315,8 +302,7 @@ namespace AxVIZCore3DLib {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("IsShowSelectionBox", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort res = ocx.IsShowSelectionBox(iD);
-            return res;
+            return ocx.IsShowSelectionBox(iD);
         }
         public virtual void SetSelectionBoxFaceColor(ushort iD, float faceColorR, float faceColorG, float faceColorB, float faceColorA) {
             if ((object)ocx == null) {
@@ -339,8 +325,7 @@ namespace AxVIZCore3DLib {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetNewNodeIndexAfterRebuildData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint res = ocx.GetNewNodeIndexAfterRebuildData(nOldNodeIndex);
-            return res;
+            return ocx.GetNewNodeIndexAfterRebuildData(nOldNodeIndex);
         }
         /// <summary>
         /// nAddAfterClear is a signed short, unlike the ushort flags elsewhere in this class. It is
@@ -366,8 +351,7 @@ namespace AxVIZCore3DLib {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetClashTestTranslationResultItemCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint res = ocx.GetClashTestTranslationResultItemCount(nTaskId, nTranslationId);
-            return res;
+            return ocx.GetClashTestTranslationResultItemCount(nTaskId, nTranslationId);
         }
         public virtual string GetClashTestTranslationResultItem(ushort nTaskId, ushort nTranslationId, uint nResultId) {
             if ((object)ocx == null) {
@@ -407,15 +391,13 @@ namespace AxVIZCore3DLib {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("CanUndo", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort res = ocx.CanUndo();
-            return res;
+            return ocx.CanUndo();
         }
         public virtual ushort CanRedo() {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("CanRedo", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort res = ocx.CanRedo();
-            return res;
+            return ocx.CanRedo();
         }
         public virtual void SetMarineAxisPosition(float x, float y) {
             if ((object)ocx == null) {
@@ -492,8 +474,7 @@ namespace AxVIZCore3DLib {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("CreateMultiSectionList", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short res = ocx.CreateMultiSectionList(nAxisIndex, nSelectedModelSize, fMargine);
-            return res;
+            return ocx.CreateMultiSectionList(nAxisIndex, nSelectedModelSize, fMargine);
         }
         public virtual void DeleteMultiSectionList(ushort nID) {
             if ((object)ocx == null) {
@@ -515,8 +496,7 @@ namespace AxVIZCore3DLib {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("ChangeMultiSectionListClipMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short res = ocx.ChangeMultiSectionListClipMode(nID, nSubID, nClipMode);
-            return res;
+            return ocx.ChangeMultiSectionListClipMode(nID, nSubID, nClipMode);
         }
         public virtual void ChangeMultiSectionListClipDirection(ushort nID, short nSubID, ushort nAxisClipDirectionIndex) {
             if ((object)ocx == null) {
@@ -551,8 +531,7 @@ namespace AxVIZCore3DLib {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("ShowMultiSectionList", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort res = ocx.ShowMultiSectionList(nID, nSubID, nShow);
-            return res;
+            return ocx.ShowMultiSectionList(nID, nSubID, nShow);
         }
         public virtual void SelectMultiSectionList(ushort nID, short nSubID) {
             if ((object)ocx == null) {
@@ -568,22 +547,19 @@ namespace AxVIZCore3DLib {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetMultiSectionListCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort res = ocx.GetMultiSectionListCount();
-            return res;
+            return ocx.GetMultiSectionListCount();
         }
         public virtual short GetMultiSectionListID(ushort nIndex) {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetMultiSectionListID", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short res = ocx.GetMultiSectionListID(nIndex);
-            return res;
+            return ocx.GetMultiSectionListID(nIndex);
         }
         public virtual short GetMultiSectionListType(ushort nIndex) {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetMultiSectionListType", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short res = ocx.GetMultiSectionListType(nIndex);
-            return res;
+            return ocx.GetMultiSectionListType(nIndex);
         }
         /// <summary>
         /// Goes the other way from GetMultiSectionListID: it takes an ID and returns a position as
@@ -593,8 +569,7 @@ namespace AxVIZCore3DLib {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetMultiSectionListIndex", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short res = ocx.GetMultiSectionListIndex(nID);
-            return res;
+            return ocx.GetMultiSectionListIndex(nID);
         }
         /// <summary>
         /// The rate position is returned as a float and set as a float. No range is enforced here.
@@ -603,8 +578,7 @@ namespace AxVIZCore3DLib {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetMultiSectionListAxisRatePosition", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            float res = (float)ocx.GetMultiSectionListAxisRatePosition(nID, nSubID, nAxisIndex);
-            return res;
+            return (float)ocx.GetMultiSectionListAxisRatePosition(nID, nSubID, nAxisIndex);
         }
         public virtual void SetMultiSectionListAxisRatePosition(ushort nID, short nSubID, ushort nAxisIndex, float fPosition) {
             if ((object)ocx == null) {
