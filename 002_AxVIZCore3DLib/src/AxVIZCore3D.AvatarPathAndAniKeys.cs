@@ -39,8 +39,7 @@ namespace AxVIZCore3DLib
             }
             // The result comes back from the control unchanged. The wrapper adds no caching, so
             // each call asks the control again.
-            bool returnValue = this.ocx.IsAvatarPathInStartAni();
-            return returnValue;
+            return this.ocx.IsAvatarPathInStartAni();
         }
         
         public virtual string GetAvatarPathList()
@@ -52,8 +51,7 @@ namespace AxVIZCore3DLib
             // The returned string is handed back exactly as the control produced it. Its layout is
             // defined by the control, and a caller that parses it depends on that format, not on
             // anything in this class.
-            string returnValue = this.ocx.GetAvatarPathList();
-            return returnValue;
+            return this.ocx.GetAvatarPathList();
         }
         
         public virtual string GetAvatarPathByID(int nPathID)
@@ -64,8 +62,7 @@ namespace AxVIZCore3DLib
             }
             // The path ID is not checked here. An unknown ID is whatever the control makes of it,
             // so callers must test the result themselves.
-            string returnValue = this.ocx.GetAvatarPathByID(nPathID);
-            return returnValue;
+            return this.ocx.GetAvatarPathByID(nPathID);
         }
         
         public virtual string GetAvatarPathItemDataString(int nPathID)
@@ -74,8 +71,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetAvatarPathItemDataString", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetAvatarPathItemDataString(nPathID);
-            return returnValue;
+            return this.ocx.GetAvatarPathItemDataString(nPathID);
         }
         
         /// <summary>
@@ -106,8 +102,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsShowAvatarPathByID", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.IsShowAvatarPathByID(nPathID);
-            return returnValue;
+            return this.ocx.IsShowAvatarPathByID(nPathID);
         }
         
         /// <summary>
@@ -138,8 +133,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetAniKeyComment", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetAniKeyComment(nKeyID);
-            return returnValue;
+            return this.ocx.GetAniKeyComment(nKeyID);
         }
         
         /// <summary>
@@ -152,8 +146,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCurrentImageBuffer", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetCurrentImageBuffer(nQuality);
-            return returnValue;
+            return this.ocx.GetCurrentImageBuffer(nQuality);
         }
         
         public virtual string GetGeoNodeCircleRadius(int nNodeIndex)
@@ -162,8 +155,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetGeoNodeCircleRadius", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetGeoNodeCircleRadius(nNodeIndex);
-            return returnValue;
+            return this.ocx.GetGeoNodeCircleRadius(nNodeIndex);
         }
         
         /// <summary>
@@ -176,8 +168,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSelectedImage", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetSelectedImage(nQuality);
-            return returnValue;
+            return this.ocx.GetSelectedImage(nQuality);
         }
         
         public virtual string GetCurrentViewSize()
@@ -186,8 +177,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCurrentViewSize", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetCurrentViewSize();
-            return returnValue;
+            return this.ocx.GetCurrentViewSize();
         }
         
         public virtual void SetChangeColorGroupAnimationParts(bool bChange)
@@ -205,8 +195,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsChangeColorGroupAnimationParts", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.IsChangeColorGroupAnimationParts();
-            return returnValue;
+            return this.ocx.IsChangeColorGroupAnimationParts();
         }
         
         /// <summary>
@@ -258,8 +247,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsEnablePreSelection", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort returnValue = this.ocx.IsEnablePreSelection();
-            return returnValue;
+            return this.ocx.IsEnablePreSelection();
         }
         
         /// <summary>
@@ -281,8 +269,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsEnabledTransparencyFunc", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort returnValue = this.ocx.IsEnabledTransparencyFunc();
-            return returnValue;
+            return this.ocx.IsEnabledTransparencyFunc();
         }
         
         /// <summary>
@@ -295,8 +282,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Is3DReviewData", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort returnValue = this.ocx.Is3DReviewData(file);
-            return returnValue;
+            return this.ocx.Is3DReviewData(file);
         }
         
         /// <summary>
@@ -309,8 +295,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CreateMultiSectionListWithPartSelection", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short returnValue = this.ocx.CreateMultiSectionListWithPartSelection(nAxisIndex);
-            return returnValue;
+            return this.ocx.CreateMultiSectionListWithPartSelection(nAxisIndex);
         }
         
         public virtual void ResetAvatarTexture()
@@ -332,8 +317,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddAvatarPathItem", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.AddAvatarPathItem(nAvatarPathID, nInsertPos, fX, fY, fZ);
-            return returnValue;
+            return this.ocx.AddAvatarPathItem(nAvatarPathID, nInsertPos, fX, fY, fZ);
         }
         
         /// <summary>
@@ -410,8 +394,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetOpenGLMemoryImage", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetOpenGLMemoryImage(quality);
-            return returnValue;
+            return this.ocx.GetOpenGLMemoryImage(quality);
         }
         
         /// <summary>
@@ -425,8 +408,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetLicenseServer", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort returnValue = this.ocx.SetLicenseServer(ip, port);
-            return returnValue;
+            return this.ocx.SetLicenseServer(ip, port);
         }
         
         /// <summary>
@@ -439,8 +421,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetExportMobileFileParams", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.SetExportMobileFileParams(nListNum, strIndexList, strParNameList);
-            return returnValue;
+            return this.ocx.SetExportMobileFileParams(nListNum, strIndexList, strParNameList);
         }
         
         public virtual void ClearExportMobileFileParams()
@@ -518,8 +499,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("HasGridSystem", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort returnValue = this.ocx.HasGridSystem();
-            return returnValue;
+            return this.ocx.HasGridSystem();
         }
         
         /// <summary>
@@ -532,8 +512,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetImportedGridSysemFileName", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetImportedGridSysemFileName();
-            return returnValue;
+            return this.ocx.GetImportedGridSysemFileName();
         }
         
         /// <summary>
@@ -547,8 +526,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ANI_AddEffectKey", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint returnValue = this.ocx.ANI_AddEffectKey(fTime, strTitle, strDescription, nGroupID, bMove, bRotate, bChangeColor, bChangeAlpha, bCurrentGroupTrans, bEndEnable, fMoveX, fMoveY, fMoveZ, fRotateX, fRotateY, fRotateZ, nColor, fAlpha, bUseSourceColor, bUseSourceAlpha);
-            return returnValue;
+            return this.ocx.ANI_AddEffectKey(fTime, strTitle, strDescription, nGroupID, bMove, bRotate, bChangeColor, bChangeAlpha, bCurrentGroupTrans, bEndEnable, fMoveX, fMoveY, fMoveZ, fRotateX, fRotateY, fRotateZ, nColor, fAlpha, bUseSourceColor, bUseSourceAlpha);
         }
         
         /// <summary>
@@ -560,8 +538,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ANI_AddSimulationKey", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint returnValue = this.ocx.ANI_AddSimulationKey(fTime, nGroupID, nAnimationListID, fScale);
-            return returnValue;
+            return this.ocx.ANI_AddSimulationKey(fTime, nGroupID, nAnimationListID, fScale);
         }
         
         public virtual void ANI_SetAnimationUIType(uint nAnimationID, short nUIType)
@@ -579,8 +556,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ANI_GetAnimationUIType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short returnValue = this.ocx.ANI_GetAnimationUIType(nAnimationID);
-            return returnValue;
+            return this.ocx.ANI_GetAnimationUIType(nAnimationID);
         }
         
         /// <summary>
@@ -619,8 +595,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCompartmentKeepVisibleObjects", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort returnValue = this.ocx.GetCompartmentKeepVisibleObjects();
-            return returnValue;
+            return this.ocx.GetCompartmentKeepVisibleObjects();
         }
         
         public virtual void AddGeoDistanceCustomAxisMeasure()
@@ -669,8 +644,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CreateNewAniKayAnimation", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint returnValue = this.ocx.CreateNewAniKayAnimation(title);
-            return returnValue;
+            return this.ocx.CreateNewAniKayAnimation(title);
         }
         
         /// <summary>
@@ -683,8 +657,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetAniKeyAnimationNumber", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.GetAniKeyAnimationNumber();
-            return returnValue;
+            return this.ocx.GetAniKeyAnimationNumber();
         }
         
         public virtual string GetAniKeyAnimationTitle(int iD)
@@ -693,8 +666,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetAniKeyAnimationTitle", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetAniKeyAnimationTitle(iD);
-            return returnValue;
+            return this.ocx.GetAniKeyAnimationTitle(iD);
         }
         
         public virtual void SetAniKeyAnimationTitle(int iD, string title)
@@ -743,8 +715,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetAniKeyAnimationIndex", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.GetAniKeyAnimationIndex(iD);
-            return returnValue;
+            return this.ocx.GetAniKeyAnimationIndex(iD);
         }
         
         /// <summary>
@@ -756,8 +727,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetAniKeyAnimationID", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.GetAniKeyAnimationID(index);
-            return returnValue;
+            return this.ocx.GetAniKeyAnimationID(index);
         }
         
         public virtual string GetAnimationInfo(int iD)
@@ -766,8 +736,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetAnimationInfo", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetAnimationInfo(iD);
-            return returnValue;
+            return this.ocx.GetAnimationInfo(iD);
         }
         
         /// <summary>
@@ -789,8 +758,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetAniKeyAnimationShowEffect", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort returnValue = this.ocx.GetAniKeyAnimationShowEffect();
-            return returnValue;
+            return this.ocx.GetAniKeyAnimationShowEffect();
         }
         
         /// <summary>
@@ -814,8 +782,7 @@ namespace AxVIZCore3DLib
             // The explicit cast pins this wrapper's return type to float whatever the interop
             // member declares. If that member returns a wider type, the value is narrowed here, so
             // callers comparing it with a stored float may see small rounding differences.
-            float returnValue = ((float)(this.ocx.GetAniKeyAnimationShowEffectTimeLength()));
-            return returnValue;
+            return ((float)(this.ocx.GetAniKeyAnimationShowEffectTimeLength()));
         }
         
         public virtual void SetAniKeyAnimationShowEffectMoveLength(float fMoveLength)
@@ -836,8 +803,7 @@ namespace AxVIZCore3DLib
             // Same cast as the time-length getter: the wrapper always hands back float, narrowing
             // the interop result if it is wider. Keep the cast if the interop signature changes,
             // or this method's public signature changes with it.
-            float returnValue = ((float)(this.ocx.GetAniKeyAnimationShowEffectMoveLength()));
-            return returnValue;
+            return ((float)(this.ocx.GetAniKeyAnimationShowEffectMoveLength()));
         }
         
         /// <summary>
@@ -859,8 +825,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetAniKeyAnimationShowEffectMoveAxis", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort returnValue = this.ocx.GetAniKeyAnimationShowEffectMoveAxis();
-            return returnValue;
+            return this.ocx.GetAniKeyAnimationShowEffectMoveAxis();
         }
         
         public virtual void ClearClashTestResultItemState()
@@ -878,8 +843,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsSelectNodesDifferent", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort returnValue = this.ocx.IsSelectNodesDifferent();
-            return returnValue;
+            return this.ocx.IsSelectNodesDifferent();
         }
         
         public virtual void UseMeasureTextPrefix(ushort bUse)
@@ -897,8 +861,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsUseMeasureTextPrefix", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort returnValue = this.ocx.IsUseMeasureTextPrefix();
-            return returnValue;
+            return this.ocx.IsUseMeasureTextPrefix();
         }
         
         /// <summary>
@@ -920,8 +883,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMeasureDisplayUnit", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort returnValue = this.ocx.GetMeasureDisplayUnit();
-            return returnValue;
+            return this.ocx.GetMeasureDisplayUnit();
         }
     }
 }
