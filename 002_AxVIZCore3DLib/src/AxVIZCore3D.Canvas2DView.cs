@@ -38,8 +38,7 @@ namespace AxVIZCore3DLib {
             // Width, height and quality go through as ushort with no range check here, so any
             // bound on them is whatever the control enforces. The returned string is passed back
             // to the caller unchanged.
-            string retVal = this.ocx.GetScreenToFileBy2DView(nWidth, nHeight, quality, nOnlyCanvasIdx);
-            return retVal;
+            return this.ocx.GetScreenToFileBy2DView(nWidth, nHeight, quality, nOnlyCanvasIdx);
         }
 
         /// <summary>
@@ -71,8 +70,7 @@ namespace AxVIZCore3DLib {
             }
             // The string comes back exactly as the control produced it. Any parsing, and handling
             // of an empty or null result, is left to the caller.
-            string retVal = this.ocx.GetDojangAnodeWallInfoByID(roomID, wallID);
-            return retVal;
+            return this.ocx.GetDojangAnodeWallInfoByID(roomID, wallID);
         }
 
         /// <summary>
@@ -201,8 +199,7 @@ namespace AxVIZCore3DLib {
             // length, vPos and vRotate are typed object and cross COM as VARIANTs. The shape of
             // the array or value inside is set by the control, not checked here. The uint result
             // is the control's index for the new object.
-            uint retVal = this.ocx.CreateObjectPrimitiveBox(nParentIndex, szName, length, vPos, vRotate, color);
-            return retVal;
+            return this.ocx.CreateObjectPrimitiveBox(nParentIndex, szName, length, vPos, vRotate, color);
         }
 
         /// <summary>
@@ -216,8 +213,7 @@ namespace AxVIZCore3DLib {
             }
             // The returned uint comes straight from the control. This wrapper defines no value
             // meaning failure.
-            uint retVal = this.ocx.CreateObjectPrimitivePyramid(nParentIndex, szName, xTop, yTop, xBottom, yBottom, xOffset, yOffset, height, vPos, vRotate, color);
-            return retVal;
+            return this.ocx.CreateObjectPrimitivePyramid(nParentIndex, szName, xTop, yTop, xBottom, yBottom, xOffset, yOffset, height, vPos, vRotate, color);
         }
 
         /// <summary>
@@ -231,8 +227,7 @@ namespace AxVIZCore3DLib {
             }
             // The argument order must match the control's signature exactly. Every float here
             // shares one type, so a swap compiles silently.
-            uint retVal = this.ocx.CreateObjectPrimitiveCone(nParentIndex, szName, radiusTop, radiusBottom, xyShear, xOffset, yOffset, height, vPos, vRotate, color);
-            return retVal;
+            return this.ocx.CreateObjectPrimitiveCone(nParentIndex, szName, radiusTop, radiusBottom, xyShear, xOffset, yOffset, height, vPos, vRotate, color);
         }
 
         /// <summary>
@@ -246,8 +241,7 @@ namespace AxVIZCore3DLib {
             }
             // The angle is passed in whatever unit the control expects. No conversion is done
             // here.
-            uint retVal = this.ocx.CreateObjectPrimitiveRectangularTorus(nParentIndex, szName, radius1, radius2, angle, height, num_section, vPos, vRotate, color);
-            return retVal;
+            return this.ocx.CreateObjectPrimitiveRectangularTorus(nParentIndex, szName, radius1, radius2, angle, height, num_section, vPos, vRotate, color);
         }
 
         /// <summary>
@@ -260,8 +254,7 @@ namespace AxVIZCore3DLib {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CreateObjectPrimitiveCircularTorus", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The result index is returned to the caller without inspection.
-            uint retVal = this.ocx.CreateObjectPrimitiveCircularTorus(nParentIndex, szName, radius1, radius2, angle, num_side, num_section, vPos, vRotate, color);
-            return retVal;
+            return this.ocx.CreateObjectPrimitiveCircularTorus(nParentIndex, szName, radius1, radius2, angle, num_side, num_section, vPos, vRotate, color);
         }
 
         /// <summary>
@@ -274,8 +267,7 @@ namespace AxVIZCore3DLib {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CreateObjectPrimitiveSphere", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The radius goes through without a sign or zero check.
-            uint retVal = this.ocx.CreateObjectPrimitiveSphere(nParentIndex, szName, radius, vPos, color);
-            return retVal;
+            return this.ocx.CreateObjectPrimitiveSphere(nParentIndex, szName, radius, vPos, color);
         }
 
         /// <summary>
@@ -287,8 +279,7 @@ namespace AxVIZCore3DLib {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CreateObjectPrimitiveSpheroid", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The returned index is passed back unchanged.
-            uint retVal = this.ocx.CreateObjectPrimitiveSpheroid(nParentIndex, szName, radius, height, vPos, vRotate, color);
-            return retVal;
+            return this.ocx.CreateObjectPrimitiveSpheroid(nParentIndex, szName, radius, height, vPos, vRotate, color);
         }
 
         /// <summary>
@@ -610,8 +601,7 @@ namespace AxVIZCore3DLib {
             }
             // All the fields for the selection come back as one string. Splitting it is up to the
             // caller.
-            string retVal = this.ocx.GetObjectAllinfoBy2DView();
-            return retVal;
+            return this.ocx.GetObjectAllinfoBy2DView();
         }
 
         /// <summary>
@@ -871,8 +861,7 @@ namespace AxVIZCore3DLib {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Add2DMeasureFrom3DMeasure", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // measureIDs is a VARIANT holding the IDs. The ushort result comes back unchecked.
-            ushort retVal = this.ocx.Add2DMeasureFrom3DMeasure(measureIDs);
-            return retVal;
+            return this.ocx.Add2DMeasureFrom3DMeasure(measureIDs);
         }
 
         /// <summary>
