@@ -89,8 +89,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetObjectSnapPoints", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string objectSnapPoints = this.ocx.GetObjectSnapPoints(nodeIndex);
-            return objectSnapPoints;
+            return this.ocx.GetObjectSnapPoints(nodeIndex);
         }
 
         /// <summary>
@@ -103,8 +102,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetObjectsAlpha", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string objectsAlpha = this.ocx.GetObjectsAlpha(nodeIndex);
-            return objectsAlpha;
+            return this.ocx.GetObjectsAlpha(nodeIndex);
         }
 
         /// <summary>
@@ -146,8 +144,7 @@ namespace AxVIZCore3DLib
             }
             // The returned group id is passed back unchanged. Any sentinel for failure is the
             // component's convention, not one checked by this wrapper.
-            int num = this.ocx.CreateGroupByNodeIndex(strIndexes, nNodeNum, strTitle, strDescription);
-            return num;
+            return this.ocx.CreateGroupByNodeIndex(strIndexes, nNodeNum, strTitle, strDescription);
         }
 
         /// <summary>
@@ -168,8 +165,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAnimationKeySubData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string animationKeySubData = this.ocx.GetAnimationKeySubData(nID);
-            return animationKeySubData;
+            return this.ocx.GetAnimationKeySubData(nID);
         }
 
         /// <summary>
@@ -195,8 +191,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("ExportNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort num = this.ocx.ExportNode(nodeId, path, name);
-            return num;
+            return this.ocx.ExportNode(nodeId, path, name);
         }
 
         public virtual string GetGroupNodeIndex(int nID)
@@ -205,8 +200,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetGroupNodeIndex", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string groupNodeIndex = this.ocx.GetGroupNodeIndex(nID);
-            return groupNodeIndex;
+            return this.ocx.GetGroupNodeIndex(nID);
         }
 
         /// <summary>
@@ -219,8 +213,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetNodeNum", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint nodeNum = this.ocx.GetNodeNum();
-            return nodeNum;
+            return this.ocx.GetNodeNum();
         }
 
         public virtual string GetFileNodeList()
@@ -229,8 +222,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetFileNodeList", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string fileNodeList = this.ocx.GetFileNodeList();
-            return fileNodeList;
+            return this.ocx.GetFileNodeList();
         }
 
         public virtual ushort GetAuthorityFileCount()
@@ -239,8 +231,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAuthorityFileCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort authorityFileCount = this.ocx.GetAuthorityFileCount();
-            return authorityFileCount;
+            return this.ocx.GetAuthorityFileCount();
         }
 
         /// <summary>
@@ -253,8 +244,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("HasAuthority", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort num = this.ocx.HasAuthority(file);
-            return num;
+            return this.ocx.HasAuthority(file);
         }
 
         public virtual ushort HasUnloadedNode()
@@ -263,8 +253,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("HasUnloadedNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort num = this.ocx.HasUnloadedNode();
-            return num;
+            return this.ocx.HasUnloadedNode();
         }
 
         /// <summary>
@@ -302,8 +291,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("ExportParts", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort num = this.ocx.ExportParts(file, partsIndex, mode);
-            return num;
+            return this.ocx.ExportParts(file, partsIndex, mode);
         }
 
         /// <summary>
@@ -316,8 +304,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("SetFOV", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort num = this.ocx.SetFOV(fDegree);
-            return num;
+            return this.ocx.SetFOV(fDegree);
         }
 
         /// <summary>
@@ -372,8 +359,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetShowCompartmentIncludeModel", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort showCompartmentIncludeModel = this.ocx.GetShowCompartmentIncludeModel();
-            return showCompartmentIncludeModel;
+            return this.ocx.GetShowCompartmentIncludeModel();
         }
 
         /// <summary>
@@ -395,8 +381,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetShowCompartmentBox", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort showCompartmentBox = this.ocx.GetShowCompartmentBox();
-            return showCompartmentBox;
+            return this.ocx.GetShowCompartmentBox();
         }
 
         public virtual void SetShowCompartmentBox(ushort nShow)
@@ -414,8 +399,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetEnableCompartmentFitScreen", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort enableCompartmentFitScreen = this.ocx.GetEnableCompartmentFitScreen();
-            return enableCompartmentFitScreen;
+            return this.ocx.GetEnableCompartmentFitScreen();
         }
 
         public virtual void SetEnableCompartmentFitScreen(ushort nEnable)
@@ -445,8 +429,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetModelStatus", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort modelStatus = this.ocx.GetModelStatus();
-            return modelStatus;
+            return this.ocx.GetModelStatus();
         }
 
         /// <summary>
@@ -469,8 +452,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("IsExistCompartmentGroup", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort num = this.ocx.IsExistCompartmentGroup(groupId);
-            return num;
+            return this.ocx.IsExistCompartmentGroup(groupId);
         }
 
         /// <summary>
@@ -482,8 +464,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddCompartmentGroup", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort num = this.ocx.AddCompartmentGroup(groupId, title);
-            return num;
+            return this.ocx.AddCompartmentGroup(groupId, title);
         }
 
         public virtual void DeleteCompartmentGroup(ushort groupId)
@@ -510,8 +491,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetCompartmentGroupList", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string compartmentGroupList = this.ocx.GetCompartmentGroupList();
-            return compartmentGroupList;
+            return this.ocx.GetCompartmentGroupList();
         }
 
         /// <summary>
@@ -523,8 +503,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetChildPartObjects", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string childPartObjects = this.ocx.GetChildPartObjects(nIndex, nIncludeParent);
-            return childPartObjects;
+            return this.ocx.GetChildPartObjects(nIndex, nIncludeParent);
         }
 
         /// <summary>
@@ -546,8 +525,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAllPartsCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint allPartsCount = this.ocx.GetAllPartsCount();
-            return allPartsCount;
+            return this.ocx.GetAllPartsCount();
         }
 
         /// <summary>
@@ -560,8 +538,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("ExportFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort num = this.ocx.ExportFile(file, nodeIndex, fileType, mode);
-            return num;
+            return this.ocx.ExportFile(file, nodeIndex, fileType, mode);
         }
 
         public virtual void ExportReviewDataAsXML(string strXMLFileName)
@@ -592,8 +569,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetSelectedCompartmentGroupId", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short selectedCompartmentGroupId = this.ocx.GetSelectedCompartmentGroupId();
-            return selectedCompartmentGroupId;
+            return this.ocx.GetSelectedCompartmentGroupId();
         }
 
         public virtual string GetCompartmentGroupInfo(ushort groupId)
@@ -602,8 +578,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetCompartmentGroupInfo", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string compartmentGroupInfo = this.ocx.GetCompartmentGroupInfo(groupId);
-            return compartmentGroupInfo;
+            return this.ocx.GetCompartmentGroupInfo(groupId);
         }
 
         public virtual void ShowCameraView(ushort show)
@@ -633,8 +608,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetBodyCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint bodyCount = this.ocx.GetBodyCount(nodeIndex);
-            return bodyCount;
+            return this.ocx.GetBodyCount(nodeIndex);
         }
 
         public virtual short GetRenderProgressive()
@@ -643,8 +617,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetRenderProgressive", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short renderProgressive = this.ocx.GetRenderProgressive();
-            return renderProgressive;
+            return this.ocx.GetRenderProgressive();
         }
 
         public virtual short GetRenderCulling()
@@ -653,8 +626,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetRenderCulling", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short renderCulling = this.ocx.GetRenderCulling();
-            return renderCulling;
+            return this.ocx.GetRenderCulling();
         }
 
         /// <summary>
@@ -675,8 +647,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("IsShowAvatarPath", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool flag = this.ocx.IsShowAvatarPath();
-            return flag;
+            return this.ocx.IsShowAvatarPath();
         }
 
         public virtual int GetAvatarPathNum()
@@ -685,8 +656,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAvatarPathNum", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int avatarPathNum = this.ocx.GetAvatarPathNum();
-            return avatarPathNum;
+            return this.ocx.GetAvatarPathNum();
         }
 
         /// <summary>
@@ -744,8 +714,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("IsUseAvatarPathLastPathAsDirection", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool flag = this.ocx.IsUseAvatarPathLastPathAsDirection();
-            return flag;
+            return this.ocx.IsUseAvatarPathLastPathAsDirection();
         }
 
         /// <summary>
@@ -766,8 +735,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAvatarPathCurrentPathID", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int avatarPathCurrentPathID = this.ocx.GetAvatarPathCurrentPathID();
-            return avatarPathCurrentPathID;
+            return this.ocx.GetAvatarPathCurrentPathID();
         }
 
         /// <summary>
@@ -788,8 +756,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAvatarPathCurrentPathPos", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int avatarPathCurrentPathPos = this.ocx.GetAvatarPathCurrentPathPos();
-            return avatarPathCurrentPathPos;
+            return this.ocx.GetAvatarPathCurrentPathPos();
         }
 
         /// <summary>
@@ -843,8 +810,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("CreateAvatarPathPathList", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.CreateAvatarPathPathList(strName);
-            return num;
+            return this.ocx.CreateAvatarPathPathList(strName);
         }
 
         /// <summary>
@@ -918,8 +884,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("AvatarPathPathAniPause", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AvatarPathPathAniPause();
-            return num;
+            return this.ocx.AvatarPathPathAniPause();
         }
 
         public virtual int GetAvatarPathPathAniTickPos()
@@ -928,8 +893,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAvatarPathPathAniTickPos", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int avatarPathPathAniTickPos = this.ocx.GetAvatarPathPathAniTickPos();
-            return avatarPathPathAniTickPos;
+            return this.ocx.GetAvatarPathPathAniTickPos();
         }
 
         /// <summary>
@@ -942,8 +906,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAvatarPathPathAniAniTickLength", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int avatarPathPathAniAniTickLength = this.ocx.GetAvatarPathPathAniAniTickLength();
-            return avatarPathPathAniAniTickLength;
+            return this.ocx.GetAvatarPathPathAniAniTickLength();
         }
 
         /// <summary>
