@@ -24,8 +24,7 @@ namespace AxVIZCore3DLib
             // The returned object is passed back exactly as the COM method produced it. This
             // wrapper does no conversion or shape checking, so callers must cast or unpack it
             // themselves.
-            object returnValue = this.ocx.GetNodePreselectVertexList(nNodeIndex);
-            return returnValue;
+            return this.ocx.GetNodePreselectVertexList(nNodeIndex);
         }
         
         public virtual void SetSkipSelectByTransparentColor(bool bSkip)
@@ -60,8 +59,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetCameraData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object returnValue = this.ocx.GetCameraData();
-            return returnValue;
+            return this.ocx.GetCameraData();
         }
         
         public virtual float GetCameraScale()
@@ -71,8 +69,7 @@ namespace AxVIZCore3DLib
                 throw new AxHost.InvalidActiveXStateException("GetCameraScale", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The control's float result is returned directly as the camera scale.
-            float returnValue = ((float)(this.ocx.GetCameraScale()));
-            return returnValue;
+            return ((float)(this.ocx.GetCameraScale()));
         }
         
         /// <summary>
@@ -98,8 +95,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetCurveByPlane", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object returnValue = this.ocx.GetCurveByPlane(index, planePosX, planePosY, planePosZ, planeNormalX, planeNormalY, planeNormalZ, side);
-            return returnValue;
+            return this.ocx.GetCurveByPlane(index, planePosX, planePosY, planePosZ, planeNormalX, planeNormalY, planeNormalZ, side);
         }
         
         /// <summary>
@@ -112,8 +108,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("CutCurveByPlane", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object returnValue = this.ocx.CutCurveByPlane(curve, planePos, planeNormal);
-            return returnValue;
+            return this.ocx.CutCurveByPlane(curve, planePos, planeNormal);
         }
         
         /// <summary>
@@ -125,8 +120,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("ExpandCurveByOffset", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object returnValue = this.ocx.ExpandCurveByOffset(curve, offset);
-            return returnValue;
+            return this.ocx.ExpandCurveByOffset(curve, offset);
         }
         
         /// <summary>
@@ -138,8 +132,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("RotateCurve", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object returnValue = this.ocx.RotateCurve(curve, rotateCenter, rotateAxis, angle);
-            return returnValue;
+            return this.ocx.RotateCurve(curve, rotateCenter, rotateAxis, angle);
         }
         
         /// <summary>
@@ -152,8 +145,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("Get2CurveCrossPosList", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object returnValue = this.ocx.Get2CurveCrossPosList(curveSrc1, curveSrc2);
-            return returnValue;
+            return this.ocx.Get2CurveCrossPosList(curveSrc1, curveSrc2);
         }
         
         public virtual object GetLineCurveCrossPosList(object curve, object linePos1, object linePos2)
@@ -162,8 +154,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetLineCurveCrossPosList", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object returnValue = this.ocx.GetLineCurveCrossPosList(curve, linePos1, linePos2);
-            return returnValue;
+            return this.ocx.GetLineCurveCrossPosList(curve, linePos1, linePos2);
         }
         
         public virtual object GetCurveStartEndPos(object curve)
@@ -172,8 +163,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetCurveStartEndPos", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object returnValue = this.ocx.GetCurveStartEndPos(curve);
-            return returnValue;
+            return this.ocx.GetCurveStartEndPos(curve);
         }
         
         public virtual object GetCurveBoundBox(object curve)
@@ -182,8 +172,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetCurveBoundBox", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object returnValue = this.ocx.GetCurveBoundBox(curve);
-            return returnValue;
+            return this.ocx.GetCurveBoundBox(curve);
         }
         
         public virtual object GetCurveNearPoint(object curve, object point)
@@ -192,8 +181,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetCurveNearPoint", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object returnValue = this.ocx.GetCurveNearPoint(curve, point);
-            return returnValue;
+            return this.ocx.GetCurveNearPoint(curve, point);
         }
         
         /// <summary>
@@ -206,8 +194,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("DrawCurve", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.DrawCurve(curve, colCurve);
-            return returnValue;
+            return this.ocx.DrawCurve(curve, colCurve);
         }
         
         /// <summary>
@@ -231,8 +218,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetCircleCurveCrossPosList", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object returnValue = this.ocx.GetCircleCurveCrossPosList(circleCenter, radius, curve);
-            return returnValue;
+            return this.ocx.GetCircleCurveCrossPosList(circleCenter, radius, curve);
         }
         
         /// <summary>
@@ -244,8 +230,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("CreatePlaneByCurveList", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.CreatePlaneByCurveList(curves, thickness, colPlane);
-            return returnValue;
+            return this.ocx.CreatePlaneByCurveList(curves, thickness, colPlane);
         }
         
         public virtual int CreateSurfaceByCurveListAndDirectionalSurface(object curves, float thickness, int nodeIndex, object surfaceDirection, uint color)
@@ -254,8 +239,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("CreateSurfaceByCurveListAndDirectionalSurface", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.CreateSurfaceByCurveListAndDirectionalSurface(curves, thickness, nodeIndex, surfaceDirection, color);
-            return returnValue;
+            return this.ocx.CreateSurfaceByCurveListAndDirectionalSurface(curves, thickness, nodeIndex, surfaceDirection, color);
         }
         
         /// <summary>
@@ -268,8 +252,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("DrawTextItem", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.DrawTextItem(drawItemID, textDir, textUpDir, textHeight, margine, color, strText);
-            return returnValue;
+            return this.ocx.DrawTextItem(drawItemID, textDir, textUpDir, textHeight, margine, color, strText);
         }
         
         public virtual void ShowAPLine(bool show)
@@ -314,8 +297,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("DrawTextItemByPos", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.DrawTextItemByPos(textCenter, textDir, textUpDir, textHeight, color, strText);
-            return returnValue;
+            return this.ocx.DrawTextItemByPos(textCenter, textDir, textUpDir, textHeight, color, strText);
         }
         
         /// <summary>
@@ -371,8 +353,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetFileCompareShowState", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.GetFileCompareShowState(index);
-            return returnValue;
+            return this.ocx.GetFileCompareShowState(index);
         }
         
         /// <summary>
@@ -388,8 +369,7 @@ namespace AxVIZCore3DLib
             // The control reports the colour as an unsigned OLE colour value. It is converted on
             // the next line, so callers never see the raw number.
             uint returnObject = this.ocx.GetFileCompareDisplayColor(index);
-            System.Drawing.Color returnValue = AxHost.GetColorFromOleColor(returnObject);
-            return returnValue;
+            return AxHost.GetColorFromOleColor(returnObject);
         }
         
         /// <summary>
@@ -486,8 +466,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("CreateHoledPlaneByCurveList", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.CreateHoledPlaneByCurveList(curves, thickness, holeType, vertexParam, floatParam, color);
-            return returnValue;
+            return this.ocx.CreateHoledPlaneByCurveList(curves, thickness, holeType, vertexParam, floatParam, color);
         }
         
         /// <summary>
@@ -499,8 +478,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetCurveListArea", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            float returnValue = ((float)(this.ocx.GetCurveListArea(curves)));
-            return returnValue;
+            return ((float)(this.ocx.GetCurveListArea(curves)));
         }
         
         public virtual bool GetUseShaderState()
@@ -509,8 +487,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetUseShaderState", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.GetUseShaderState();
-            return returnValue;
+            return this.ocx.GetUseShaderState();
         }
         
         public virtual void SetDrawItemHighlight(int iD, bool bHighlight)
@@ -528,8 +505,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("CreateCurveLoopByCurveList", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object returnValue = this.ocx.CreateCurveLoopByCurveList(curves);
-            return returnValue;
+            return this.ocx.CreateCurveLoopByCurveList(curves);
         }
         
         public virtual object CreateHoledCurveByCurveList(object curves, int holeType, object vertexParam, object floatParam)
@@ -538,8 +514,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("CreateHoledCurveByCurveList", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object returnValue = this.ocx.CreateHoledCurveByCurveList(curves, holeType, vertexParam, floatParam);
-            return returnValue;
+            return this.ocx.CreateHoledCurveByCurveList(curves, holeType, vertexParam, floatParam);
         }
         
         /// <summary>
@@ -552,8 +527,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("CreateCutPlaneByCurveList", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.CreateCutPlaneByCurveList(curves, thickness, colPlane, paramCount, vertexParam, normalParam, vector);
-            return returnValue;
+            return this.ocx.CreateCutPlaneByCurveList(curves, thickness, colPlane, paramCount, vertexParam, normalParam, vector);
         }
         
         /// <summary>
@@ -567,8 +541,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetPlaneVolume", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            double returnValue = ((double)(this.ocx.GetPlaneVolume(curves, thickness, paramCount, vertexParam, normalParam)));
-            return returnValue;
+            return ((double)(this.ocx.GetPlaneVolume(curves, thickness, paramCount, vertexParam, normalParam)));
         }
         
         /// <summary>
@@ -582,8 +555,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetModelByScreenPos", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.GetModelByScreenPos(x, y);
-            return returnValue;
+            return this.ocx.GetModelByScreenPos(x, y);
         }
         
         /// <summary>
@@ -595,8 +567,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetMarkup", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetMarkup(iD);
-            return returnValue;
+            return this.ocx.GetMarkup(iD);
         }
         
         public virtual object CreateHullTailRoundByCurveList(object curve, object cutPlaneNormal, object cutPlanePos)
@@ -605,8 +576,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("CreateHullTailRoundByCurveList", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object returnValue = this.ocx.CreateHullTailRoundByCurveList(curve, cutPlaneNormal, cutPlanePos);
-            return returnValue;
+            return this.ocx.CreateHullTailRoundByCurveList(curve, cutPlaneNormal, cutPlanePos);
         }
         
         public virtual void SetConvertEdge(bool bConvert)
@@ -624,8 +594,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetConvertEdge", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.GetConvertEdge();
-            return returnValue;
+            return this.ocx.GetConvertEdge();
         }
         
         public virtual void SetReadEdge(bool bRead)
@@ -643,8 +612,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetReadEdge", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.GetReadEdge();
-            return returnValue;
+            return this.ocx.GetReadEdge();
         }
         
         /// <summary>
@@ -656,8 +624,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetDrawItemVolume", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            double returnValue = ((double)(this.ocx.GetDrawItemVolume(drawItemID)));
-            return returnValue;
+            return ((double)(this.ocx.GetDrawItemVolume(drawItemID)));
         }
         
         /// <summary>
@@ -670,8 +637,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddUserDimensionItem_MultiPointDistance", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object returnValue = this.ocx.AddUserDimensionItem_MultiPointDistance(positionNum, positions, directionNum, directions, dimemsionOffsetDirection, dimensionOffsetValue, fontHeightKind, textColor, bGColor, decimalPoint);
-            return returnValue;
+            return this.ocx.AddUserDimensionItem_MultiPointDistance(positionNum, positions, directionNum, directions, dimemsionOffsetDirection, dimensionOffsetValue, fontHeightKind, textColor, bGColor, decimalPoint);
         }
         
         /// <summary>
@@ -684,8 +650,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddUserDimensionItem_3PointAngle", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.AddUserDimensionItem_3PointAngle(basePosition, position1, position2, dimensionOffsetValue, fontHeightKind, textColor, bGColor, decimalPoint);
-            return returnValue;
+            return this.ocx.AddUserDimensionItem_3PointAngle(basePosition, position1, position2, dimensionOffsetValue, fontHeightKind, textColor, bGColor, decimalPoint);
         }
         
         /// <summary>
@@ -697,8 +662,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddUserViewWithDraw", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            System.Int16 returnValue = this.ocx.AddUserViewWithDraw(szTitle, szDescription);
-            return returnValue;
+            return this.ocx.AddUserViewWithDraw(szTitle, szDescription);
         }
         
         /// <summary>
@@ -766,8 +730,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("MergeDrawItem", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.MergeDrawItem(iDs);
-            return returnValue;
+            return this.ocx.MergeDrawItem(iDs);
         }
         
         public virtual void SetFileCompareDisplayWireTransparent(bool bTransparent)
@@ -803,8 +766,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetReadVisualEdge", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.GetReadVisualEdge();
-            return returnValue;
+            return this.ocx.GetReadVisualEdge();
         }
         
         public virtual void UseVideoRamWithMeshBuffer(bool bUse)
@@ -826,8 +788,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetShowScreenItem", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.GetShowScreenItem(nItem);
-            return returnValue;
+            return this.ocx.GetShowScreenItem(nItem);
         }
         
         public virtual void FitSurfacePointByNURBSProjection(bool bUse)
@@ -848,8 +809,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetBodyIndex", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.GetBodyIndex(nID);
-            return returnValue;
+            return this.ocx.GetBodyIndex(nID);
         }
         
         public virtual void SetReviewNoteItemLineColor(uint colLine)
@@ -871,8 +831,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetReviewNoteItemLineColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint returnValue = this.ocx.GetReviewNoteItemLineColor();
-            return returnValue;
+            return this.ocx.GetReviewNoteItemLineColor();
         }
         
         /// <summary>
@@ -893,8 +852,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetReviewNoteItemLineWidth", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            float returnValue = ((float)(this.ocx.GetReviewNoteItemLineWidth()));
-            return returnValue;
+            return ((float)(this.ocx.GetReviewNoteItemLineWidth()));
         }
         
         public virtual void SetReviewNoteItemArrowHeadColor(uint colArrowHead)
@@ -916,8 +874,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetReviewNoteItemArrowHeadColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint returnValue = this.ocx.GetReviewNoteItemArrowHeadColor();
-            return returnValue;
+            return this.ocx.GetReviewNoteItemArrowHeadColor();
         }
     }
     
