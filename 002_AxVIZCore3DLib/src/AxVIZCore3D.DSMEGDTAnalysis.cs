@@ -103,8 +103,7 @@ namespace AxVIZCore3DLib
         throw new AxHost.InvalidActiveXStateException("GetDSMEGDTAnalysisBase", AxHost.ActiveXInvokeKind.MethodInvoke);
       // A direct cast of the control's return value to string yields null if the control returns
       // null, so callers should expect null as well as empty text.
-      System.String retVal = (System.String) ocx.GetDSMEGDTAnalysisBase();
-      return retVal;
+      return (System.String) ocx.GetDSMEGDTAnalysisBase();
     }
 
 
@@ -113,8 +112,7 @@ namespace AxVIZCore3DLib
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("GetDSMEGDTAnalysisStartAxis", AxHost.ActiveXInvokeKind.MethodInvoke);
       // The string cast yields null if the control returns null.
-      System.String retVal = (System.String) ocx.GetDSMEGDTAnalysisStartAxis();
-      return retVal;
+      return (System.String) ocx.GetDSMEGDTAnalysisStartAxis();
     }
 
 
@@ -124,8 +122,7 @@ namespace AxVIZCore3DLib
         throw new AxHost.InvalidActiveXStateException("CreateDSMEGDTAnalysisBaseCenterPoint", AxHost.ActiveXInvokeKind.MethodInvoke);
       // This is an unboxing cast to Int32. A null or differently typed return from the control
       // throws InvalidCastException rather than producing zero.
-      System.Int32 retVal = (System.Int32) ocx.CreateDSMEGDTAnalysisBaseCenterPoint();
-      return retVal;
+      return (System.Int32) ocx.CreateDSMEGDTAnalysisBaseCenterPoint();
     }
 
 
@@ -270,8 +267,7 @@ namespace AxVIZCore3DLib
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("GetDSMEGDTLineAll", AxHost.ActiveXInvokeKind.MethodInvoke);
       // The string cast yields null if the control returns null.
-      System.String retVal = (System.String) ocx.GetDSMEGDTLineAll();
-      return retVal;
+      return (System.String) ocx.GetDSMEGDTLineAll();
     }
 
 
@@ -280,8 +276,7 @@ namespace AxVIZCore3DLib
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("GetDSMEGDTLine", AxHost.ActiveXInvokeKind.MethodInvoke);
       // lineID is not checked here. The string cast passes a null return on as null.
-      System.String retVal = (System.String) ocx.GetDSMEGDTLine( lineID);
-      return retVal;
+      return (System.String) ocx.GetDSMEGDTLine( lineID);
     }
 
 
@@ -326,8 +321,7 @@ namespace AxVIZCore3DLib
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("GetDSMEGDTMeasureAll", AxHost.ActiveXInvokeKind.MethodInvoke);
       // The string cast yields null if the control returns null.
-      System.String retVal = (System.String) ocx.GetDSMEGDTMeasureAll();
-      return retVal;
+      return (System.String) ocx.GetDSMEGDTMeasureAll();
     }
 
 
@@ -336,8 +330,7 @@ namespace AxVIZCore3DLib
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("GetDSMEGDTMeasure", AxHost.ActiveXInvokeKind.MethodInvoke);
       // measureID is not validated here, and a null return comes back as null.
-      System.String retVal = (System.String) ocx.GetDSMEGDTMeasure( measureID);
-      return retVal;
+      return (System.String) ocx.GetDSMEGDTMeasure( measureID);
     }
 
 
@@ -440,8 +433,7 @@ namespace AxVIZCore3DLib
         throw new AxHost.InvalidActiveXStateException("GetTELNEDORMeasurePtJipyoSelectCase", AxHost.ActiveXInvokeKind.MethodInvoke);
       // This is an unboxing cast to Int32, so the control must return a boxed Int32. Any other
       // type, or null, throws InvalidCastException.
-      System.Int32 retVal = (System.Int32) ocx.GetTELNEDORMeasurePtJipyoSelectCase();
-      return retVal;
+      return (System.Int32) ocx.GetTELNEDORMeasurePtJipyoSelectCase();
     }
 
 
@@ -569,8 +561,7 @@ namespace AxVIZCore3DLib
         throw new AxHost.InvalidActiveXStateException("IsSelectedAndShowObject", AxHost.ActiveXInvokeKind.MethodInvoke);
       // This is an unboxing cast to Boolean. A null result, or a different boxed type such as an
       // integer flag, throws InvalidCastException instead of being converted.
-      System.Boolean retVal = (System.Boolean) ocx.IsSelectedAndShowObject();
-      return retVal;
+      return (System.Boolean) ocx.IsSelectedAndShowObject();
     }
 
 
@@ -617,8 +608,7 @@ namespace AxVIZCore3DLib
         throw new AxHost.InvalidActiveXStateException("GetDojangAnodeJuctionAreaByNodeID", AxHost.ActiveXInvokeKind.MethodInvoke);
       // This is an unboxing cast, so it throws InvalidCastException unless the control returns a
       // boxed Single. A null return also throws, rather than giving zero.
-      System.Single retVal = (System.Single) ocx.GetDojangAnodeJuctionAreaByNodeID( pNodeIDList1, pNodeIDList2);
-      return retVal;
+      return (System.Single) ocx.GetDojangAnodeJuctionAreaByNodeID( pNodeIDList1, pNodeIDList2);
     }
 
 
@@ -641,8 +631,7 @@ namespace AxVIZCore3DLib
     {
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("GetMarkupDescription", AxHost.ActiveXInvokeKind.MethodInvoke);
-      System.String retVal = (System.String) ocx.GetMarkupDescription( nReviewID);
-      return retVal;
+      return (System.String) ocx.GetMarkupDescription( nReviewID);
     }
 
 
@@ -664,8 +653,7 @@ namespace AxVIZCore3DLib
     {
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("Get2DViewObjectDescription", AxHost.ActiveXInvokeKind.MethodInvoke);
-      System.String retVal = (System.String) ocx.Get2DViewObjectDescription( objID);
-      return retVal;
+      return (System.String) ocx.Get2DViewObjectDescription( objID);
     }
 
 
