@@ -17,8 +17,7 @@ namespace AxVIZCore3DLib
 
 			// The COM result comes back typed as object. A string cast lets a null result through
 			// as null, so callers of the string getters must handle null.
-			string __retVal = (string) ocx.GetDojangAnodeTempletAll() ;
-			return __retVal;
+			return (string) ocx.GetDojangAnodeTempletAll() ;
 		}
 		
 		/// <summary>
@@ -56,8 +55,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetDojangAnodePosObjectAll", ActiveXInvokeKind.MethodInvoke);
 
-			string __retVal = (string) ocx.GetDojangAnodePosObjectAll() ;
-			return __retVal;
+			return (string) ocx.GetDojangAnodePosObjectAll() ;
 		}
 		
 		public virtual string  GetDojangAnodePosObject(int nID)
@@ -65,8 +63,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetDojangAnodePosObject", ActiveXInvokeKind.MethodInvoke);
 
-			string __retVal = (string) ocx.GetDojangAnodePosObject(nID) ;
-			return __retVal;
+			return (string) ocx.GetDojangAnodePosObject(nID) ;
 		}
 		
 		public virtual void  SetSelectDojangAnodePosObject(int nID)
@@ -82,8 +79,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetSelectDojangAnodePosObject", ActiveXInvokeKind.MethodInvoke);
 
-			string __retVal = (string) ocx.GetSelectDojangAnodePosObject() ;
-			return __retVal;
+			return (string) ocx.GetSelectDojangAnodePosObject() ;
 		}
 		
 		public virtual void  DeleteDojangAnodePosObject(int nID)
@@ -113,8 +109,7 @@ namespace AxVIZCore3DLib
 
 			// An unboxing cast to int throws InvalidCastException if the control returns any other
 			// boxed type, such as a short or a double, even when the value would fit.
-			int __retVal = (int) ocx.CreateDojangAnodePaintHoldAreaByCylinder(xPlaneNormal, yPlaneNormal, zPlaneNormal, fRadius1, fRadius2, xStartPos, yStartPos, zStartPos, xEndPos, yEndPos, zEndPos, nodeIdx) ;
-			return __retVal;
+			return (int) ocx.CreateDojangAnodePaintHoldAreaByCylinder(xPlaneNormal, yPlaneNormal, zPlaneNormal, fRadius1, fRadius2, xStartPos, yStartPos, zStartPos, xEndPos, yEndPos, zEndPos, nodeIdx) ;
 		}
 		
 		public virtual void  CreateDojangAnodePaintHoldAreaByPartBoundary(float fOffset)
@@ -174,8 +169,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetDojangAnodePaintHoldArea", ActiveXInvokeKind.MethodInvoke);
 
-			string __retVal = (string) ocx.GetDojangAnodePaintHoldArea(areaID) ;
-			return __retVal;
+			return (string) ocx.GetDojangAnodePaintHoldArea(areaID) ;
 		}
 		
 		public virtual string  GetDojangAnodePaintHoldAreaAll()
@@ -183,8 +177,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetDojangAnodePaintHoldAreaAll", ActiveXInvokeKind.MethodInvoke);
 
-			string __retVal = (string) ocx.GetDojangAnodePaintHoldAreaAll() ;
-			return __retVal;
+			return (string) ocx.GetDojangAnodePaintHoldAreaAll() ;
 		}
 		
 		public virtual string  GetDojangAnodePaintHoldAreaFace(int areaID, int faceID)
@@ -192,8 +185,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetDojangAnodePaintHoldAreaFace", ActiveXInvokeKind.MethodInvoke);
 
-			string __retVal = (string) ocx.GetDojangAnodePaintHoldAreaFace(areaID, faceID) ;
-			return __retVal;
+			return (string) ocx.GetDojangAnodePaintHoldAreaFace(areaID, faceID) ;
 		}
 		
 		public virtual string  GetDojangAnodePaintHoldAreaFaceByIndex(int areaID, int faceIndex)
@@ -201,8 +193,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetDojangAnodePaintHoldAreaFaceByIndex", ActiveXInvokeKind.MethodInvoke);
 
-			string __retVal = (string) ocx.GetDojangAnodePaintHoldAreaFaceByIndex(areaID, faceIndex) ;
-			return __retVal;
+			return (string) ocx.GetDojangAnodePaintHoldAreaFaceByIndex(areaID, faceIndex) ;
 		}
 		
 		public virtual object SaveDojangAnodeWorkData()
@@ -212,8 +203,7 @@ namespace AxVIZCore3DLib
 
 			// The saved data is returned as an opaque object and not inspected. Passing it
 			// unchanged to LoadDojangAnodeWorkData is the only round trip this class shows.
-			object __retVal = (object) ocx.SaveDojangAnodeWorkData() ;
-			return __retVal;
+			return (object) ocx.SaveDojangAnodeWorkData() ;
 		}
 		
 		/// <summary>
@@ -228,8 +218,7 @@ namespace AxVIZCore3DLib
 
 			// The result is unboxed as ushort, so the control must return that exact boxed type.
 			// An int or bool result throws InvalidCastException here.
-			ushort __retVal = (ushort) ocx.LoadDojangAnodeWorkData(workData, useInBBox, xMin, yMin, zMin, xMax, yMax, zMax) ;
-			return __retVal;
+			return (ushort) ocx.LoadDojangAnodeWorkData(workData, useInBBox, xMin, yMin, zMin, xMax, yMax, zMax) ;
 		}
 		
 		public virtual float GetDojangAnodeJuctionArea(ushort bSelectPart, int roomID)
@@ -251,8 +240,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetDojangAnodeRevFileInfo", ActiveXInvokeKind.MethodInvoke);
 
-			string __retVal = (string) ocx.GetDojangAnodeRevFileInfo(nodeId) ;
-			return __retVal;
+			return (string) ocx.GetDojangAnodeRevFileInfo(nodeId) ;
 		}
 		
 		public virtual void  Set2DViewDeleteWithMeasureModelEdge()
@@ -384,8 +372,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("Get2DViewModelFormGapInfo", ActiveXInvokeKind.MethodInvoke);
 
-			string __retVal = (string) ocx.Get2DViewModelFormGapInfo(nID) ;
-			return __retVal;
+			return (string) ocx.Get2DViewModelFormGapInfo(nID) ;
 		}
 		
 		/// <summary>
@@ -397,8 +384,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("IsDojangAnodeMeasureRepeatMode", ActiveXInvokeKind.MethodInvoke);
 
-			ushort __retVal = (ushort) ocx.IsDojangAnodeMeasureRepeatMode() ;
-			return __retVal;
+			return (ushort) ocx.IsDojangAnodeMeasureRepeatMode() ;
 		}
 		
 		public virtual void  SetDojangAnodeMeasureRepeatMode(ushort bRepeat)
@@ -414,8 +400,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetDojangAnodeRoomAll", ActiveXInvokeKind.MethodInvoke);
 
-			string __retVal = (string) ocx.GetDojangAnodeRoomAll() ;
-			return __retVal;
+			return (string) ocx.GetDojangAnodeRoomAll() ;
 		}
 		
 		/// <summary>
@@ -428,8 +413,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetObjectBoundBox", ActiveXInvokeKind.MethodInvoke);
 
-			string __retVal = (string) ocx.GetObjectBoundBox(nNodeIndex) ;
-			return __retVal;
+			return (string) ocx.GetObjectBoundBox(nNodeIndex) ;
 		}
 		
 		public virtual void  UseDojangAnodeRoomDepthByID(int roomID, bool bEanble)
@@ -477,8 +461,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("IsDojangAnodeRoomSelectedColor", ActiveXInvokeKind.MethodInvoke);
 
-			ushort __retVal = (ushort) ocx.IsDojangAnodeRoomSelectedColor() ;
-			return __retVal;
+			return (ushort) ocx.IsDojangAnodeRoomSelectedColor() ;
 		}
 		
 		/// <summary>
@@ -500,8 +483,7 @@ namespace AxVIZCore3DLib
 
 			// Unboxing requires the control to return a boxed uint. A boxed int color throws
 			// InvalidCastException.
-			uint __retVal = (uint) ocx.GetDojangAnodeRoomSelectedColor() ;
-			return __retVal;
+			return (uint) ocx.GetDojangAnodeRoomSelectedColor() ;
 		}
 		
 		public virtual void  CreateDojangAnodeNonInfWallBasePlaneByPick()
@@ -521,8 +503,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("CreateDojangAnodeRoomByFileName", ActiveXInvokeKind.MethodInvoke);
 
-			int __retVal = (int) ocx.CreateDojangAnodeRoomByFileName(szFileName, szRoomName) ;
-			return __retVal;
+			return (int) ocx.CreateDojangAnodeRoomByFileName(szFileName, szRoomName) ;
 		}
 		
 		public virtual ushort CreateDojangAnodeFrame()
@@ -530,8 +511,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("CreateDojangAnodeFrame", ActiveXInvokeKind.MethodInvoke);
 
-			ushort __retVal = (ushort) ocx.CreateDojangAnodeFrame() ;
-			return __retVal;
+			return (ushort) ocx.CreateDojangAnodeFrame() ;
 		}
 		
 		public virtual uint GetDojangAnodeFrameByAnodeMaxNum()
@@ -541,8 +521,7 @@ namespace AxVIZCore3DLib
 
 			// The result is a uint. Check it before converting to int, since values above
 			// int.MaxValue would wrap under unchecked arithmetic.
-			uint __retVal = (uint) ocx.GetDojangAnodeFrameByAnodeMaxNum() ;
-			return __retVal;
+			return (uint) ocx.GetDojangAnodeFrameByAnodeMaxNum() ;
 		}
 		
 		/// <summary>
@@ -566,8 +545,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("CreateDojangAnodePaintHoldAreaByCurvedPanels", ActiveXInvokeKind.MethodInvoke);
 
-			int __retVal = (int) ocx.CreateDojangAnodePaintHoldAreaByCurvedPanels(x1, y1, z1, x2, y2, z2, fOffset, xDir, yDir, zDir, nodeIdx) ;
-			return __retVal;
+			return (int) ocx.CreateDojangAnodePaintHoldAreaByCurvedPanels(x1, y1, z1, x2, y2, z2, fOffset, xDir, yDir, zDir, nodeIdx) ;
 		}
 		
 		public virtual void  CreateDojangAnodeNonInfWallRoomTopBottomInfWall()
@@ -607,8 +585,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("Get2DViewPickObject", ActiveXInvokeKind.MethodInvoke);
 
-			int __retVal = (int) ocx.Get2DViewPickObject(x, y) ;
-			return __retVal;
+			return (int) ocx.Get2DViewPickObject(x, y) ;
 		}
 		
 		/// <summary>
@@ -620,8 +597,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("Update2DViewPickEditText", ActiveXInvokeKind.MethodInvoke);
 
-			ushort __retVal = (ushort) ocx.Update2DViewPickEditText(x, y, bUpdateEdit) ;
-			return __retVal;
+			return (ushort) ocx.Update2DViewPickEditText(x, y, bUpdateEdit) ;
 		}
 		
 		public virtual ushort Is2DViewCreateMode()
@@ -629,8 +605,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("Is2DViewCreateMode", ActiveXInvokeKind.MethodInvoke);
 
-			ushort __retVal = (ushort) ocx.Is2DViewCreateMode() ;
-			return __retVal;
+			return (ushort) ocx.Is2DViewCreateMode() ;
 		}
 		
 		/// <summary>
@@ -650,8 +625,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetCreateDojangAnodeMode", ActiveXInvokeKind.MethodInvoke);
 
-			ushort __retVal = (ushort) ocx.GetCreateDojangAnodeMode() ;
-			return __retVal;
+			return (ushort) ocx.GetCreateDojangAnodeMode() ;
 		}
 		
 		/// <summary>
@@ -683,8 +657,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetDojangAnodeEnablePaintHoldPick", ActiveXInvokeKind.MethodInvoke);
 
-			ushort __retVal = (ushort) ocx.GetDojangAnodeEnablePaintHoldPick() ;
-			return __retVal;
+			return (ushort) ocx.GetDojangAnodeEnablePaintHoldPick() ;
 		}
 		
 		/// <summary>
@@ -704,8 +677,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetDojangAnodeEnableAnodePosObjectPick", ActiveXInvokeKind.MethodInvoke);
 
-			ushort __retVal = (ushort) ocx.GetDojangAnodeEnableAnodePosObjectPick() ;
-			return __retVal;
+			return (ushort) ocx.GetDojangAnodeEnableAnodePosObjectPick() ;
 		}
 		
 
