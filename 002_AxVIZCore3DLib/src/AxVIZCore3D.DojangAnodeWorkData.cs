@@ -29,8 +29,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodePaintHoldAreaColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint retVal = this.ocx.GetDojangAnodePaintHoldAreaColor(areaID, faceID);
-            return retVal;
+            return this.ocx.GetDojangAnodePaintHoldAreaColor(areaID, faceID);
         }
         
         public virtual float GetDojangAnodePaintHoldAreaColorAlpha(int areaID, int faceID) {
@@ -39,8 +38,7 @@ namespace AxVIZCore3DLib {
             }
             // The cast to float keeps the return type fixed as float, whatever numeric type the
             // interop member declares.
-            float retVal = ((float)(this.ocx.GetDojangAnodePaintHoldAreaColorAlpha(areaID, faceID)));
-            return retVal;
+            return ((float)(this.ocx.GetDojangAnodePaintHoldAreaColorAlpha(areaID, faceID)));
         }
         
         /// <summary>
@@ -58,8 +56,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeAnodePosCustomColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint retVal = this.ocx.GetDojangAnodeAnodePosCustomColor(anodeID);
-            return retVal;
+            return this.ocx.GetDojangAnodeAnodePosCustomColor(anodeID);
         }
         
         /// <summary>
@@ -70,8 +67,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeObjectIDByAnodePosObject", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.GetDojangAnodeObjectIDByAnodePosObject(anodeID);
-            return retVal;
+            return this.ocx.GetDojangAnodeObjectIDByAnodePosObject(anodeID);
         }
         
         public virtual void RefreshDojangAnodeAnodePosObjectNodeData() {
@@ -90,8 +86,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SaveDojangAnodeWorkDataFormRoom", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object retVal = this.ocx.SaveDojangAnodeWorkDataFormRoom();
-            return retVal;
+            return this.ocx.SaveDojangAnodeWorkDataFormRoom();
         }
         
         /// <summary>
@@ -102,16 +97,14 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("LoadDojangAnodeWorkDataFormRoom", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort retVal = this.ocx.LoadDojangAnodeWorkDataFormRoom(workData);
-            return retVal;
+            return this.ocx.LoadDojangAnodeWorkDataFormRoom(workData);
         }
         
         public virtual object SaveDojangAnodeWorkDataFormAnode() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SaveDojangAnodeWorkDataFormAnode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object retVal = this.ocx.SaveDojangAnodeWorkDataFormAnode();
-            return retVal;
+            return this.ocx.SaveDojangAnodeWorkDataFormAnode();
         }
         
         /// <summary>
@@ -123,8 +116,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("LoadDojangAnodeWorkDataFormAnode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort retVal = this.ocx.LoadDojangAnodeWorkDataFormAnode(workData, useInBBox, xMin, yMin, zMin, xMax, yMax, zMax);
-            return retVal;
+            return this.ocx.LoadDojangAnodeWorkDataFormAnode(workData, useInBBox, xMin, yMin, zMin, xMax, yMax, zMax);
         }
         
         /// <summary>
@@ -135,16 +127,14 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SaveDojangAnodeWorkDataFormPaintHoldArea", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object retVal = this.ocx.SaveDojangAnodeWorkDataFormPaintHoldArea();
-            return retVal;
+            return this.ocx.SaveDojangAnodeWorkDataFormPaintHoldArea();
         }
         
         public virtual ushort LoadDojangAnodeWorkDataFormPaintHoldArea(object workData) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("LoadDojangAnodeWorkDataFormPaintHoldArea", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort retVal = this.ocx.LoadDojangAnodeWorkDataFormPaintHoldArea(workData);
-            return retVal;
+            return this.ocx.LoadDojangAnodeWorkDataFormPaintHoldArea(workData);
         }
         
         public virtual void Set2DViewCreateObjectWithDetailView() {
@@ -162,8 +152,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeAnodeCOG", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.GetDojangAnodeAnodeCOG(selectedOnly);
-            return retVal;
+            return this.ocx.GetDojangAnodeAnodeCOG(selectedOnly);
         }
         
         /// <summary>
@@ -174,8 +163,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeAnodeWeight", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            float retVal = ((float)(this.ocx.GetDojangAnodeAnodeWeight(selectedOnly)));
-            return retVal;
+            return ((float)(this.ocx.GetDojangAnodeAnodeWeight(selectedOnly)));
         }
         
         public virtual void AddGeoDojangAnodeMeasureAnodeDistance(ushort directionKind) {
@@ -200,8 +188,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeUnmappedAnodePosList", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.GetDojangAnodeUnmappedAnodePosList();
-            return retVal;
+            return this.ocx.GetDojangAnodeUnmappedAnodePosList();
         }
         
         /// <summary>
@@ -212,8 +199,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeColliderAnodePosList", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.GetDojangAnodeColliderAnodePosList(fMargine);
-            return retVal;
+            return this.ocx.GetDojangAnodeColliderAnodePosList(fMargine);
         }
         
         /// <summary>
@@ -283,8 +269,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeCreateInfWallRoomAsEndToBoundBox", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort retVal = this.ocx.GetDojangAnodeCreateInfWallRoomAsEndToBoundBox();
-            return retVal;
+            return this.ocx.GetDojangAnodeCreateInfWallRoomAsEndToBoundBox();
         }
         
         /// <summary>
@@ -360,8 +345,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetReviewFileDescription", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.GetReviewFileDescription();
-            return retVal;
+            return this.ocx.GetReviewFileDescription();
         }
         
         /// <summary>
@@ -411,8 +395,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SelectDojangAnodeAnodePosLocateCylinderPart", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort retVal = this.ocx.SelectDojangAnodeAnodePosLocateCylinderPart();
-            return retVal;
+            return this.ocx.SelectDojangAnodeAnodePosLocateCylinderPart();
         }
         
         public virtual void SetDojangAnodeAnodePosLocateCylinderPreview(ushort bISPreview, ushort bLocatePreview) {
@@ -520,8 +503,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetDojangAnodeMoveWallByIDAndOffset", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.SetDojangAnodeMoveWallByIDAndOffset(wallID, vOffsetX, vOffsetY, vOffsetZ);
-            return retVal;
+            return this.ocx.SetDojangAnodeMoveWallByIDAndOffset(wallID, vOffsetX, vOffsetY, vOffsetZ);
         }
         
         public virtual void UnselectDojangAnodeRoom() {
@@ -538,8 +520,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddMountSimulMeasurePtFromDesignPt", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.AddMountSimulMeasurePtFromDesignPt(nReviewID);
-            return retVal;
+            return this.ocx.AddMountSimulMeasurePtFromDesignPt(nReviewID);
         }
         
         public virtual void UpdateLevelMeasurePointPosition(uint reviewID, float x, float y, float z) {
@@ -557,8 +538,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddCanvasBy2DView", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.AddCanvasBy2DView(width, height);
-            return retVal;
+            return this.ocx.AddCanvasBy2DView(width, height);
         }
         
         /// <summary>
@@ -583,8 +563,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSelectCanvasBy2DView", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.GetSelectCanvasBy2DView();
-            return retVal;
+            return this.ocx.GetSelectCanvasBy2DView();
         }
         
         /// <summary>
@@ -594,8 +573,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCanvasCountBy2DView", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.GetCanvasCountBy2DView();
-            return retVal;
+            return this.ocx.GetCanvasCountBy2DView();
         }
         
         /// <summary>
@@ -613,8 +591,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MountSimulStdTrg_GetTolAxisColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint retVal = this.ocx.MountSimulStdTrg_GetTolAxisColor(kind);
-            return retVal;
+            return this.ocx.MountSimulStdTrg_GetTolAxisColor(kind);
         }
         
         /// <summary>
@@ -632,8 +609,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MountSimulStdTrg_GetTolAxisScale", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            float retVal = ((float)(this.ocx.MountSimulStdTrg_GetTolAxisScale()));
-            return retVal;
+            return ((float)(this.ocx.MountSimulStdTrg_GetTolAxisScale()));
         }
         
         /// <summary>
@@ -651,8 +627,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeVolumeCreateColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint retVal = this.ocx.GetDojangAnodeVolumeCreateColor();
-            return retVal;
+            return this.ocx.GetDojangAnodeVolumeCreateColor();
         }
         
         /// <summary>
@@ -670,8 +645,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeFaceCreateColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint retVal = this.ocx.GetDojangAnodeFaceCreateColor();
-            return retVal;
+            return this.ocx.GetDojangAnodeFaceCreateColor();
         }
         
         /// <summary>
@@ -682,16 +656,14 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeFaceByID", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.GetDojangAnodeFaceByID(roomID, faceID);
-            return retVal;
+            return this.ocx.GetDojangAnodeFaceByID(roomID, faceID);
         }
         
         public virtual string GetDojangAnodeFace(int roomID, int faceIdx) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeFace", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.GetDojangAnodeFace(roomID, faceIdx);
-            return retVal;
+            return this.ocx.GetDojangAnodeFace(roomID, faceIdx);
         }
     }
 }
