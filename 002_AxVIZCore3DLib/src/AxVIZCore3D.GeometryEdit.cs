@@ -105,8 +105,7 @@ namespace AxVIZCore3DLib {
             }
             // The string comes straight from the control. The wrapper neither parses it nor
             // replaces a null or empty result.
-            string p0 = this.ocx.GetNodeEdgeLoops(nodeIndex);
-            return p0;
+            return this.ocx.GetNodeEdgeLoops(nodeIndex);
         }
 
         /// <summary>
@@ -118,8 +117,7 @@ namespace AxVIZCore3DLib {
             }
             // Like GetNodeEdgeLoops, but with no node argument. The result is returned as
             // received.
-            string p0 = this.ocx.GetSelNodeEdgeLoops();
-            return p0;
+            return this.ocx.GetSelNodeEdgeLoops();
         }
 
         /// <summary>
@@ -177,8 +175,7 @@ namespace AxVIZCore3DLib {
             }
             // The bool result is passed back as is. This method maps it neither to an exception
             // nor to a retry.
-            bool p0 = this.ocx.Get2DProjectionVertex(oFile, scale, vertexAll, vertexHVDirNum);
-            return p0;
+            return this.ocx.Get2DProjectionVertex(oFile, scale, vertexAll, vertexHVDirNum);
         }
 
         /// <summary>
@@ -190,8 +187,7 @@ namespace AxVIZCore3DLib {
             }
             // The returned int is passed through unchanged. The wrapper attaches no meaning to
             // particular values.
-            int p0 = this.ocx.AddCustomDrawItemFromFile(strFileName, fThickness, colObject);
-            return p0;
+            return this.ocx.AddCustomDrawItemFromFile(strFileName, fThickness, colObject);
         }
 
         /// <summary>
@@ -204,8 +200,7 @@ namespace AxVIZCore3DLib {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCurrentScreenToFileWithoutBuffer", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The string returned by the control goes back to the caller unchanged.
-            string p0 = this.ocx.GetCurrentScreenToFileWithoutBuffer(nWidth, nHeight, nQuality, nCurrentWindowSize, nFitScreen, fMargine);
-            return p0;
+            return this.ocx.GetCurrentScreenToFileWithoutBuffer(nWidth, nHeight, nQuality, nCurrentWindowSize, nFitScreen, fMargine);
         }
 
         /// <summary>
@@ -225,8 +220,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetUseViewVolumeClip", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool p0 = this.ocx.GetUseViewVolumeClip();
-            return p0;
+            return this.ocx.GetUseViewVolumeClip();
         }
 
         /// <summary>
@@ -333,8 +327,7 @@ namespace AxVIZCore3DLib {
             }
             // nIncludeChildren is a UInt16 and goes through as is. The result string is not
             // post-processed.
-            string p0 = this.ocx.GetSelectedObjectsIncludeBody(nIncludeChildren);
-            return p0;
+            return this.ocx.GetSelectedObjectsIncludeBody(nIncludeChildren);
         }
 
         /// <summary>
@@ -364,8 +357,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsEnableModelNavigation", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool p0 = this.ocx.IsEnableModelNavigation();
-            return p0;
+            return this.ocx.IsEnableModelNavigation();
         }
 
         /// <summary>
@@ -377,8 +369,7 @@ namespace AxVIZCore3DLib {
             }
             // Unlike AddGeoMergeTwoBodies_API, this variant returns an int from the control, and
             // the value is passed back unchanged.
-            int p0 = this.ocx.AddGeoMergeTwoNodes_API(bodyIndex1, bodyIndex2);
-            return p0;
+            return this.ocx.AddGeoMergeTwoNodes_API(bodyIndex1, bodyIndex2);
         }
 
         /// <summary>
@@ -388,8 +379,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsEnableMessageBox", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool p0 = this.ocx.IsEnableMessageBox();
-            return p0;
+            return this.ocx.IsEnableMessageBox();
         }
 
         /// <summary>
@@ -501,8 +491,7 @@ namespace AxVIZCore3DLib {
             }
             // Reads back the value last given to SetUseXrayModelSelColorType as the control
             // reports it. The wrapper keeps no cached copy.
-            System.UInt16 p0 = this.ocx.GetUseXrayModelSelColorType();
-            return p0;
+            return this.ocx.GetUseXrayModelSelColorType();
         }
 
         /// <summary>
@@ -535,8 +524,7 @@ namespace AxVIZCore3DLib {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSelectedMarkups", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The selection is returned as a string exactly as the control gives it.
-            string p0 = this.ocx.GetSelectedMarkups();
-            return p0;
+            return this.ocx.GetSelectedMarkups();
         }
 
         /// <summary>
@@ -647,8 +635,7 @@ namespace AxVIZCore3DLib {
             }
             // This value comes from the control on every call. Nothing is cached in the wrapper,
             // so it reflects the latest SetLoadOptionCylinderSide made through any path.
-            System.UInt16 p0 = this.ocx.GetLoadOptionCylinderSide();
-            return p0;
+            return this.ocx.GetLoadOptionCylinderSide();
         }
 
         /// <summary>
@@ -669,8 +656,7 @@ namespace AxVIZCore3DLib {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetLoadOptionSmallCylinderSide", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // Read live from the control, the same way as GetLoadOptionCylinderSide.
-            System.UInt16 p0 = this.ocx.GetLoadOptionSmallCylinderSide();
-            return p0;
+            return this.ocx.GetLoadOptionSmallCylinderSide();
         }
 
         /// <summary>
@@ -770,8 +756,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DrawLineItemWithSimbol", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int p0 = this.ocx.DrawLineItemWithSimbol(vLinePos1, vLinePos2, fLineWidth, colLine, strText, fTextHeight, colText, colSimbolBK, fSimbolRadius);
-            return p0;
+            return this.ocx.DrawLineItemWithSimbol(vLinePos1, vLinePos2, fLineWidth, colLine, strText, fTextHeight, colText, colSimbolBK, fSimbolRadius);
         }
 
         /// <summary>
@@ -802,8 +787,7 @@ namespace AxVIZCore3DLib {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCameraViewAxis", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The axis comes back as a string from the control and is not parsed here.
-            string p0 = this.ocx.GetCameraViewAxis();
-            return p0;
+            return this.ocx.GetCameraViewAxis();
         }
 
         /// <summary>
@@ -827,8 +811,7 @@ namespace AxVIZCore3DLib {
             }
             // The returned object is whatever variant the control produced. The wrapper does not
             // cast or copy it.
-            object p0 = this.ocx.GetSectionNormal(iD, subID);
-            return p0;
+            return this.ocx.GetSectionNormal(iD, subID);
         }
 
         /// <summary>
@@ -862,8 +845,7 @@ namespace AxVIZCore3DLib {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMarkupOption", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The option string is returned unchanged, and the wrapper does not interpret it.
-            string p0 = this.ocx.GetMarkupOption(iD);
-            return p0;
+            return this.ocx.GetMarkupOption(iD);
         }
 
         /// <summary>
