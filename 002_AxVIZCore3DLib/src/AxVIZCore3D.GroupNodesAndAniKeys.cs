@@ -22,8 +22,7 @@ namespace AxVIZCore3DLib
             }
             // The result comes back as a single string produced by the viewer. Callers parse it
             // themselves, and this wrapper does not check its content or format.
-            string retVal = ocx.GetAnimationGroupModelDataString();
-			return retVal;
+            return ocx.GetAnimationGroupModelDataString();
         }
 
         public virtual string GetAnimationGroupCameraDataString()
@@ -35,8 +34,7 @@ namespace AxVIZCore3DLib
             }
             // The camera data is fetched by a separate call from the model data, so each string
             // reflects the viewer state only at the moment of its own call.
-            string retVal = ocx.GetAnimationGroupCameraDataString();
-			return retVal;
+            return ocx.GetAnimationGroupCameraDataString();
         }
 
         /// <summary>
@@ -50,8 +48,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("IsGroupAnimationByID", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort retVal = ocx.IsGroupAnimationByID(iD);
-			return retVal;
+            return ocx.IsGroupAnimationByID(iD);
         }
 
         /// <summary>
@@ -76,8 +73,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAnimationGroupSubData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = ocx.GetAnimationGroupSubData(nID);
-			return retVal;
+            return ocx.GetAnimationGroupSubData(nID);
         }
 
         /// <summary>
@@ -144,8 +140,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("IsHideMeasureUnitString", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort retVal = ocx.IsHideMeasureUnitString();
-			return retVal;
+            return ocx.IsHideMeasureUnitString();
         }
 
         public virtual void SetHideMeasureUnitString(ushort bHideUnitString)
@@ -199,8 +194,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("IsUseWireBoxRenderUnderControl", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort retVal = ocx.IsUseWireBoxRenderUnderControl();
-			return retVal;
+            return ocx.IsUseWireBoxRenderUnderControl();
         }
 
         public virtual void UseWireBoxRenderUnderControl(ushort bUse)
@@ -224,8 +218,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetWireBoxRenderUnderControlLineColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint retVal = ocx.GetWireBoxRenderUnderControlLineColor();
-			return retVal;
+            return ocx.GetWireBoxRenderUnderControlLineColor();
         }
 
         public virtual void SetWireBoxRenderUnderControlLineColor(uint colLine)
@@ -250,8 +243,7 @@ namespace AxVIZCore3DLib
             }
             // The explicit float cast keeps the return type fixed even if the interface's declared
             // type differs.
-            float retVal = (float)(ocx.GetWireBoxRenderUnderControlLineWidth());
-			return retVal;
+            return (float)(ocx.GetWireBoxRenderUnderControlLineWidth());
         }
 
         public virtual void SetWireBoxRenderUnderControlLineWidth(float fLineWidth)
@@ -297,8 +289,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("FireEventOnClick", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = ocx.FireEventOnClick();
-			return retVal;
+            return ocx.FireEventOnClick();
         }
 
         public virtual void SetAniKeyTitle(int nID, string strTitle)
@@ -323,8 +314,7 @@ namespace AxVIZCore3DLib
                 throw new AxHost.InvalidActiveXStateException("GetSelectionBoxCOGPoint", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The centre point comes back as a string to be parsed by the caller.
-            string retVal = ocx.GetSelectionBoxCOGPoint(iD, nCrossBoundBox);
-			return retVal;
+            return ocx.GetSelectionBoxCOGPoint(iD, nCrossBoundBox);
         }
 
         public virtual string GetSelectionBoxInnerObjects(ushort iD, ushort nCrossBoundBox)
@@ -334,8 +324,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetSelectionBoxInnerObjects", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = ocx.GetSelectionBoxInnerObjects(iD, nCrossBoundBox);
-			return retVal;
+            return ocx.GetSelectionBoxInnerObjects(iD, nCrossBoundBox);
         }
 
         public virtual string GetModelBoundBox()
@@ -346,8 +335,7 @@ namespace AxVIZCore3DLib
                 throw new AxHost.InvalidActiveXStateException("GetModelBoundBox", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The bounds are returned as text, and any parsing into numbers belongs to the caller.
-            string retVal = ocx.GetModelBoundBox();
-			return retVal;
+            return ocx.GetModelBoundBox();
         }
 
         /// <summary>
@@ -374,8 +362,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetGridItems", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = ocx.GetGridItems(nAxis);
-			return retVal;
+            return ocx.GetGridItems(nAxis);
         }
 
         /// <summary>
@@ -392,8 +379,7 @@ namespace AxVIZCore3DLib
             }
             // parentId is signed, which lets values outside the ushort id range, such as negative
             // ones, be forwarded. Their meaning is defined by the viewer.
-            short retVal = ocx.CreateGroupNode(title, nodeType, parentId);
-			return retVal;
+            return ocx.CreateGroupNode(title, nodeType, parentId);
         }
 
         public virtual ushort RenameGroupNode(ushort iD, string title)
@@ -404,8 +390,7 @@ namespace AxVIZCore3DLib
                 throw new AxHost.InvalidActiveXStateException("RenameGroupNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // A ushort status is returned, and this wrapper does not turn it into an exception.
-            ushort retVal = ocx.RenameGroupNode(iD, title);
-			return retVal;
+            return ocx.RenameGroupNode(iD, title);
         }
 
         public virtual void DeleteGroupNode(ushort iD)
@@ -429,8 +414,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetGroupNodeCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort retVal = ocx.GetGroupNodeCount();
-			return retVal;
+            return ocx.GetGroupNodeCount();
         }
 
         public virtual string GetGroupNode(ushort iD)
@@ -440,8 +424,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetGroupNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = ocx.GetGroupNode(iD);
-			return retVal;
+            return ocx.GetGroupNode(iD);
         }
 
         /// <summary>
@@ -489,8 +472,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetModelNodeFromGroupNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = ocx.GetModelNodeFromGroupNode(iD);
-			return retVal;
+            return ocx.GetModelNodeFromGroupNode(iD);
         }
 
         public virtual void ShowGroupModelNode(ushort iD, ushort show)
@@ -520,8 +502,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAllGroups", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = ocx.GetAllGroups();
-			return retVal;
+            return ocx.GetAllGroups();
         }
 
         public virtual void HideDeselectModelNodeFromGroupNode(ushort iD)
@@ -582,8 +563,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAniKeyNum", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = ocx.GetAniKeyNum();
-			return retVal;
+            return ocx.GetAniKeyNum();
         }
 
         /// <summary>
@@ -607,8 +587,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAniKeyAnimationTimeLength", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            float retVal = (float)(ocx.GetAniKeyAnimationTimeLength());
-			return retVal;
+            return (float)(ocx.GetAniKeyAnimationTimeLength());
         }
 
         /// <summary>
@@ -622,8 +601,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("CreateAniKey", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = ocx.CreateAniKey(fTime, nUseCamera, nUseModel);
-			return retVal;
+            return ocx.CreateAniKey(fTime, nUseCamera, nUseModel);
         }
 
         /// <summary>
@@ -637,8 +615,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("CreateMakerAniKey", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = ocx.CreateMakerAniKey(fTime, strTitle);
-			return retVal;
+            return ocx.CreateMakerAniKey(fTime, strTitle);
         }
 
         public virtual string GetAniKeyData(int iD)
@@ -648,8 +625,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAniKeyData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = ocx.GetAniKeyData(iD);
-			return retVal;
+            return ocx.GetAniKeyData(iD);
         }
 
         /// <summary>
@@ -672,8 +648,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAniKeyAnimationCurrentTime", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            float retVal = (float)(ocx.GetAniKeyAnimationCurrentTime());
-			return retVal;
+            return (float)(ocx.GetAniKeyAnimationCurrentTime());
         }
 
         /// <summary>
@@ -687,8 +662,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("PauseAniKeyAnimation", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            float retVal = (float)(ocx.PauseAniKeyAnimation());
-			return retVal;
+            return (float)(ocx.PauseAniKeyAnimation());
         }
 
         /// <summary>
@@ -736,8 +710,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAniKeyAnimationUseCameraKeyMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort retVal = ocx.GetAniKeyAnimationUseCameraKeyMode();
-			return retVal;
+            return ocx.GetAniKeyAnimationUseCameraKeyMode();
         }
 
         public virtual void SetAniKeyAnimationUseModelKeyMode(ushort nUseModelKey)
@@ -757,8 +730,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAniKeyAnimationUseModelKeyMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort retVal = ocx.GetAniKeyAnimationUseModelKeyMode();
-			return retVal;
+            return ocx.GetAniKeyAnimationUseModelKeyMode();
         }
 
         /// <summary>
@@ -781,8 +753,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAniKeyAnimationRepeatMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort retVal = ocx.GetAniKeyAnimationRepeatMode();
-			return retVal;
+            return ocx.GetAniKeyAnimationRepeatMode();
         }
 
         /// <summary>
@@ -824,8 +795,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAniKeyDataByIndex", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = ocx.GetAniKeyDataByIndex(nIndex);
-			return retVal;
+            return ocx.GetAniKeyDataByIndex(nIndex);
         }
 
         /// <summary>
@@ -839,8 +809,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetSelectedObjectCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint retVal = ocx.GetSelectedObjectCount(nOnlyParent);
-			return retVal;
+            return ocx.GetSelectedObjectCount(nOnlyParent);
         }
 
         /// <summary>
@@ -901,8 +870,7 @@ namespace AxVIZCore3DLib
                 throw new AxHost.InvalidActiveXStateException("GetAvatarBowWalkHeight", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The height is returned as a float through an explicit cast.
-            float retVal = (float)(ocx.GetAvatarBowWalkHeight());
-			return retVal;
+            return (float)(ocx.GetAvatarBowWalkHeight());
         }
 
         public virtual void SetAvatarBowWalkHeight(float fHeight)
@@ -997,8 +965,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetSceneMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort retVal = ocx.GetSceneMode();
-			return retVal;
+            return ocx.GetSceneMode();
         }
         
     }
