@@ -15,8 +15,7 @@ namespace AxVIZCore3DLib
             if ((this.ocx == null))            {throw new AxHost.InvalidActiveXStateException("Get2DViewObjectShipGridInterval", AxHost.ActiveXInvokeKind.MethodInvoke);}
             // The object ID is passed through unchanged, and the control's value is returned as
             // is. No range check is done here.
-            int b = ocx.Get2DViewObjectShipGridInterval(objID);
-            return b;
+            return ocx.Get2DViewObjectShipGridInterval(objID);
         }
 
         /// <summary>
@@ -25,8 +24,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual ushort GetEnableSimpleDrawMeasurePoint()        {
             if ((this.ocx == null))            {throw new AxHost.InvalidActiveXStateException("GetEnableSimpleDrawMeasurePoint", AxHost.ActiveXInvokeKind.MethodInvoke);}
-            ushort b = ocx.GetEnableSimpleDrawMeasurePoint();
-            return b;
+            return ocx.GetEnableSimpleDrawMeasurePoint();
         }
 
         /// <summary>
@@ -55,8 +53,7 @@ namespace AxVIZCore3DLib
         public virtual int Add2DViewCreateWithText(string szText, float x, float y)        {
             if ((this.ocx == null))            {throw new AxHost.InvalidActiveXStateException("Add2DViewCreateWithText", AxHost.ActiveXInvokeKind.MethodInvoke);}
             // A null or empty `szText` is not checked here. The control decides how to handle it.
-            int b = ocx.Add2DViewCreateWithText(szText, x, y);
-            return b;
+            return ocx.Add2DViewCreateWithText(szText, x, y);
         }
 
         /// <summary>
@@ -114,8 +111,7 @@ namespace AxVIZCore3DLib
 
         public virtual ushort Get2DViewRulerByCreate3DWithISPlane()        {
             if ((this.ocx == null))            {throw new AxHost.InvalidActiveXStateException("Get2DViewRulerByCreate3DWithISPlane", AxHost.ActiveXInvokeKind.MethodInvoke);}
-            ushort b = ocx.Get2DViewRulerByCreate3DWithISPlane();
-            return b;
+            return ocx.Get2DViewRulerByCreate3DWithISPlane();
         }
 
         public virtual void SetUseOffsetObjectColorBy2DView(ushort bUseColor)        {
@@ -172,8 +168,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual string Get2DView3DObjectWithMeasureLevelPointBasePosition(int objID)        {
             if ((this.ocx == null))            {throw new AxHost.InvalidActiveXStateException("Get2DView3DObjectWithMeasureLevelPointBasePosition", AxHost.ActiveXInvokeKind.MethodInvoke);}
-            string b = ocx.Get2DView3DObjectWithMeasureLevelPointBasePosition(objID);
-            return b;
+            return ocx.Get2DView3DObjectWithMeasureLevelPointBasePosition(objID);
         }
 
         /// <summary>
@@ -190,8 +185,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual string Get2DViewTFAngleBy3DObject(int objID)        {
             if ((this.ocx == null))            {throw new AxHost.InvalidActiveXStateException("Get2DViewTFAngleBy3DObject", AxHost.ActiveXInvokeKind.MethodInvoke);}
-            string b = ocx.Get2DViewTFAngleBy3DObject(objID);
-            return b;
+            return ocx.Get2DViewTFAngleBy3DObject(objID);
         }
 
         public virtual void Set2DViewCreateWithSelectMeasureLevelPointBasePosition()        {
@@ -235,8 +229,7 @@ namespace AxVIZCore3DLib
 
         public virtual ushort Get2DViewDrawBlockNumBy3DISObj()        {
             if ((this.ocx == null))            {throw new AxHost.InvalidActiveXStateException("Get2DViewDrawBlockNumBy3DISObj", AxHost.ActiveXInvokeKind.MethodInvoke);}
-            ushort b = ocx.Get2DViewDrawBlockNumBy3DISObj();
-            return b;
+            return ocx.Get2DViewDrawBlockNumBy3DISObj();
         }
 
         public virtual void SetReviewNoteItemTextPosition(int reviewID, float x, float y, float z)        {
@@ -265,8 +258,7 @@ namespace AxVIZCore3DLib
 
         public virtual string GetCreateDojangAnodeAnodeFrameParam()        {
             if ((this.ocx == null))            {throw new AxHost.InvalidActiveXStateException("GetCreateDojangAnodeAnodeFrameParam", AxHost.ActiveXInvokeKind.MethodInvoke);}
-            string b = ocx.GetCreateDojangAnodeAnodeFrameParam();
-            return b;
+            return ocx.GetCreateDojangAnodeAnodeFrameParam();
         }
 
         /// <summary>
@@ -275,8 +267,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual ushort CreateDojangAnodeFrameWithRoom(int roomID)        {
             if ((this.ocx == null))            {throw new AxHost.InvalidActiveXStateException("CreateDojangAnodeFrameWithRoom", AxHost.ActiveXInvokeKind.MethodInvoke);}
-            ushort b = ocx.CreateDojangAnodeFrameWithRoom(roomID);
-            return b;
+            return ocx.CreateDojangAnodeFrameWithRoom(roomID);
         }
 
         /// <summary>
@@ -285,8 +276,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual uint GetDojangAnodeFrameByAnodeMaxNumWithRoom()        {
             if ((this.ocx == null))            {throw new AxHost.InvalidActiveXStateException("GetDojangAnodeFrameByAnodeMaxNumWithRoom", AxHost.ActiveXInvokeKind.MethodInvoke);}
-            uint b = ocx.GetDojangAnodeFrameByAnodeMaxNumWithRoom();
-            return b;
+            return ocx.GetDojangAnodeFrameByAnodeMaxNumWithRoom();
         }
 
         public virtual void LocateDojangAnodeByFrameWithRoom(uint anodeNum, ushort bPreview)        {
@@ -324,8 +314,7 @@ namespace AxVIZCore3DLib
 
         public virtual bool GetShowTELNEDORResultMeasureTorelenceArrow()        {
             if ((this.ocx == null))            {throw new AxHost.InvalidActiveXStateException("GetShowTELNEDORResultMeasureTorelenceArrow", AxHost.ActiveXInvokeKind.MethodInvoke);}
-            bool b = ocx.GetShowTELNEDORResultMeasureTorelenceArrow();
-            return b;
+            return ocx.GetShowTELNEDORResultMeasureTorelenceArrow();
         }
 
         /// <summary>
@@ -345,8 +334,7 @@ namespace AxVIZCore3DLib
 
         public virtual string GetCameraViewWorldPos()        {
             if ((this.ocx == null))            {throw new AxHost.InvalidActiveXStateException("GetCameraViewWorldPos", AxHost.ActiveXInvokeKind.MethodInvoke);}
-            string b = ocx.GetCameraViewWorldPos();
-            return b;
+            return ocx.GetCameraViewWorldPos();
         }
 
         public virtual void CreateDojangAnodePosObjectBy2EdgeAndOffsetPick(int anodeTempletID)        {
@@ -421,8 +409,7 @@ namespace AxVIZCore3DLib
 
         public virtual ushort Get2DViewUseMeasureWithBracket(int objID)        {
             if ((this.ocx == null))            {throw new AxHost.InvalidActiveXStateException("Get2DViewUseMeasureWithBracket", AxHost.ActiveXInvokeKind.MethodInvoke);}
-            ushort b = ocx.Get2DViewUseMeasureWithBracket(objID);
-            return b;
+            return ocx.Get2DViewUseMeasureWithBracket(objID);
         }
 
         public virtual void Add2DViewSeamSymbolBy3DModel()        {
@@ -442,8 +429,7 @@ namespace AxVIZCore3DLib
 
         public virtual ushort Get2DViewBackgroundReverse()        {
             if ((this.ocx == null))            {throw new AxHost.InvalidActiveXStateException("Get2DViewBackgroundReverse", AxHost.ActiveXInvokeKind.MethodInvoke);}
-            ushort b = ocx.Get2DViewBackgroundReverse();
-            return b;
+            return ocx.Get2DViewBackgroundReverse();
         }
 
         public virtual void SetMountSimulSectionResultDebugAllCut(ushort bEnable)        {
@@ -453,8 +439,7 @@ namespace AxVIZCore3DLib
 
         public virtual ushort GetMountSimulSectionResultDebugAllCut()        {
             if ((this.ocx == null))            {throw new AxHost.InvalidActiveXStateException("GetMountSimulSectionResultDebugAllCut", AxHost.ActiveXInvokeKind.MethodInvoke);}
-            ushort b = ocx.GetMountSimulSectionResultDebugAllCut();
-            return b;
+            return ocx.GetMountSimulSectionResultDebugAllCut();
         }
 
         public virtual void Set2DViewShowCPPointAsSimple(ushort bEnable)        {
@@ -464,8 +449,7 @@ namespace AxVIZCore3DLib
 
         public virtual ushort Get2DViewShowCPPointAsSimple()        {
             if ((this.ocx == null))            {throw new AxHost.InvalidActiveXStateException("Get2DViewShowCPPointAsSimple", AxHost.ActiveXInvokeKind.MethodInvoke);}
-            ushort b = ocx.Get2DViewShowCPPointAsSimple();
-            return b;
+            return ocx.Get2DViewShowCPPointAsSimple();
         }
 
         public virtual void SetLevelMeasurePointDisableOffset(uint reviewID, ushort bDisableOffsetX, ushort bDisableOffsetY, ushort bDisableOffsetZ)        {
@@ -488,8 +472,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual ushort Add2DViewCopyPasteObjectBySelected()        {
             if ((this.ocx == null))            {throw new AxHost.InvalidActiveXStateException("Add2DViewCopyPasteObjectBySelected", AxHost.ActiveXInvokeKind.MethodInvoke);}
-            ushort b = ocx.Add2DViewCopyPasteObjectBySelected();
-            return b;
+            return ocx.Add2DViewCopyPasteObjectBySelected();
         }
 
         /// <summary>
@@ -498,8 +481,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual uint Get2DViewObjectItemColor(int objID)        {
             if ((this.ocx == null))            {throw new AxHost.InvalidActiveXStateException("Get2DViewObjectItemColor", AxHost.ActiveXInvokeKind.MethodInvoke);}
-            uint b = ocx.Get2DViewObjectItemColor(objID);
-            return b;
+            return ocx.Get2DViewObjectItemColor(objID);
         }
 
         public virtual void Set2DViewObjectItemColor(int objID, uint colColor)        {
