@@ -38,8 +38,7 @@ namespace AxVIZCore3DLib
 
 			// The result is returned exactly as the control gives it. It can be any UInt16, and a
 			// caller testing it as a flag should compare against 0, not 1.
-			System.UInt16 _p0 = this.ocx.Get2DViewSelect3DObjectWithIResultSection();
-			return _p0;
+			return this.ocx.Get2DViewSelect3DObjectWithIResultSection();
 		}
 		/// <summary>
 		/// 2D View¿¡ Select µÇ´Â ElecSimulIndexÁ¤º¸¸¦ ¼³Á¤ÇÑ´Ù.
@@ -67,8 +66,7 @@ namespace AxVIZCore3DLib
 				throw new AxHost.InvalidActiveXStateException("Get2DViewSelect3DObjectEctelecSimulIndex", AxHost.ActiveXInvokeKind.MethodInvoke);
 
 			// The index comes back from the control unchanged, with no mapping or validation.
-			System.Int16 _p0 = this.ocx.Get2DViewSelect3DObjectEctelecSimulIndex();
-			return _p0;
+			return this.ocx.Get2DViewSelect3DObjectEctelecSimulIndex();
 		}
 		/// <summary>
 		/// SectionSimul ½ÃÇè ÀÛ¾÷ ÈÄ °á°ú°ªÀ» ¹ÝÈ¯ÇÑ´Ù
@@ -84,8 +82,7 @@ namespace AxVIZCore3DLib
 			// The list is a single delimited string built by the control. This wrapper does not
 			// parse or split it, so callers own the parsing and must expect whatever separators
 			// the control uses.
-			System.String _p0 = this.ocx.GetMountSimulSectionResultList();
-			return _p0;
+			return this.ocx.GetMountSimulSectionResultList();
 		}
 		/// <summary>
 		/// sectionID °ªÀÌ NULLÀÌ¸é ¹Ý´ëÂÊÀÇ Á¤º¸¸¦ observedÁ¤º¸¿¡ ÀúÀåÇÏ°í
@@ -126,8 +123,7 @@ namespace AxVIZCore3DLib
 
 			// The coordinates are Single, so any double values from callers lose precision at the
 			// call site. The returned string is passed through without parsing.
-			System.String _p0 = this.ocx.GetMountSimulDesignPosDetail(x, y, z);
-			return _p0;
+			return this.ocx.GetMountSimulDesignPosDetail(x, y, z);
 		}
 		/// <summary>
 		/// °É°³¿¡ Ã¢½Ã ÄÚµåµéÀÇ BasePosition°ªÀ¸·Î Select Çß´ø °ÍÀ» ÀÎÁö½ÃÄÑ¼­
@@ -207,8 +203,7 @@ namespace AxVIZCore3DLib
 				throw new AxHost.InvalidActiveXStateException("Get2DViewTextUnderLine", AxHost.ActiveXInvokeKind.MethodInvoke);
 
 			// The value is returned unchanged for any nID, including IDs that were never set.
-			System.UInt16 _p0 = this.ocx.Get2DViewTextUnderLine(nID);
-			return _p0;
+			return this.ocx.Get2DViewTextUnderLine(nID);
 		}
 		/// <summary>
 		///  Dojang ±âÁØ¼± Height, Center Set Function
@@ -225,8 +220,7 @@ namespace AxVIZCore3DLib
 
 			// The Int32 returned is the ID the control assigned. Calling again with the same rooms
 			// is not deduplicated here, so any duplicate handling belongs to the control.
-			System.Int32 _p0 = this.ocx.CreateDojangAnodeAddRoom(roomID, addRoomID);
-			return _p0;
+			return this.ocx.CreateDojangAnodeAddRoom(roomID, addRoomID);
 		}
 		/// <param name="roomID">Ã¢½Ã³óÀäCSV °Ë»öÈÄ ³óÀäID °¡ÀúÀÖ´Â °÷¿¡ Àç½ÇÇàÇÏ¸é ¸Å¹ø ´Ù¸¥°ª¿¡ ¼öÁ¤µÇ¹Ç·Î Ã¢½Ã¿¡¼­´Â È£ÃâÇÏ¸é ¾ÈµÊ</param>
 		/// <param name="subRoomID">Ã¢½Ã³óÀäCSV °Ë»öÈÄ ³óÀäID °¡ÀúÀÖ´Â °÷¿¡ Àç½ÇÇàÇÏ¸é ¸Å¹ø ´Ù¸¥°ª¿¡ ¼öÁ¤µÇ¹Ç·Î Ã¢½Ã¿¡¼­´Â È£ÃâÇÏ¸é ¾ÈµÊ</param>
@@ -239,8 +233,7 @@ namespace AxVIZCore3DLib
 
 			// The returned ID comes straight from the control. This wrapper keeps no record of
 			// created IDs.
-			System.Int32 _p0 = this.ocx.CreateDojangAnodeSubRoom(roomID, subRoomID);
-			return _p0;
+			return this.ocx.CreateDojangAnodeSubRoom(roomID, subRoomID);
 		}
 		/// <summary>
 		/// Room ÈêÆÃÀ» ÇÒ¼öÀÖ´ÂÁö ¿©ºÎ¸¦ È°¼ºÈ­ ½ÃÅ²´Ù. Manage Style ÀÏ¶§ÀÇ °æ¿ì¹Û¿¡ È¸ÇÇÇÒ¼ö ÀÖÀ¸¹Ç·Î ¡°Select When Manage¡± Style·Î ÇÑºñ¸¦ ÃÑ»ö
@@ -264,8 +257,7 @@ namespace AxVIZCore3DLib
 			if (this.ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetDojangAnodeEnableRoomPick", AxHost.ActiveXInvokeKind.MethodInvoke);
 
-			System.UInt16 _p0 = this.ocx.GetDojangAnodeEnableRoomPick();
-			return _p0;
+			return this.ocx.GetDojangAnodeEnableRoomPick();
 		}
 		/// <summary>
 		/// ¸¸¾à DB¿¡¹Ù¼³Ä¡µÇÀÖÁö ¾ÊÀº »óÅÂ¿¡¼­ °É°³¡Ê¸Í ½Ç¸®°Ü ³èÀ½.
@@ -297,8 +289,7 @@ namespace AxVIZCore3DLib
 			// The result is a delimited string, not numbers. Callers must parse it themselves, and
 			// parsing floats from it depends on the separator the control emits, not on the
 			// current culture.
-			System.String _p0 = this.ocx.Get2DViewSelectObjMeasurePointByBasePosition();
-			return _p0;
+			return this.ocx.Get2DViewSelectObjMeasurePointByBasePosition();
 		}
 		/// <summary>
 		/// ¼±ÅÃµÈ °´Ã¼¸¦ º¹»çÇÑ´Ù.
@@ -339,8 +330,7 @@ namespace AxVIZCore3DLib
 			if (this.ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetMountSimulSimpleModelBlockNumberShow", AxHost.ActiveXInvokeKind.MethodInvoke);
 
-			System.UInt16 _p0 = this.ocx.GetMountSimulSimpleModelBlockNumberShow();
-			return _p0;
+			return this.ocx.GetMountSimulSimpleModelBlockNumberShow();
 		}
 		
 		/// <summary>
@@ -365,8 +355,7 @@ namespace AxVIZCore3DLib
 			if (this.ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetUseDojangAnodeHeightLimitSnap", AxHost.ActiveXInvokeKind.MethodInvoke);
 
-			System.UInt16 _p0 = this.ocx.GetUseDojangAnodeHeightLimitSnap();
-			return _p0;
+			return this.ocx.GetUseDojangAnodeHeightLimitSnap();
 		}
 		/// <summary>
 		/// Setting ÇØÁÙ°ª°ú height SnapºÞÃì ìêŽeæ÷
@@ -390,8 +379,7 @@ namespace AxVIZCore3DLib
 			if (this.ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetDojangAnodeHeightLimitSnap", AxHost.ActiveXInvokeKind.MethodInvoke);
 
-			System.Single _p0 = this.ocx.GetDojangAnodeHeightLimitSnap();
-			return _p0;
+			return this.ocx.GetDojangAnodeHeightLimitSnap();
 		}
 		/// <summary>
 		///  Center Á¤·Ä±â´Éö•hº™¢ì
@@ -415,8 +403,7 @@ namespace AxVIZCore3DLib
 			if (this.ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetUseDojangAnodeCenterSnap", AxHost.ActiveXInvokeKind.MethodInvoke);
 
-			System.UInt16 _p0 = this.ocx.GetUseDojangAnodeCenterSnap();
-			return _p0;
+			return this.ocx.GetUseDojangAnodeCenterSnap();
 		}
 		/// <summary>
 		///  ½Ç¸®´Â ±âÁØ°íÁ¤µÇ´Â Á¤·Ä±â°£°ªÀ» ÀÔ·Â•hº™¢ì
@@ -491,8 +478,7 @@ namespace AxVIZCore3DLib
 
 			// The two flags choose which point list is returned. The string is passed through
 			// unparsed.
-			System.String _p0 = this.ocx.GetMountSimulStdTrgPosList(bBaseBlock, bDesignPoint);
-			return _p0;
+			return this.ocx.GetMountSimulStdTrgPosList(bBaseBlock, bDesignPoint);
 		}
 		/// <summary>
 		/// This stores its result inside the control. GetMountSimulDeviation reads it back, so it
@@ -516,8 +502,7 @@ namespace AxVIZCore3DLib
 				throw new AxHost.InvalidActiveXStateException("GetMountSimulDeviation", AxHost.ActiveXInvokeKind.MethodInvoke);
 
 			// A Single comes back unchanged.
-			System.Single _p0 = this.ocx.GetMountSimulDeviation(bBaseBlock);
-			return _p0;
+			return this.ocx.GetMountSimulDeviation(bBaseBlock);
 		}
 		/// <summary>
 		/// Design Point¸¦ ÆÄÀÏ·Î ÀúÀåÇÏ´Â ºÎºÐÀÎ ¿ª½Ã»èÁ¦.
@@ -593,8 +578,7 @@ namespace AxVIZCore3DLib
 			// This returns the string computed by CalMountSimulResult, e.g. "3600;RotX;57.3;...".
 			// That sample alternates a label and a value after a leading field, so a caller can
 			// split on ';' and pair the entries.
-			System.String _p0 = this.ocx.GetMountSimulResult();
-			return _p0;
+			return this.ocx.GetMountSimulResult();
 		}
 		/// <summary>
 		/// bBaseBlock is forwarded as a Boolean. It acts on points loaded earlier through the Load
@@ -640,8 +624,7 @@ namespace AxVIZCore3DLib
 
 			// The returned ID identifies the group for the ByID and Delete calls. It is not the
 			// index used by GetMountSimulResultGroupNameByIndex.
-			System.Int32 _p0 = this.ocx.AddMountSimulResultGroup(szName);
-			return _p0;
+			return this.ocx.AddMountSimulResultGroup(szName);
 		}
 		/// <summary>
 		/// ÇÒ´çµÈ ÀÎµ¦½º°¡ ÀÖ´Â ±×·ìÀ» »èÁ¦ÇÑ´Ù.
@@ -666,8 +649,7 @@ namespace AxVIZCore3DLib
 
 			// The count bounds the valid indexes for GetMountSimulResultGroupNameByIndex to
 			// 0..count-1. For example, a count of 3 allows indexes 0, 1 and 2.
-			System.Int32 _p0 = this.ocx.GetMountSimulResultGroupNum();
-			return _p0;
+			return this.ocx.GetMountSimulResultGroupNum();
 		}
 		/// <summary>
 		/// ÁöÁ¤ÇÑ Index¿¡ ÇØ´çµÇ´Â ±×·ìÀÇ ÀÌ¸§À» ¹ÝÈ¯ÇÑ´Ù.
@@ -681,8 +663,7 @@ namespace AxVIZCore3DLib
 
 			// An index is a position, not an ID. After a delete, positions can shift while IDs do
 			// not.
-			System.String _p0 = this.ocx.GetMountSimulResultGroupNameByIndex(nIndex);
-			return _p0;
+			return this.ocx.GetMountSimulResultGroupNameByIndex(nIndex);
 		}
 		/// <summary>
 		/// ÁöÁ¤ÇÑ °íÀ¯ ID¿¡ ÇØ´çµÇ´Â ±×·ìÀÇ ÀÌ¸§À» ¹ÝÈ¯ÇÑ´Ù.
@@ -695,8 +676,7 @@ namespace AxVIZCore3DLib
 				throw new AxHost.InvalidActiveXStateException("GetMountSimulResultGroupNameByID", AxHost.ActiveXInvokeKind.MethodInvoke);
 
 			// This looks a name up by the ID that AddMountSimulResultGroup returned.
-			System.String _p0 = this.ocx.GetMountSimulResultGroupNameByID(nID);
-			return _p0;
+			return this.ocx.GetMountSimulResultGroupNameByID(nID);
 		}
 		/// <summary>
 		/// °è»êÀÌ ÇÊ¿ä ÇÒ °æ¿ì »ç¿ë
@@ -863,8 +843,7 @@ namespace AxVIZCore3DLib
 			if (this.ocx == null)
 				throw new AxHost.InvalidActiveXStateException("MountSimulStdTrgAlignSimul_GetMoveStepValue", AxHost.ActiveXInvokeKind.MethodInvoke);
 
-			System.Single _p0 = this.ocx.MountSimulStdTrgAlignSimul_GetMoveStepValue();
-			return _p0;
+			return this.ocx.MountSimulStdTrgAlignSimul_GetMoveStepValue();
 		}
 		/// <summary>
 		/// NudgeÀÇ È¸Àü°¢µµ ÃÊ±â°ªÀ» ¼³Á¤ÇÏ´Â ±â´É (degree ´ÜÀ§´Â Setting return)
@@ -888,8 +867,7 @@ namespace AxVIZCore3DLib
 			if (this.ocx == null)
 				throw new AxHost.InvalidActiveXStateException("MountSimulStdTrgAlignSimul_GetAngleStepValue", AxHost.ActiveXInvokeKind.MethodInvoke);
 
-			System.Single _p0 = this.ocx.MountSimulStdTrgAlignSimul_GetAngleStepValue();
-			return _p0;
+			return this.ocx.MountSimulStdTrgAlignSimul_GetAngleStepValue();
 		}
 		/// <summary>
 		/// ½Ç¸®´Â ±âÁØ°íÁ¤±â´É Á¤·Ä ±â´ÉÀÌ°í dirIndex´Â Translate¹æÇâÁ¤º¸ µé¾î¿È¸é¼­ Translate¼öÇà
@@ -1043,8 +1021,7 @@ namespace AxVIZCore3DLib
 			// The two axis vectors and the origin are forwarded as given. Nothing here normalises
 			// them or checks that they are perpendicular. The returned index identifies the new
 			// axis.
-			System.Int32 _p0 = this.ocx.CreateRefAxis(vXAxisX, vXAxisY, vXAxisZ, vYAxisX, vYAxisY, vYAxisZ, vPosX, vPosY, vPosZ, szTitle);
-			return _p0;
+			return this.ocx.CreateRefAxis(vXAxisX, vXAxisY, vXAxisZ, vYAxisX, vYAxisY, vYAxisZ, vPosX, vPosY, vPosZ, szTitle);
 		}
 		/// <summary>
 		/// Æ¯Á¤3Á¡À» ¹öÆÛ·Î ¹Þ¾Æ¼­ ÁÂÇ¥·Î »ý¼º0,0,0 X,YÃàPlaneÀ§Ä¡»ý¼º   ÀÌÈÄ Create3PointAxis°¡ »ý¼ºÇÏ¸é¼­ ÃÔÀÙÆ°Á¦°ø
