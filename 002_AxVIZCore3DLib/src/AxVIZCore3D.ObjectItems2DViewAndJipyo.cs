@@ -21,8 +21,7 @@ namespace AxVIZCore3DLib
                 // exception reports. Keep the two in sync when renaming or copying a wrapper.
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewObjectItemLineType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.Get2DViewObjectItemLineType(objID);
-            return varReturn;
+            return ocx.Get2DViewObjectItemLineType(objID);
         }
         public virtual void Set2DViewObjectItemLineType(int objID, ushort lineType)
         {
@@ -248,8 +247,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewAuthorityUserType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.Get2DViewAuthorityUserType();
-            return varReturn;
+            return ocx.Get2DViewAuthorityUserType();
         }
         /// <summary>
         /// The id string is passed as is, with no trimming or null check in this wrapper.
@@ -268,8 +266,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewControlUserID", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.Get2DViewControlUserID();
-            return varReturn;
+            return ocx.Get2DViewControlUserID();
         }
         /// <summary>
         /// The answer is returned as a ushort, not a bool, so callers must compare it numerically.
@@ -280,8 +277,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Is2DViewObjectEditAuthorityUser", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.Is2DViewObjectEditAuthorityUser(objID, authorityType);
-            return varReturn;
+            return ocx.Is2DViewObjectEditAuthorityUser(objID, authorityType);
         }
         /// <summary>
         /// Five ushort flags in a fixed order with no names at the call site. Swapping two of them
@@ -365,8 +361,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewMeasureFloatingNumber", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.Get2DViewMeasureFloatingNumber(nID);
-            return varReturn;
+            return ocx.Get2DViewMeasureFloatingNumber(nID);
         }
         /// <summary>
         /// A per-review flag keyed by reviewID. The getter below returns it as a ushort.
@@ -385,8 +380,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetUseReviewItemSelection", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetUseReviewItemSelection(reviewID);
-            return varReturn;
+            return ocx.GetUseReviewItemSelection(reviewID);
         }
         /// <summary>
         /// The index is unsigned, and both filter flags are ushort. The child list returns as a
@@ -398,8 +392,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetChildrenFromIndex", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetChildrenFromIndex(nIndex, nOnlyVisible, nIncludeBody);
-            return varReturn;
+            return ocx.GetChildrenFromIndex(nIndex, nOnlyVisible, nIncludeBody);
         }
         /// <summary>
         /// The int result comes straight from the component, and this wrapper does not interpret
@@ -411,8 +404,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CreateTELNEDORMeasurePtJipyoResult", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.CreateTELNEDORMeasurePtJipyoResult(jipyoIndex);
-            return varReturn;
+            return ocx.CreateTELNEDORMeasurePtJipyoResult(jipyoIndex);
         }
         public virtual void ShowTELNEDORMeasurePtJipyoResultItem(int resultIdx)
         {
@@ -428,8 +420,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetTELNEDORMeasurePtJipyoResultItem", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetTELNEDORMeasurePtJipyoResultItem();
-            return varReturn;
+            return ocx.GetTELNEDORMeasurePtJipyoResultItem();
         }
         public virtual void ShowTELNEDORMeasurePtJipyoImportance(ushort bShow)
         {
@@ -472,8 +463,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetUseReviewItemMove", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetUseReviewItemMove(reviewID);
-            return varReturn;
+            return ocx.GetUseReviewItemMove(reviewID);
         }
         public virtual void SetTELNEDORMeasurePtJipyoScoreColor(int level, int subLevel, int nMin, int nMax, int nImportance, int nScore, uint colColor, string szDescription)
         {
@@ -493,8 +483,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetTELNEDORMeasurePtJipyoScoreColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetTELNEDORMeasurePtJipyoScoreColor(level, subLevel);
-            return varReturn;
+            return ocx.GetTELNEDORMeasurePtJipyoScoreColor(level, subLevel);
         }
         /// <summary>
         /// The description string is forwarded unchanged. The item is chosen by itemNo.
@@ -541,8 +530,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetTELNEDORMeasurePtJipyoCaseScore", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetTELNEDORMeasurePtJipyoCaseScore();
-            return varReturn;
+            return ocx.GetTELNEDORMeasurePtJipyoCaseScore();
         }
         public virtual void UpdateTELNEDORMeasurePtJipyoMeasureScoreResult()
         {
@@ -583,8 +571,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddDSMEGDTGroup", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.AddDSMEGDTGroup(szName);
-            return varReturn;
+            return ocx.AddDSMEGDTGroup(szName);
         }
         public virtual void DeleteDSMEGDTGroup(int groupId)
         {
@@ -632,8 +619,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDSMEGDTGroupAll", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetDSMEGDTGroupAll();
-            return varReturn;
+            return ocx.GetDSMEGDTGroupAll();
         }
         /// <summary>
         /// Forwards the group id only. Which points count as selected is determined inside the
@@ -671,8 +657,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetUseDojangAnodeRotateSnap", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetUseDojangAnodeRotateSnap();
-            return varReturn;
+            return ocx.GetUseDojangAnodeRotateSnap();
         }
         /// <summary>
         /// The rotation is forwarded as float. The ushort flag set by SetUseDojangAnodeRotateSnap
@@ -714,8 +699,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetShowDojangAnodeBoundDistance", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetShowDojangAnodeBoundDistance();
-            return varReturn;
+            return ocx.GetShowDojangAnodeBoundDistance();
         }
         /// <summary>
         /// Twelve arguments are forwarded positionally, and several neighbouring ones share the
@@ -728,8 +712,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddDojangAnodeTemplet", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.AddDojangAnodeTemplet(szName, xSize, ySize, zSize, anodeColor, xCOG, yCOG, zCOG, weight, szParam1, szParam2, szParam3);
-            return varReturn;
+            return ocx.AddDojangAnodeTemplet(szName, xSize, ySize, zSize, anodeColor, xCOG, yCOG, zCOG, weight, szParam1, szParam2, szParam3);
         }
         /// <summary>
         /// The template comes back as a single string from the component. Nothing here parses or
@@ -741,8 +724,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeTemplet", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetDojangAnodeTemplet(nID);
-            return varReturn;
+            return ocx.GetDojangAnodeTemplet(nID);
         }
         public virtual void SelectDojangAnodeTemplet(int nID)
         {
@@ -770,8 +752,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSelectDojangAnodeTemplet", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetSelectDojangAnodeTemplet();
-            return varReturn;
+            return ocx.GetSelectDojangAnodeTemplet();
         }
     }
 }
