@@ -43,8 +43,7 @@ namespace AxVIZCore3DLib
 			}
 			// The value comes straight from the control with no conversion. An unknown roomID
 			// yields whatever the control returns, not an exception from this wrapper.
-			uint ret = this.ocx.GetDojangAnodeVolumeColor(roomID);
-			return ret;
+			return this.ocx.GetDojangAnodeVolumeColor(roomID);
 		}
 
 		/// <summary>
@@ -62,8 +61,7 @@ namespace AxVIZCore3DLib
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeFaceColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			uint ret = this.ocx.GetDojangAnodeFaceColor(roomID, faceID);
-			return ret;
+			return this.ocx.GetDojangAnodeFaceColor(roomID, faceID);
 		}
 
 		/// <summary>
@@ -76,16 +74,14 @@ namespace AxVIZCore3DLib
 			}
 			// The explicit float cast fixes the wrapper's return type, whatever numeric type the
 			// interop signature exposes.
-			float ret = ((float)(this.ocx.GetDojangAnodeVolumeCreateColorAlpha()));
-			return ret;
+			return ((float)(this.ocx.GetDojangAnodeVolumeCreateColorAlpha()));
 		}
 
 		public virtual  float GetDojangAnodeFaceCreateColorAlpha() {
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeFaceCreateColorAlpha", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			float ret = ((float)(this.ocx.GetDojangAnodeFaceCreateColorAlpha()));
-			return ret;
+			return ((float)(this.ocx.GetDojangAnodeFaceCreateColorAlpha()));
 		}
 
 		/// <summary>
@@ -96,16 +92,14 @@ namespace AxVIZCore3DLib
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeVolumeColorAlpha", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			float ret = ((float)(this.ocx.GetDojangAnodeVolumeColorAlpha(roomID)));
-			return ret;
+			return ((float)(this.ocx.GetDojangAnodeVolumeColorAlpha(roomID)));
 		}
 
 		public virtual  float GetDojangAnodeFaceColorAlpha(int roomID, int faceID) {
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeFaceColorAlpha", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			float ret = ((float)(this.ocx.GetDojangAnodeFaceColorAlpha(roomID, faceID)));
-			return ret;
+			return ((float)(this.ocx.GetDojangAnodeFaceColorAlpha(roomID, faceID)));
 		}
 
 		/// <summary>
@@ -116,8 +110,7 @@ namespace AxVIZCore3DLib
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SaveReviewStream", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			object ret = this.ocx.SaveReviewStream();
-			return ret;
+			return this.ocx.SaveReviewStream();
 		}
 
 		/// <summary>
@@ -182,8 +175,7 @@ namespace AxVIZCore3DLib
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeNonInfWallTopPolyline", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string ret = this.ocx.GetDojangAnodeNonInfWallTopPolyline(roomID);
-			return ret;
+			return this.ocx.GetDojangAnodeNonInfWallTopPolyline(roomID);
 		}
 
 		public virtual  void ShowMountSimulPointOffsetMode(bool bShow) {
@@ -197,8 +189,7 @@ namespace AxVIZCore3DLib
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsShowMountSimulPointOffsetMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool ret = this.ocx.IsShowMountSimulPointOffsetMode();
-			return ret;
+			return this.ocx.IsShowMountSimulPointOffsetMode();
 		}
 
 		/// <summary>
@@ -221,8 +212,7 @@ namespace AxVIZCore3DLib
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CreateMountSimulPointOffsetData", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			int ret = this.ocx.CreateMountSimulPointOffsetData(szTitle);
-			return ret;
+			return this.ocx.CreateMountSimulPointOffsetData(szTitle);
 		}
 
 		/// <summary>
@@ -251,16 +241,14 @@ namespace AxVIZCore3DLib
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMountSimulPointOffsetDataAll", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string ret = this.ocx.GetMountSimulPointOffsetDataAll();
-			return ret;
+			return this.ocx.GetMountSimulPointOffsetDataAll();
 		}
 
 		public virtual  string GetMountSimulPointOffsetData(int nID) {
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMountSimulPointOffsetData", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string ret = this.ocx.GetMountSimulPointOffsetData(nID);
-			return ret;
+			return this.ocx.GetMountSimulPointOffsetData(nID);
 		}
 
 		public virtual  void UpdateMountSimulPointOffsetDataTitle(int nID, string szTitle) {
@@ -342,8 +330,7 @@ namespace AxVIZCore3DLib
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetReviewNoteItemArrowShow", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			ushort ret = this.ocx.GetReviewNoteItemArrowShow();
-			return ret;
+			return this.ocx.GetReviewNoteItemArrowShow();
 		}
 
 		public virtual  void SetReviewNoteItemArrowShow(ushort bShow) {
@@ -383,16 +370,14 @@ namespace AxVIZCore3DLib
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddMountSimulStdTrgCopyPoint", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			int ret = this.ocx.AddMountSimulStdTrgCopyPoint(nReviewID);
-			return ret;
+			return this.ocx.AddMountSimulStdTrgCopyPoint(nReviewID);
 		}
 
 		public virtual  int AddMountSimulCopyPointFromCPData(uint nReviewID) {
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddMountSimulCopyPointFromCPData", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			int ret = this.ocx.AddMountSimulCopyPointFromCPData(nReviewID);
-			return ret;
+			return this.ocx.AddMountSimulCopyPointFromCPData(nReviewID);
 		}
 
 		/// <summary>
@@ -415,8 +400,7 @@ namespace AxVIZCore3DLib
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMountSimulStdTrgBlockColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			uint ret = this.ocx.GetMountSimulStdTrgBlockColor(bBaseBlock);
-			return ret;
+			return this.ocx.GetMountSimulStdTrgBlockColor(bBaseBlock);
 		}
 
 		public virtual  void SetMountSimulStdTrgBlockColor(bool bBaseBlock, float r, float g, float b) {
@@ -434,8 +418,7 @@ namespace AxVIZCore3DLib
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMountSimulStdTrgHistoryList", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string ret = this.ocx.GetMountSimulStdTrgHistoryList();
-			return ret;
+			return this.ocx.GetMountSimulStdTrgHistoryList();
 		}
 
 		public virtual  void ReleaseMountSimulStdTrgHistoryList() {
@@ -508,16 +491,14 @@ namespace AxVIZCore3DLib
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewPointGapByEditValue", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string ret = this.ocx.Get2DViewPointGapByEditValue();
-			return ret;
+			return this.ocx.Get2DViewPointGapByEditValue();
 		}
 
 		public virtual  ushort Get2DViewPointGapByAxis() {
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewPointGapByAxis", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			ushort ret = this.ocx.Get2DViewPointGapByAxis();
-			return ret;
+			return this.ocx.Get2DViewPointGapByAxis();
 		}
 
 		public virtual  void Set2DViewCreateWithPointGapType(ushort bBaseBlock, ushort gapType, ushort gapInputType) {
@@ -531,8 +512,7 @@ namespace AxVIZCore3DLib
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewPointGapOffsetByEditValue", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string ret = this.ocx.Get2DViewPointGapOffsetByEditValue();
-			return ret;
+			return this.ocx.Get2DViewPointGapOffsetByEditValue();
 		}
 
 		public virtual  void Set2DViewPointGapOffsetByEditValue(float x, float y, float z) {
@@ -546,8 +526,7 @@ namespace AxVIZCore3DLib
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewPointGapCurrentPos", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string ret = this.ocx.Get2DViewPointGapCurrentPos();
-			return ret;
+			return this.ocx.Get2DViewPointGapCurrentPos();
 		}
 
 		/// <summary>
@@ -558,16 +537,14 @@ namespace AxVIZCore3DLib
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewPointGapDataCurrentMax", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			ushort ret = this.ocx.Get2DViewPointGapDataCurrentMax();
-			return ret;
+			return this.ocx.Get2DViewPointGapDataCurrentMax();
 		}
 
 		public virtual  short Get2DViewPointGapDataCurrentNum() {
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewPointGapDataCurrentNum", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short ret = this.ocx.Get2DViewPointGapDataCurrentNum();
-			return ret;
+			return this.ocx.Get2DViewPointGapDataCurrentNum();
 		}
 
 		public virtual  void Set2DViewCreateGapMeasureData() {
@@ -592,8 +569,7 @@ namespace AxVIZCore3DLib
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CreateMountSimulSectionResult", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short ret = this.ocx.CreateMountSimulSectionResult();
-			return ret;
+			return this.ocx.CreateMountSimulSectionResult();
 		}
 
 		public virtual  void DeleteMountSimulSectionResult(short nSectionResultID) {
@@ -646,8 +622,7 @@ namespace AxVIZCore3DLib
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMountSimulSectionResultCutLimit", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			float ret = ((float)(this.ocx.GetMountSimulSectionResultCutLimit()));
-			return ret;
+			return ((float)(this.ocx.GetMountSimulSectionResultCutLimit()));
 		}
 
 		public virtual  void SetMountSimulSectionResultTextShow(ushort bShow) {
@@ -661,8 +636,7 @@ namespace AxVIZCore3DLib
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMountSimulSectionResultTextShow", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			ushort ret = this.ocx.GetMountSimulSectionResultTextShow();
-			return ret;
+			return this.ocx.GetMountSimulSectionResultTextShow();
 		}
 
 		public virtual  void SetMountSimulSectionResultDebugLoopShow(ushort bShow) {
@@ -676,8 +650,7 @@ namespace AxVIZCore3DLib
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMountSimulSectionResultDebugLoopShow", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			ushort ret = this.ocx.GetMountSimulSectionResultDebugLoopShow();
-			return ret;
+			return this.ocx.GetMountSimulSectionResultDebugLoopShow();
 		}
 
 		public virtual  void Set2DViewPointGapOffsetByDeleteEditValue() {
@@ -694,8 +667,7 @@ namespace AxVIZCore3DLib
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewUseCreatePointGapModelType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			ushort ret = this.ocx.Get2DViewUseCreatePointGapModelType(nID);
-			return ret;
+			return this.ocx.Get2DViewUseCreatePointGapModelType(nID);
 		}
 
 		/// <summary>
@@ -706,8 +678,7 @@ namespace AxVIZCore3DLib
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMountSimulResultSectionData", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string ret = this.ocx.GetMountSimulResultSectionData();
-			return ret;
+			return this.ocx.GetMountSimulResultSectionData();
 		}
 	}
 }
