@@ -65,8 +65,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetSelectedRefAxisID", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int int2 = ocx.GetSelectedRefAxisID();
-            return int2;
+            return ocx.GetSelectedRefAxisID();
         }
 
         public virtual void Create2EdgeAxis()
@@ -88,8 +87,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("Set2DViewCreateWithFolder", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int int2 = ocx.Set2DViewCreateWithFolder(szTitle);
-            return int2;
+            return ocx.Set2DViewCreateWithFolder(szTitle);
         }
 
         public virtual int Set2DViewCreateWithGroup(string szTitle)
@@ -98,8 +96,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("Set2DViewCreateWithGroup", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int int2 = ocx.Set2DViewCreateWithGroup(szTitle);
-            return int2;
+            return ocx.Set2DViewCreateWithGroup(szTitle);
         }
 
         /// <summary>
@@ -133,8 +130,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetObjectinfoBy2DView", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string text2 = ocx.GetObjectinfoBy2DView(nID);
-            return text2;
+            return ocx.GetObjectinfoBy2DView(nID);
         }
 
         public virtual void CreateDojangAnodeInfWallByPick(float fOffset, bool bIncludeThisWall)
@@ -157,8 +153,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("CreateDojangAnodeInfWall", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int int2 = ocx.CreateDojangAnodeInfWall(vPosX, vPosY, vPosZ, vNormalX, vNormalY, vNormalZ, fOffset, bIncludeThisWall);
-            return int2;
+            return ocx.CreateDojangAnodeInfWall(vPosX, vPosY, vPosZ, vNormalX, vNormalY, vNormalZ, fOffset, bIncludeThisWall);
         }
 
         /// <summary>
@@ -180,8 +175,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetDojangAnodeWallNum", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int int2 = ocx.GetDojangAnodeWallNum(roomID);
-            return int2;
+            return ocx.GetDojangAnodeWallNum(roomID);
         }
 
         public virtual string GetDojangAnodeWallInfo(int roomID, int wallIdx)
@@ -190,8 +184,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetDojangAnodeWallInfo", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string text2 = ocx.GetDojangAnodeWallInfo(roomID, wallIdx);
-            return text2;
+            return ocx.GetDojangAnodeWallInfo(roomID, wallIdx);
         }
 
         public virtual void FlipDojangAnodeWallDirection(int roomID, int wallIdx)
@@ -213,8 +206,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("CreateDojangAnodeRoom", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int int2 = ocx.CreateDojangAnodeRoom(szRoomName, bUseSelectedFacePart);
-            return int2;
+            return ocx.CreateDojangAnodeRoom(szRoomName, bUseSelectedFacePart);
         }
 
         public virtual string GetDojangAnodeRoomByID(int roomID)
@@ -223,8 +215,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetDojangAnodeRoomByID", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string text2 = ocx.GetDojangAnodeRoomByID(roomID);
-            return text2;
+            return ocx.GetDojangAnodeRoomByID(roomID);
         }
 
         public virtual string GetDojangAnodeCurrentRoom()
@@ -233,8 +224,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetDojangAnodeCurrentRoom", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string text2 = ocx.GetDojangAnodeCurrentRoom();
-            return text2;
+            return ocx.GetDojangAnodeCurrentRoom();
         }
 
         public virtual int GetDojangAnodeCurrentRoomID()
@@ -243,8 +233,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetDojangAnodeCurrentRoomID", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int int2 = ocx.GetDojangAnodeCurrentRoomID();
-            return int2;
+            return ocx.GetDojangAnodeCurrentRoomID();
         }
 
         public virtual void SelectDojangAnodeRoom(int roomID)
@@ -262,8 +251,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetDojangAnodeRoomNum", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int int2 = ocx.GetDojangAnodeRoomNum();
-            return int2;
+            return ocx.GetDojangAnodeRoomNum();
         }
 
         public virtual void DeleteDojangAnodeRoomByID(int roomID)
@@ -374,8 +362,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetMountSimulShowLabel", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool bool2 = ocx.GetMountSimulShowLabel();
-            return bool2;
+            return ocx.GetMountSimulShowLabel();
         }
 
         public virtual void SetMountSimulShowLabelArrow(bool bShow)
@@ -393,8 +380,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetMountSimulShowLabelArrow", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool bool2 = ocx.GetMountSimulShowLabelArrow();
-            return bool2;
+            return ocx.GetMountSimulShowLabelArrow();
         }
 
         public virtual void UseMountSimulTolDisplayCustomAxis(bool bUseAxis)
@@ -439,8 +425,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetMountSimulShowLabelBox", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool bool2 = ocx.GetMountSimulShowLabelBox();
-            return bool2;
+            return ocx.GetMountSimulShowLabelBox();
         }
 
         public virtual void ShowSingleBlockTolArrow(bool bBaseBlock, bool bShow)
@@ -467,8 +452,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetMountSimulCompareLoop", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool bool2 = ocx.GetMountSimulCompareLoop();
-            return bool2;
+            return ocx.GetMountSimulCompareLoop();
         }
 
         /// <summary>
@@ -575,8 +559,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetShowTELNEDORMoldLine", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool bool2 = ocx.GetShowTELNEDORMoldLine();
-            return bool2;
+            return ocx.GetShowTELNEDORMoldLine();
         }
 
         public virtual void Set2DViewCreateWithMeasureLengthByCurve()
@@ -597,8 +580,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetFrameKeyNameList", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string text2 = ocx.GetFrameKeyNameList(nAxis);
-            return text2;
+            return ocx.GetFrameKeyNameList(nAxis);
         }
 
         /// <summary>
@@ -640,8 +622,7 @@ namespace AxVIZCore3DLib
             }
             // The explicit float cast narrows whatever numeric type the control returns. If that
             // type is double, precision beyond float is lost here.
-            float single2 = (float) ocx.GetSelectedObjectScaleBy2DView();
-            return single2;
+            return (float) ocx.GetSelectedObjectScaleBy2DView();
         }
 
         /// <summary>
@@ -688,8 +669,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAllObjectsFromIndex", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string text2 = ocx.GetAllObjectsFromIndex(nOnlyVisible, nIncludeBody);
-            return text2;
+            return ocx.GetAllObjectsFromIndex(nOnlyVisible, nIncludeBody);
         }
 
         /// <summary>
@@ -721,8 +701,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetShowTELNEDORThickness", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool bool2 = ocx.GetShowTELNEDORThickness();
-            return bool2;
+            return ocx.GetShowTELNEDORThickness();
         }
 
         public virtual void Set2DViewCreateObjectAutoGroup(bool bUse)
@@ -753,8 +732,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetUseTELNEDOROffsetMoldSurface", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort num2 = ocx.GetUseTELNEDOROffsetMoldSurface();
-            return num2;
+            return ocx.GetUseTELNEDOROffsetMoldSurface();
         }
 
         public virtual void MountSimulStdTrgAlign_FitStdTrgDesignPtByMeasurePtandStep(bool bBaseBlock, float fStep, float fStepMax, bool bUseThicknessSide)
@@ -807,8 +785,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetCurrentWork3DObjectBy2DView", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int int2 = ocx.GetCurrentWork3DObjectBy2DView();
-            return int2;
+            return ocx.GetCurrentWork3DObjectBy2DView();
         }
 
         /// <summary>
@@ -820,8 +797,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetCanvasSize", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string text2 = ocx.GetCanvasSize();
-            return text2;
+            return ocx.GetCanvasSize();
         }
     }
 }
