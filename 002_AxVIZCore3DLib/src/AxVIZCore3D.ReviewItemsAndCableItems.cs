@@ -129,8 +129,7 @@ namespace AxVIZCore3DLib
             // The returned string is passed through without parsing or a null check. Its format is
             // defined by the component, and callers must handle an empty or null result
             // themselves.
-            string _retVal = ocx.GetZoneInnerObjects(minX, minY, minZ, maxX, maxY, maxZ, crossBoundBox);
-            return _retVal;
+            return ocx.GetZoneInnerObjects(minX, minY, minZ, maxX, maxY, maxZ, crossBoundBox);
         }
         public virtual ushort GetReviewItemCustomFlag(ushort iD)
         {
@@ -138,8 +137,7 @@ namespace AxVIZCore3DLib
             {
                 throw new InvalidActiveXStateException("GetReviewItemCustomFlag", ActiveXInvokeKind.MethodInvoke);
             }
-            ushort _retVal = ocx.GetReviewItemCustomFlag(iD);
-            return _retVal;
+            return ocx.GetReviewItemCustomFlag(iD);
         }
         public virtual void SetReviewItemCustomFlag(ushort iD, ushort fLAG)
         {
@@ -160,8 +158,7 @@ namespace AxVIZCore3DLib
             {
                 throw new InvalidActiveXStateException("AddSurfaceNoteCustom", ActiveXInvokeKind.MethodInvoke);
             }
-            ushort _retVal = ocx.AddSurfaceNoteCustom(title, posX, posY, posZ, textX, textY, textZ);
-            return _retVal;
+            return ocx.AddSurfaceNoteCustom(title, posX, posY, posZ, textX, textY, textZ);
         }
         public virtual ushort Add2DNoteCustom(string title, float screenX, float screenY)
         {
@@ -169,8 +166,7 @@ namespace AxVIZCore3DLib
             {
                 throw new InvalidActiveXStateException("Add2DNoteCustom", ActiveXInvokeKind.MethodInvoke);
             }
-            ushort _retVal = ocx.Add2DNoteCustom(title, screenX, screenY);
-            return _retVal;
+            return ocx.Add2DNoteCustom(title, screenX, screenY);
         }
         public virtual ushort Add3DNoteCustom(string title, float x, float y, float z)
         {
@@ -178,8 +174,7 @@ namespace AxVIZCore3DLib
             {
                 throw new InvalidActiveXStateException("Add3DNoteCustom", ActiveXInvokeKind.MethodInvoke);
             }
-            ushort _retVal = ocx.Add3DNoteCustom(title, x, y, z);
-            return _retVal;
+            return ocx.Add3DNoteCustom(title, x, y, z);
         }
         public virtual void SetReviewItemBackgroundColor(ushort iD, uint color)
         {
@@ -238,8 +233,7 @@ namespace AxVIZCore3DLib
             {
                 throw new InvalidActiveXStateException("GetEnableUnlockedHidden", ActiveXInvokeKind.MethodInvoke);
             }
-            ushort _retVal = ocx.GetEnableUnlockedHidden(nodeIndex);
-            return _retVal;
+            return ocx.GetEnableUnlockedHidden(nodeIndex);
         }
         /// <summary>
         /// strNodes is forwarded unparsed. Duplicates or an empty string are left to the component.
@@ -289,8 +283,7 @@ namespace AxVIZCore3DLib
             // The explicit cast is the only conversion in this class. Every other member returns
             // the interop value as it is. If the component's method returns a wider type, this
             // narrows it to float, so callers should not expect more precision than a float holds.
-            float _retVal = (float)ocx.GetResultViewSurroundShowRangeMulParam();
-            return _retVal;
+            return (float)ocx.GetResultViewSurroundShowRangeMulParam();
         }
         public virtual void ShowLinkedDistanceAccValue(ushort bShow)
         {
@@ -342,8 +335,7 @@ namespace AxVIZCore3DLib
             {
                 throw new InvalidActiveXStateException("GetReviewItemExtStyle", ActiveXInvokeKind.MethodInvoke);
             }
-            string _retVal = ocx.GetReviewItemExtStyle(iD);
-            return _retVal;
+            return ocx.GetReviewItemExtStyle(iD);
         }
         /// <summary>
         /// The flags and node id string are passed straight through. No loading state is kept in
@@ -371,8 +363,7 @@ namespace AxVIZCore3DLib
             {
                 throw new InvalidActiveXStateException("GetLockedHiddenListExceptCursor", ActiveXInvokeKind.MethodInvoke);
             }
-            string _retVal = ocx.GetLockedHiddenListExceptCursor();
-            return _retVal;
+            return ocx.GetLockedHiddenListExceptCursor();
         }
         public virtual string GetPointOnSelectedModelNearByCOG()
         {
@@ -380,8 +371,7 @@ namespace AxVIZCore3DLib
             {
                 throw new InvalidActiveXStateException("GetPointOnSelectedModelNearByCOG", ActiveXInvokeKind.MethodInvoke);
             }
-            string _retVal = ocx.GetPointOnSelectedModelNearByCOG();
-            return _retVal;
+            return ocx.GetPointOnSelectedModelNearByCOG();
         }
         /// <summary>
         /// This member takes the node index as a string, unlike GetObjectProperty which takes a
@@ -393,8 +383,7 @@ namespace AxVIZCore3DLib
             {
                 throw new InvalidActiveXStateException("GetPointOnModelNearByCOG", ActiveXInvokeKind.MethodInvoke);
             }
-            string _retVal = ocx.GetPointOnModelNearByCOG(nodeIndex);
-            return _retVal;
+            return ocx.GetPointOnModelNearByCOG(nodeIndex);
         }
         /// <summary>
         /// The ushort result is returned unchanged. This wrapper throws nothing for a failed
@@ -406,8 +395,7 @@ namespace AxVIZCore3DLib
             {
                 throw new InvalidActiveXStateException("SetLicenseFile", ActiveXInvokeKind.MethodInvoke);
             }
-            ushort _retVal = ocx.SetLicenseFile(file);
-            return _retVal;
+            return ocx.SetLicenseFile(file);
         }
         /// <summary>
         /// As with SetLicenseFile, the outcome is only in the returned ushort. Nothing is thrown on
@@ -419,8 +407,7 @@ namespace AxVIZCore3DLib
             {
                 throw new InvalidActiveXStateException("SetLicenseString", ActiveXInvokeKind.MethodInvoke);
             }
-            ushort _retVal = ocx.SetLicenseString(licenseStr);
-            return _retVal;
+            return ocx.SetLicenseString(licenseStr);
         }
         public virtual void SetRotateCameraByWorldCoordAxis(float rotateX, float rotateY, float rotateZ)
         {
@@ -456,8 +443,7 @@ namespace AxVIZCore3DLib
             {
                 throw new InvalidActiveXStateException("IsUseCableItemDepthTest", ActiveXInvokeKind.MethodInvoke);
             }
-            ushort _retVal = ocx.IsUseCableItemDepthTest();
-            return _retVal;
+            return ocx.IsUseCableItemDepthTest();
         }
         public virtual void DeleteCableItem(ushort iD)
         {
@@ -534,8 +520,7 @@ namespace AxVIZCore3DLib
             {
                 throw new InvalidActiveXStateException("GetObjectProperty", ActiveXInvokeKind.MethodInvoke);
             }
-            string _retVal = ocx.GetObjectProperty(nOnlyShow, nNodeIndex);
-            return _retVal;
+            return ocx.GetObjectProperty(nOnlyShow, nNodeIndex);
         }
         public virtual void SetOGLFocus()
         {
@@ -554,8 +539,7 @@ namespace AxVIZCore3DLib
             {
                 throw new InvalidActiveXStateException("GetMouseOverColor", ActiveXInvokeKind.MethodInvoke);
             }
-            string _retVal = ocx.GetMouseOverColor();
-            return _retVal;
+            return ocx.GetMouseOverColor();
         }
         /// <summary>
         /// Arguments are ordered alpha, red, green, blue, which differs from the packed uint
@@ -632,8 +616,7 @@ namespace AxVIZCore3DLib
             {
                 throw new InvalidActiveXStateException("GetObjectsInObbArea", ActiveXInvokeKind.MethodInvoke);
             }
-            string _retVal = ocx.GetObjectsInObbArea(posX, posY, posZ, axisX, axisY, axisZ, axisLength, crossBoundBox);
-            return _retVal;
+            return ocx.GetObjectsInObbArea(posX, posY, posZ, axisX, axisY, axisZ, axisLength, crossBoundBox);
         }
         public virtual void SetRotateCameraByPoint(float fRotateXAxis, float fRotateYAxis, float fRotateZAxis, float fPointX, float fPointY, float fPointZ)
         {
@@ -653,8 +636,7 @@ namespace AxVIZCore3DLib
             {
                 throw new InvalidActiveXStateException("GetModelXYPickWorldCoordPos", ActiveXInvokeKind.MethodInvoke);
             }
-            string _retVal = ocx.GetModelXYPickWorldCoordPos(x, y);
-            return _retVal;
+            return ocx.GetModelXYPickWorldCoordPos(x, y);
         }
         /// <summary>
         /// The position uses ushort, so screen coordinates cannot be negative or exceed 65535 at
@@ -698,8 +680,7 @@ namespace AxVIZCore3DLib
             {
                 throw new InvalidActiveXStateException("SelectModelByScreenPos", ActiveXInvokeKind.MethodInvoke);
             }
-            int _retVal = ocx.SelectModelByScreenPos(x, y, addSelectionNode);
-            return _retVal;
+            return ocx.SelectModelByScreenPos(x, y, addSelectionNode);
         }
         public virtual string GetAvatarPosition()
         {
@@ -707,8 +688,7 @@ namespace AxVIZCore3DLib
             {
                 throw new InvalidActiveXStateException("GetAvatarPosition", ActiveXInvokeKind.MethodInvoke);
             }
-            string _retVal = ocx.GetAvatarPosition();
-            return _retVal;
+            return ocx.GetAvatarPosition();
         }
         public virtual string GetAvatarCameraPosition()
         {
@@ -716,8 +696,7 @@ namespace AxVIZCore3DLib
             {
                 throw new InvalidActiveXStateException("GetAvatarCameraPosition", ActiveXInvokeKind.MethodInvoke);
             }
-            string _retVal = ocx.GetAvatarCameraPosition();
-            return _retVal;
+            return ocx.GetAvatarCameraPosition();
         }
         /// <summary>
         /// The two corners are forwarded as given. There is no ordering or size check on x1 against
@@ -741,8 +720,7 @@ namespace AxVIZCore3DLib
             {
                 throw new InvalidActiveXStateException("CreateGroupBySelection", ActiveXInvokeKind.MethodInvoke);
             }
-            int _retVal = ocx.CreateGroupBySelection(strTitle, strDescription);
-            return _retVal;
+            return ocx.CreateGroupBySelection(strTitle, strDescription);
         }
         /// <summary>
         /// nGroupID is not checked here. An unknown id goes straight to the component.
@@ -767,8 +745,7 @@ namespace AxVIZCore3DLib
             }
             // The short result is returned unchanged. Unlike most members, the return type here is
             // signed.
-            short _retVal = ocx.AddGroupNodes(nGroupID, strAddGroupIDs, nIdListNum);
-            return _retVal;
+            return ocx.AddGroupNodes(nGroupID, strAddGroupIDs, nIdListNum);
         }
         /// <summary>
         /// Sixteen arguments are forwarded positionally, and several neighbouring parameters share
@@ -783,8 +760,7 @@ namespace AxVIZCore3DLib
             }
             // The argument order must match the parameter list above one for one. The compiler
             // cannot catch a transposed pair of floats or ushorts.
-            int _retVal = ocx.AddGroupAniKey(fTime, groupId, bShowKey, bHideKey, bChangeColorKey, bBlinkColorKey, fShowHideEffectSecondLength, fShowHideEffectMoveLength, strAxis, fChangeColorEffectSecondLength, bChangeColorEffectRestoreSrcColor, colChangeColorEffectColor, fBlinkColorEffectSecondLength, bBlinkColorEffectRestoreState, colBlinkColorEffectColor, strTitle);
-            return _retVal;
+            return ocx.AddGroupAniKey(fTime, groupId, bShowKey, bHideKey, bChangeColorKey, bBlinkColorKey, fShowHideEffectSecondLength, fShowHideEffectMoveLength, strAxis, fChangeColorEffectSecondLength, bChangeColorEffectRestoreSrcColor, colChangeColorEffectColor, fBlinkColorEffectSecondLength, bBlinkColorEffectRestoreState, colBlinkColorEffectColor, strTitle);
         }
         public virtual string GetAnimationGroupMarkerDataString()
         {
@@ -792,8 +768,7 @@ namespace AxVIZCore3DLib
             {
                 throw new InvalidActiveXStateException("GetAnimationGroupMarkerDataString", ActiveXInvokeKind.MethodInvoke);
             }
-            string _retVal = ocx.GetAnimationGroupMarkerDataString();
-            return _retVal;
+            return ocx.GetAnimationGroupMarkerDataString();
         }
     }
 }
