@@ -20,8 +20,7 @@ namespace AxVIZCore3DLib
 			}
 			// The short result comes straight from the control with no mapping or validation here,
 			// so callers must know the control's own meaning for each value.
-			short b = ocx.GetMultiSectionListDirection(nID, nSubID);
-			return b;
+			return ocx.GetMultiSectionListDirection(nID, nSubID);
 		}
 
 		/// <summary>
@@ -34,8 +33,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetMultiSectionListPlane", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string b = ocx.GetMultiSectionListPlane(nID, nSubID);
-			return b;
+			return ocx.GetMultiSectionListPlane(nID, nSubID);
 		}
 
 		/// <summary>
@@ -57,8 +55,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetClashTestTaskName", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string b = ocx.GetClashTestTaskName(nTaskId);
-			return b;
+			return ocx.GetClashTestTaskName(nTaskId);
 		}
 
 		public virtual void DeleteClashTestTask(ushort nTaskId)
@@ -133,8 +130,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("IsShowInterSectionPlane", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short b = ocx.IsShowInterSectionPlane();
-			return b;
+			return ocx.IsShowInterSectionPlane();
 		}
 
 		public virtual short IsShowInterSectionEdge()
@@ -143,8 +139,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("IsShowInterSectionEdge", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short b = ocx.IsShowInterSectionEdge();
-			return b;
+			return ocx.IsShowInterSectionEdge();
 		}
 
 		/// <summary>
@@ -238,8 +233,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetMultiSectionListCommentCount", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short b = ocx.GetMultiSectionListCommentCount(nID, nSubID);
-			return b;
+			return ocx.GetMultiSectionListCommentCount(nID, nSubID);
 		}
 
 		/// <summary>
@@ -252,8 +246,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("AddMultiSectionListComment", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short b = ocx.AddMultiSectionListComment(nID, nSubID, strTitle, strAuthor, nCommentID, nState, strDescription);
-			return b;
+			return ocx.AddMultiSectionListComment(nID, nSubID, strTitle, strAuthor, nCommentID, nState, strDescription);
 		}
 
 		public virtual void DeleteMultiSectionListComment(ushort nID, short nSubID, ushort nCommentID)
@@ -275,8 +268,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetMultiSectionListCommentItem", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string b = ocx.GetMultiSectionListCommentItem(nID, nSubID, nCommentID);
-			return b;
+			return ocx.GetMultiSectionListCommentItem(nID, nSubID, nCommentID);
 		}
 
 		public virtual void DeleteMultiSectionListCommentAll(ushort nID, short nSubID)
@@ -327,8 +319,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetClashTestResultDrawStyle", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short b = ocx.GetClashTestResultDrawStyle();
-			return b;
+			return ocx.GetClashTestResultDrawStyle();
 		}
 
 		/// <summary>
@@ -351,8 +342,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetEmphasizeObject", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short b = ocx.GetEmphasizeObject(nTarget);
-			return b;
+			return ocx.GetEmphasizeObject(nTarget);
 		}
 
 		/// <summary>
@@ -374,8 +364,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetEmphasizeObjectColor", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			uint b = ocx.GetEmphasizeObjectColor(nTarget);
-			return b;
+			return ocx.GetEmphasizeObjectColor(nTarget);
 		}
 
 		/// <summary>
@@ -396,8 +385,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetFramePositionByKeyword", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string b = ocx.GetFramePositionByKeyword(axis, strKeyword);
-			return b;
+			return ocx.GetFramePositionByKeyword(axis, strKeyword);
 		}
 
 		public virtual string GetMultiSectionBoxInfo(ushort nID)
@@ -406,8 +394,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetMultiSectionBoxInfo", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string b = ocx.GetMultiSectionBoxInfo(nID);
-			return b;
+			return ocx.GetMultiSectionBoxInfo(nID);
 		}
 
 		/// <summary>
@@ -420,8 +407,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetClashTestSurroundViewMode", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			ushort b = ocx.GetClashTestSurroundViewMode();
-			return b;
+			return ocx.GetClashTestSurroundViewMode();
 		}
 
 		public virtual void SetClashTestSurroundViewMode(ushort nUse)
@@ -452,8 +438,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetClashTestSurroundViewParamShowRange", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			float b = ocx.GetClashTestSurroundViewParamShowRange();
-			return b;
+			return ocx.GetClashTestSurroundViewParamShowRange();
 		}
 
 		public virtual short GetClashTestSurroundViewParamType()
@@ -462,8 +447,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetClashTestSurroundViewParamType", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short b = ocx.GetClashTestSurroundViewParamType();
-			return b;
+			return ocx.GetClashTestSurroundViewParamType();
 		}
 
 		public virtual uint GetClashTestSurroundViewParamColor()
@@ -472,8 +456,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetClashTestSurroundViewParamColor", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			uint b = ocx.GetClashTestSurroundViewParamColor();
-			return b;
+			return ocx.GetClashTestSurroundViewParamColor();
 		}
 
 		public virtual void UpdateClashTestSurroundViewNodeState()
@@ -496,8 +479,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("FindByCondition", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			uint b = ocx.FindByCondition(nTarget, nRecursive, nAsmOnly);
-			return b;
+			return ocx.FindByCondition(nTarget, nRecursive, nAsmOnly);
 		}
 
 		/// <summary>
@@ -510,8 +492,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetFindConditionCount", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			ushort b = ocx.GetFindConditionCount();
-			return b;
+			return ocx.GetFindConditionCount();
 		}
 
 		public virtual void ClearFindCondition()
@@ -533,8 +514,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetFindResultItem", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string b = ocx.GetFindResultItem(nIndex);
-			return b;
+			return ocx.GetFindResultItem(nIndex);
 		}
 
 		public virtual uint GetFindResultCount()
@@ -543,8 +523,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetFindResultCount", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			uint b = ocx.GetFindResultCount();
-			return b;
+			return ocx.GetFindResultCount();
 		}
 
 		/// <summary>
@@ -558,8 +537,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("AddFindConditionForNodeName", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short b = ocx.AddFindConditionForNodeName(strNodeName, nLogicOption, nIgnoreCase, nFullMatch, nIncludePropertyValue);
-			return b;
+			return ocx.AddFindConditionForNodeName(strNodeName, nLogicOption, nIgnoreCase, nFullMatch, nIncludePropertyValue);
 		}
 
 		public virtual short AddFindConditionForProperty(string strKey, string strValue, ushort nLogicOption, ushort nIgnoreCase, ushort nFullMatch)
@@ -568,8 +546,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("AddFindConditionForProperty", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short b = ocx.AddFindConditionForProperty(strKey, strValue, nLogicOption, nIgnoreCase, nFullMatch);
-			return b;
+			return ocx.AddFindConditionForProperty(strKey, strValue, nLogicOption, nIgnoreCase, nFullMatch);
 		}
 
 		public virtual void DeselectReviewItemAll()
@@ -618,8 +595,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetFindCondition", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string b = ocx.GetFindCondition(nIndex);
-			return b;
+			return ocx.GetFindCondition(nIndex);
 		}
 
 		public virtual string GetClashTestTaskOption(ushort nTaskId)
@@ -628,8 +604,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetClashTestTaskOption", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string b = ocx.GetClashTestTaskOption(nTaskId);
-			return b;
+			return ocx.GetClashTestTaskOption(nTaskId);
 		}
 
 		public virtual string GetClashTestGroupObjects(ushort nTaskId, ushort nTarget)
@@ -638,8 +613,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetClashTestGroupObjects", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string b = ocx.GetClashTestGroupObjects(nTaskId, nTarget);
-			return b;
+			return ocx.GetClashTestGroupObjects(nTaskId, nTarget);
 		}
 
 		/// <summary>
@@ -693,8 +667,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetWalkthroughNavigationSpeed", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			float b = ocx.GetWalkthroughNavigationSpeed();
-			return b;
+			return ocx.GetWalkthroughNavigationSpeed();
 		}
 
 		public virtual float GetWalkthroughNavigationAngularSpeed()
@@ -703,8 +676,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetWalkthroughNavigationAngularSpeed", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			float b = ocx.GetWalkthroughNavigationAngularSpeed();
-			return b;
+			return ocx.GetWalkthroughNavigationAngularSpeed();
 		}
 
 		/// <summary>
@@ -755,8 +727,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("SelectMovingGroupNodeIndexList", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			uint b = ocx.SelectMovingGroupNodeIndexList();
-			return b;
+			return ocx.SelectMovingGroupNodeIndexList();
 		}
 
 		public virtual void AddMovingGroupNodeIndex(uint nIndex)
@@ -801,8 +772,7 @@ namespace AxVIZCore3DLib
 			{
 				throw new AxHost.InvalidActiveXStateException("AddMovingGroupPathItem", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short b = ocx.AddMovingGroupPathItem(x, y, z);
-			return b;
+			return ocx.AddMovingGroupPathItem(x, y, z);
 		}
 
 		/// <summary>
