@@ -46,8 +46,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddUserDimensionItem_AxisDistance", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AddUserDimensionItem_AxisDistance(type, vPos1, vPos2);
-            return num;
+            return this.ocx.AddUserDimensionItem_AxisDistance(type, vPos1, vPos2);
         }
 
         public virtual void SetMarkupBackLineColor(uint nColor)
@@ -74,8 +73,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetSilhouetteEdgeColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint num = this.ocx.GetSilhouetteEdgeColor();
-            return num;
+            return this.ocx.GetSilhouetteEdgeColor();
         }
 
         public virtual float GetSilhouetteEdgeColorAlpha()
@@ -86,8 +84,7 @@ namespace AxVIZCore3DLib
             }
             // The explicit cast turns the value returned through the interop interface into float.
             // If the interface returns a wider type, precision is lost here.
-            float num = (float)this.ocx.GetSilhouetteEdgeColorAlpha();
-            return num;
+            return (float)this.ocx.GetSilhouetteEdgeColorAlpha();
         }
 
         public virtual string GetMarkupInfo(uint nReviewID)
@@ -96,8 +93,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetMarkupInfo", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.GetMarkupInfo(nReviewID);
-            return str;
+            return this.ocx.GetMarkupInfo(nReviewID);
         }
 
         public virtual int AddUserDimensionItem_Point(object vPos)
@@ -106,8 +102,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddUserDimensionItem_Point", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AddUserDimensionItem_Point(vPos);
-            return num;
+            return this.ocx.AddUserDimensionItem_Point(vPos);
         }
 
         public virtual int AddUserDimensionItem_Distance(object vPos1, object vPos2)
@@ -116,8 +111,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddUserDimensionItem_Distance", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AddUserDimensionItem_Distance(vPos1, vPos2);
-            return num;
+            return this.ocx.AddUserDimensionItem_Distance(vPos1, vPos2);
         }
 
         public virtual int AddUserDimensionItem_DistanceXAxis(object vPos1, object vPos2)
@@ -126,8 +120,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddUserDimensionItem_DistanceXAxis", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AddUserDimensionItem_DistanceXAxis(vPos1, vPos2);
-            return num;
+            return this.ocx.AddUserDimensionItem_DistanceXAxis(vPos1, vPos2);
         }
 
         public virtual int AddUserDimensionItem_DistanceYAxis(object vPos1, object vPos2)
@@ -136,8 +129,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddUserDimensionItem_DistanceYAxis", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AddUserDimensionItem_DistanceYAxis(vPos1, vPos2);
-            return num;
+            return this.ocx.AddUserDimensionItem_DistanceYAxis(vPos1, vPos2);
         }
 
         public virtual int AddUserDimensionItem_DistanceZAxis(object vPos1, object vPos2)
@@ -146,8 +138,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddUserDimensionItem_DistanceZAxis", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AddUserDimensionItem_DistanceZAxis(vPos1, vPos2);
-            return num;
+            return this.ocx.AddUserDimensionItem_DistanceZAxis(vPos1, vPos2);
         }
 
         public virtual int AddUserDimensionItem_DistanceCustomAxis(object vPos1, object vPos2, object vPosAxis)
@@ -156,8 +147,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddUserDimensionItem_DistanceCustomAxis", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AddUserDimensionItem_DistanceCustomAxis(vPos1, vPos2, vPosAxis);
-            return num;
+            return this.ocx.AddUserDimensionItem_DistanceCustomAxis(vPos1, vPos2, vPosAxis);
         }
 
         /// <summary>
@@ -171,8 +161,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddUserDimensionItem_LinkedDistance", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AddUserDimensionItem_LinkedDistance(positionNum, positions);
-            return num;
+            return this.ocx.AddUserDimensionItem_LinkedDistance(positionNum, positions);
         }
 
         public virtual int AddUserDimensionItem_LinkedDistanceXAxis(int positionNum, object positions)
@@ -181,8 +170,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddUserDimensionItem_LinkedDistanceXAxis", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AddUserDimensionItem_LinkedDistanceXAxis(positionNum, positions);
-            return num;
+            return this.ocx.AddUserDimensionItem_LinkedDistanceXAxis(positionNum, positions);
         }
 
         public virtual int AddUserDimensionItem_LinkedDistanceYAxis(int positionNum, object positions)
@@ -191,8 +179,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddUserDimensionItem_LinkedDistanceYAxis", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AddUserDimensionItem_LinkedDistanceYAxis(positionNum, positions);
-            return num;
+            return this.ocx.AddUserDimensionItem_LinkedDistanceYAxis(positionNum, positions);
         }
 
         public virtual int AddUserDimensionItem_LinkedDistanceZAxis(int positionNum, object positions)
@@ -201,8 +188,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddUserDimensionItem_LinkedDistanceZAxis", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AddUserDimensionItem_LinkedDistanceZAxis(positionNum, positions);
-            return num;
+            return this.ocx.AddUserDimensionItem_LinkedDistanceZAxis(positionNum, positions);
         }
 
         /// <summary>
@@ -215,8 +201,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddUserDimensionItem_PartMinDistance", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AddUserDimensionItem_PartMinDistance(nodeNum1, nodeIndexes1, nodeNum2, nodeIndexes2);
-            return num;
+            return this.ocx.AddUserDimensionItem_PartMinDistance(nodeNum1, nodeIndexes1, nodeNum2, nodeIndexes2);
         }
 
         public virtual int AddUserDimensionItem_1PointPartMinDistance(object vPos, int nodeNum, object nodeIndexes, short nAxis)
@@ -225,8 +210,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddUserDimensionItem_1PointPartMinDistance", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AddUserDimensionItem_1PointPartMinDistance(vPos, nodeNum, nodeIndexes, nAxis);
-            return num;
+            return this.ocx.AddUserDimensionItem_1PointPartMinDistance(vPos, nodeNum, nodeIndexes, nAxis);
         }
 
         public virtual int AddUserDimensionItem_BoundBox(int nodeNum, object nodeIndexes, bool bUseOBB)
@@ -235,8 +219,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddUserDimensionItem_BoundBox", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AddUserDimensionItem_BoundBox(nodeNum, nodeIndexes, bUseOBB);
-            return num;
+            return this.ocx.AddUserDimensionItem_BoundBox(nodeNum, nodeIndexes, bUseOBB);
         }
 
         public virtual int AddUserDimensionItem_BoundBoxByNormal(int nodeNum, object nodeIndexes, object vNormal)
@@ -245,8 +228,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddUserDimensionItem_BoundBoxByNormal", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AddUserDimensionItem_BoundBoxByNormal(nodeNum, nodeIndexes, vNormal);
-            return num;
+            return this.ocx.AddUserDimensionItem_BoundBoxByNormal(nodeNum, nodeIndexes, vNormal);
         }
 
         public virtual int AddUserDimensionItem_Angle(object basePosition, object position1, object position2)
@@ -255,8 +237,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddUserDimensionItem_Angle", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AddUserDimensionItem_Angle(basePosition, position1, position2);
-            return num;
+            return this.ocx.AddUserDimensionItem_Angle(basePosition, position1, position2);
         }
 
         public virtual string GetNearestObject(object vPos1, object vPos2)
@@ -265,8 +246,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetNearestObject", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.GetNearestObject(vPos1, vPos2);
-            return str;
+            return this.ocx.GetNearestObject(vPos1, vPos2);
         }
 
         public virtual int AddUserDimensionItem_LinkedArea(int positionNum, object positions)
@@ -275,8 +255,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddUserDimensionItem_LinkedArea", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AddUserDimensionItem_LinkedArea(positionNum, positions);
-            return num;
+            return this.ocx.AddUserDimensionItem_LinkedArea(positionNum, positions);
         }
 
         /// <summary>
@@ -330,8 +309,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetNearestObjects", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.GetNearestObjects(vPos1, vPos2);
-            return str;
+            return this.ocx.GetNearestObjects(vPos1, vPos2);
         }
 
         /// <summary>
@@ -344,8 +322,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddGroupNodesByNodeIndexes", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short num = this.ocx.AddGroupNodesByNodeIndexes(nGroupID, strAddNodeIndexes, nListNum);
-            return num;
+            return this.ocx.AddGroupNodesByNodeIndexes(nGroupID, strAddNodeIndexes, nListNum);
         }
 
         public virtual short UpdateGroupNodes(int nGroupID, string strNodeIndexes, int nListNum)
@@ -354,8 +331,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("UpdateGroupNodes", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short num = this.ocx.UpdateGroupNodes(nGroupID, strNodeIndexes, nListNum);
-            return num;
+            return this.ocx.UpdateGroupNodes(nGroupID, strNodeIndexes, nListNum);
         }
 
         /// <summary>
@@ -381,8 +357,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("UpdateGridAxis", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort num = this.ocx.UpdateGridAxis(nAxis, strLabel);
-            return num;
+            return this.ocx.UpdateGridAxis(nAxis, strLabel);
         }
 
         public virtual ushort AddGridLine(ushort nAxis, int gridId, float offset)
@@ -391,8 +366,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddGridLine", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort num = this.ocx.AddGridLine(nAxis, gridId, offset);
-            return num;
+            return this.ocx.AddGridLine(nAxis, gridId, offset);
         }
 
         public virtual ushort FinishGridSystem()
@@ -401,8 +375,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("FinishGridSystem", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort num = this.ocx.FinishGridSystem();
-            return num;
+            return this.ocx.FinishGridSystem();
         }
 
         public virtual string GetGroupNodeNames(int nGroupID)
@@ -411,8 +384,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetGroupNodeNames", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.GetGroupNodeNames(nGroupID);
-            return str;
+            return this.ocx.GetGroupNodeNames(nGroupID);
         }
 
         public virtual void ShowQuickToolbar(ushort show)
@@ -434,8 +406,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("OpenStream", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort num = this.ocx.OpenStream(modelName, stream);
-            return num;
+            return this.ocx.OpenStream(modelName, stream);
         }
 
         /// <summary>
@@ -448,8 +419,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("OpenHttpUrlVIZ", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort num = this.ocx.OpenHttpUrlVIZ(modelName, strUrl);
-            return num;
+            return this.ocx.OpenHttpUrlVIZ(modelName, strUrl);
         }
 
         /// <summary>
@@ -463,8 +433,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("ANI_SetSaveCurrentScene", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.ANI_SetSaveCurrentScene();
-            return num;
+            return this.ocx.ANI_SetSaveCurrentScene();
         }
 
         public virtual void ANI_RestoreScene(int nID)
@@ -494,8 +463,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("ANI_GetAnimationGUID", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.ANI_GetAnimationGUID(nID);
-            return str;
+            return this.ocx.ANI_GetAnimationGUID(nID);
         }
 
         /// <summary>
@@ -519,8 +487,7 @@ namespace AxVIZCore3DLib
             }
             // The explicit cast turns the interop return value into float, as in
             // GetSilhouetteEdgeColorAlpha.
-            float num = (float)this.ocx.ANI_GetAnimationPlayTimeScale();
-            return num;
+            return (float)this.ocx.ANI_GetAnimationPlayTimeScale();
         }
 
         public virtual void ANI_ReleaseSavedScene(int nID)
@@ -547,8 +514,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("ANI_GetAnimationIDByGUID", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.ANI_GetAnimationIDByGUID(strGUID);
-            return num;
+            return this.ocx.ANI_GetAnimationIDByGUID(strGUID);
         }
 
         public virtual int ANI_GetAnimationKeyIDByGUID(int nAnimationID, string strGUID)
@@ -557,8 +523,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("ANI_GetAnimationKeyIDByGUID", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.ANI_GetAnimationKeyIDByGUID(nAnimationID, strGUID);
-            return num;
+            return this.ocx.ANI_GetAnimationKeyIDByGUID(nAnimationID, strGUID);
         }
 
         public virtual void ANI_SetGroupLinkToGroupIDByGroupGUID(string strGUID, int nGroupID)
@@ -580,8 +545,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("ANI_GetAnimationMemBlock", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object obj2 = this.ocx.ANI_GetAnimationMemBlock(pIDList);
-            return obj2;
+            return this.ocx.ANI_GetAnimationMemBlock(pIDList);
         }
 
         /// <summary>
@@ -603,8 +567,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("ANI_GetGroupGUID", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.ANI_GetGroupGUID(nGroupID);
-            return str;
+            return this.ocx.ANI_GetGroupGUID(nGroupID);
         }
 
         public virtual void ANI_SetGroupGUID(int nGroupID, string strGUID)
@@ -622,8 +585,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("ANI_GetAnimationKeyGUIDByKeyID", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.ANI_GetAnimationKeyGUIDByKeyID(nAnimationID, nKeyID);
-            return str;
+            return this.ocx.ANI_GetAnimationKeyGUIDByKeyID(nAnimationID, nKeyID);
         }
 
         /// <summary>
@@ -636,8 +598,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("ANI_SaveAnimation", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.ANI_SaveAnimation(strFilePath, nWidth, nHeight, strComments, strStartDate);
-            return num;
+            return this.ocx.ANI_SaveAnimation(strFilePath, nWidth, nHeight, strComments, strStartDate);
         }
 
         public virtual void UnloadMultiNodes(object pNodeIDs)
@@ -659,8 +620,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("SaveAVIAvatarPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort num = this.ocx.SaveAVIAvatarPath(strFilePath, nWidth, nHeight, bCurrentSize);
-            return num;
+            return this.ocx.SaveAVIAvatarPath(strFilePath, nWidth, nHeight, bCurrentSize);
         }
 
         public virtual void ANI_SetAnimationKeyGUID(int nID, int nKeyID, string strGUID)
@@ -727,8 +687,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("ImportGridSystemStream", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool flag = this.ocx.ImportGridSystemStream(stream);
-            return flag;
+            return this.ocx.ImportGridSystemStream(stream);
         }
 
         public virtual void MultipleSelectGroup(object nIDs)
@@ -749,8 +708,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("CreateGroupByNodeIndexArray", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.CreateGroupByNodeIndexArray(arrIndexes, strTitle, strDescription);
-            return num;
+            return this.ocx.CreateGroupByNodeIndexArray(arrIndexes, strTitle, strDescription);
         }
 
         public virtual short UpdateGroupNodesByArray(int nGroupID, object arrIndexes)
@@ -759,8 +717,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("UpdateGroupNodesByArray", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short num = this.ocx.UpdateGroupNodesByArray(nGroupID, arrIndexes);
-            return num;
+            return this.ocx.UpdateGroupNodesByArray(nGroupID, arrIndexes);
         }
 
         public virtual short AddGroupNodesByIndexArray(int nGroupID, object arrIndexes)
@@ -769,8 +726,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddGroupNodesByIndexArray", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short num = this.ocx.AddGroupNodesByIndexArray(nGroupID, arrIndexes);
-            return num;
+            return this.ocx.AddGroupNodesByIndexArray(nGroupID, arrIndexes);
         }
 
         public virtual void EnableEventMouseMove(bool enable)
@@ -788,8 +744,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetEdgeVertexList", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object obj2 = this.ocx.GetEdgeVertexList(nNodeIndex);
-            return obj2;
+            return this.ocx.GetEdgeVertexList(nNodeIndex);
         }
 
         /// <summary>
@@ -802,8 +757,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("ImportStream", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort num = this.ocx.ImportStream(modelName, stream, password);
-            return num;
+            return this.ocx.ImportStream(modelName, stream, password);
         }
 
         public virtual void RefreshAfterImportStream()
