@@ -130,9 +130,7 @@ namespace AxVIZCore3DLib {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetAvatarHeight", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            // The cast keeps the result a float whatever numeric type the viewer declares, so the
-            // public signature stays float.
-            return (float)ocx.GetAvatarHeight();
+            return ocx.GetAvatarHeight();
         }
         public virtual void SetAvatarHeight(float fHeight) {
             if ((object)ocx == null) {
@@ -144,7 +142,7 @@ namespace AxVIZCore3DLib {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetAvatarCollisionRadius", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return (float)ocx.GetAvatarCollisionRadius();
+            return ocx.GetAvatarCollisionRadius();
         }
         public virtual void SetAvatarCollisionRadius(float fRadius) {
             if ((object)ocx == null) {
@@ -578,7 +576,7 @@ namespace AxVIZCore3DLib {
             if ((object)ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetMultiSectionListAxisRatePosition", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return (float)ocx.GetMultiSectionListAxisRatePosition(nID, nSubID, nAxisIndex);
+            return ocx.GetMultiSectionListAxisRatePosition(nID, nSubID, nAxisIndex);
         }
         public virtual void SetMultiSectionListAxisRatePosition(ushort nID, short nSubID, ushort nAxisIndex, float fPosition) {
             if ((object)ocx == null) {
