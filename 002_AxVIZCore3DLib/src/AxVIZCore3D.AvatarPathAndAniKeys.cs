@@ -779,10 +779,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetAniKeyAnimationShowEffectTimeLength", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            // The explicit cast pins this wrapper's return type to float whatever the interop
-            // member declares. If that member returns a wider type, the value is narrowed here, so
-            // callers comparing it with a stored float may see small rounding differences.
-            return ((float)(this.ocx.GetAniKeyAnimationShowEffectTimeLength()));
+            return this.ocx.GetAniKeyAnimationShowEffectTimeLength();
         }
         
         public virtual void SetAniKeyAnimationShowEffectMoveLength(float fMoveLength)
@@ -800,10 +797,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetAniKeyAnimationShowEffectMoveLength", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            // Same cast as the time-length getter: the wrapper always hands back float, narrowing
-            // the interop result if it is wider. Keep the cast if the interop signature changes,
-            // or this method's public signature changes with it.
-            return ((float)(this.ocx.GetAniKeyAnimationShowEffectMoveLength()));
+            return this.ocx.GetAniKeyAnimationShowEffectMoveLength();
         }
         
         /// <summary>
