@@ -34,10 +34,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetReviewNoteItemArrowHeadSize", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            // The cast is kept so the declared float return stays explicit even if the interop
-            // signature returns a wider type. A narrowing from double would lose precision beyond
-            // float range, not throw.
-            return (float) this.ocx.GetReviewNoteItemArrowHeadSize();
+            return this.ocx.GetReviewNoteItemArrowHeadSize();
         }
 
         /// <summary>
@@ -316,7 +313,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetFOV", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return (float) this.ocx.GetFOV();
+            return this.ocx.GetFOV();
         }
 
         /// <summary>
@@ -677,8 +674,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAvatarPathDefaultWalkSpeed", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            // The float cast mirrors the other getters and keeps the public return type fixed.
-            return (float) this.ocx.GetAvatarPathDefaultWalkSpeed();
+            return this.ocx.GetAvatarPathDefaultWalkSpeed();
         }
 
         public virtual void SetAvatarPathDefaultRotateSpeed(float fSpeed)
@@ -696,7 +692,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAvatarPathDefaultRotateSpeed", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return (float) this.ocx.GetAvatarPathDefaultRotateSpeed();
+            return this.ocx.GetAvatarPathDefaultRotateSpeed();
         }
 
         public virtual void SetAvatarPathLastPathAsDirection(bool bUseDir)
