@@ -69,7 +69,7 @@ namespace AxVIZCore3DLib
                 throw new AxHost.InvalidActiveXStateException("GetCameraScale", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The control's float result is returned directly as the camera scale.
-            return ((float)(this.ocx.GetCameraScale()));
+            return this.ocx.GetCameraScale();
         }
         
         /// <summary>
@@ -478,7 +478,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetCurveListArea", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((float)(this.ocx.GetCurveListArea(curves)));
+            return this.ocx.GetCurveListArea(curves);
         }
         
         public virtual bool GetUseShaderState()
@@ -541,7 +541,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetPlaneVolume", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((double)(this.ocx.GetPlaneVolume(curves, thickness, paramCount, vertexParam, normalParam)));
+            return this.ocx.GetPlaneVolume(curves, thickness, paramCount, vertexParam, normalParam);
         }
         
         /// <summary>
@@ -624,7 +624,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetDrawItemVolume", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((double)(this.ocx.GetDrawItemVolume(drawItemID)));
+            return this.ocx.GetDrawItemVolume(drawItemID);
         }
         
         /// <summary>
@@ -852,7 +852,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetReviewNoteItemLineWidth", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((float)(this.ocx.GetReviewNoteItemLineWidth()));
+            return this.ocx.GetReviewNoteItemLineWidth();
         }
         
         public virtual void SetReviewNoteItemArrowHeadColor(uint colArrowHead)
