@@ -101,9 +101,8 @@ namespace AxVIZCore3DLib
     {
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("GetDSMEGDTAnalysisBase", AxHost.ActiveXInvokeKind.MethodInvoke);
-      // A direct cast of the control's return value to string yields null if the control returns
-      // null, so callers should expect null as well as empty text.
-      return (System.String) ocx.GetDSMEGDTAnalysisBase();
+      // The control may return null, so callers should expect null as well as empty text.
+      return ocx.GetDSMEGDTAnalysisBase();
     }
 
 
@@ -111,8 +110,8 @@ namespace AxVIZCore3DLib
     {
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("GetDSMEGDTAnalysisStartAxis", AxHost.ActiveXInvokeKind.MethodInvoke);
-      // The string cast yields null if the control returns null.
-      return (System.String) ocx.GetDSMEGDTAnalysisStartAxis();
+      // A null string from the control is passed on as null.
+      return ocx.GetDSMEGDTAnalysisStartAxis();
     }
 
 
@@ -120,9 +119,7 @@ namespace AxVIZCore3DLib
     {
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("CreateDSMEGDTAnalysisBaseCenterPoint", AxHost.ActiveXInvokeKind.MethodInvoke);
-      // This is an unboxing cast to Int32. A null or differently typed return from the control
-      // throws InvalidCastException rather than producing zero.
-      return (System.Int32) ocx.CreateDSMEGDTAnalysisBaseCenterPoint();
+      return ocx.CreateDSMEGDTAnalysisBaseCenterPoint();
     }
 
 
@@ -266,8 +263,8 @@ namespace AxVIZCore3DLib
     {
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("GetDSMEGDTLineAll", AxHost.ActiveXInvokeKind.MethodInvoke);
-      // The string cast yields null if the control returns null.
-      return (System.String) ocx.GetDSMEGDTLineAll();
+      // A null string from the control is passed on as null.
+      return ocx.GetDSMEGDTLineAll();
     }
 
 
@@ -275,8 +272,8 @@ namespace AxVIZCore3DLib
     {
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("GetDSMEGDTLine", AxHost.ActiveXInvokeKind.MethodInvoke);
-      // lineID is not checked here. The string cast passes a null return on as null.
-      return (System.String) ocx.GetDSMEGDTLine( lineID);
+      // lineID is not checked here. A null return is passed on as null.
+      return ocx.GetDSMEGDTLine( lineID);
     }
 
 
@@ -320,8 +317,8 @@ namespace AxVIZCore3DLib
     {
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("GetDSMEGDTMeasureAll", AxHost.ActiveXInvokeKind.MethodInvoke);
-      // The string cast yields null if the control returns null.
-      return (System.String) ocx.GetDSMEGDTMeasureAll();
+      // A null string from the control is passed on as null.
+      return ocx.GetDSMEGDTMeasureAll();
     }
 
 
@@ -330,7 +327,7 @@ namespace AxVIZCore3DLib
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("GetDSMEGDTMeasure", AxHost.ActiveXInvokeKind.MethodInvoke);
       // measureID is not validated here, and a null return comes back as null.
-      return (System.String) ocx.GetDSMEGDTMeasure( measureID);
+      return ocx.GetDSMEGDTMeasure( measureID);
     }
 
 
@@ -431,9 +428,7 @@ namespace AxVIZCore3DLib
     {
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("GetTELNEDORMeasurePtJipyoSelectCase", AxHost.ActiveXInvokeKind.MethodInvoke);
-      // This is an unboxing cast to Int32, so the control must return a boxed Int32. Any other
-      // type, or null, throws InvalidCastException.
-      return (System.Int32) ocx.GetTELNEDORMeasurePtJipyoSelectCase();
+      return ocx.GetTELNEDORMeasurePtJipyoSelectCase();
     }
 
 
@@ -559,9 +554,7 @@ namespace AxVIZCore3DLib
     {
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("IsSelectedAndShowObject", AxHost.ActiveXInvokeKind.MethodInvoke);
-      // This is an unboxing cast to Boolean. A null result, or a different boxed type such as an
-      // integer flag, throws InvalidCastException instead of being converted.
-      return (System.Boolean) ocx.IsSelectedAndShowObject();
+      return ocx.IsSelectedAndShowObject();
     }
 
 
@@ -606,9 +599,7 @@ namespace AxVIZCore3DLib
     {
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("GetDojangAnodeJuctionAreaByNodeID", AxHost.ActiveXInvokeKind.MethodInvoke);
-      // This is an unboxing cast, so it throws InvalidCastException unless the control returns a
-      // boxed Single. A null return also throws, rather than giving zero.
-      return (System.Single) ocx.GetDojangAnodeJuctionAreaByNodeID( pNodeIDList1, pNodeIDList2);
+      return ocx.GetDojangAnodeJuctionAreaByNodeID( pNodeIDList1, pNodeIDList2);
     }
 
 
@@ -625,13 +616,13 @@ namespace AxVIZCore3DLib
 
 
     /// <summary>
-    /// The string cast returns null if the control returns null.
+    /// A null string from the control is passed on as null.
     /// </summary>
     public virtual   string GetMarkupDescription( System.UInt32 nReviewID)
     {
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("GetMarkupDescription", AxHost.ActiveXInvokeKind.MethodInvoke);
-      return (System.String) ocx.GetMarkupDescription( nReviewID);
+      return ocx.GetMarkupDescription( nReviewID);
     }
 
 
@@ -647,13 +638,13 @@ namespace AxVIZCore3DLib
 
 
     /// <summary>
-    /// The string cast returns null if the control gives back null.
+    /// A null string from the control is passed on as null.
     /// </summary>
     public virtual   string Get2DViewObjectDescription( int objID)
     {
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("Get2DViewObjectDescription", AxHost.ActiveXInvokeKind.MethodInvoke);
-      return (System.String) ocx.Get2DViewObjectDescription( objID);
+      return ocx.Get2DViewObjectDescription( objID);
     }
 
 
