@@ -15,9 +15,9 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetDojangAnodeTempletAll", ActiveXInvokeKind.MethodInvoke);
 
-			// The COM result comes back typed as object. A string cast lets a null result through
-			// as null, so callers of the string getters must handle null.
-			return (string) ocx.GetDojangAnodeTempletAll() ;
+			// A null string from the control is passed on as null, so callers of the string getters
+			// must handle null.
+			return ocx.GetDojangAnodeTempletAll() ;
 		}
 		
 		/// <summary>
@@ -55,7 +55,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetDojangAnodePosObjectAll", ActiveXInvokeKind.MethodInvoke);
 
-			return (string) ocx.GetDojangAnodePosObjectAll() ;
+			return ocx.GetDojangAnodePosObjectAll() ;
 		}
 		
 		public virtual string  GetDojangAnodePosObject(int nID)
@@ -63,7 +63,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetDojangAnodePosObject", ActiveXInvokeKind.MethodInvoke);
 
-			return (string) ocx.GetDojangAnodePosObject(nID) ;
+			return ocx.GetDojangAnodePosObject(nID) ;
 		}
 		
 		public virtual void  SetSelectDojangAnodePosObject(int nID)
@@ -79,7 +79,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetSelectDojangAnodePosObject", ActiveXInvokeKind.MethodInvoke);
 
-			return (string) ocx.GetSelectDojangAnodePosObject() ;
+			return ocx.GetSelectDojangAnodePosObject() ;
 		}
 		
 		public virtual void  DeleteDojangAnodePosObject(int nID)
@@ -107,9 +107,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("CreateDojangAnodePaintHoldAreaByCylinder", ActiveXInvokeKind.MethodInvoke);
 
-			// An unboxing cast to int throws InvalidCastException if the control returns any other
-			// boxed type, such as a short or a double, even when the value would fit.
-			return (int) ocx.CreateDojangAnodePaintHoldAreaByCylinder(xPlaneNormal, yPlaneNormal, zPlaneNormal, fRadius1, fRadius2, xStartPos, yStartPos, zStartPos, xEndPos, yEndPos, zEndPos, nodeIdx) ;
+			return ocx.CreateDojangAnodePaintHoldAreaByCylinder(xPlaneNormal, yPlaneNormal, zPlaneNormal, fRadius1, fRadius2, xStartPos, yStartPos, zStartPos, xEndPos, yEndPos, zEndPos, nodeIdx) ;
 		}
 		
 		public virtual void  CreateDojangAnodePaintHoldAreaByPartBoundary(float fOffset)
@@ -169,7 +167,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetDojangAnodePaintHoldArea", ActiveXInvokeKind.MethodInvoke);
 
-			return (string) ocx.GetDojangAnodePaintHoldArea(areaID) ;
+			return ocx.GetDojangAnodePaintHoldArea(areaID) ;
 		}
 		
 		public virtual string  GetDojangAnodePaintHoldAreaAll()
@@ -177,7 +175,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetDojangAnodePaintHoldAreaAll", ActiveXInvokeKind.MethodInvoke);
 
-			return (string) ocx.GetDojangAnodePaintHoldAreaAll() ;
+			return ocx.GetDojangAnodePaintHoldAreaAll() ;
 		}
 		
 		public virtual string  GetDojangAnodePaintHoldAreaFace(int areaID, int faceID)
@@ -185,7 +183,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetDojangAnodePaintHoldAreaFace", ActiveXInvokeKind.MethodInvoke);
 
-			return (string) ocx.GetDojangAnodePaintHoldAreaFace(areaID, faceID) ;
+			return ocx.GetDojangAnodePaintHoldAreaFace(areaID, faceID) ;
 		}
 		
 		public virtual string  GetDojangAnodePaintHoldAreaFaceByIndex(int areaID, int faceIndex)
@@ -193,7 +191,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetDojangAnodePaintHoldAreaFaceByIndex", ActiveXInvokeKind.MethodInvoke);
 
-			return (string) ocx.GetDojangAnodePaintHoldAreaFaceByIndex(areaID, faceIndex) ;
+			return ocx.GetDojangAnodePaintHoldAreaFaceByIndex(areaID, faceIndex) ;
 		}
 		
 		public virtual object SaveDojangAnodeWorkData()
@@ -203,7 +201,7 @@ namespace AxVIZCore3DLib
 
 			// The saved data is returned as an opaque object and not inspected. Passing it
 			// unchanged to LoadDojangAnodeWorkData is the only round trip this class shows.
-			return (object) ocx.SaveDojangAnodeWorkData() ;
+			return ocx.SaveDojangAnodeWorkData() ;
 		}
 		
 		/// <summary>
@@ -216,9 +214,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("LoadDojangAnodeWorkData", ActiveXInvokeKind.MethodInvoke);
 
-			// The result is unboxed as ushort, so the control must return that exact boxed type.
-			// An int or bool result throws InvalidCastException here.
-			return (ushort) ocx.LoadDojangAnodeWorkData(workData, useInBBox, xMin, yMin, zMin, xMax, yMax, zMax) ;
+			return ocx.LoadDojangAnodeWorkData(workData, useInBBox, xMin, yMin, zMin, xMax, yMax, zMax) ;
 		}
 		
 		public virtual float GetDojangAnodeJuctionArea(ushort bSelectPart, int roomID)
@@ -229,9 +225,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetDojangAnodeJuctionArea", ActiveXInvokeKind.MethodInvoke);
 
-			// A float cast on the boxed result needs an exact boxed float. A double from the
-			// control throws InvalidCastException; it is not narrowed.
-			retVal = (float) ocx.GetDojangAnodeJuctionArea(bSelectPart, roomID) ;
+			retVal = ocx.GetDojangAnodeJuctionArea(bSelectPart, roomID) ;
 			return retVal;
 		}
 		
@@ -240,7 +234,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetDojangAnodeRevFileInfo", ActiveXInvokeKind.MethodInvoke);
 
-			return (string) ocx.GetDojangAnodeRevFileInfo(nodeId) ;
+			return ocx.GetDojangAnodeRevFileInfo(nodeId) ;
 		}
 		
 		public virtual void  Set2DViewDeleteWithMeasureModelEdge()
@@ -372,7 +366,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("Get2DViewModelFormGapInfo", ActiveXInvokeKind.MethodInvoke);
 
-			return (string) ocx.Get2DViewModelFormGapInfo(nID) ;
+			return ocx.Get2DViewModelFormGapInfo(nID) ;
 		}
 		
 		/// <summary>
@@ -384,7 +378,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("IsDojangAnodeMeasureRepeatMode", ActiveXInvokeKind.MethodInvoke);
 
-			return (ushort) ocx.IsDojangAnodeMeasureRepeatMode() ;
+			return ocx.IsDojangAnodeMeasureRepeatMode() ;
 		}
 		
 		public virtual void  SetDojangAnodeMeasureRepeatMode(ushort bRepeat)
@@ -400,7 +394,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetDojangAnodeRoomAll", ActiveXInvokeKind.MethodInvoke);
 
-			return (string) ocx.GetDojangAnodeRoomAll() ;
+			return ocx.GetDojangAnodeRoomAll() ;
 		}
 		
 		/// <summary>
@@ -413,7 +407,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetObjectBoundBox", ActiveXInvokeKind.MethodInvoke);
 
-			return (string) ocx.GetObjectBoundBox(nNodeIndex) ;
+			return ocx.GetObjectBoundBox(nNodeIndex) ;
 		}
 		
 		public virtual void  UseDojangAnodeRoomDepthByID(int roomID, bool bEanble)
@@ -461,12 +455,12 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("IsDojangAnodeRoomSelectedColor", ActiveXInvokeKind.MethodInvoke);
 
-			return (ushort) ocx.IsDojangAnodeRoomSelectedColor() ;
+			return ocx.IsDojangAnodeRoomSelectedColor() ;
 		}
 		
 		/// <summary>
 		/// The color value is a raw uint forwarded unchanged. GetDojangAnodeRoomSelectedColor reads
-		/// it back through the same exact-type unboxing cast.
+		/// it back as a uint.
 		/// </summary>
 		public virtual void  SetDojangAnodeRoomSelectedColor(uint colColor)
 		{
@@ -481,9 +475,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetDojangAnodeRoomSelectedColor", ActiveXInvokeKind.MethodInvoke);
 
-			// Unboxing requires the control to return a boxed uint. A boxed int color throws
-			// InvalidCastException.
-			return (uint) ocx.GetDojangAnodeRoomSelectedColor() ;
+			return ocx.GetDojangAnodeRoomSelectedColor() ;
 		}
 		
 		public virtual void  CreateDojangAnodeNonInfWallBasePlaneByPick()
@@ -503,7 +495,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("CreateDojangAnodeRoomByFileName", ActiveXInvokeKind.MethodInvoke);
 
-			return (int) ocx.CreateDojangAnodeRoomByFileName(szFileName, szRoomName) ;
+			return ocx.CreateDojangAnodeRoomByFileName(szFileName, szRoomName) ;
 		}
 		
 		public virtual ushort CreateDojangAnodeFrame()
@@ -511,7 +503,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("CreateDojangAnodeFrame", ActiveXInvokeKind.MethodInvoke);
 
-			return (ushort) ocx.CreateDojangAnodeFrame() ;
+			return ocx.CreateDojangAnodeFrame() ;
 		}
 		
 		public virtual uint GetDojangAnodeFrameByAnodeMaxNum()
@@ -521,7 +513,7 @@ namespace AxVIZCore3DLib
 
 			// The result is a uint. Check it before converting to int, since values above
 			// int.MaxValue would wrap under unchecked arithmetic.
-			return (uint) ocx.GetDojangAnodeFrameByAnodeMaxNum() ;
+			return ocx.GetDojangAnodeFrameByAnodeMaxNum() ;
 		}
 		
 		/// <summary>
@@ -545,7 +537,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("CreateDojangAnodePaintHoldAreaByCurvedPanels", ActiveXInvokeKind.MethodInvoke);
 
-			return (int) ocx.CreateDojangAnodePaintHoldAreaByCurvedPanels(x1, y1, z1, x2, y2, z2, fOffset, xDir, yDir, zDir, nodeIdx) ;
+			return ocx.CreateDojangAnodePaintHoldAreaByCurvedPanels(x1, y1, z1, x2, y2, z2, fOffset, xDir, yDir, zDir, nodeIdx) ;
 		}
 		
 		public virtual void  CreateDojangAnodeNonInfWallRoomTopBottomInfWall()
@@ -585,19 +577,18 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("Get2DViewPickObject", ActiveXInvokeKind.MethodInvoke);
 
-			return (int) ocx.Get2DViewPickObject(x, y) ;
+			return ocx.Get2DViewPickObject(x, y) ;
 		}
 		
 		/// <summary>
-		/// bUpdateEdit is a ushort flag. The return value comes back as a boxed ushort and is
-		/// unboxed with the same exact-type cast.
+		/// bUpdateEdit is a ushort flag. The return value is a ushort as well.
 		/// </summary>
 		public virtual ushort Update2DViewPickEditText(ushort x, ushort y, ushort bUpdateEdit)
 		{
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("Update2DViewPickEditText", ActiveXInvokeKind.MethodInvoke);
 
-			return (ushort) ocx.Update2DViewPickEditText(x, y, bUpdateEdit) ;
+			return ocx.Update2DViewPickEditText(x, y, bUpdateEdit) ;
 		}
 		
 		public virtual ushort Is2DViewCreateMode()
@@ -605,7 +596,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("Is2DViewCreateMode", ActiveXInvokeKind.MethodInvoke);
 
-			return (ushort) ocx.Is2DViewCreateMode() ;
+			return ocx.Is2DViewCreateMode() ;
 		}
 		
 		/// <summary>
@@ -625,7 +616,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetCreateDojangAnodeMode", ActiveXInvokeKind.MethodInvoke);
 
-			return (ushort) ocx.GetCreateDojangAnodeMode() ;
+			return ocx.GetCreateDojangAnodeMode() ;
 		}
 		
 		/// <summary>
@@ -657,7 +648,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetDojangAnodeEnablePaintHoldPick", ActiveXInvokeKind.MethodInvoke);
 
-			return (ushort) ocx.GetDojangAnodeEnablePaintHoldPick() ;
+			return ocx.GetDojangAnodeEnablePaintHoldPick() ;
 		}
 		
 		/// <summary>
@@ -677,7 +668,7 @@ namespace AxVIZCore3DLib
 			if (ocx == null)
 				throw new AxHost.InvalidActiveXStateException("GetDojangAnodeEnableAnodePosObjectPick", ActiveXInvokeKind.MethodInvoke);
 
-			return (ushort) ocx.GetDojangAnodeEnableAnodePosObjectPick() ;
+			return ocx.GetDojangAnodeEnableAnodePosObjectPick() ;
 		}
 		
 
