@@ -36,9 +36,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodePaintHoldAreaColorAlpha", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            // The cast to float keeps the return type fixed as float, whatever numeric type the
-            // interop member declares.
-            return ((float)(this.ocx.GetDojangAnodePaintHoldAreaColorAlpha(areaID, faceID)));
+            return this.ocx.GetDojangAnodePaintHoldAreaColorAlpha(areaID, faceID);
         }
         
         /// <summary>
@@ -156,14 +154,14 @@ namespace AxVIZCore3DLib {
         }
         
         /// <summary>
-        /// The weight goes through the same float cast as the other float getters. Nothing is
+        /// The weight is returned as the control gives it. Nothing is
         /// summed or rounded here.
         /// </summary>
         public virtual float GetDojangAnodeAnodeWeight(ushort selectedOnly) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeAnodeWeight", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((float)(this.ocx.GetDojangAnodeAnodeWeight(selectedOnly)));
+            return this.ocx.GetDojangAnodeAnodeWeight(selectedOnly);
         }
         
         public virtual void AddGeoDojangAnodeMeasureAnodeDistance(ushort directionKind) {
@@ -609,7 +607,7 @@ namespace AxVIZCore3DLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MountSimulStdTrg_GetTolAxisScale", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((float)(this.ocx.MountSimulStdTrg_GetTolAxisScale()));
+            return this.ocx.MountSimulStdTrg_GetTolAxisScale();
         }
         
         /// <summary>
