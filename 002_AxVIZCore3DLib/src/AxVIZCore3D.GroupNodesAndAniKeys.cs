@@ -241,9 +241,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetWireBoxRenderUnderControlLineWidth", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            // The explicit float cast keeps the return type fixed even if the interface's declared
-            // type differs.
-            return (float)(ocx.GetWireBoxRenderUnderControlLineWidth());
+            return ocx.GetWireBoxRenderUnderControlLineWidth();
         }
 
         public virtual void SetWireBoxRenderUnderControlLineWidth(float fLineWidth)
@@ -587,7 +585,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAniKeyAnimationTimeLength", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return (float)(ocx.GetAniKeyAnimationTimeLength());
+            return ocx.GetAniKeyAnimationTimeLength();
         }
 
         /// <summary>
@@ -648,11 +646,11 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAniKeyAnimationCurrentTime", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return (float)(ocx.GetAniKeyAnimationCurrentTime());
+            return ocx.GetAniKeyAnimationCurrentTime();
         }
 
         /// <summary>
-        /// Pausing also returns a float, cast explicitly like the other float getters, so the
+        /// Pausing also returns a float, like the other float getters, so the
         /// caller gets a time value from the same call.
         /// </summary>
         public virtual float PauseAniKeyAnimation()
@@ -662,7 +660,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("PauseAniKeyAnimation", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return (float)(ocx.PauseAniKeyAnimation());
+            return ocx.PauseAniKeyAnimation();
         }
 
         /// <summary>
@@ -869,8 +867,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAvatarBowWalkHeight", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            // The height is returned as a float through an explicit cast.
-            return (float)(ocx.GetAvatarBowWalkHeight());
+            return ocx.GetAvatarBowWalkHeight();
         }
 
         public virtual void SetAvatarBowWalkHeight(float fHeight)
