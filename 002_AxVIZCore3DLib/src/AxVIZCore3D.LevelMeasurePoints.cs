@@ -459,10 +459,7 @@ namespace AxVIZCore3DLib
 			}
 			else
 			{
-				// The explicit float cast matters here: it is the only wrapper that converts the
-				// control's return value, so the public signature stays float whatever numeric
-				// type the control reports. Keep the cast if the interop signature is regenerated.
-				return (float)ocx.GetMISLSelectedISPlaneAxisPos(axisIndex);
+				return ocx.GetMISLSelectedISPlaneAxisPos(axisIndex);
 			}
 		}
 		/// <summary>
