@@ -72,16 +72,14 @@ namespace AxVIZCore3DLib
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeVolumeCreateColorAlpha", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			// The explicit float cast fixes the wrapper's return type, whatever numeric type the
-			// interop signature exposes.
-			return ((float)(this.ocx.GetDojangAnodeVolumeCreateColorAlpha()));
+			return this.ocx.GetDojangAnodeVolumeCreateColorAlpha();
 		}
 
 		public virtual  float GetDojangAnodeFaceCreateColorAlpha() {
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeFaceCreateColorAlpha", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			return ((float)(this.ocx.GetDojangAnodeFaceCreateColorAlpha()));
+			return this.ocx.GetDojangAnodeFaceCreateColorAlpha();
 		}
 
 		/// <summary>
@@ -92,14 +90,14 @@ namespace AxVIZCore3DLib
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeVolumeColorAlpha", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			return ((float)(this.ocx.GetDojangAnodeVolumeColorAlpha(roomID)));
+			return this.ocx.GetDojangAnodeVolumeColorAlpha(roomID);
 		}
 
 		public virtual  float GetDojangAnodeFaceColorAlpha(int roomID, int faceID) {
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeFaceColorAlpha", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			return ((float)(this.ocx.GetDojangAnodeFaceColorAlpha(roomID, faceID)));
+			return this.ocx.GetDojangAnodeFaceColorAlpha(roomID, faceID);
 		}
 
 		/// <summary>
@@ -622,7 +620,7 @@ namespace AxVIZCore3DLib
 			if ((this.ocx == null)) {
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMountSimulSectionResultCutLimit", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			return ((float)(this.ocx.GetMountSimulSectionResultCutLimit()));
+			return this.ocx.GetMountSimulSectionResultCutLimit();
 		}
 
 		public virtual  void SetMountSimulSectionResultTextShow(ushort bShow) {
