@@ -28,12 +28,11 @@ namespace AxVIZCore3DLib
 		/// </summary>
 		public virtual string GetInterSectionLineParam() {if (ocx == null) { throw new InvalidActiveXStateException("GetInterSectionLineParam", AxHost.ActiveXInvokeKind.MethodInvoke);} string ret= ocx.GetInterSectionLineParam();return ret;}
 		/// <summary>
-		/// The explicit cast fixes this wrapper's return type at float, whatever the interface
-		/// returns. Any precision beyond float is dropped before the caller sees the value.
+		/// The alpha is returned as the float the control gives.
 		/// </summary>
-		public virtual float GetClashTestSurroundViewModeAlpha() {if (ocx == null) { throw new InvalidActiveXStateException("GetClashTestSurroundViewModeAlpha", AxHost.ActiveXInvokeKind.MethodInvoke);} float ret= (float)ocx.GetClashTestSurroundViewModeAlpha();return ret;}
+		public virtual float GetClashTestSurroundViewModeAlpha() {if (ocx == null) { throw new InvalidActiveXStateException("GetClashTestSurroundViewModeAlpha", AxHost.ActiveXInvokeKind.MethodInvoke);} float ret= ocx.GetClashTestSurroundViewModeAlpha();return ret;}
 		public virtual void SetClashTestSurroundViewModeAlpha(float fAlpha) { if (ocx == null) { throw new InvalidActiveXStateException("SetClashTestSurroundViewModeAlpha", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.SetClashTestSurroundViewModeAlpha(fAlpha);}
-		public virtual float GetClashTestSurroundViewModeOneColorAlpha() {if (ocx == null) { throw new InvalidActiveXStateException("GetClashTestSurroundViewModeOneColorAlpha", AxHost.ActiveXInvokeKind.MethodInvoke);} float ret= (float)ocx.GetClashTestSurroundViewModeOneColorAlpha();return ret;}
+		public virtual float GetClashTestSurroundViewModeOneColorAlpha() {if (ocx == null) { throw new InvalidActiveXStateException("GetClashTestSurroundViewModeOneColorAlpha", AxHost.ActiveXInvokeKind.MethodInvoke);} float ret= ocx.GetClashTestSurroundViewModeOneColorAlpha();return ret;}
 		public virtual void SetClashTestSurroundViewModeOneColorAlpha(float fAlpha) { if (ocx == null) { throw new InvalidActiveXStateException("SetClashTestSurroundViewModeOneColorAlpha", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.SetClashTestSurroundViewModeOneColorAlpha(fAlpha);}
 		public virtual ushort GetReviewMeasureItemTextBackTransparent() {if (ocx == null) { throw new InvalidActiveXStateException("GetReviewMeasureItemTextBackTransparent", AxHost.ActiveXInvokeKind.MethodInvoke);} ushort ret= ocx.GetReviewMeasureItemTextBackTransparent();return ret;}
 		public virtual void SetReviewMeasureItemTextBackTransparent(ushort nTransparent) { if (ocx == null) { throw new InvalidActiveXStateException("SetReviewMeasureItemTextBackTransparent", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.SetReviewMeasureItemTextBackTransparent(nTransparent);}
@@ -248,18 +247,16 @@ namespace AxVIZCore3DLib
 		public virtual void SetReviewItemLineColor(uint colLine) { if (ocx == null) { throw new InvalidActiveXStateException("SetReviewItemLineColor", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.SetReviewItemLineColor(colLine);}
 		public virtual uint GetReviewItemLineColor() {if (ocx == null) { throw new InvalidActiveXStateException("GetReviewItemLineColor", AxHost.ActiveXInvokeKind.MethodInvoke);} uint ret= ocx.GetReviewItemLineColor();return ret;}
 		/// <summary>
-		/// The width is a float passed through unchanged. Its getter casts the control's result
-		/// back to float.
+		/// The width is a float passed through unchanged, both ways.
 		/// </summary>
 		public virtual void SetReviewItemLineWidth(float lineWidth) { if (ocx == null) { throw new InvalidActiveXStateException("SetReviewItemLineWidth", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.SetReviewItemLineWidth(lineWidth);}
-		public virtual float GetReviewItemLineWidth() {if (ocx == null) { throw new InvalidActiveXStateException("GetReviewItemLineWidth", AxHost.ActiveXInvokeKind.MethodInvoke);} float ret= (float)ocx.GetReviewItemLineWidth();return ret;}
+		public virtual float GetReviewItemLineWidth() {if (ocx == null) { throw new InvalidActiveXStateException("GetReviewItemLineWidth", AxHost.ActiveXInvokeKind.MethodInvoke);} float ret= ocx.GetReviewItemLineWidth();return ret;}
 		public virtual void SetReviewItemArrowHeadColor(uint colArrowHead) { if (ocx == null) { throw new InvalidActiveXStateException("SetReviewItemArrowHeadColor", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.SetReviewItemArrowHeadColor(colArrowHead);}
 		public virtual uint GetReviewItemArrowHeadColor() {if (ocx == null) { throw new InvalidActiveXStateException("GetReviewItemArrowHeadColor", AxHost.ActiveXInvokeKind.MethodInvoke);} uint ret= ocx.GetReviewItemArrowHeadColor();return ret;}
 		/// <summary>
-		/// The size is passed unchanged, and the getter below narrows its result to float in the
-		/// same way as the line width getter.
+		/// The size is passed unchanged, both ways, like the line width.
 		/// </summary>
 		public virtual void SetReviewItemArrowHeadSize(float fHeadSize) { if (ocx == null) { throw new InvalidActiveXStateException("SetReviewItemArrowHeadSize", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.SetReviewItemArrowHeadSize(fHeadSize);}
-		public virtual float GetReviewItemArrowHeadSize() {if (ocx == null) { throw new InvalidActiveXStateException("GetReviewItemArrowHeadSize", AxHost.ActiveXInvokeKind.MethodInvoke);} float ret= (float)ocx.GetReviewItemArrowHeadSize();return ret;}
+		public virtual float GetReviewItemArrowHeadSize() {if (ocx == null) { throw new InvalidActiveXStateException("GetReviewItemArrowHeadSize", AxHost.ActiveXInvokeKind.MethodInvoke);} float ret= ocx.GetReviewItemArrowHeadSize();return ret;}
 	}
 }
