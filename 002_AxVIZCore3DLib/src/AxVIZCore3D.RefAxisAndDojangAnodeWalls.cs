@@ -620,9 +620,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetSelectedObjectScaleBy2DView", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            // The explicit float cast narrows whatever numeric type the control returns. If that
-            // type is double, precision beyond float is lost here.
-            return (float) ocx.GetSelectedObjectScaleBy2DView();
+            return ocx.GetSelectedObjectScaleBy2DView();
         }
 
         /// <summary>
