@@ -280,10 +280,7 @@ namespace AxVIZCore3DLib
             {
                 throw new InvalidActiveXStateException("GetResultViewSurroundShowRangeMulParam", ActiveXInvokeKind.MethodInvoke);
             }
-            // The explicit cast is the only conversion in this class. Every other member returns
-            // the interop value as it is. If the component's method returns a wider type, this
-            // narrows it to float, so callers should not expect more precision than a float holds.
-            return (float)ocx.GetResultViewSurroundShowRangeMulParam();
+            return ocx.GetResultViewSurroundShowRangeMulParam();
         }
         public virtual void ShowLinkedDistanceAccValue(ushort bShow)
         {
