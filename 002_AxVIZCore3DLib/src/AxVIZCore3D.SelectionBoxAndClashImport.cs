@@ -83,13 +83,13 @@ namespace AxVIZCore3DLib {
         }
         
         /// <summary>
-        /// The control's value is cast to float before return.
+        /// The control's float value is returned as it is.
         /// </summary>
         public virtual float GetZoomRatio() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetZoomRatio", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return ((float)(this.ocx.GetZoomRatio()));
+            return this.ocx.GetZoomRatio();
         }
         
         /// <summary>
