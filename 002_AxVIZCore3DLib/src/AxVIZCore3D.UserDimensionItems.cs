@@ -82,9 +82,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetSilhouetteEdgeColorAlpha", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            // The explicit cast turns the value returned through the interop interface into float.
-            // If the interface returns a wider type, precision is lost here.
-            return (float)this.ocx.GetSilhouetteEdgeColorAlpha();
+            return this.ocx.GetSilhouetteEdgeColorAlpha();
         }
 
         public virtual string GetMarkupInfo(uint nReviewID)
@@ -485,9 +483,7 @@ namespace AxVIZCore3DLib
             {
                 throw new AxHost.InvalidActiveXStateException("ANI_GetAnimationPlayTimeScale", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            // The explicit cast turns the interop return value into float, as in
-            // GetSilhouetteEdgeColorAlpha.
-            return (float)this.ocx.ANI_GetAnimationPlayTimeScale();
+            return this.ocx.ANI_GetAnimationPlayTimeScale();
         }
 
         public virtual void ANI_ReleaseSavedScene(int nID)
