@@ -26,15 +26,15 @@ namespace AxVIZCore3DLib
 		/// The parameters come back as one string and are not parsed here. Callers must split the
 		/// text themselves.
 		/// </summary>
-		public virtual string GetInterSectionLineParam() {if (ocx == null) { throw new InvalidActiveXStateException("GetInterSectionLineParam", AxHost.ActiveXInvokeKind.MethodInvoke);} string ret= ocx.GetInterSectionLineParam();return ret;}
+		public virtual string GetInterSectionLineParam() {if (ocx == null) { throw new InvalidActiveXStateException("GetInterSectionLineParam", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetInterSectionLineParam();}
 		/// <summary>
 		/// The alpha is returned as the float the control gives.
 		/// </summary>
-		public virtual float GetClashTestSurroundViewModeAlpha() {if (ocx == null) { throw new InvalidActiveXStateException("GetClashTestSurroundViewModeAlpha", AxHost.ActiveXInvokeKind.MethodInvoke);} float ret= ocx.GetClashTestSurroundViewModeAlpha();return ret;}
+		public virtual float GetClashTestSurroundViewModeAlpha() {if (ocx == null) { throw new InvalidActiveXStateException("GetClashTestSurroundViewModeAlpha", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetClashTestSurroundViewModeAlpha();}
 		public virtual void SetClashTestSurroundViewModeAlpha(float fAlpha) { if (ocx == null) { throw new InvalidActiveXStateException("SetClashTestSurroundViewModeAlpha", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.SetClashTestSurroundViewModeAlpha(fAlpha);}
-		public virtual float GetClashTestSurroundViewModeOneColorAlpha() {if (ocx == null) { throw new InvalidActiveXStateException("GetClashTestSurroundViewModeOneColorAlpha", AxHost.ActiveXInvokeKind.MethodInvoke);} float ret= ocx.GetClashTestSurroundViewModeOneColorAlpha();return ret;}
+		public virtual float GetClashTestSurroundViewModeOneColorAlpha() {if (ocx == null) { throw new InvalidActiveXStateException("GetClashTestSurroundViewModeOneColorAlpha", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetClashTestSurroundViewModeOneColorAlpha();}
 		public virtual void SetClashTestSurroundViewModeOneColorAlpha(float fAlpha) { if (ocx == null) { throw new InvalidActiveXStateException("SetClashTestSurroundViewModeOneColorAlpha", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.SetClashTestSurroundViewModeOneColorAlpha(fAlpha);}
-		public virtual ushort GetReviewMeasureItemTextBackTransparent() {if (ocx == null) { throw new InvalidActiveXStateException("GetReviewMeasureItemTextBackTransparent", AxHost.ActiveXInvokeKind.MethodInvoke);} ushort ret= ocx.GetReviewMeasureItemTextBackTransparent();return ret;}
+		public virtual ushort GetReviewMeasureItemTextBackTransparent() {if (ocx == null) { throw new InvalidActiveXStateException("GetReviewMeasureItemTextBackTransparent", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetReviewMeasureItemTextBackTransparent();}
 		public virtual void SetReviewMeasureItemTextBackTransparent(ushort nTransparent) { if (ocx == null) { throw new InvalidActiveXStateException("SetReviewMeasureItemTextBackTransparent", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.SetReviewMeasureItemTextBackTransparent(nTransparent);}
 		/// <summary>
 		/// nTranslationId is signed while nTaskId is unsigned. A negative translation id is passed
@@ -53,7 +53,7 @@ namespace AxVIZCore3DLib
 		/// The getter returns short while SetClashTestResultItemFlag takes ushort. Cast with care
 		/// when reading a flag back to write it again.
 		/// </summary>
-		public virtual short GetClashTestResultItemFlag(ushort nTaskId, short nTranslationId, uint nResultId) {if (ocx == null) { throw new InvalidActiveXStateException("GetClashTestResultItemFlag", AxHost.ActiveXInvokeKind.MethodInvoke);} short ret= ocx.GetClashTestResultItemFlag(nTaskId, nTranslationId, nResultId);return ret;}
+		public virtual short GetClashTestResultItemFlag(ushort nTaskId, short nTranslationId, uint nResultId) {if (ocx == null) { throw new InvalidActiveXStateException("GetClashTestResultItemFlag", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetClashTestResultItemFlag(nTaskId, nTranslationId, nResultId);}
 		public virtual void SetClashTestResultItemFlag(ushort nTaskId, short nTranslationId, uint nResultId, ushort nFlag) { if (ocx == null) { throw new InvalidActiveXStateException("SetClashTestResultItemFlag", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.SetClashTestResultItemFlag(nTaskId, nTranslationId, nResultId, nFlag);}
 		/// <summary>
 		/// The file path is forwarded as given, and the wrapper does not check that the file
@@ -61,7 +61,7 @@ namespace AxVIZCore3DLib
 		/// </summary>
 		public virtual void AddBackgroundImage(string file) { if (ocx == null) { throw new InvalidActiveXStateException("AddBackgroundImage", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.AddBackgroundImage(file);}
 		public virtual void SetModelPlasticMode(ushort nEnable) { if (ocx == null) { throw new InvalidActiveXStateException("SetModelPlasticMode", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.SetModelPlasticMode(nEnable);}
-		public virtual ushort GetModelPlasticMode() {if (ocx == null) { throw new InvalidActiveXStateException("GetModelPlasticMode", AxHost.ActiveXInvokeKind.MethodInvoke);} ushort ret= ocx.GetModelPlasticMode();return ret;}
+		public virtual ushort GetModelPlasticMode() {if (ocx == null) { throw new InvalidActiveXStateException("GetModelPlasticMode", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetModelPlasticMode();}
 		/// <summary>
 		/// color is a uint passed through untouched. This wrapper does no conversion to or from
 		/// System.Drawing.Color.
@@ -71,45 +71,45 @@ namespace AxVIZCore3DLib
 		/// Returned as a single string even though SetModelPlasticModeColor takes a float and a
 		/// uint, so the getter and setter are not symmetric in type.
 		/// </summary>
-		public virtual string GetModelPlasticModeColor() {if (ocx == null) { throw new InvalidActiveXStateException("GetModelPlasticModeColor", AxHost.ActiveXInvokeKind.MethodInvoke);} string ret= ocx.GetModelPlasticModeColor();return ret;}
-		public virtual ushort GetWalkThroughModeKeyInputLock() {if (ocx == null) { throw new InvalidActiveXStateException("GetWalkThroughModeKeyInputLock", AxHost.ActiveXInvokeKind.MethodInvoke);} ushort ret= ocx.GetWalkThroughModeKeyInputLock();return ret;}
+		public virtual string GetModelPlasticModeColor() {if (ocx == null) { throw new InvalidActiveXStateException("GetModelPlasticModeColor", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetModelPlasticModeColor();}
+		public virtual ushort GetWalkThroughModeKeyInputLock() {if (ocx == null) { throw new InvalidActiveXStateException("GetWalkThroughModeKeyInputLock", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetWalkThroughModeKeyInputLock();}
 		public virtual void SetWalkThroughModeKeyInputLock(ushort nLock) { if (ocx == null) { throw new InvalidActiveXStateException("SetWalkThroughModeKeyInputLock", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.SetWalkThroughModeKeyInputLock(nLock);}
 		/// <summary>
 		/// Only the review file path is sent, and the model file name comes back as a string
 		/// exactly as the control reports it.
 		/// </summary>
-		public virtual string GetModelFileNameInReviewData(string reviewFile) {if (ocx == null) { throw new InvalidActiveXStateException("GetModelFileNameInReviewData", AxHost.ActiveXInvokeKind.MethodInvoke);} string ret= ocx.GetModelFileNameInReviewData(reviewFile);return ret;}
+		public virtual string GetModelFileNameInReviewData(string reviewFile) {if (ocx == null) { throw new InvalidActiveXStateException("GetModelFileNameInReviewData", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetModelFileNameInReviewData(reviewFile);}
 		/// <summary>
 		/// The product name and runtime key are forwarded as given. This wrapper neither stores nor
 		/// inspects them. The ushort result comes straight from the control, and the wrapper never
 		/// acts on it.
 		/// </summary>
-		public virtual ushort RegisterRuntimeKey(string product, string runtimekey) {if (ocx == null) { throw new InvalidActiveXStateException("RegisterRuntimeKey", AxHost.ActiveXInvokeKind.MethodInvoke);} ushort ret= ocx.RegisterRuntimeKey(product, runtimekey);return ret;}
+		public virtual ushort RegisterRuntimeKey(string product, string runtimekey) {if (ocx == null) { throw new InvalidActiveXStateException("RegisterRuntimeKey", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.RegisterRuntimeKey(product, runtimekey);}
 		public virtual void EnableAnimation(ushort nEnable) { if (ocx == null) { throw new InvalidActiveXStateException("EnableAnimation", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.EnableAnimation(nEnable);}
 		/// <summary>
 		/// This getter returns short while its setter below takes ushort. Values outside the range
 		/// both types share do not round-trip unchanged through a plain cast.
 		/// </summary>
-		public virtual short GetReviewNoteItemTextBackTransparent() {if (ocx == null) { throw new InvalidActiveXStateException("GetReviewNoteItemTextBackTransparent", AxHost.ActiveXInvokeKind.MethodInvoke);} short ret= ocx.GetReviewNoteItemTextBackTransparent();return ret;}
+		public virtual short GetReviewNoteItemTextBackTransparent() {if (ocx == null) { throw new InvalidActiveXStateException("GetReviewNoteItemTextBackTransparent", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetReviewNoteItemTextBackTransparent();}
 		public virtual void SetReviewNoteItemTextBackTransparent(ushort nTransparent) { if (ocx == null) { throw new InvalidActiveXStateException("SetReviewNoteItemTextBackTransparent", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.SetReviewNoteItemTextBackTransparent(nTransparent);}
 		/// <summary>
 		/// The distance is returned as text. Any numeric parsing, and its culture, is the caller's
 		/// concern.
 		/// </summary>
-		public virtual string GetMovedDistance() {if (ocx == null) { throw new InvalidActiveXStateException("GetMovedDistance", AxHost.ActiveXInvokeKind.MethodInvoke);} string ret= ocx.GetMovedDistance();return ret;}
-		public virtual string GetPropertyKeys() {if (ocx == null) { throw new InvalidActiveXStateException("GetPropertyKeys", AxHost.ActiveXInvokeKind.MethodInvoke);} string ret= ocx.GetPropertyKeys();return ret;}
+		public virtual string GetMovedDistance() {if (ocx == null) { throw new InvalidActiveXStateException("GetMovedDistance", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetMovedDistance();}
+		public virtual string GetPropertyKeys() {if (ocx == null) { throw new InvalidActiveXStateException("GetPropertyKeys", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetPropertyKeys();}
 		/// <summary>
 		/// GetNodeId and GetNodeIndex return int, while their arguments are uint. A negative result
 		/// can only come from the control, and the wrapper passes it through without
 		/// interpretation.
 		/// </summary>
-		public virtual int GetNodeId(uint nIndex) {if (ocx == null) { throw new InvalidActiveXStateException("GetNodeId", AxHost.ActiveXInvokeKind.MethodInvoke);} int ret= ocx.GetNodeId(nIndex);return ret;}
-		public virtual int GetNodeIndex(uint nID) {if (ocx == null) { throw new InvalidActiveXStateException("GetNodeIndex", AxHost.ActiveXInvokeKind.MethodInvoke);} int ret= ocx.GetNodeIndex(nID);return ret;}
+		public virtual int GetNodeId(uint nIndex) {if (ocx == null) { throw new InvalidActiveXStateException("GetNodeId", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetNodeId(nIndex);}
+		public virtual int GetNodeIndex(uint nID) {if (ocx == null) { throw new InvalidActiveXStateException("GetNodeIndex", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetNodeIndex(nID);}
 		/// <summary>
 		/// The hidden objects come back as one string, and splitting it into items is left to the
 		/// caller.
 		/// </summary>
-		public virtual string GetHidedObjectsStr() {if (ocx == null) { throw new InvalidActiveXStateException("GetHidedObjectsStr", AxHost.ActiveXInvokeKind.MethodInvoke);} string ret= ocx.GetHidedObjectsStr();return ret;}
+		public virtual string GetHidedObjectsStr() {if (ocx == null) { throw new InvalidActiveXStateException("GetHidedObjectsStr", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetHidedObjectsStr();}
 		public virtual void RebuildPropertyTree() { if (ocx == null) { throw new InvalidActiveXStateException("RebuildPropertyTree", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.RebuildPropertyTree();}
 		/// <summary>
 		/// AddPropertyKey, UpdatePropertyValue, RemovePropertyKey and ChangePropertyKey share the
@@ -123,7 +123,7 @@ namespace AxVIZCore3DLib
 		/// <summary>
 		/// The angle is returned as text, like GetMovedDistance, with no parsing in this wrapper.
 		/// </summary>
-		public virtual string GetRotatedAngle() {if (ocx == null) { throw new InvalidActiveXStateException("GetRotatedAngle", AxHost.ActiveXInvokeKind.MethodInvoke);} string ret= ocx.GetRotatedAngle();return ret;}
+		public virtual string GetRotatedAngle() {if (ocx == null) { throw new InvalidActiveXStateException("GetRotatedAngle", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetRotatedAngle();}
 		/// <summary>
 		/// The index list is a single string forwarded verbatim. bVisible is a ushort rather than
 		/// bool, so any nonzero value reaches the control unchanged.
@@ -134,8 +134,8 @@ namespace AxVIZCore3DLib
 		/// copying a value from one to the other.
 		/// </summary>
 		public virtual void SetClashTestCheckAsm(ushort nTaskId, ushort nTarget, ushort nCheckAsm) { if (ocx == null) { throw new InvalidActiveXStateException("SetClashTestCheckAsm", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.SetClashTestCheckAsm(nTaskId, nTarget, nCheckAsm);}
-		public virtual short GetClashTestCheckAsm(ushort nTaskId, ushort nTarget) {if (ocx == null) { throw new InvalidActiveXStateException("GetClashTestCheckAsm", AxHost.ActiveXInvokeKind.MethodInvoke);} short ret= ocx.GetClashTestCheckAsm(nTaskId, nTarget);return ret;}
-		public virtual ushort GetModelDataChanged() {if (ocx == null) { throw new InvalidActiveXStateException("GetModelDataChanged", AxHost.ActiveXInvokeKind.MethodInvoke);} ushort ret= ocx.GetModelDataChanged();return ret;}
+		public virtual short GetClashTestCheckAsm(ushort nTaskId, ushort nTarget) {if (ocx == null) { throw new InvalidActiveXStateException("GetClashTestCheckAsm", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetClashTestCheckAsm(nTaskId, nTarget);}
+		public virtual ushort GetModelDataChanged() {if (ocx == null) { throw new InvalidActiveXStateException("GetModelDataChanged", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetModelDataChanged();}
 		public virtual void EnableInertiaRotateMode(ushort nEnable) { if (ocx == null) { throw new InvalidActiveXStateException("EnableInertiaRotateMode", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.EnableInertiaRotateMode(nEnable);}
 		/// <summary>
 		/// All twelve arguments are passed positionally to the control. Reordering or retyping any
@@ -143,7 +143,7 @@ namespace AxVIZCore3DLib
 		/// types still convert. The image comes back as a string, and any interpretation of it is
 		/// left to the caller.
 		/// </summary>
-		public virtual string GetClashTestCurrentResultItemImage(ushort nTaskId, short nTranslationId, uint nResultId, ushort nImageIndex, ushort nImageType, ushort nWidth, ushort nHeight, ushort nQuality, ushort nFitInBound, ushort nFitForced, uint spaceColor, ushort nWindowSize) {if (ocx == null) { throw new InvalidActiveXStateException("GetClashTestCurrentResultItemImage", AxHost.ActiveXInvokeKind.MethodInvoke);} string ret= ocx.GetClashTestCurrentResultItemImage(nTaskId, nTranslationId, nResultId, nImageIndex, nImageType, nWidth, nHeight, nQuality, nFitInBound, nFitForced, spaceColor, nWindowSize);return ret;}
+		public virtual string GetClashTestCurrentResultItemImage(ushort nTaskId, short nTranslationId, uint nResultId, ushort nImageIndex, ushort nImageType, ushort nWidth, ushort nHeight, ushort nQuality, ushort nFitInBound, ushort nFitForced, uint spaceColor, ushort nWindowSize) {if (ocx == null) { throw new InvalidActiveXStateException("GetClashTestCurrentResultItemImage", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetClashTestCurrentResultItemImage(nTaskId, nTranslationId, nResultId, nImageIndex, nImageType, nWidth, nHeight, nQuality, nFitInBound, nFitForced, spaceColor, nWindowSize);}
 		/// <summary>
 		/// The image is identified by the same five values used by SetClashTestResultItemImage, so
 		/// both calls must agree on nImageIndex and nImageType.
@@ -153,27 +153,27 @@ namespace AxVIZCore3DLib
 		/// The file argument is handed to the control unchanged. Any path validation or existence
 		/// check happens only on the control side, not in this wrapper.
 		/// </summary>
-		public virtual string ExtractClashTestResultImage(string importedClashTestResultFile, ushort nTaskId, short nTranslationId, uint nResultId, ushort nImageIndex, ushort nImageType) {if (ocx == null) { throw new InvalidActiveXStateException("ExtractClashTestResultImage", AxHost.ActiveXInvokeKind.MethodInvoke);} string ret= ocx.ExtractClashTestResultImage(importedClashTestResultFile, nTaskId, nTranslationId, nResultId, nImageIndex, nImageType);return ret;}
+		public virtual string ExtractClashTestResultImage(string importedClashTestResultFile, ushort nTaskId, short nTranslationId, uint nResultId, ushort nImageIndex, ushort nImageType) {if (ocx == null) { throw new InvalidActiveXStateException("ExtractClashTestResultImage", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.ExtractClashTestResultImage(importedClashTestResultFile, nTaskId, nTranslationId, nResultId, nImageIndex, nImageType);}
 		/// <summary>
 		/// The path comes from the control, and this wrapper does not create or clean up the
 		/// directory.
 		/// </summary>
-		public virtual string GetTemporaryPath() {if (ocx == null) { throw new InvalidActiveXStateException("GetTemporaryPath", AxHost.ActiveXInvokeKind.MethodInvoke);} string ret= ocx.GetTemporaryPath();return ret;}
+		public virtual string GetTemporaryPath() {if (ocx == null) { throw new InvalidActiveXStateException("GetTemporaryPath", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetTemporaryPath();}
 		/// <summary>
 		/// uint result, so the count cannot be negative by type. The wrapper adds no caching, and
 		/// each call goes to the control.
 		/// </summary>
-		public virtual uint GetTriangleCount() {if (ocx == null) { throw new InvalidActiveXStateException("GetTriangleCount", AxHost.ActiveXInvokeKind.MethodInvoke);} uint ret= ocx.GetTriangleCount();return ret;}
+		public virtual uint GetTriangleCount() {if (ocx == null) { throw new InvalidActiveXStateException("GetTriangleCount", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetTriangleCount();}
 		/// <summary>
 		/// Each call returns a fresh string from the control for the given index. No bounds check
 		/// is done here.
 		/// </summary>
-		public virtual string GetObject(uint nIndex) {if (ocx == null) { throw new InvalidActiveXStateException("GetObject", AxHost.ActiveXInvokeKind.MethodInvoke);} string ret= ocx.GetObject(nIndex);return ret;}
+		public virtual string GetObject(uint nIndex) {if (ocx == null) { throw new InvalidActiveXStateException("GetObject", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetObject(nIndex);}
 		/// <summary>
 		/// nCommentType is signed, like nTranslationId, and is passed through unchecked.
 		/// </summary>
 		public virtual void SetClashTestResultComment(ushort nTaskId, short nTranslationId, uint nResultId, short nCommentType, string strComment) { if (ocx == null) { throw new InvalidActiveXStateException("SetClashTestResultComment", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.SetClashTestResultComment(nTaskId, nTranslationId, nResultId, nCommentType, strComment);}
-		public virtual string GetClashTestResultComment(ushort nTaskId, short nTranslationId, uint nResultId) {if (ocx == null) { throw new InvalidActiveXStateException("GetClashTestResultComment", AxHost.ActiveXInvokeKind.MethodInvoke);} string ret= ocx.GetClashTestResultComment(nTaskId, nTranslationId, nResultId);return ret;}
+		public virtual string GetClashTestResultComment(ushort nTaskId, short nTranslationId, uint nResultId) {if (ocx == null) { throw new InvalidActiveXStateException("GetClashTestResultComment", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetClashTestResultComment(nTaskId, nTranslationId, nResultId);}
 		/// <summary>
 		/// Takes the same key and comment type as SetClashTestResultComment, so a given comment is
 		/// addressed the same way in both calls.
@@ -211,7 +211,7 @@ namespace AxVIZCore3DLib
 		/// Like GetClashTestCurrentResultItemImage, but with no size, fit or colour arguments. The
 		/// result is returned as a string exactly as the control produced it.
 		/// </summary>
-		public virtual string GetClashTestCurrentResultItemImageBuffer(ushort nTaskId, short nTranslationId, uint nResultId, ushort nImageIndex, ushort nImageType, ushort nQuality) {if (ocx == null) { throw new InvalidActiveXStateException("GetClashTestCurrentResultItemImageBuffer", AxHost.ActiveXInvokeKind.MethodInvoke);} string ret= ocx.GetClashTestCurrentResultItemImageBuffer(nTaskId, nTranslationId, nResultId, nImageIndex, nImageType, nQuality);return ret;}
+		public virtual string GetClashTestCurrentResultItemImageBuffer(ushort nTaskId, short nTranslationId, uint nResultId, ushort nImageIndex, ushort nImageType, ushort nQuality) {if (ocx == null) { throw new InvalidActiveXStateException("GetClashTestCurrentResultItemImageBuffer", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetClashTestCurrentResultItemImageBuffer(nTaskId, nTranslationId, nResultId, nImageIndex, nImageType, nQuality);}
 		/// <summary>
 		/// nNeedCameraRestore is forwarded as a ushort. The wrapper keeps no state of its own
 		/// between this call and SetOpenGLMemBufferMode.
@@ -221,20 +221,20 @@ namespace AxVIZCore3DLib
 		/// The path string is forwarded unchanged. The int result is returned as the control gives
 		/// it.
 		/// </summary>
-		public virtual int GetNodeIdByNodePath(string strNodePath) {if (ocx == null) { throw new InvalidActiveXStateException("GetNodeIdByNodePath", AxHost.ActiveXInvokeKind.MethodInvoke);} int ret= ocx.GetNodeIdByNodePath(strNodePath);return ret;}
-		public virtual ushort IsShowAvatar() {if (ocx == null) { throw new InvalidActiveXStateException("IsShowAvatar", AxHost.ActiveXInvokeKind.MethodInvoke);} ushort ret= ocx.IsShowAvatar();return ret;}
+		public virtual int GetNodeIdByNodePath(string strNodePath) {if (ocx == null) { throw new InvalidActiveXStateException("GetNodeIdByNodePath", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetNodeIdByNodePath(strNodePath);}
+		public virtual ushort IsShowAvatar() {if (ocx == null) { throw new InvalidActiveXStateException("IsShowAvatar", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.IsShowAvatar();}
 		/// <summary>
 		/// Uses a ushort switch, paired with the ushort getter below, so values round-trip
 		/// unchanged.
 		/// </summary>
 		public virtual void SetCameraRotateWithUpVector(ushort nUse) { if (ocx == null) { throw new InvalidActiveXStateException("SetCameraRotateWithUpVector", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.SetCameraRotateWithUpVector(nUse);}
-		public virtual ushort GetCameraRotateWithUpVector() {if (ocx == null) { throw new InvalidActiveXStateException("GetCameraRotateWithUpVector", AxHost.ActiveXInvokeKind.MethodInvoke);} ushort ret= ocx.GetCameraRotateWithUpVector();return ret;}
+		public virtual ushort GetCameraRotateWithUpVector() {if (ocx == null) { throw new InvalidActiveXStateException("GetCameraRotateWithUpVector", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetCameraRotateWithUpVector();}
 		public virtual void SetCameraRotateUpVector(float x, float y, float z) { if (ocx == null) { throw new InvalidActiveXStateException("SetCameraRotateUpVector", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.SetCameraRotateUpVector(x, y, z);}
 		/// <summary>
 		/// Returned as a string, while SetCameraRotateUpVector takes three floats. Reading the
 		/// vector back requires parsing on the caller's side.
 		/// </summary>
-		public virtual string GetCameraRotateUpVector() {if (ocx == null) { throw new InvalidActiveXStateException("GetCameraRotateUpVector", AxHost.ActiveXInvokeKind.MethodInvoke);} string ret= ocx.GetCameraRotateUpVector();return ret;}
+		public virtual string GetCameraRotateUpVector() {if (ocx == null) { throw new InvalidActiveXStateException("GetCameraRotateUpVector", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetCameraRotateUpVector();}
 		/// <summary>
 		/// Nine positional arguments mixing ushort switches, float sizes and uint colours. Swapping
 		/// two ushort or two uint arguments compiles silently, so check the order against the
@@ -245,18 +245,18 @@ namespace AxVIZCore3DLib
 		/// colLine is a raw uint colour, and the matching getter returns the same type.
 		/// </summary>
 		public virtual void SetReviewItemLineColor(uint colLine) { if (ocx == null) { throw new InvalidActiveXStateException("SetReviewItemLineColor", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.SetReviewItemLineColor(colLine);}
-		public virtual uint GetReviewItemLineColor() {if (ocx == null) { throw new InvalidActiveXStateException("GetReviewItemLineColor", AxHost.ActiveXInvokeKind.MethodInvoke);} uint ret= ocx.GetReviewItemLineColor();return ret;}
+		public virtual uint GetReviewItemLineColor() {if (ocx == null) { throw new InvalidActiveXStateException("GetReviewItemLineColor", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetReviewItemLineColor();}
 		/// <summary>
 		/// The width is a float passed through unchanged, both ways.
 		/// </summary>
 		public virtual void SetReviewItemLineWidth(float lineWidth) { if (ocx == null) { throw new InvalidActiveXStateException("SetReviewItemLineWidth", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.SetReviewItemLineWidth(lineWidth);}
-		public virtual float GetReviewItemLineWidth() {if (ocx == null) { throw new InvalidActiveXStateException("GetReviewItemLineWidth", AxHost.ActiveXInvokeKind.MethodInvoke);} float ret= ocx.GetReviewItemLineWidth();return ret;}
+		public virtual float GetReviewItemLineWidth() {if (ocx == null) { throw new InvalidActiveXStateException("GetReviewItemLineWidth", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetReviewItemLineWidth();}
 		public virtual void SetReviewItemArrowHeadColor(uint colArrowHead) { if (ocx == null) { throw new InvalidActiveXStateException("SetReviewItemArrowHeadColor", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.SetReviewItemArrowHeadColor(colArrowHead);}
-		public virtual uint GetReviewItemArrowHeadColor() {if (ocx == null) { throw new InvalidActiveXStateException("GetReviewItemArrowHeadColor", AxHost.ActiveXInvokeKind.MethodInvoke);} uint ret= ocx.GetReviewItemArrowHeadColor();return ret;}
+		public virtual uint GetReviewItemArrowHeadColor() {if (ocx == null) { throw new InvalidActiveXStateException("GetReviewItemArrowHeadColor", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetReviewItemArrowHeadColor();}
 		/// <summary>
 		/// The size is passed unchanged, both ways, like the line width.
 		/// </summary>
 		public virtual void SetReviewItemArrowHeadSize(float fHeadSize) { if (ocx == null) { throw new InvalidActiveXStateException("SetReviewItemArrowHeadSize", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.SetReviewItemArrowHeadSize(fHeadSize);}
-		public virtual float GetReviewItemArrowHeadSize() {if (ocx == null) { throw new InvalidActiveXStateException("GetReviewItemArrowHeadSize", AxHost.ActiveXInvokeKind.MethodInvoke);} float ret= ocx.GetReviewItemArrowHeadSize();return ret;}
+		public virtual float GetReviewItemArrowHeadSize() {if (ocx == null) { throw new InvalidActiveXStateException("GetReviewItemArrowHeadSize", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.GetReviewItemArrowHeadSize();}
 	}
 }
