@@ -77,11 +77,9 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual string GetLayers() {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetLayers", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      string varResult;
       // Casting object to string keeps a null result as null. Callers must handle a null return as
       // well as an empty string.
-      varResult = (string)ocx.GetLayers();
-      return varResult;
+      return (string)ocx.GetLayers();
     }
 
     /// <summary>
@@ -123,9 +121,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual string GetReviews() {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetReviews", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      string varResult;
-      varResult = (string)ocx.GetReviews();
-      return varResult;
+      return (string)ocx.GetReviews();
     }
 
     /// <summary>
@@ -238,9 +234,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual string GetSnapshots() {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSnapshots", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      string varResult;
-      varResult = (string)ocx.GetSnapshots();
-      return varResult;
+      return (string)ocx.GetSnapshots();
     }
 
     /// <summary>
@@ -248,11 +242,9 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual short GetStateOfDragTextToClipboard() {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetStateOfDragTextToClipboard", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      short varResult;
       // A cast from object to a value type unboxes. It throws InvalidCastException if the control
       // returns any other boxed type, and NullReferenceException if it returns null.
-      varResult = (short)ocx.GetStateOfDragTextToClipboard();
-      return varResult;
+      return (short)ocx.GetStateOfDragTextToClipboard();
     }
 
     /// <summary>
@@ -284,9 +276,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual bool GetMeasureRepeatMode() {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMeasureRepeatMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      bool varResult;
-      varResult = (bool)ocx.GetMeasureRepeatMode();
-      return varResult;
+      return (bool)ocx.GetMeasureRepeatMode();
     }
 
     /// <summary>
@@ -311,9 +301,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual bool IsMeasureChanged() {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsMeasureChanged", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      bool varResult;
-      varResult = (bool)ocx.IsMeasureChanged();
-      return varResult;
+      return (bool)ocx.IsMeasureChanged();
     }
 
     /// <summary>
@@ -329,9 +317,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual int GetMeasureLineWidth() {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMeasureLineWidth", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      int varResult;
-      varResult = (int)ocx.GetMeasureLineWidth();
-      return varResult;
+      return (int)ocx.GetMeasureLineWidth();
     }
 
     /// <summary>
@@ -385,11 +371,9 @@ namespace AxVIZCore2DLib  {
 
     public  virtual bool RegisterRuntimeKey(string product, string runtimekey) {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("RegisterRuntimeKey", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      bool varResult;
       // The bool result of the control is returned unchanged. Nothing in this wrapper stops later
       // calls when it is false.
-      varResult = (bool)ocx.RegisterRuntimeKey(product, runtimekey);
-      return varResult;
+      return (bool)ocx.RegisterRuntimeKey(product, runtimekey);
     }
 
     /// <summary>
@@ -422,9 +406,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual int GetDecimalPoint() {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDecimalPoint", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      int varResult;
-      varResult = (int)ocx.GetDecimalPoint();
-      return varResult;
+      return (int)ocx.GetDecimalPoint();
     }
 
     /// <summary>
@@ -441,9 +423,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual double GetMeasureScale() {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMeasureScale", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      double varResult;
-      varResult = (double)ocx.GetMeasureScale();
-      return varResult;
+      return (double)ocx.GetMeasureScale();
     }
 
     /// <summary>
@@ -459,9 +439,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual bool GetDWGText2Vector() {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDWGText2Vector", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      bool varResult;
-      varResult = (bool)ocx.GetDWGText2Vector();
-      return varResult;
+      return (bool)ocx.GetDWGText2Vector();
     }
 
     /// <summary>
@@ -635,9 +613,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual int GetMeasureItemDecimalPoint(short idx) {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMeasureItemDecimalPoint", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      int varResult;
-      varResult = (int)ocx.GetMeasureItemDecimalPoint(idx);
-      return varResult;
+      return (int)ocx.GetMeasureItemDecimalPoint(idx);
     }
 
     /// <summary>
@@ -653,9 +629,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual double GetMeasureItemScale(short idx) {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMeasureItemScale", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      double varResult;
-      varResult = (double)ocx.GetMeasureItemScale(idx);
-      return varResult;
+      return (double)ocx.GetMeasureItemScale(idx);
     }
 
     /// <summary>
@@ -663,9 +637,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual double GetTextHeightMulFactor() {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetTextHeightMulFactor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      double varResult;
-      varResult = (double)ocx.GetTextHeightMulFactor();
-      return varResult;
+      return (double)ocx.GetTextHeightMulFactor();
     }
 
     /// <summary>
@@ -700,9 +672,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual short GetMeasureUnit() {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMeasureUnit", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      short varResult;
-      varResult = (short)ocx.GetMeasureUnit();
-      return varResult;
+      return (short)ocx.GetMeasureUnit();
     }
 
     /// <summary>
@@ -710,9 +680,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual short GetMeasureItemUnit(short idx) {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMeasureItemUnit", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      short varResult;
-      varResult = (short)ocx.GetMeasureItemUnit(idx);
-      return varResult;
+      return (short)ocx.GetMeasureItemUnit(idx);
     }
 
     /// <summary>
@@ -720,9 +688,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual bool IsVisualNodeOnlyText(short idx) {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsVisualNodeOnlyText", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      bool varResult;
-      varResult = (bool)ocx.IsVisualNodeOnlyText(idx);
-      return varResult;
+      return (bool)ocx.IsVisualNodeOnlyText(idx);
     }
 
     /// <summary>
@@ -754,9 +720,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual int GetMeasureDrawLineWidth() {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMeasureDrawLineWidth", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      int varResult;
-      varResult = (int)ocx.GetMeasureDrawLineWidth();
-      return varResult;
+      return (int)ocx.GetMeasureDrawLineWidth();
     }
 
     /// <summary>
@@ -764,9 +728,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual int GetMeasureDrawLineItemWidth(short idx) {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMeasureDrawLineItemWidth", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      int varResult;
-      varResult = (int)ocx.GetMeasureDrawLineItemWidth(idx);
-      return varResult;
+      return (int)ocx.GetMeasureDrawLineItemWidth(idx);
     }
 
     /// <summary>
@@ -782,9 +744,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual int GetMeasureItemLineWidth(short idx) {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMeasureItemLineWidth", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      int varResult;
-      varResult = (int)ocx.GetMeasureItemLineWidth(idx);
-      return varResult;
+      return (int)ocx.GetMeasureItemLineWidth(idx);
     }
 
     /// <summary>
@@ -800,11 +760,9 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual ushort SetLicenseFile(string file) {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetLicenseFile", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      ushort varResult;
       // The ushort result comes straight from the control and is not checked here. Callers must
       // read its meaning themselves.
-      varResult = (ushort)ocx.SetLicenseFile(file);
-      return varResult;
+      return (ushort)ocx.SetLicenseFile(file);
     }
 
     /// <summary>
@@ -812,11 +770,9 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual ushort SetLicenseServer(string ip, ushort port) {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetLicenseServer", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      ushort varResult;
       // The ip string and port are passed on as given. Port is a ushort, so only 0 to 65535 can be
       // expressed.
-      varResult = (ushort)ocx.SetLicenseServer(ip, port);
-      return varResult;
+      return (ushort)ocx.SetLicenseServer(ip, port);
     }
 
     /// <summary>
@@ -824,11 +780,9 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual ushort OpenHttpUrl(string url) {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("OpenHttpUrl", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      ushort varResult;
       // The url is passed on without any format check. The ushort result is returned unchanged for
       // the caller to test.
-      varResult = (ushort)ocx.OpenHttpUrl(url);
-      return varResult;
+      return (ushort)ocx.OpenHttpUrl(url);
     }
 
     /// <summary>
