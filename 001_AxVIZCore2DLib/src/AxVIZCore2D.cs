@@ -371,9 +371,11 @@ namespace AxVIZCore2DLib  {
 
     public  virtual bool RegisterRuntimeKey(string product, string runtimekey) {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("RegisterRuntimeKey", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+      bool varResult;
       // The bool result of the control is returned unchanged. Nothing in this wrapper stops later
       // calls when it is false.
-      return (bool)ocx.RegisterRuntimeKey(product, runtimekey);
+      varResult = (bool)ocx.RegisterRuntimeKey(product, runtimekey);
+      return varResult;
     }
 
     /// <summary>
@@ -760,9 +762,11 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual ushort SetLicenseFile(string file) {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetLicenseFile", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+      ushort varResult;
       // The ushort result comes straight from the control and is not checked here. Callers must
       // read its meaning themselves.
-      return (ushort)ocx.SetLicenseFile(file);
+      varResult = (ushort)ocx.SetLicenseFile(file);
+      return varResult;
     }
 
     /// <summary>
@@ -770,9 +774,11 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual ushort SetLicenseServer(string ip, ushort port) {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetLicenseServer", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+      ushort varResult;
       // The ip string and port are passed on as given. Port is a ushort, so only 0 to 65535 can be
       // expressed.
-      return (ushort)ocx.SetLicenseServer(ip, port);
+      varResult = (ushort)ocx.SetLicenseServer(ip, port);
+      return varResult;
     }
 
     /// <summary>

@@ -408,7 +408,8 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetLicenseServer", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            return this.ocx.SetLicenseServer(ip, port);
+            ushort returnValue = this.ocx.SetLicenseServer(ip, port);
+            return returnValue;
         }
         
         /// <summary>

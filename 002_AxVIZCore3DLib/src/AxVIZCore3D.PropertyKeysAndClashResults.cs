@@ -84,7 +84,7 @@ namespace AxVIZCore3DLib
 		/// inspects them. The ushort result comes straight from the control, and the wrapper never
 		/// acts on it.
 		/// </summary>
-		public virtual ushort RegisterRuntimeKey(string product, string runtimekey) {if (ocx == null) { throw new InvalidActiveXStateException("RegisterRuntimeKey", AxHost.ActiveXInvokeKind.MethodInvoke);} return ocx.RegisterRuntimeKey(product, runtimekey);}
+		public virtual ushort RegisterRuntimeKey(string product, string runtimekey) {if (ocx == null) { throw new InvalidActiveXStateException("RegisterRuntimeKey", AxHost.ActiveXInvokeKind.MethodInvoke);} ushort ret= ocx.RegisterRuntimeKey(product, runtimekey);return ret;}
 		public virtual void EnableAnimation(ushort nEnable) { if (ocx == null) { throw new InvalidActiveXStateException("EnableAnimation", AxHost.ActiveXInvokeKind.MethodInvoke);} ocx.EnableAnimation(nEnable);}
 		/// <summary>
 		/// This getter returns short while its setter below takes ushort. Values outside the range

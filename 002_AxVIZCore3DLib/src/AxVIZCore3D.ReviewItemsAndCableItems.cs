@@ -392,7 +392,8 @@ namespace AxVIZCore3DLib
             {
                 throw new InvalidActiveXStateException("SetLicenseFile", ActiveXInvokeKind.MethodInvoke);
             }
-            return ocx.SetLicenseFile(file);
+            ushort _retVal = ocx.SetLicenseFile(file);
+            return _retVal;
         }
         /// <summary>
         /// As with SetLicenseFile, the outcome is only in the returned ushort. Nothing is thrown on
@@ -404,7 +405,8 @@ namespace AxVIZCore3DLib
             {
                 throw new InvalidActiveXStateException("SetLicenseString", ActiveXInvokeKind.MethodInvoke);
             }
-            return ocx.SetLicenseString(licenseStr);
+            ushort _retVal = ocx.SetLicenseString(licenseStr);
+            return _retVal;
         }
         public virtual void SetRotateCameraByWorldCoordAxis(float rotateX, float rotateY, float rotateZ)
         {
