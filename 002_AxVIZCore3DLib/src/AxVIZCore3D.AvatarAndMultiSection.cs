@@ -9,9 +9,7 @@ namespace AxVIZCore3DLib {
         /// are virtual, so a subclass that overrides one must keep this check or replace it.
         /// </summary>
         public virtual void ShowAvatar(ushort nShow) {
-            // The cast to object makes this a plain reference test that no == overload on the ocx
-            // type can change. Every guard below uses the same form and should stay that way.
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 // MethodInvoke marks this failure as a method call rather than a property get or
                 // set. Nothing is sent to the viewer when this throws.
                 throw new AxHost.InvalidActiveXStateException("ShowAvatar", AxHost.ActiveXInvokeKind.MethodInvoke);
@@ -19,7 +17,7 @@ namespace AxVIZCore3DLib {
             ocx.ShowAvatar(nShow);
         }
         public virtual void SetAvatarUseCollision(ushort nUse) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("SetAvatarUseCollision", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.SetAvatarUseCollision(nUse);
@@ -29,31 +27,31 @@ namespace AxVIZCore3DLib {
         /// a bool here, so callers compare it with the values the viewer uses.
         /// </summary>
         public virtual ushort IsAvatarUseCollision() {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("IsAvatarUseCollision", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             return ocx.IsAvatarUseCollision();
         }
         public virtual void SetAvatarUseGravity(ushort nUse) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("SetAvatarUseGravity", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.SetAvatarUseGravity(nUse);
         }
         public virtual ushort IsAvatarUseGravity() {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("IsAvatarUseGravity", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             return ocx.IsAvatarUseGravity();
         }
         public virtual void SetAvatarUseBowWalk(ushort nUse) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("SetAvatarUseBowWalk", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.SetAvatarUseBowWalk(nUse);
         }
         public virtual ushort IsAvatarUseBowWalk() {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("IsAvatarUseBowWalk", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             return ocx.IsAvatarUseBowWalk();
@@ -63,38 +61,38 @@ namespace AxVIZCore3DLib {
         /// viewer builds it.
         /// </summary>
         public virtual string GetFrameSnapString(float fPoint, ushort nAxisId) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetFrameSnapString", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             string res = ocx.GetFrameSnapString(fPoint, nAxisId);
             return (string)(res);
         }
         public virtual ushort GetBackgroundMode() {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetBackgroundMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             return ocx.GetBackgroundMode();
         }
         public virtual void SetMarineFrameFrontPos(ushort nFrontPos) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("SetMarineFrameFrontPos", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.SetMarineFrameFrontPos(nFrontPos);
         }
         public virtual ushort GetMarineFrameFrontPos() {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetMarineFrameFrontPos", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             return ocx.GetMarineFrameFrontPos();
         }
         public virtual void UseShipGridAsPositionMeasureCoord(ushort nUseShipGrid) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("UseShipGridAsPositionMeasureCoord", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.UseShipGridAsPositionMeasureCoord(nUseShipGrid);
         }
         public virtual ushort IsUseShipGridAsPositionMeasureCoord() {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("IsUseShipGridAsPositionMeasureCoord", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             return ocx.IsUseShipGridAsPositionMeasureCoord();
@@ -103,61 +101,61 @@ namespace AxVIZCore3DLib {
         /// This wrapper keeps no state, so turning rendering off and back on is up to the caller.
         /// </summary>
         public virtual void EnableRender(ushort nEnable) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("EnableRender", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.EnableRender(nEnable);
         }
         public virtual void SetAvatarPosByMousePick() {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("SetAvatarPosByMousePick", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.SetAvatarPosByMousePick();
         }
         public virtual ushort IsAvatarShowCollisionCylinder() {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("IsAvatarShowCollisionCylinder", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             return ocx.IsAvatarShowCollisionCylinder();
         }
         public virtual void SetAvatarShowCollisionCylinder(ushort nShow) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("SetAvatarShowCollisionCylinder", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.SetAvatarShowCollisionCylinder(nShow);
         }
         public virtual float GetAvatarHeight() {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetAvatarHeight", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             return ocx.GetAvatarHeight();
         }
         public virtual void SetAvatarHeight(float fHeight) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("SetAvatarHeight", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.SetAvatarHeight(fHeight);
         }
         public virtual float GetAvatarCollisionRadius() {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetAvatarCollisionRadius", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             return ocx.GetAvatarCollisionRadius();
         }
         public virtual void SetAvatarCollisionRadius(float fRadius) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("SetAvatarCollisionRadius", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.SetAvatarCollisionRadius(fRadius);
         }
         public virtual void SetAvatarModel(ushort nModel) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("SetAvatarModel", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.SetAvatarModel(nModel);
         }
         public virtual ushort GetAvatarModel() {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetAvatarModel", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             return ocx.GetAvatarModel();
@@ -167,7 +165,7 @@ namespace AxVIZCore3DLib {
         /// format it takes is whatever the viewer accepts.
         /// </summary>
         public virtual void SetObjectsColor(string strNodeIndex, uint color) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("SetObjectsColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.SetObjectsColor(strNodeIndex, color);
@@ -177,26 +175,26 @@ namespace AxVIZCore3DLib {
         /// trip has to convert it back itself.
         /// </summary>
         public virtual string GetObjectsColor(string strNodeIndex) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetObjectsColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             string res = ocx.GetObjectsColor(strNodeIndex);
             return (string)(res);
         }
         public virtual void SetMoveCameraBackDistAvoidViewCollision(ushort bUse) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("SetMoveCameraBackDistAvoidViewCollision", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.SetMoveCameraBackDistAvoidViewCollision(bUse);
         }
         public virtual ushort GetMoveCameraBackDistAvoidViewCollision() {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetMoveCameraBackDistAvoidViewCollision", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             return ocx.GetMoveCameraBackDistAvoidViewCollision();
         }
         public virtual void CommandOut() {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("CommandOut", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.CommandOut();
@@ -208,7 +206,7 @@ namespace AxVIZCore3DLib {
         /// checked context the same cast throws OverflowException.
         /// </summary>
         public virtual short AddSelectionBox(float vMinX, float vMinY, float vMinZ, float vMaxX, float vMaxY, float vMaxZ, float faceColorR, float faceColorG, float faceColorB, float faceColorA, float lineColorR, float lineColorG, float lineColorB, float lineColorA, string title, ushort dwType) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("AddSelectionBox", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // All sixteen arguments go to the viewer in this order. Min and max corners, face RGBA
@@ -221,7 +219,7 @@ namespace AxVIZCore3DLib {
         /// AddSelectionBox before passing its result straight in.
         /// </summary>
         public virtual void DeleteSelectionBox(ushort iD) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("DeleteSelectionBox", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.DeleteSelectionBox(iD);
@@ -230,20 +228,20 @@ namespace AxVIZCore3DLib {
         /// dwFlag is passed through. Which boxes are removed is decided by the viewer, not here.
         /// </summary>
         public virtual void DeleteAllSelectionBox(ushort dwFlag) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("DeleteAllSelectionBox", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.DeleteAllSelectionBox(dwFlag);
         }
         public virtual string GetSelectionBox(ushort iD) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetSelectionBox", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             string res = ocx.GetSelectionBox(iD);
             return (string)(res);
         }
         public virtual void SetSelectSelectionBox(ushort iD) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("SetSelectSelectionBox", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.SetSelectSelectionBox(iD);
@@ -253,63 +251,63 @@ namespace AxVIZCore3DLib {
         /// signed-to-unsigned conversion applies when one result is fed into the other.
         /// </summary>
         public virtual short GetSelectedSelectionBoxID(ushort dwFlag) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetSelectedSelectionBoxID", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             return ocx.GetSelectedSelectionBoxID(dwFlag);
         }
         public virtual void SetSelectionBoxSelectedFaceColor(float faceColorR, float faceColorG, float faceColorB, float faceColorA, ushort dwFlag) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("SetSelectionBoxSelectedFaceColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.SetSelectionBoxSelectedFaceColor(faceColorR, faceColorG, faceColorB, faceColorA, dwFlag);
         }
         public virtual void SetSelectionBoxSelectedLineColor(float lineColorR, float lineColorG, float lineColorB, float lineColorA, ushort dwFlag) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("SetSelectionBoxSelectedLineColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.SetSelectionBoxSelectedLineColor(lineColorR, lineColorG, lineColorB, lineColorA, dwFlag);
         }
         public virtual string GetSelectionBoxSelectedFaceColor(ushort dwFlag) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetSelectionBoxSelectedFaceColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             string res = ocx.GetSelectionBoxSelectedFaceColor(dwFlag);
             return (string)(res);
         }
         public virtual string GetSelectionBoxSelectedLineColor(ushort dwFlag) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetSelectionBoxSelectedLineColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             string res = ocx.GetSelectionBoxSelectedLineColor(dwFlag);
             return (string)(res);
         }
         public virtual void ShowAllSelectionBox(ushort nShow, ushort dwFlag) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("ShowAllSelectionBox", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.ShowAllSelectionBox(nShow, dwFlag);
         }
         public virtual void ShowSelectionBox(ushort iD, ushort nShow) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("ShowSelectionBox", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.ShowSelectionBox(iD, nShow);
         }
         public virtual ushort IsShowSelectionBox(ushort iD) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("IsShowSelectionBox", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             return ocx.IsShowSelectionBox(iD);
         }
         public virtual void SetSelectionBoxFaceColor(ushort iD, float faceColorR, float faceColorG, float faceColorB, float faceColorA) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("SetSelectionBoxFaceColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.SetSelectionBoxFaceColor(iD, faceColorR, faceColorG, faceColorB, faceColorA);
         }
         public virtual void SetSelectionBoxLineColor(ushort iD, float lineColorR, float lineColorG, float lineColorB, float lineColorA) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("SetSelectionBoxLineColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.SetSelectionBoxLineColor(iD, lineColorR, lineColorG, lineColorB, lineColorA);
@@ -320,7 +318,7 @@ namespace AxVIZCore3DLib {
         /// GetObjectStructure, can be passed through here to get the viewer's current value.
         /// </summary>
         public virtual uint GetNewNodeIndexAfterRebuildData(uint nOldNodeIndex) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetNewNodeIndexAfterRebuildData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             return ocx.GetNewNodeIndexAfterRebuildData(nOldNodeIndex);
@@ -330,13 +328,13 @@ namespace AxVIZCore3DLib {
         /// passed through unchanged.
         /// </summary>
         public virtual void AddClashTestTranslation(ushort nTaskId, float x, float y, float z, short nAddAfterClear) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("AddClashTestTranslation", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.AddClashTestTranslation(nTaskId, x, y, z, nAddAfterClear);
         }
         public virtual void ClearClashTestTranslation(ushort nTaskId) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("ClearClashTestTranslation", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.ClearClashTestTranslation(nTaskId);
@@ -346,13 +344,13 @@ namespace AxVIZCore3DLib {
         /// callers can loop from 0 up to count without any conversion.
         /// </summary>
         public virtual uint GetClashTestTranslationResultItemCount(ushort nTaskId, ushort nTranslationId) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetClashTestTranslationResultItemCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             return ocx.GetClashTestTranslationResultItemCount(nTaskId, nTranslationId);
         }
         public virtual string GetClashTestTranslationResultItem(ushort nTaskId, ushort nTranslationId, uint nResultId) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetClashTestTranslationResultItem", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             string res = ocx.GetClashTestTranslationResultItem(nTaskId, nTranslationId, nResultId);
@@ -363,20 +361,20 @@ namespace AxVIZCore3DLib {
         /// string is passed back unchanged, and any file it refers to is produced by the viewer.
         /// </summary>
         public virtual string GetCurrentScreenToFile(ushort nWidth, ushort nHeight, ushort nQuality, ushort nCurrentWindowSize, ushort nFit, float fMargine) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetCurrentScreenToFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             string res = ocx.GetCurrentScreenToFile(nWidth, nHeight, nQuality, nCurrentWindowSize, nFit, fMargine);
             return (string)(res);
         }
         public virtual void Undo() {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("Undo", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.Undo();
         }
         public virtual void Redo() {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("Redo", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.Redo();
@@ -386,43 +384,43 @@ namespace AxVIZCore3DLib {
         /// themselves.
         /// </summary>
         public virtual ushort CanUndo() {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("CanUndo", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             return ocx.CanUndo();
         }
         public virtual ushort CanRedo() {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("CanRedo", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             return ocx.CanRedo();
         }
         public virtual void SetMarineAxisPosition(float x, float y) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("SetMarineAxisPosition", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.SetMarineAxisPosition(x, y);
         }
         public virtual void SetMarineAxisLength(float fLength) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("SetMarineAxisLength", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.SetMarineAxisLength(fLength);
         }
         public virtual void DeselectAll() {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("DeselectAll", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.DeselectAll();
         }
         public virtual void ClearClashTestGroup(ushort nTaskId, ushort nTarget) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("ClearClashTestGroup", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.ClearClashTestGroup(nTaskId, nTarget);
         }
         public virtual void AddClashTestGroupObject(ushort nTaskId, ushort nTarget, uint nIndex) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("AddClashTestGroupObject", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.AddClashTestGroupObject(nTaskId, nTarget, nIndex);
@@ -432,14 +430,14 @@ namespace AxVIZCore3DLib {
         /// viewer produces for them.
         /// </summary>
         public virtual string GetAllObjects(ushort nOnlyVisible, ushort nIncludeBody) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetAllObjects", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             string res = ocx.GetAllObjects(nOnlyVisible, nIncludeBody);
             return (string)(res);
         }
         public virtual string GetObjectStructure(uint nIndex) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetObjectStructure", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             string res = ocx.GetObjectStructure(nIndex);
@@ -450,14 +448,14 @@ namespace AxVIZCore3DLib {
         /// comes back unchanged.
         /// </summary>
         public virtual string SetReviewItemImage(ushort nID, ushort nWidth, ushort nHeight, ushort nQuality, ushort nFitInBound, ushort nFitForced, uint spaceColor, ushort nWindowSize, ushort nUseMemoryBuffer) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("SetReviewItemImage", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             string res = ocx.SetReviewItemImage(nID, nWidth, nHeight, nQuality, nFitInBound, nFitForced, spaceColor, nWindowSize, nUseMemoryBuffer);
             return (string)(res);
         }
         public virtual string GetReviewItemImage(ushort nID) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetReviewItemImage", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             string res = ocx.GetReviewItemImage(nID);
@@ -469,13 +467,13 @@ namespace AxVIZCore3DLib {
         /// needed before passing it on.
         /// </summary>
         public virtual short CreateMultiSectionList(ushort nAxisIndex, ushort nSelectedModelSize, float fMargine) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("CreateMultiSectionList", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             return ocx.CreateMultiSectionList(nAxisIndex, nSelectedModelSize, fMargine);
         }
         public virtual void DeleteMultiSectionList(ushort nID) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("DeleteMultiSectionList", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.DeleteMultiSectionList(nID);
@@ -485,38 +483,38 @@ namespace AxVIZCore3DLib {
         /// unchanged.
         /// </summary>
         public virtual void ChangeMultiSectionListAxis(ushort nID, short nSubID, ushort nAxisIndex) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("ChangeMultiSectionListAxis", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.ChangeMultiSectionListAxis(nID, nSubID, nAxisIndex);
         }
         public virtual short ChangeMultiSectionListClipMode(ushort nID, short nSubID, ushort nClipMode) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("ChangeMultiSectionListClipMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             return ocx.ChangeMultiSectionListClipMode(nID, nSubID, nClipMode);
         }
         public virtual void ChangeMultiSectionListClipDirection(ushort nID, short nSubID, ushort nAxisClipDirectionIndex) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("ChangeMultiSectionListClipDirection", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.ChangeMultiSectionListClipDirection(nID, nSubID, nAxisClipDirectionIndex);
         }
         public virtual string GetMultiSectionListCenterPosition(ushort nID, short nSubID) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetMultiSectionListCenterPosition", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             string res = ocx.GetMultiSectionListCenterPosition(nID, nSubID);
             return (string)(res);
         }
         public virtual void SetMultiSectionListCenterPosition(ushort nID, short nSubID, float x, float y, float z) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("SetMultiSectionListCenterPosition", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.SetMultiSectionListCenterPosition(nID, nSubID, x, y, z);
         }
         public virtual void AddMultiSectionListRotation(ushort nID, short nSubID, float radianX, float radianY, float radianZ) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("AddMultiSectionListRotation", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.AddMultiSectionListRotation(nID, nSubID, radianX, radianY, radianZ);
@@ -526,13 +524,13 @@ namespace AxVIZCore3DLib {
         /// CreateMultiSectionList or GetMultiSectionListID can be passed here without conversion.
         /// </summary>
         public virtual ushort ShowMultiSectionList(short nID, short nSubID, ushort nShow) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("ShowMultiSectionList", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             return ocx.ShowMultiSectionList(nID, nSubID, nShow);
         }
         public virtual void SelectMultiSectionList(ushort nID, short nSubID) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("SelectMultiSectionList", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.SelectMultiSectionList(nID, nSubID);
@@ -542,19 +540,19 @@ namespace AxVIZCore3DLib {
         /// ushort position, so callers can loop from 0 up to the count.
         /// </summary>
         public virtual ushort GetMultiSectionListCount() {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetMultiSectionListCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             return ocx.GetMultiSectionListCount();
         }
         public virtual short GetMultiSectionListID(ushort nIndex) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetMultiSectionListID", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             return ocx.GetMultiSectionListID(nIndex);
         }
         public virtual short GetMultiSectionListType(ushort nIndex) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetMultiSectionListType", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             return ocx.GetMultiSectionListType(nIndex);
@@ -564,7 +562,7 @@ namespace AxVIZCore3DLib {
         /// a signed short.
         /// </summary>
         public virtual short GetMultiSectionListIndex(ushort nID) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetMultiSectionListIndex", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             return ocx.GetMultiSectionListIndex(nID);
@@ -573,13 +571,13 @@ namespace AxVIZCore3DLib {
         /// The rate position is returned as a float and set as a float. No range is enforced here.
         /// </summary>
         public virtual float GetMultiSectionListAxisRatePosition(ushort nID, short nSubID, ushort nAxisIndex) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetMultiSectionListAxisRatePosition", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             return ocx.GetMultiSectionListAxisRatePosition(nID, nSubID, nAxisIndex);
         }
         public virtual void SetMultiSectionListAxisRatePosition(ushort nID, short nSubID, ushort nAxisIndex, float fPosition) {
-            if ((object)ocx == null) {
+            if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("SetMultiSectionListAxisRatePosition", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             ocx.SetMultiSectionListAxisRatePosition(nID, nSubID, nAxisIndex, fPosition);
