@@ -7,7 +7,7 @@ namespace AxVIZCore3DLib
     {
         public virtual void AddGeoDSME3PointLineAngle()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddGeoDSME3PointLineAngle", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -15,7 +15,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void AddGeoDSME3PointSurfaceAngle()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddGeoDSME3PointSurfaceAngle", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -23,7 +23,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void AddGeoDSMELineSurfaceAngle()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddGeoDSMELineSurfaceAngle", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -31,7 +31,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void ChangeDSMEModeKind(int modelKind)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ChangeDSMEModeKind", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -39,7 +39,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void DSMEReadDesignPointsFromCSV(string szPath)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DSMEReadDesignPointsFromCSV", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -47,7 +47,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void DSMEReadMeasurePointsFromRaw(string szPath)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DSMEReadMeasurePointsFromRaw", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -55,7 +55,7 @@ namespace AxVIZCore3DLib
         }
         public virtual bool GetShowDSMEBevelText()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetShowDSMEBevelText", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -63,7 +63,7 @@ namespace AxVIZCore3DLib
         }
         public virtual bool GetShowDSMEExcessValue()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetShowDSMEExcessValue", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -71,7 +71,7 @@ namespace AxVIZCore3DLib
         }
         public virtual bool GetShowDSMEMeasureTorelenceArrow()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetShowDSMEMeasureTorelenceArrow", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -79,7 +79,7 @@ namespace AxVIZCore3DLib
         }
         public virtual bool GetShowDSMEMoldLine()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetShowDSMEMoldLine", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -87,7 +87,7 @@ namespace AxVIZCore3DLib
         }
         public virtual bool GetShowDSMEThickness()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetShowDSMEThickness", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -95,7 +95,7 @@ namespace AxVIZCore3DLib
         }
         public virtual ushort GetUseDSMEMoldSurface()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetUseDSMEMoldSurface", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -103,7 +103,7 @@ namespace AxVIZCore3DLib
         }
         public virtual ushort GetUseDSMEOffsetMoldSurface()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetUseDSMEOffsetMoldSurface", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -111,7 +111,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void SetUseDSMEMoldSurface(ushort bUse)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetUseDSMEMoldSurface", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -119,7 +119,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void SetUseDSMEOffsetMoldSurface(ushort bUse)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetUseDSMEOffsetMoldSurface", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -127,7 +127,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void ShowDSMEBevelText(bool bShow)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ShowDSMEBevelText", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -135,7 +135,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void ShowDSMEExcessValue(bool bShow)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ShowDSMEExcessValue", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -143,7 +143,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void ShowDSMEMeasureTorelenceArrow(bool bShow)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ShowDSMEMeasureTorelenceArrow", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -151,7 +151,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void ShowDSMEMoldLine(bool bShow)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ShowDSMEMoldLine", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -159,7 +159,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void ShowDSMEThickness(bool bShow)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ShowDSMEThickness", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
