@@ -13,7 +13,7 @@ namespace AxVIZCore3DLib
             // The ocx field stays null until the ActiveX control has been created and attached to
             // this host. Every wrapper in this class checks it first, so a call made before the
             // handle exists or after disposal throws instead of dereferencing null.
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 // The first argument is the member name reported by the exception. Keep it
                 // identical to the method name when renaming, because it is only a string literal
@@ -28,7 +28,7 @@ namespace AxVIZCore3DLib
         public virtual string GetAnimationGroupCameraDataString()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetAnimationGroupCameraDataString", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -44,7 +44,7 @@ namespace AxVIZCore3DLib
         public virtual ushort IsGroupAnimationByID(int iD)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("IsGroupAnimationByID", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -58,7 +58,7 @@ namespace AxVIZCore3DLib
         public virtual void SetAnimationGroupSubData(int nID, ushort nType, string startDate, string checkDate, string endDate)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetAnimationGroupSubData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -69,7 +69,7 @@ namespace AxVIZCore3DLib
         public virtual string GetAnimationGroupSubData(int nID)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetAnimationGroupSubData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -83,7 +83,7 @@ namespace AxVIZCore3DLib
         public virtual void SetAniKeyAnimationGroupAnimation(int nID, ushort bGroupAnimation)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetAniKeyAnimationGroupAnimation", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -98,7 +98,7 @@ namespace AxVIZCore3DLib
         public virtual void UpdateGroupAniKey(int nID, float fTime, ushort groupId, ushort bShowKey, ushort bHideKey, ushort bChangeColorKey, ushort bBlinkColorKey, float fShowHideEffectSecondLength, float fShowHideEffectMoveLength, string strAxis, float fChangeColorEffectSecondLength, ushort bChangeColorEffectRestoreSrcColor, uint colChangeColorEffectColor, float fBlinkColorEffectSecondLength, ushort bBlinkColorEffectRestoreState, uint colBlinkColorEffectColor, string strTitle)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("UpdateGroupAniKey", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -110,7 +110,7 @@ namespace AxVIZCore3DLib
         public virtual void SetAniKeyActivate(int nID, ushort bActivate)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetAniKeyActivate", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -123,7 +123,7 @@ namespace AxVIZCore3DLib
         public virtual void ShowVRMode(ushort showSky, ushort showSea)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("ShowVRMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -136,7 +136,7 @@ namespace AxVIZCore3DLib
         public virtual ushort IsHideMeasureUnitString()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("IsHideMeasureUnitString", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -146,7 +146,7 @@ namespace AxVIZCore3DLib
         public virtual void SetHideMeasureUnitString(ushort bHideUnitString)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetHideMeasureUnitString", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -156,7 +156,7 @@ namespace AxVIZCore3DLib
         public virtual void SelectGroup(int nID)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SelectGroup", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -170,7 +170,7 @@ namespace AxVIZCore3DLib
         public virtual void ViewFocusGroup(int nID, ushort bZoom, ushort bAni)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("ViewFocusGroup", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -180,7 +180,7 @@ namespace AxVIZCore3DLib
         public virtual void SetPivotByGroup(int nID)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetPivotByGroup", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -190,7 +190,7 @@ namespace AxVIZCore3DLib
         public virtual ushort IsUseWireBoxRenderUnderControl()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("IsUseWireBoxRenderUnderControl", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -200,7 +200,7 @@ namespace AxVIZCore3DLib
         public virtual void UseWireBoxRenderUnderControl(ushort bUse)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("UseWireBoxRenderUnderControl", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -214,7 +214,7 @@ namespace AxVIZCore3DLib
         public virtual uint GetWireBoxRenderUnderControlLineColor()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetWireBoxRenderUnderControlLineColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -224,7 +224,7 @@ namespace AxVIZCore3DLib
         public virtual void SetWireBoxRenderUnderControlLineColor(uint colLine)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetWireBoxRenderUnderControlLineColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -237,7 +237,7 @@ namespace AxVIZCore3DLib
         public virtual float GetWireBoxRenderUnderControlLineWidth()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetWireBoxRenderUnderControlLineWidth", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -247,7 +247,7 @@ namespace AxVIZCore3DLib
         public virtual void SetWireBoxRenderUnderControlLineWidth(float fLineWidth)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetWireBoxRenderUnderControlLineWidth", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -260,7 +260,7 @@ namespace AxVIZCore3DLib
         public virtual void SetReadVizAsPart(ushort nMode)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetReadVizAsPart", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -270,7 +270,7 @@ namespace AxVIZCore3DLib
         public virtual void SetWriteVizAsPart(ushort nMode)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetWriteVizAsPart", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -283,7 +283,7 @@ namespace AxVIZCore3DLib
         public virtual string FireEventOnClick()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("FireEventOnClick", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -293,7 +293,7 @@ namespace AxVIZCore3DLib
         public virtual void SetAniKeyTitle(int nID, string strTitle)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetAniKeyTitle", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -307,7 +307,7 @@ namespace AxVIZCore3DLib
         public virtual string GetSelectionBoxCOGPoint(ushort iD, ushort nCrossBoundBox)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetSelectionBoxCOGPoint", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -318,7 +318,7 @@ namespace AxVIZCore3DLib
         public virtual string GetSelectionBoxInnerObjects(ushort iD, ushort nCrossBoundBox)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetSelectionBoxInnerObjects", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -328,7 +328,7 @@ namespace AxVIZCore3DLib
         public virtual string GetModelBoundBox()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetModelBoundBox", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -343,7 +343,7 @@ namespace AxVIZCore3DLib
         public virtual void LoadNode(uint nNodeIndex, ushort nApplyShapeCache, ushort nShow)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("LoadNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -356,7 +356,7 @@ namespace AxVIZCore3DLib
         public virtual string GetGridItems(ushort nAxis)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetGridItems", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -371,7 +371,7 @@ namespace AxVIZCore3DLib
         public virtual short CreateGroupNode(string title, ushort nodeType, short parentId)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("CreateGroupNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -383,7 +383,7 @@ namespace AxVIZCore3DLib
         public virtual ushort RenameGroupNode(ushort iD, string title)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("RenameGroupNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -394,7 +394,7 @@ namespace AxVIZCore3DLib
         public virtual void DeleteGroupNode(ushort iD)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("DeleteGroupNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -408,7 +408,7 @@ namespace AxVIZCore3DLib
         public virtual ushort GetGroupNodeCount()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetGroupNodeCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -418,7 +418,7 @@ namespace AxVIZCore3DLib
         public virtual string GetGroupNode(ushort iD)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetGroupNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -432,7 +432,7 @@ namespace AxVIZCore3DLib
         public virtual void DeleteAllGroupNode()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("DeleteAllGroupNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -446,7 +446,7 @@ namespace AxVIZCore3DLib
         public virtual void AddModelNodeToGroupNode(ushort iD)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("AddModelNodeToGroupNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -456,7 +456,7 @@ namespace AxVIZCore3DLib
         public virtual void DeleteAllModelNodeFromGroupNode(ushort iD)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("DeleteAllModelNodeFromGroupNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -466,7 +466,7 @@ namespace AxVIZCore3DLib
         public virtual string GetModelNodeFromGroupNode(ushort iD)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetModelNodeFromGroupNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -476,7 +476,7 @@ namespace AxVIZCore3DLib
         public virtual void ShowGroupModelNode(ushort iD, ushort show)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("ShowGroupModelNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -486,7 +486,7 @@ namespace AxVIZCore3DLib
         public virtual void SelectGroupModelNode(ushort iD)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SelectGroupModelNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -496,7 +496,7 @@ namespace AxVIZCore3DLib
         public virtual string GetAllGroups()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetAllGroups", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -506,7 +506,7 @@ namespace AxVIZCore3DLib
         public virtual void HideDeselectModelNodeFromGroupNode(ushort iD)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("HideDeselectModelNodeFromGroupNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -520,7 +520,7 @@ namespace AxVIZCore3DLib
         public virtual void DeleteAllAniKey()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("DeleteAllAniKey", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -530,7 +530,7 @@ namespace AxVIZCore3DLib
         public virtual void DeleteAniKey(int iD)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("DeleteAniKey", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -543,7 +543,7 @@ namespace AxVIZCore3DLib
         public virtual void MoveAniKey(int iD, float fTime)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("MoveAniKey", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -557,7 +557,7 @@ namespace AxVIZCore3DLib
         public virtual int GetAniKeyNum()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetAniKeyNum", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -571,7 +571,7 @@ namespace AxVIZCore3DLib
         public virtual void SetAniKeyAnimationTimeLength(float fTimeLength)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetAniKeyAnimationTimeLength", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -581,7 +581,7 @@ namespace AxVIZCore3DLib
         public virtual float GetAniKeyAnimationTimeLength()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetAniKeyAnimationTimeLength", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -595,7 +595,7 @@ namespace AxVIZCore3DLib
         public virtual int CreateAniKey(float fTime, ushort nUseCamera, ushort nUseModel)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("CreateAniKey", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -609,7 +609,7 @@ namespace AxVIZCore3DLib
         public virtual int CreateMakerAniKey(float fTime, string strTitle)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("CreateMakerAniKey", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -619,7 +619,7 @@ namespace AxVIZCore3DLib
         public virtual string GetAniKeyData(int iD)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetAniKeyData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -632,7 +632,7 @@ namespace AxVIZCore3DLib
         public virtual void StartAniKeyAnimation(ushort nUseStartCurrentPosition, float fStartTime)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("StartAniKeyAnimation", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -642,7 +642,7 @@ namespace AxVIZCore3DLib
         public virtual float GetAniKeyAnimationCurrentTime()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetAniKeyAnimationCurrentTime", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -656,7 +656,7 @@ namespace AxVIZCore3DLib
         public virtual float PauseAniKeyAnimation()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("PauseAniKeyAnimation", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -670,7 +670,7 @@ namespace AxVIZCore3DLib
         public virtual void SetCurrentAniKeyAnimation(float fTime)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetCurrentAniKeyAnimation", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -680,7 +680,7 @@ namespace AxVIZCore3DLib
         public virtual void SetCurrentAniKeyAnimationByID(int iD)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetCurrentAniKeyAnimationByID", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -694,7 +694,7 @@ namespace AxVIZCore3DLib
         public virtual void SetAniKeyAnimationUseCameraKeyMode(ushort nUseCameraKey)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetAniKeyAnimationUseCameraKeyMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -704,7 +704,7 @@ namespace AxVIZCore3DLib
         public virtual ushort GetAniKeyAnimationUseCameraKeyMode()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetAniKeyAnimationUseCameraKeyMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -714,7 +714,7 @@ namespace AxVIZCore3DLib
         public virtual void SetAniKeyAnimationUseModelKeyMode(ushort nUseModelKey)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetAniKeyAnimationUseModelKeyMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -724,7 +724,7 @@ namespace AxVIZCore3DLib
         public virtual ushort GetAniKeyAnimationUseModelKeyMode()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetAniKeyAnimationUseModelKeyMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -737,7 +737,7 @@ namespace AxVIZCore3DLib
         public virtual void SetAniKeyAnimationRepeatMode(ushort nRepeat)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetAniKeyAnimationRepeatMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -747,7 +747,7 @@ namespace AxVIZCore3DLib
         public virtual ushort GetAniKeyAnimationRepeatMode()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetAniKeyAnimationRepeatMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -761,7 +761,7 @@ namespace AxVIZCore3DLib
         public virtual void MoveGroupNode(ushort iD, ushort index)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("MoveGroupNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -775,7 +775,7 @@ namespace AxVIZCore3DLib
         public virtual void ChangeParentGroupNode(short newParentId, ushort iD, short index)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("ChangeParentGroupNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -789,7 +789,7 @@ namespace AxVIZCore3DLib
         public virtual string GetAniKeyDataByIndex(int nIndex)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetAniKeyDataByIndex", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -803,7 +803,7 @@ namespace AxVIZCore3DLib
         public virtual uint GetSelectedObjectCount(ushort nOnlyParent)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetSelectedObjectCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -816,7 +816,7 @@ namespace AxVIZCore3DLib
         public virtual void SetGroupNodeSort(ushort typeAsc, ushort nameAsc)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetGroupNodeSort", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -829,7 +829,7 @@ namespace AxVIZCore3DLib
         public virtual void SetClashTestTaskAuthor(ushort nTaskId, string machineName, string userName)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetClashTestTaskAuthor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -843,7 +843,7 @@ namespace AxVIZCore3DLib
         public virtual void SetSelectionBoxSize(ushort iD, float fMinX, float fMinY, float fMinZ, float fMaxX, float fMaxY, float fMaxZ)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetSelectionBoxSize", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -853,7 +853,7 @@ namespace AxVIZCore3DLib
         public virtual void SetClashTestTaskBottomLevel(ushort nTaskId, ushort nLevel)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetClashTestTaskBottomLevel", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -863,7 +863,7 @@ namespace AxVIZCore3DLib
         public virtual float GetAvatarBowWalkHeight()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetAvatarBowWalkHeight", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -873,7 +873,7 @@ namespace AxVIZCore3DLib
         public virtual void SetAvatarBowWalkHeight(float fHeight)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetAvatarBowWalkHeight", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -883,7 +883,7 @@ namespace AxVIZCore3DLib
         public virtual void SetClashTestEnvironsMode(ushort nMode)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetClashTestEnvironsMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -897,7 +897,7 @@ namespace AxVIZCore3DLib
         public virtual void SetClashTestEnvironsColor(ushort nEnvUseSingleColor, float fRed, float fGreen, float fBlue)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetClashTestEnvironsColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -907,7 +907,7 @@ namespace AxVIZCore3DLib
         public virtual void SetClashTestEnvironsRenderMode(ushort nMode)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetClashTestEnvironsRenderMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -921,7 +921,7 @@ namespace AxVIZCore3DLib
         public virtual void SetClashTestResultColor(ushort nChangeColor, float fRed1, float fGreen1, float fBlue1, float fRed2, float fGreen2, float fBlue2)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetClashTestResultColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -931,7 +931,7 @@ namespace AxVIZCore3DLib
         public virtual void SetClashTestResultRenderMode(ushort nMode)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetClashTestResultRenderMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -945,7 +945,7 @@ namespace AxVIZCore3DLib
         public virtual void SetClashTestEnvironsParam(float fShowRangeMulParam, float fEnvTransparentAlpha, float fColTransparentAlpha1, float fColTransparentAlpha2)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetClashTestEnvironsParam", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -958,7 +958,7 @@ namespace AxVIZCore3DLib
         public virtual ushort GetSceneMode()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetSceneMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
