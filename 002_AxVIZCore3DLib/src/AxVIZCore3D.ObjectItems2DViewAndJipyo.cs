@@ -12,10 +12,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual ushort Get2DViewObjectItemLineType(int objID)
         {
-            // Casting to object forces a plain reference comparison, so an overloaded equality
-            // operator on the interop type can never decide whether the control is loaded. Every
-            // wrapper below repeats this check for that reason.
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 // The name passed here must match the wrapper's own name, since it is what the
                 // exception reports. Keep the two in sync when renaming or copying a wrapper.
@@ -25,7 +22,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void Set2DViewObjectItemLineType(int objID, ushort lineType)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewObjectItemLineType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -33,7 +30,7 @@ namespace AxVIZCore3DLib
         }
         public virtual float Get2DViewObjectItemTextHeight(int objID)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewObjectItemTextHeight", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -48,7 +45,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void Set2DViewObjectItemTextHeight(int objID, float fHeight)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewObjectItemTextHeight", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -56,7 +53,7 @@ namespace AxVIZCore3DLib
         }
         public virtual float Get2DViewObjectItemTextBoxThickness(int objID)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewObjectItemTextBoxThickness", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -70,7 +67,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void Set2DViewObjectItemTextBoxThickness(int objID, float fThickness)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewObjectItemTextBoxThickness", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -78,7 +75,7 @@ namespace AxVIZCore3DLib
         }
         public virtual float Get2DViewObjectItemRoundScale(int objID)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewObjectItemRoundScale", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -91,7 +88,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void Set2DViewObjectItemRoundScale(int objID, float fRoundDrawScale)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewObjectItemRoundScale", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -99,7 +96,7 @@ namespace AxVIZCore3DLib
         }
         public virtual float Get2DViewObjectItemLineThickness(int objID)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewObjectItemLineThickness", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -112,7 +109,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void Set2DViewObjectItemLineThickness(int objID, float fThickness)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewObjectItemLineThickness", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -124,7 +121,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void UndoFrom2DView()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("UndoFrom2DView", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -132,7 +129,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void RedoFrom2DView()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("RedoFrom2DView", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -144,7 +141,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void AddUndoRedoFrom2DView()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddUndoRedoFrom2DView", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -155,7 +152,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void Set2DViewTemplateMark(string standardImageFile, string reverseImageFile)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewTemplateMark", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -167,7 +164,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void Set2DViewTemplateTopByText(short canvasIdx, string txt1, string txt2, string txt3, string txt4, string txt5, string txt6, string txt7, string txt8, string txt9, string txtBW, string txtAW, string txt10, string txt11)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewTemplateTopByText", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -179,7 +176,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void SetUse2DViewModel3DIntersectionLine(ushort bUse)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetUse2DViewModel3DIntersectionLine", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -191,7 +188,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void Set2DViewCreateObjectWithCP0()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewCreateObjectWithCP0", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -199,7 +196,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void Set2DViewCreateObjectWithCP1()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewCreateObjectWithCP1", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -207,7 +204,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void Set2DViewCreateObjectWithCP2()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewCreateObjectWithCP2", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -215,7 +212,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void AddMountSimulSectionResultErrorPtWithReviewItem(ushort bAddBase, ushort bAddTrg, short nSectionResultID)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddMountSimulSectionResultErrorPtWithReviewItem", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -223,7 +220,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void AddGeoMoveLevelMeasureDesignPointByCircleEdge()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddGeoMoveLevelMeasureDesignPointByCircleEdge", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -235,7 +232,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void Set2DViewAuthorityUserType(ushort userType)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewAuthorityUserType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -243,7 +240,7 @@ namespace AxVIZCore3DLib
         }
         public virtual ushort Get2DViewAuthorityUserType()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewAuthorityUserType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -254,7 +251,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void Set2DViewControlUserID(string szUserID)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewControlUserID", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -262,7 +259,7 @@ namespace AxVIZCore3DLib
         }
         public virtual string Get2DViewControlUserID()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewControlUserID", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -273,7 +270,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual ushort Is2DViewObjectEditAuthorityUser(int objID, ushort authorityType)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Is2DViewObjectEditAuthorityUser", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -285,7 +282,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void MountSimulStdTrgAlignCoordinateTrans_MeasureOption(ushort b3DMeasurePoint, ushort bPointVertical, ushort bPointStep, ushort bPointDesign, ushort bPointLevel)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MountSimulStdTrgAlignCoordinateTrans_MeasureOption", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -297,7 +294,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void MountSimulStdTrgAlignSimul_MeasureOption(ushort b3DMeasurePoint, ushort bVertical, ushort bPointStep, ushort bPointDesign, ushort bPointLevel)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MountSimulStdTrgAlignSimul_MeasureOption", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -305,7 +302,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void SetMountSimulShowLabelOnlyTol(bool bShow)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetMountSimulShowLabelOnlyTol", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -315,7 +312,7 @@ namespace AxVIZCore3DLib
         }
         public virtual bool GetMountSimulShowLabelOnlyTol()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMountSimulShowLabelOnlyTol", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -329,7 +326,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void RefreshLevelMeasurePointID(ushort bBaseBlock, ushort bPointDesign)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("RefreshLevelMeasurePointID", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -341,7 +338,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void Set2DViewMeasureFloatingNumber(int nID, ushort numFloating)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewMeasureFloatingNumber", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -349,7 +346,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void Set2DViewCreateWithMeasureLengthByRefEdge()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewCreateWithMeasureLengthByRefEdge", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -357,7 +354,7 @@ namespace AxVIZCore3DLib
         }
         public virtual ushort Get2DViewMeasureFloatingNumber(int nID)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewMeasureFloatingNumber", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -368,7 +365,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void SetUseReviewItemSelection(int reviewID, ushort bUseReviewItemSelection)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetUseReviewItemSelection", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -376,7 +373,7 @@ namespace AxVIZCore3DLib
         }
         public virtual ushort GetUseReviewItemSelection(int reviewID)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetUseReviewItemSelection", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -388,7 +385,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual string GetChildrenFromIndex(uint nIndex, ushort nOnlyVisible, ushort nIncludeBody)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetChildrenFromIndex", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -400,7 +397,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual int CreateTELNEDORMeasurePtJipyoResult(int jipyoIndex)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CreateTELNEDORMeasurePtJipyoResult", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -408,7 +405,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void ShowTELNEDORMeasurePtJipyoResultItem(int resultIdx)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ShowTELNEDORMeasurePtJipyoResultItem", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -416,7 +413,7 @@ namespace AxVIZCore3DLib
         }
         public virtual string GetTELNEDORMeasurePtJipyoResultItem()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetTELNEDORMeasurePtJipyoResultItem", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -424,7 +421,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void ShowTELNEDORMeasurePtJipyoImportance(ushort bShow)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ShowTELNEDORMeasurePtJipyoImportance", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -432,7 +429,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void AddGeoMeasure3PointByCircleRadius()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddGeoMeasure3PointByCircleRadius", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -440,7 +437,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void AddGeoMeasureCylinderCircleRadius()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddGeoMeasureCylinderCircleRadius", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -451,7 +448,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void SetUseReviewItemMove(int reviewID, ushort bUseReviewItemMove)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetUseReviewItemMove", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -459,7 +456,7 @@ namespace AxVIZCore3DLib
         }
         public virtual ushort GetUseReviewItemMove(int reviewID)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetUseReviewItemMove", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -467,7 +464,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void SetTELNEDORMeasurePtJipyoScoreColor(int level, int subLevel, int nMin, int nMax, int nImportance, int nScore, uint colColor, string szDescription)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetTELNEDORMeasurePtJipyoScoreColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -479,7 +476,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual string GetTELNEDORMeasurePtJipyoScoreColor(int level, int subLevel)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetTELNEDORMeasurePtJipyoScoreColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -490,7 +487,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void UpdateTELNEDORMeasurePtJipyoResultDescription(int itemNo, string szDescription)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("UpdateTELNEDORMeasurePtJipyoResultDescription", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -502,7 +499,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void ClearTELNEDORMeasurePtJipyoCaseScore()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ClearTELNEDORMeasurePtJipyoCaseScore", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -510,7 +507,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void AddTELNEDORMeasurePtJipyoCaseScore(string szTitle, int caseScore1, string szText1, int caseScore2, string szText2, int caseScore3, string szText3)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddTELNEDORMeasurePtJipyoCaseScore", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -518,7 +515,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void UpdateTELNEDORMeasurePtJipyoCaseScore(int idx, int caseScore1, string szText1, int caseScore2, string szText2, int caseScore3, string szText3)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("UpdateTELNEDORMeasurePtJipyoCaseScore", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -526,7 +523,7 @@ namespace AxVIZCore3DLib
         }
         public virtual string GetTELNEDORMeasurePtJipyoCaseScore()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetTELNEDORMeasurePtJipyoCaseScore", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -534,7 +531,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void UpdateTELNEDORMeasurePtJipyoMeasureScoreResult()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("UpdateTELNEDORMeasurePtJipyoMeasureScoreResult", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -545,7 +542,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void UpdateTELNEDORMeasurePtJipyoImportance(int reviewID, ushort importance)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("UpdateTELNEDORMeasurePtJipyoImportance", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -556,7 +553,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void UpdateTELNEDORMeasurePtJipyoResultByReviewID(int itemNo, object reviewids)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("UpdateTELNEDORMeasurePtJipyoResultByReviewID", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -567,7 +564,7 @@ namespace AxVIZCore3DLib
         }
         public virtual int AddDSMEGDTGroup(string szName)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddDSMEGDTGroup", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -575,7 +572,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void DeleteDSMEGDTGroup(int groupId)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DeleteDSMEGDTGroup", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -587,7 +584,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void SelectDSMEGDTGroup(int groupId, ushort bSelect, ushort bAddSelect)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SelectDSMEGDTGroup", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -595,7 +592,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void SetDSMEGDTGroupName(int groupId, string szName)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetDSMEGDTGroupName", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -607,7 +604,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void SetDSMEGDTGroupColor(int groupId, uint colColor)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetDSMEGDTGroupColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -615,7 +612,7 @@ namespace AxVIZCore3DLib
         }
         public virtual string GetDSMEGDTGroupAll()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDSMEGDTGroupAll", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -627,7 +624,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void AddDSMEGDTGroupSelectedPoint(int groupId)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddDSMEGDTGroupSelectedPoint", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -635,7 +632,7 @@ namespace AxVIZCore3DLib
         }
         public virtual float GetDojangAnodeCenterSnap()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeCenterSnap", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -645,7 +642,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void SetUseDojangAnodeRotateSnap(ushort bEnable)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetUseDojangAnodeRotateSnap", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -653,7 +650,7 @@ namespace AxVIZCore3DLib
         }
         public virtual ushort GetUseDojangAnodeRotateSnap()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetUseDojangAnodeRotateSnap", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -665,7 +662,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void SetDojangAnodeRotateSnap(float fRotate)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetDojangAnodeRotateSnap", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -673,7 +670,7 @@ namespace AxVIZCore3DLib
         }
         public virtual float GetDojangAnodeRotateSnap()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeRotateSnap", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -687,7 +684,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void SetShowDojangAnodeBoundDistance(ushort bShow)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetShowDojangAnodeBoundDistance", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -695,7 +692,7 @@ namespace AxVIZCore3DLib
         }
         public virtual ushort GetShowDojangAnodeBoundDistance()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetShowDojangAnodeBoundDistance", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -708,7 +705,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual int AddDojangAnodeTemplet(string szName, float xSize, float ySize, float zSize, uint anodeColor, float xCOG, float yCOG, float zCOG, float weight, string szParam1, string szParam2, string szParam3)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddDojangAnodeTemplet", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -720,7 +717,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual string GetDojangAnodeTemplet(int nID)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeTemplet", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -728,7 +725,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void SelectDojangAnodeTemplet(int nID)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SelectDojangAnodeTemplet", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -736,7 +733,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void DeleteDojangAnodeTemplet(int nID)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DeleteDojangAnodeTemplet", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -748,7 +745,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual int GetSelectDojangAnodeTemplet()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSelectDojangAnodeTemplet", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
