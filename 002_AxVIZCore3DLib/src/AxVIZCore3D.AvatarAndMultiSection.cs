@@ -64,8 +64,7 @@ namespace AxVIZCore3DLib {
             if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetFrameSnapString", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string res = ocx.GetFrameSnapString(fPoint, nAxisId);
-            return (string)(res);
+            return ocx.GetFrameSnapString(fPoint, nAxisId);
         }
         public virtual ushort GetBackgroundMode() {
             if (ocx == null) {
@@ -178,8 +177,7 @@ namespace AxVIZCore3DLib {
             if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetObjectsColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string res = ocx.GetObjectsColor(strNodeIndex);
-            return (string)(res);
+            return ocx.GetObjectsColor(strNodeIndex);
         }
         public virtual void SetMoveCameraBackDistAvoidViewCollision(ushort bUse) {
             if (ocx == null) {
@@ -237,8 +235,7 @@ namespace AxVIZCore3DLib {
             if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetSelectionBox", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string res = ocx.GetSelectionBox(iD);
-            return (string)(res);
+            return ocx.GetSelectionBox(iD);
         }
         public virtual void SetSelectSelectionBox(ushort iD) {
             if (ocx == null) {
@@ -272,15 +269,13 @@ namespace AxVIZCore3DLib {
             if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetSelectionBoxSelectedFaceColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string res = ocx.GetSelectionBoxSelectedFaceColor(dwFlag);
-            return (string)(res);
+            return ocx.GetSelectionBoxSelectedFaceColor(dwFlag);
         }
         public virtual string GetSelectionBoxSelectedLineColor(ushort dwFlag) {
             if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetSelectionBoxSelectedLineColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string res = ocx.GetSelectionBoxSelectedLineColor(dwFlag);
-            return (string)(res);
+            return ocx.GetSelectionBoxSelectedLineColor(dwFlag);
         }
         public virtual void ShowAllSelectionBox(ushort nShow, ushort dwFlag) {
             if (ocx == null) {
@@ -353,8 +348,7 @@ namespace AxVIZCore3DLib {
             if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetClashTestTranslationResultItem", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string res = ocx.GetClashTestTranslationResultItem(nTaskId, nTranslationId, nResultId);
-            return (string)(res);
+            return ocx.GetClashTestTranslationResultItem(nTaskId, nTranslationId, nResultId);
         }
         /// <summary>
         /// fMargine keeps its spelling because it follows the viewer's parameter name. The returned
@@ -364,8 +358,7 @@ namespace AxVIZCore3DLib {
             if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetCurrentScreenToFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string res = ocx.GetCurrentScreenToFile(nWidth, nHeight, nQuality, nCurrentWindowSize, nFit, fMargine);
-            return (string)(res);
+            return ocx.GetCurrentScreenToFile(nWidth, nHeight, nQuality, nCurrentWindowSize, nFit, fMargine);
         }
         public virtual void Undo() {
             if (ocx == null) {
@@ -433,15 +426,13 @@ namespace AxVIZCore3DLib {
             if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetAllObjects", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string res = ocx.GetAllObjects(nOnlyVisible, nIncludeBody);
-            return (string)(res);
+            return ocx.GetAllObjects(nOnlyVisible, nIncludeBody);
         }
         public virtual string GetObjectStructure(uint nIndex) {
             if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetObjectStructure", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string res = ocx.GetObjectStructure(nIndex);
-            return (string)(res);
+            return ocx.GetObjectStructure(nIndex);
         }
         /// <summary>
         /// All nine arguments are passed in this order with no range checks. The string result
@@ -451,15 +442,13 @@ namespace AxVIZCore3DLib {
             if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("SetReviewItemImage", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string res = ocx.SetReviewItemImage(nID, nWidth, nHeight, nQuality, nFitInBound, nFitForced, spaceColor, nWindowSize, nUseMemoryBuffer);
-            return (string)(res);
+            return ocx.SetReviewItemImage(nID, nWidth, nHeight, nQuality, nFitInBound, nFitForced, spaceColor, nWindowSize, nUseMemoryBuffer);
         }
         public virtual string GetReviewItemImage(ushort nID) {
             if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetReviewItemImage", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string res = ocx.GetReviewItemImage(nID);
-            return (string)(res);
+            return ocx.GetReviewItemImage(nID);
         }
         /// <summary>
         /// Returns a signed ID, while the other multi-section calls except ShowMultiSectionList
@@ -504,8 +493,7 @@ namespace AxVIZCore3DLib {
             if (ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("GetMultiSectionListCenterPosition", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string res = ocx.GetMultiSectionListCenterPosition(nID, nSubID);
-            return (string)(res);
+            return ocx.GetMultiSectionListCenterPosition(nID, nSubID);
         }
         public virtual void SetMultiSectionListCenterPosition(ushort nID, short nSubID, float x, float y, float z) {
             if (ocx == null) {
