@@ -34,11 +34,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewObjectItemTextHeight", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.Get2DViewObjectItemTextHeight(objID);
-            // The cast fixes the public return type at float whatever the interop signature
-            // returns. If the component ever returned a wider type, the value would be narrowed
-            // here, not in the caller.
-            return (float)varReturn;
+            return ocx.Get2DViewObjectItemTextHeight(objID);
         }
         /// <summary>
         /// The height is forwarded unchanged. Zero or negative values are not rejected here.
@@ -57,10 +53,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewObjectItemTextBoxThickness", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.Get2DViewObjectItemTextBoxThickness(objID);
-            // Same fixed float return as the other float getters. Keep this cast if the interop
-            // return type changes, so callers do not have to change.
-            return (float)varReturn;
+            return ocx.Get2DViewObjectItemTextBoxThickness(objID);
         }
         /// <summary>
         /// The thickness is forwarded unchanged, with no range check.
@@ -79,9 +72,7 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewObjectItemRoundScale", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.Get2DViewObjectItemRoundScale(objID);
-            // Same float cast as the other getters, so the public signature stays float.
-            return (float)varReturn;
+            return ocx.Get2DViewObjectItemRoundScale(objID);
         }
         /// <summary>
         /// The scale is forwarded unchanged, with no range check.
@@ -100,9 +91,8 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewObjectItemLineThickness", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.Get2DViewObjectItemLineThickness(objID);
-            // Same float cast as the other getters. Line thickness reaches callers only as float.
-            return (float)varReturn;
+            // Line thickness reaches callers only as float.
+            return ocx.Get2DViewObjectItemLineThickness(objID);
         }
         /// <summary>
         /// The thickness is forwarded unchanged, with no range check.
@@ -316,10 +306,9 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMountSimulShowLabelOnlyTol", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetMountSimulShowLabelOnlyTol();
             // Returns bool, matching the setter above. Other flag getters in this class return
             // ushort instead.
-            return varReturn;
+            return ocx.GetMountSimulShowLabelOnlyTol();
         }
         /// <summary>
         /// Two ushort flags are forwarded in order, with no checks.
@@ -636,9 +625,8 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeCenterSnap", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetDojangAnodeCenterSnap();
-            // Same float cast as the other float getters. The snap value is exposed only as float.
-            return (float)varReturn;
+            // The snap value is exposed only as float.
+            return ocx.GetDojangAnodeCenterSnap();
         }
         public virtual void SetUseDojangAnodeRotateSnap(ushort bEnable)
         {
@@ -674,10 +662,9 @@ namespace AxVIZCore3DLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeRotateSnap", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetDojangAnodeRotateSnap();
-            // Same float cast as the other float getters. It mirrors the float taken by
+            // The float mirrors the one taken by
             // SetDojangAnodeRotateSnap, so a set and get round trip keeps one type.
-            return (float)varReturn;
+            return ocx.GetDojangAnodeRotateSnap();
         }
         /// <summary>
         /// The show flag is a ushort, paired with the getter below that also returns ushort.
