@@ -506,9 +506,8 @@ namespace AxVIZCore3DLib
             }
             // The returned ushort is handed back unchanged. This wrapper adds no special meaning
             // to any value, such as zero.
-            ushort _retVal = ocx.AddCableItem(groupId, lineColor, shapeType, fRadius, fSize, nShow, 
+            return ocx.AddCableItem(groupId, lineColor, shapeType, fRadius, fSize, nShow, 
                     lineCount, vertexCounts, vertexPoints);
-            return _retVal;
         }
         /// <summary>
         /// nNodeIndex is a uint, and the property text comes back unparsed.
