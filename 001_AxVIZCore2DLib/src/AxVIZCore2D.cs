@@ -77,9 +77,9 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual string GetLayers() {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetLayers", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      // Casting object to string keeps a null result as null. Callers must handle a null return as
+      // A null result is passed on as null. Callers must handle a null return as
       // well as an empty string.
-      return (string)ocx.GetLayers();
+      return ocx.GetLayers();
     }
 
     /// <summary>
@@ -121,7 +121,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual string GetReviews() {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetReviews", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      return (string)ocx.GetReviews();
+      return ocx.GetReviews();
     }
 
     /// <summary>
@@ -234,7 +234,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual string GetSnapshots() {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSnapshots", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      return (string)ocx.GetSnapshots();
+      return ocx.GetSnapshots();
     }
 
     /// <summary>
@@ -242,9 +242,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual short GetStateOfDragTextToClipboard() {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetStateOfDragTextToClipboard", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      // A cast from object to a value type unboxes. It throws InvalidCastException if the control
-      // returns any other boxed type, and NullReferenceException if it returns null.
-      return (short)ocx.GetStateOfDragTextToClipboard();
+      return ocx.GetStateOfDragTextToClipboard();
     }
 
     /// <summary>
@@ -276,7 +274,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual bool GetMeasureRepeatMode() {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMeasureRepeatMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      return (bool)ocx.GetMeasureRepeatMode();
+      return ocx.GetMeasureRepeatMode();
     }
 
     /// <summary>
@@ -301,7 +299,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual bool IsMeasureChanged() {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsMeasureChanged", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      return (bool)ocx.IsMeasureChanged();
+      return ocx.IsMeasureChanged();
     }
 
     /// <summary>
@@ -317,7 +315,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual int GetMeasureLineWidth() {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMeasureLineWidth", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      return (int)ocx.GetMeasureLineWidth();
+      return ocx.GetMeasureLineWidth();
     }
 
     /// <summary>
@@ -408,7 +406,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual int GetDecimalPoint() {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDecimalPoint", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      return (int)ocx.GetDecimalPoint();
+      return ocx.GetDecimalPoint();
     }
 
     /// <summary>
@@ -425,7 +423,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual double GetMeasureScale() {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMeasureScale", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      return (double)ocx.GetMeasureScale();
+      return ocx.GetMeasureScale();
     }
 
     /// <summary>
@@ -441,7 +439,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual bool GetDWGText2Vector() {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDWGText2Vector", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      return (bool)ocx.GetDWGText2Vector();
+      return ocx.GetDWGText2Vector();
     }
 
     /// <summary>
@@ -615,7 +613,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual int GetMeasureItemDecimalPoint(short idx) {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMeasureItemDecimalPoint", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      return (int)ocx.GetMeasureItemDecimalPoint(idx);
+      return ocx.GetMeasureItemDecimalPoint(idx);
     }
 
     /// <summary>
@@ -631,7 +629,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual double GetMeasureItemScale(short idx) {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMeasureItemScale", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      return (double)ocx.GetMeasureItemScale(idx);
+      return ocx.GetMeasureItemScale(idx);
     }
 
     /// <summary>
@@ -639,7 +637,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual double GetTextHeightMulFactor() {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetTextHeightMulFactor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      return (double)ocx.GetTextHeightMulFactor();
+      return ocx.GetTextHeightMulFactor();
     }
 
     /// <summary>
@@ -674,7 +672,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual short GetMeasureUnit() {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMeasureUnit", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      return (short)ocx.GetMeasureUnit();
+      return ocx.GetMeasureUnit();
     }
 
     /// <summary>
@@ -682,7 +680,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual short GetMeasureItemUnit(short idx) {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMeasureItemUnit", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      return (short)ocx.GetMeasureItemUnit(idx);
+      return ocx.GetMeasureItemUnit(idx);
     }
 
     /// <summary>
@@ -690,7 +688,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual bool IsVisualNodeOnlyText(short idx) {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsVisualNodeOnlyText", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      return (bool)ocx.IsVisualNodeOnlyText(idx);
+      return ocx.IsVisualNodeOnlyText(idx);
     }
 
     /// <summary>
@@ -722,7 +720,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual int GetMeasureDrawLineWidth() {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMeasureDrawLineWidth", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      return (int)ocx.GetMeasureDrawLineWidth();
+      return ocx.GetMeasureDrawLineWidth();
     }
 
     /// <summary>
@@ -730,7 +728,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual int GetMeasureDrawLineItemWidth(short idx) {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMeasureDrawLineItemWidth", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      return (int)ocx.GetMeasureDrawLineItemWidth(idx);
+      return ocx.GetMeasureDrawLineItemWidth(idx);
     }
 
     /// <summary>
@@ -746,7 +744,7 @@ namespace AxVIZCore2DLib  {
     /// </summary>
     public  virtual int GetMeasureItemLineWidth(short idx) {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMeasureItemLineWidth", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-      return (int)ocx.GetMeasureItemLineWidth(idx);
+      return ocx.GetMeasureItemLineWidth(idx);
     }
 
     /// <summary>
@@ -788,7 +786,7 @@ namespace AxVIZCore2DLib  {
       if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("OpenHttpUrl", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
       // The url is passed on without any format check. The ushort result is returned unchanged for
       // the caller to test.
-      return (ushort)ocx.OpenHttpUrl(url);
+      return ocx.OpenHttpUrl(url);
     }
 
     /// <summary>
