@@ -12,21 +12,17 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual ushort Get2DViewObjectItemLineType(int objID)
         {
-            // Casting to object forces a plain reference comparison, so an overloaded equality
-            // operator on the interop type can never decide whether the control is loaded. Every
-            // wrapper below repeats this check for that reason.
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 // The name passed here must match the wrapper's own name, since it is what the
                 // exception reports. Keep the two in sync when renaming or copying a wrapper.
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewObjectItemLineType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.Get2DViewObjectItemLineType(objID);
-            return varReturn;
+            return ocx.Get2DViewObjectItemLineType(objID);
         }
         public virtual void Set2DViewObjectItemLineType(int objID, ushort lineType)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewObjectItemLineType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -34,22 +30,18 @@ namespace AxVIZCore3DLib
         }
         public virtual float Get2DViewObjectItemTextHeight(int objID)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewObjectItemTextHeight", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.Get2DViewObjectItemTextHeight(objID);
-            // The cast fixes the public return type at float whatever the interop signature
-            // returns. If the component ever returned a wider type, the value would be narrowed
-            // here, not in the caller.
-            return (float)varReturn;
+            return ocx.Get2DViewObjectItemTextHeight(objID);
         }
         /// <summary>
         /// The height is forwarded unchanged. Zero or negative values are not rejected here.
         /// </summary>
         public virtual void Set2DViewObjectItemTextHeight(int objID, float fHeight)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewObjectItemTextHeight", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -57,21 +49,18 @@ namespace AxVIZCore3DLib
         }
         public virtual float Get2DViewObjectItemTextBoxThickness(int objID)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewObjectItemTextBoxThickness", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.Get2DViewObjectItemTextBoxThickness(objID);
-            // Same fixed float return as the other float getters. Keep this cast if the interop
-            // return type changes, so callers do not have to change.
-            return (float)varReturn;
+            return ocx.Get2DViewObjectItemTextBoxThickness(objID);
         }
         /// <summary>
         /// The thickness is forwarded unchanged, with no range check.
         /// </summary>
         public virtual void Set2DViewObjectItemTextBoxThickness(int objID, float fThickness)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewObjectItemTextBoxThickness", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -79,20 +68,18 @@ namespace AxVIZCore3DLib
         }
         public virtual float Get2DViewObjectItemRoundScale(int objID)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewObjectItemRoundScale", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.Get2DViewObjectItemRoundScale(objID);
-            // Same float cast as the other getters, so the public signature stays float.
-            return (float)varReturn;
+            return ocx.Get2DViewObjectItemRoundScale(objID);
         }
         /// <summary>
         /// The scale is forwarded unchanged, with no range check.
         /// </summary>
         public virtual void Set2DViewObjectItemRoundScale(int objID, float fRoundDrawScale)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewObjectItemRoundScale", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -100,20 +87,19 @@ namespace AxVIZCore3DLib
         }
         public virtual float Get2DViewObjectItemLineThickness(int objID)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewObjectItemLineThickness", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.Get2DViewObjectItemLineThickness(objID);
-            // Same float cast as the other getters. Line thickness reaches callers only as float.
-            return (float)varReturn;
+            // Line thickness reaches callers only as float.
+            return ocx.Get2DViewObjectItemLineThickness(objID);
         }
         /// <summary>
         /// The thickness is forwarded unchanged, with no range check.
         /// </summary>
         public virtual void Set2DViewObjectItemLineThickness(int objID, float fThickness)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewObjectItemLineThickness", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -125,7 +111,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void UndoFrom2DView()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("UndoFrom2DView", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -133,7 +119,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void RedoFrom2DView()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("RedoFrom2DView", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -145,7 +131,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void AddUndoRedoFrom2DView()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddUndoRedoFrom2DView", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -156,7 +142,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void Set2DViewTemplateMark(string standardImageFile, string reverseImageFile)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewTemplateMark", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -168,7 +154,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void Set2DViewTemplateTopByText(short canvasIdx, string txt1, string txt2, string txt3, string txt4, string txt5, string txt6, string txt7, string txt8, string txt9, string txtBW, string txtAW, string txt10, string txt11)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewTemplateTopByText", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -180,7 +166,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void SetUse2DViewModel3DIntersectionLine(ushort bUse)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetUse2DViewModel3DIntersectionLine", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -192,7 +178,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void Set2DViewCreateObjectWithCP0()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewCreateObjectWithCP0", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -200,7 +186,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void Set2DViewCreateObjectWithCP1()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewCreateObjectWithCP1", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -208,7 +194,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void Set2DViewCreateObjectWithCP2()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewCreateObjectWithCP2", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -216,7 +202,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void AddMountSimulSectionResultErrorPtWithReviewItem(ushort bAddBase, ushort bAddTrg, short nSectionResultID)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddMountSimulSectionResultErrorPtWithReviewItem", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -224,7 +210,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void AddGeoMoveLevelMeasureDesignPointByCircleEdge()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddGeoMoveLevelMeasureDesignPointByCircleEdge", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -236,7 +222,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void Set2DViewAuthorityUserType(ushort userType)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewAuthorityUserType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -244,19 +230,18 @@ namespace AxVIZCore3DLib
         }
         public virtual ushort Get2DViewAuthorityUserType()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewAuthorityUserType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.Get2DViewAuthorityUserType();
-            return varReturn;
+            return ocx.Get2DViewAuthorityUserType();
         }
         /// <summary>
         /// The id string is passed as is, with no trimming or null check in this wrapper.
         /// </summary>
         public virtual void Set2DViewControlUserID(string szUserID)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewControlUserID", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -264,24 +249,22 @@ namespace AxVIZCore3DLib
         }
         public virtual string Get2DViewControlUserID()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewControlUserID", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.Get2DViewControlUserID();
-            return varReturn;
+            return ocx.Get2DViewControlUserID();
         }
         /// <summary>
         /// The answer is returned as a ushort, not a bool, so callers must compare it numerically.
         /// </summary>
         public virtual ushort Is2DViewObjectEditAuthorityUser(int objID, ushort authorityType)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Is2DViewObjectEditAuthorityUser", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.Is2DViewObjectEditAuthorityUser(objID, authorityType);
-            return varReturn;
+            return ocx.Is2DViewObjectEditAuthorityUser(objID, authorityType);
         }
         /// <summary>
         /// Five ushort flags in a fixed order with no names at the call site. Swapping two of them
@@ -289,7 +272,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void MountSimulStdTrgAlignCoordinateTrans_MeasureOption(ushort b3DMeasurePoint, ushort bPointVertical, ushort bPointStep, ushort bPointDesign, ushort bPointLevel)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MountSimulStdTrgAlignCoordinateTrans_MeasureOption", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -301,7 +284,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void MountSimulStdTrgAlignSimul_MeasureOption(ushort b3DMeasurePoint, ushort bVertical, ushort bPointStep, ushort bPointDesign, ushort bPointLevel)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MountSimulStdTrgAlignSimul_MeasureOption", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -309,7 +292,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void SetMountSimulShowLabelOnlyTol(bool bShow)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetMountSimulShowLabelOnlyTol", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -319,21 +302,20 @@ namespace AxVIZCore3DLib
         }
         public virtual bool GetMountSimulShowLabelOnlyTol()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMountSimulShowLabelOnlyTol", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetMountSimulShowLabelOnlyTol();
             // Returns bool, matching the setter above. Other flag getters in this class return
             // ushort instead.
-            return varReturn;
+            return ocx.GetMountSimulShowLabelOnlyTol();
         }
         /// <summary>
         /// Two ushort flags are forwarded in order, with no checks.
         /// </summary>
         public virtual void RefreshLevelMeasurePointID(ushort bBaseBlock, ushort bPointDesign)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("RefreshLevelMeasurePointID", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -345,7 +327,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void Set2DViewMeasureFloatingNumber(int nID, ushort numFloating)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewMeasureFloatingNumber", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -353,7 +335,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void Set2DViewCreateWithMeasureLengthByRefEdge()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Set2DViewCreateWithMeasureLengthByRefEdge", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -361,19 +343,18 @@ namespace AxVIZCore3DLib
         }
         public virtual ushort Get2DViewMeasureFloatingNumber(int nID)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DViewMeasureFloatingNumber", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.Get2DViewMeasureFloatingNumber(nID);
-            return varReturn;
+            return ocx.Get2DViewMeasureFloatingNumber(nID);
         }
         /// <summary>
         /// A per-review flag keyed by reviewID. The getter below returns it as a ushort.
         /// </summary>
         public virtual void SetUseReviewItemSelection(int reviewID, ushort bUseReviewItemSelection)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetUseReviewItemSelection", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -381,12 +362,11 @@ namespace AxVIZCore3DLib
         }
         public virtual ushort GetUseReviewItemSelection(int reviewID)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetUseReviewItemSelection", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetUseReviewItemSelection(reviewID);
-            return varReturn;
+            return ocx.GetUseReviewItemSelection(reviewID);
         }
         /// <summary>
         /// The index is unsigned, and both filter flags are ushort. The child list returns as a
@@ -394,12 +374,11 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual string GetChildrenFromIndex(uint nIndex, ushort nOnlyVisible, ushort nIncludeBody)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetChildrenFromIndex", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetChildrenFromIndex(nIndex, nOnlyVisible, nIncludeBody);
-            return varReturn;
+            return ocx.GetChildrenFromIndex(nIndex, nOnlyVisible, nIncludeBody);
         }
         /// <summary>
         /// The int result comes straight from the component, and this wrapper does not interpret
@@ -407,16 +386,15 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual int CreateTELNEDORMeasurePtJipyoResult(int jipyoIndex)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CreateTELNEDORMeasurePtJipyoResult", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.CreateTELNEDORMeasurePtJipyoResult(jipyoIndex);
-            return varReturn;
+            return ocx.CreateTELNEDORMeasurePtJipyoResult(jipyoIndex);
         }
         public virtual void ShowTELNEDORMeasurePtJipyoResultItem(int resultIdx)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ShowTELNEDORMeasurePtJipyoResultItem", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -424,16 +402,15 @@ namespace AxVIZCore3DLib
         }
         public virtual string GetTELNEDORMeasurePtJipyoResultItem()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetTELNEDORMeasurePtJipyoResultItem", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetTELNEDORMeasurePtJipyoResultItem();
-            return varReturn;
+            return ocx.GetTELNEDORMeasurePtJipyoResultItem();
         }
         public virtual void ShowTELNEDORMeasurePtJipyoImportance(ushort bShow)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ShowTELNEDORMeasurePtJipyoImportance", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -441,7 +418,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void AddGeoMeasure3PointByCircleRadius()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddGeoMeasure3PointByCircleRadius", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -449,7 +426,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void AddGeoMeasureCylinderCircleRadius()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddGeoMeasureCylinderCircleRadius", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -460,7 +437,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void SetUseReviewItemMove(int reviewID, ushort bUseReviewItemMove)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetUseReviewItemMove", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -468,16 +445,15 @@ namespace AxVIZCore3DLib
         }
         public virtual ushort GetUseReviewItemMove(int reviewID)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetUseReviewItemMove", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetUseReviewItemMove(reviewID);
-            return varReturn;
+            return ocx.GetUseReviewItemMove(reviewID);
         }
         public virtual void SetTELNEDORMeasurePtJipyoScoreColor(int level, int subLevel, int nMin, int nMax, int nImportance, int nScore, uint colColor, string szDescription)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetTELNEDORMeasurePtJipyoScoreColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -489,19 +465,18 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual string GetTELNEDORMeasurePtJipyoScoreColor(int level, int subLevel)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetTELNEDORMeasurePtJipyoScoreColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetTELNEDORMeasurePtJipyoScoreColor(level, subLevel);
-            return varReturn;
+            return ocx.GetTELNEDORMeasurePtJipyoScoreColor(level, subLevel);
         }
         /// <summary>
         /// The description string is forwarded unchanged. The item is chosen by itemNo.
         /// </summary>
         public virtual void UpdateTELNEDORMeasurePtJipyoResultDescription(int itemNo, string szDescription)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("UpdateTELNEDORMeasurePtJipyoResultDescription", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -513,7 +488,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void ClearTELNEDORMeasurePtJipyoCaseScore()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ClearTELNEDORMeasurePtJipyoCaseScore", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -521,7 +496,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void AddTELNEDORMeasurePtJipyoCaseScore(string szTitle, int caseScore1, string szText1, int caseScore2, string szText2, int caseScore3, string szText3)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddTELNEDORMeasurePtJipyoCaseScore", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -529,7 +504,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void UpdateTELNEDORMeasurePtJipyoCaseScore(int idx, int caseScore1, string szText1, int caseScore2, string szText2, int caseScore3, string szText3)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("UpdateTELNEDORMeasurePtJipyoCaseScore", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -537,16 +512,15 @@ namespace AxVIZCore3DLib
         }
         public virtual string GetTELNEDORMeasurePtJipyoCaseScore()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetTELNEDORMeasurePtJipyoCaseScore", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetTELNEDORMeasurePtJipyoCaseScore();
-            return varReturn;
+            return ocx.GetTELNEDORMeasurePtJipyoCaseScore();
         }
         public virtual void UpdateTELNEDORMeasurePtJipyoMeasureScoreResult()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("UpdateTELNEDORMeasurePtJipyoMeasureScoreResult", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -557,7 +531,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void UpdateTELNEDORMeasurePtJipyoImportance(int reviewID, ushort importance)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("UpdateTELNEDORMeasurePtJipyoImportance", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -568,7 +542,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void UpdateTELNEDORMeasurePtJipyoResultByReviewID(int itemNo, object reviewids)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("UpdateTELNEDORMeasurePtJipyoResultByReviewID", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -579,16 +553,15 @@ namespace AxVIZCore3DLib
         }
         public virtual int AddDSMEGDTGroup(string szName)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddDSMEGDTGroup", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.AddDSMEGDTGroup(szName);
-            return varReturn;
+            return ocx.AddDSMEGDTGroup(szName);
         }
         public virtual void DeleteDSMEGDTGroup(int groupId)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DeleteDSMEGDTGroup", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -600,7 +573,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void SelectDSMEGDTGroup(int groupId, ushort bSelect, ushort bAddSelect)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SelectDSMEGDTGroup", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -608,7 +581,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void SetDSMEGDTGroupName(int groupId, string szName)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetDSMEGDTGroupName", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -620,7 +593,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void SetDSMEGDTGroupColor(int groupId, uint colColor)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetDSMEGDTGroupColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -628,12 +601,11 @@ namespace AxVIZCore3DLib
         }
         public virtual string GetDSMEGDTGroupAll()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDSMEGDTGroupAll", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetDSMEGDTGroupAll();
-            return varReturn;
+            return ocx.GetDSMEGDTGroupAll();
         }
         /// <summary>
         /// Forwards the group id only. Which points count as selected is determined inside the
@@ -641,7 +613,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void AddDSMEGDTGroupSelectedPoint(int groupId)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddDSMEGDTGroupSelectedPoint", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -649,17 +621,16 @@ namespace AxVIZCore3DLib
         }
         public virtual float GetDojangAnodeCenterSnap()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeCenterSnap", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetDojangAnodeCenterSnap();
-            // Same float cast as the other float getters. The snap value is exposed only as float.
-            return (float)varReturn;
+            // The snap value is exposed only as float.
+            return ocx.GetDojangAnodeCenterSnap();
         }
         public virtual void SetUseDojangAnodeRotateSnap(ushort bEnable)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetUseDojangAnodeRotateSnap", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -667,12 +638,11 @@ namespace AxVIZCore3DLib
         }
         public virtual ushort GetUseDojangAnodeRotateSnap()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetUseDojangAnodeRotateSnap", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetUseDojangAnodeRotateSnap();
-            return varReturn;
+            return ocx.GetUseDojangAnodeRotateSnap();
         }
         /// <summary>
         /// The rotation is forwarded as float. The ushort flag set by SetUseDojangAnodeRotateSnap
@@ -680,7 +650,7 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual void SetDojangAnodeRotateSnap(float fRotate)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetDojangAnodeRotateSnap", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -688,21 +658,20 @@ namespace AxVIZCore3DLib
         }
         public virtual float GetDojangAnodeRotateSnap()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeRotateSnap", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetDojangAnodeRotateSnap();
-            // Same float cast as the other float getters. It mirrors the float taken by
+            // The float mirrors the one taken by
             // SetDojangAnodeRotateSnap, so a set and get round trip keeps one type.
-            return (float)varReturn;
+            return ocx.GetDojangAnodeRotateSnap();
         }
         /// <summary>
         /// The show flag is a ushort, paired with the getter below that also returns ushort.
         /// </summary>
         public virtual void SetShowDojangAnodeBoundDistance(ushort bShow)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetShowDojangAnodeBoundDistance", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -710,12 +679,11 @@ namespace AxVIZCore3DLib
         }
         public virtual ushort GetShowDojangAnodeBoundDistance()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetShowDojangAnodeBoundDistance", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetShowDojangAnodeBoundDistance();
-            return varReturn;
+            return ocx.GetShowDojangAnodeBoundDistance();
         }
         /// <summary>
         /// Twelve arguments are forwarded positionally, and several neighbouring ones share the
@@ -724,12 +692,11 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual int AddDojangAnodeTemplet(string szName, float xSize, float ySize, float zSize, uint anodeColor, float xCOG, float yCOG, float zCOG, float weight, string szParam1, string szParam2, string szParam3)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddDojangAnodeTemplet", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.AddDojangAnodeTemplet(szName, xSize, ySize, zSize, anodeColor, xCOG, yCOG, zCOG, weight, szParam1, szParam2, szParam3);
-            return varReturn;
+            return ocx.AddDojangAnodeTemplet(szName, xSize, ySize, zSize, anodeColor, xCOG, yCOG, zCOG, weight, szParam1, szParam2, szParam3);
         }
         /// <summary>
         /// The template comes back as a single string from the component. Nothing here parses or
@@ -737,16 +704,15 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual string GetDojangAnodeTemplet(int nID)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDojangAnodeTemplet", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetDojangAnodeTemplet(nID);
-            return varReturn;
+            return ocx.GetDojangAnodeTemplet(nID);
         }
         public virtual void SelectDojangAnodeTemplet(int nID)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SelectDojangAnodeTemplet", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -754,7 +720,7 @@ namespace AxVIZCore3DLib
         }
         public virtual void DeleteDojangAnodeTemplet(int nID)
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DeleteDojangAnodeTemplet", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -766,12 +732,11 @@ namespace AxVIZCore3DLib
         /// </summary>
         public virtual int GetSelectDojangAnodeTemplet()
         {
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSelectDojangAnodeTemplet", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            var varReturn = ocx.GetSelectDojangAnodeTemplet();
-            return varReturn;
+            return ocx.GetSelectDojangAnodeTemplet();
         }
     }
 }

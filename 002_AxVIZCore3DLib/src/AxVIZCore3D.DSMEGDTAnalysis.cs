@@ -101,10 +101,8 @@ namespace AxVIZCore3DLib
     {
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("GetDSMEGDTAnalysisBase", AxHost.ActiveXInvokeKind.MethodInvoke);
-      // A direct cast of the control's return value to string yields null if the control returns
-      // null, so callers should expect null as well as empty text.
-      System.String retVal = (System.String) ocx.GetDSMEGDTAnalysisBase();
-      return retVal;
+      // The control may return null, so callers should expect null as well as empty text.
+      return ocx.GetDSMEGDTAnalysisBase();
     }
 
 
@@ -112,9 +110,8 @@ namespace AxVIZCore3DLib
     {
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("GetDSMEGDTAnalysisStartAxis", AxHost.ActiveXInvokeKind.MethodInvoke);
-      // The string cast yields null if the control returns null.
-      System.String retVal = (System.String) ocx.GetDSMEGDTAnalysisStartAxis();
-      return retVal;
+      // A null string from the control is passed on as null.
+      return ocx.GetDSMEGDTAnalysisStartAxis();
     }
 
 
@@ -122,10 +119,7 @@ namespace AxVIZCore3DLib
     {
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("CreateDSMEGDTAnalysisBaseCenterPoint", AxHost.ActiveXInvokeKind.MethodInvoke);
-      // This is an unboxing cast to Int32. A null or differently typed return from the control
-      // throws InvalidCastException rather than producing zero.
-      System.Int32 retVal = (System.Int32) ocx.CreateDSMEGDTAnalysisBaseCenterPoint();
-      return retVal;
+      return ocx.CreateDSMEGDTAnalysisBaseCenterPoint();
     }
 
 
@@ -269,9 +263,8 @@ namespace AxVIZCore3DLib
     {
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("GetDSMEGDTLineAll", AxHost.ActiveXInvokeKind.MethodInvoke);
-      // The string cast yields null if the control returns null.
-      System.String retVal = (System.String) ocx.GetDSMEGDTLineAll();
-      return retVal;
+      // A null string from the control is passed on as null.
+      return ocx.GetDSMEGDTLineAll();
     }
 
 
@@ -279,9 +272,8 @@ namespace AxVIZCore3DLib
     {
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("GetDSMEGDTLine", AxHost.ActiveXInvokeKind.MethodInvoke);
-      // lineID is not checked here. The string cast passes a null return on as null.
-      System.String retVal = (System.String) ocx.GetDSMEGDTLine( lineID);
-      return retVal;
+      // lineID is not checked here. A null return is passed on as null.
+      return ocx.GetDSMEGDTLine( lineID);
     }
 
 
@@ -325,9 +317,8 @@ namespace AxVIZCore3DLib
     {
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("GetDSMEGDTMeasureAll", AxHost.ActiveXInvokeKind.MethodInvoke);
-      // The string cast yields null if the control returns null.
-      System.String retVal = (System.String) ocx.GetDSMEGDTMeasureAll();
-      return retVal;
+      // A null string from the control is passed on as null.
+      return ocx.GetDSMEGDTMeasureAll();
     }
 
 
@@ -336,8 +327,7 @@ namespace AxVIZCore3DLib
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("GetDSMEGDTMeasure", AxHost.ActiveXInvokeKind.MethodInvoke);
       // measureID is not validated here, and a null return comes back as null.
-      System.String retVal = (System.String) ocx.GetDSMEGDTMeasure( measureID);
-      return retVal;
+      return ocx.GetDSMEGDTMeasure( measureID);
     }
 
 
@@ -438,10 +428,7 @@ namespace AxVIZCore3DLib
     {
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("GetTELNEDORMeasurePtJipyoSelectCase", AxHost.ActiveXInvokeKind.MethodInvoke);
-      // This is an unboxing cast to Int32, so the control must return a boxed Int32. Any other
-      // type, or null, throws InvalidCastException.
-      System.Int32 retVal = (System.Int32) ocx.GetTELNEDORMeasurePtJipyoSelectCase();
-      return retVal;
+      return ocx.GetTELNEDORMeasurePtJipyoSelectCase();
     }
 
 
@@ -567,10 +554,7 @@ namespace AxVIZCore3DLib
     {
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("IsSelectedAndShowObject", AxHost.ActiveXInvokeKind.MethodInvoke);
-      // This is an unboxing cast to Boolean. A null result, or a different boxed type such as an
-      // integer flag, throws InvalidCastException instead of being converted.
-      System.Boolean retVal = (System.Boolean) ocx.IsSelectedAndShowObject();
-      return retVal;
+      return ocx.IsSelectedAndShowObject();
     }
 
 
@@ -615,10 +599,7 @@ namespace AxVIZCore3DLib
     {
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("GetDojangAnodeJuctionAreaByNodeID", AxHost.ActiveXInvokeKind.MethodInvoke);
-      // This is an unboxing cast, so it throws InvalidCastException unless the control returns a
-      // boxed Single. A null return also throws, rather than giving zero.
-      System.Single retVal = (System.Single) ocx.GetDojangAnodeJuctionAreaByNodeID( pNodeIDList1, pNodeIDList2);
-      return retVal;
+      return ocx.GetDojangAnodeJuctionAreaByNodeID( pNodeIDList1, pNodeIDList2);
     }
 
 
@@ -635,14 +616,13 @@ namespace AxVIZCore3DLib
 
 
     /// <summary>
-    /// The string cast returns null if the control returns null.
+    /// A null string from the control is passed on as null.
     /// </summary>
     public virtual   string GetMarkupDescription( System.UInt32 nReviewID)
     {
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("GetMarkupDescription", AxHost.ActiveXInvokeKind.MethodInvoke);
-      System.String retVal = (System.String) ocx.GetMarkupDescription( nReviewID);
-      return retVal;
+      return ocx.GetMarkupDescription( nReviewID);
     }
 
 
@@ -658,14 +638,13 @@ namespace AxVIZCore3DLib
 
 
     /// <summary>
-    /// The string cast returns null if the control gives back null.
+    /// A null string from the control is passed on as null.
     /// </summary>
     public virtual   string Get2DViewObjectDescription( int objID)
     {
       if(ocx == null)
         throw new AxHost.InvalidActiveXStateException("Get2DViewObjectDescription", AxHost.ActiveXInvokeKind.MethodInvoke);
-      System.String retVal = (System.String) ocx.Get2DViewObjectDescription( objID);
-      return retVal;
+      return ocx.Get2DViewObjectDescription( objID);
     }
 
 

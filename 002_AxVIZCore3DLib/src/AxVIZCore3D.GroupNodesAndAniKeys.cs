@@ -13,7 +13,7 @@ namespace AxVIZCore3DLib
             // The ocx field stays null until the ActiveX control has been created and attached to
             // this host. Every wrapper in this class checks it first, so a call made before the
             // handle exists or after disposal throws instead of dereferencing null.
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 // The first argument is the member name reported by the exception. Keep it
                 // identical to the method name when renaming, because it is only a string literal
@@ -22,21 +22,19 @@ namespace AxVIZCore3DLib
             }
             // The result comes back as a single string produced by the viewer. Callers parse it
             // themselves, and this wrapper does not check its content or format.
-            string retVal = ocx.GetAnimationGroupModelDataString();
-			return retVal;
+            return ocx.GetAnimationGroupModelDataString();
         }
 
         public virtual string GetAnimationGroupCameraDataString()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetAnimationGroupCameraDataString", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The camera data is fetched by a separate call from the model data, so each string
             // reflects the viewer state only at the moment of its own call.
-            string retVal = ocx.GetAnimationGroupCameraDataString();
-			return retVal;
+            return ocx.GetAnimationGroupCameraDataString();
         }
 
         /// <summary>
@@ -46,12 +44,11 @@ namespace AxVIZCore3DLib
         public virtual ushort IsGroupAnimationByID(int iD)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("IsGroupAnimationByID", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort retVal = ocx.IsGroupAnimationByID(iD);
-			return retVal;
+            return ocx.IsGroupAnimationByID(iD);
         }
 
         /// <summary>
@@ -61,7 +58,7 @@ namespace AxVIZCore3DLib
         public virtual void SetAnimationGroupSubData(int nID, ushort nType, string startDate, string checkDate, string endDate)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetAnimationGroupSubData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -72,12 +69,11 @@ namespace AxVIZCore3DLib
         public virtual string GetAnimationGroupSubData(int nID)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetAnimationGroupSubData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = ocx.GetAnimationGroupSubData(nID);
-			return retVal;
+            return ocx.GetAnimationGroupSubData(nID);
         }
 
         /// <summary>
@@ -87,7 +83,7 @@ namespace AxVIZCore3DLib
         public virtual void SetAniKeyAnimationGroupAnimation(int nID, ushort bGroupAnimation)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetAniKeyAnimationGroupAnimation", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -102,7 +98,7 @@ namespace AxVIZCore3DLib
         public virtual void UpdateGroupAniKey(int nID, float fTime, ushort groupId, ushort bShowKey, ushort bHideKey, ushort bChangeColorKey, ushort bBlinkColorKey, float fShowHideEffectSecondLength, float fShowHideEffectMoveLength, string strAxis, float fChangeColorEffectSecondLength, ushort bChangeColorEffectRestoreSrcColor, uint colChangeColorEffectColor, float fBlinkColorEffectSecondLength, ushort bBlinkColorEffectRestoreState, uint colBlinkColorEffectColor, string strTitle)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("UpdateGroupAniKey", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -114,7 +110,7 @@ namespace AxVIZCore3DLib
         public virtual void SetAniKeyActivate(int nID, ushort bActivate)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetAniKeyActivate", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -127,7 +123,7 @@ namespace AxVIZCore3DLib
         public virtual void ShowVRMode(ushort showSky, ushort showSea)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("ShowVRMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -140,18 +136,17 @@ namespace AxVIZCore3DLib
         public virtual ushort IsHideMeasureUnitString()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("IsHideMeasureUnitString", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort retVal = ocx.IsHideMeasureUnitString();
-			return retVal;
+            return ocx.IsHideMeasureUnitString();
         }
 
         public virtual void SetHideMeasureUnitString(ushort bHideUnitString)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetHideMeasureUnitString", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -161,7 +156,7 @@ namespace AxVIZCore3DLib
         public virtual void SelectGroup(int nID)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SelectGroup", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -175,7 +170,7 @@ namespace AxVIZCore3DLib
         public virtual void ViewFocusGroup(int nID, ushort bZoom, ushort bAni)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("ViewFocusGroup", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -185,7 +180,7 @@ namespace AxVIZCore3DLib
         public virtual void SetPivotByGroup(int nID)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetPivotByGroup", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -195,18 +190,17 @@ namespace AxVIZCore3DLib
         public virtual ushort IsUseWireBoxRenderUnderControl()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("IsUseWireBoxRenderUnderControl", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort retVal = ocx.IsUseWireBoxRenderUnderControl();
-			return retVal;
+            return ocx.IsUseWireBoxRenderUnderControl();
         }
 
         public virtual void UseWireBoxRenderUnderControl(ushort bUse)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("UseWireBoxRenderUnderControl", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -220,18 +214,17 @@ namespace AxVIZCore3DLib
         public virtual uint GetWireBoxRenderUnderControlLineColor()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetWireBoxRenderUnderControlLineColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint retVal = ocx.GetWireBoxRenderUnderControlLineColor();
-			return retVal;
+            return ocx.GetWireBoxRenderUnderControlLineColor();
         }
 
         public virtual void SetWireBoxRenderUnderControlLineColor(uint colLine)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetWireBoxRenderUnderControlLineColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -244,20 +237,17 @@ namespace AxVIZCore3DLib
         public virtual float GetWireBoxRenderUnderControlLineWidth()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetWireBoxRenderUnderControlLineWidth", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            // The explicit float cast keeps the return type fixed even if the interface's declared
-            // type differs.
-            float retVal = (float)(ocx.GetWireBoxRenderUnderControlLineWidth());
-			return retVal;
+            return ocx.GetWireBoxRenderUnderControlLineWidth();
         }
 
         public virtual void SetWireBoxRenderUnderControlLineWidth(float fLineWidth)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetWireBoxRenderUnderControlLineWidth", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -270,7 +260,7 @@ namespace AxVIZCore3DLib
         public virtual void SetReadVizAsPart(ushort nMode)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetReadVizAsPart", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -280,7 +270,7 @@ namespace AxVIZCore3DLib
         public virtual void SetWriteVizAsPart(ushort nMode)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetWriteVizAsPart", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -293,18 +283,17 @@ namespace AxVIZCore3DLib
         public virtual string FireEventOnClick()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("FireEventOnClick", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = ocx.FireEventOnClick();
-			return retVal;
+            return ocx.FireEventOnClick();
         }
 
         public virtual void SetAniKeyTitle(int nID, string strTitle)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetAniKeyTitle", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -318,36 +307,33 @@ namespace AxVIZCore3DLib
         public virtual string GetSelectionBoxCOGPoint(ushort iD, ushort nCrossBoundBox)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetSelectionBoxCOGPoint", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The centre point comes back as a string to be parsed by the caller.
-            string retVal = ocx.GetSelectionBoxCOGPoint(iD, nCrossBoundBox);
-			return retVal;
+            return ocx.GetSelectionBoxCOGPoint(iD, nCrossBoundBox);
         }
 
         public virtual string GetSelectionBoxInnerObjects(ushort iD, ushort nCrossBoundBox)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetSelectionBoxInnerObjects", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = ocx.GetSelectionBoxInnerObjects(iD, nCrossBoundBox);
-			return retVal;
+            return ocx.GetSelectionBoxInnerObjects(iD, nCrossBoundBox);
         }
 
         public virtual string GetModelBoundBox()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetModelBoundBox", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The bounds are returned as text, and any parsing into numbers belongs to the caller.
-            string retVal = ocx.GetModelBoundBox();
-			return retVal;
+            return ocx.GetModelBoundBox();
         }
 
         /// <summary>
@@ -357,7 +343,7 @@ namespace AxVIZCore3DLib
         public virtual void LoadNode(uint nNodeIndex, ushort nApplyShapeCache, ushort nShow)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("LoadNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -370,12 +356,11 @@ namespace AxVIZCore3DLib
         public virtual string GetGridItems(ushort nAxis)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetGridItems", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = ocx.GetGridItems(nAxis);
-			return retVal;
+            return ocx.GetGridItems(nAxis);
         }
 
         /// <summary>
@@ -386,32 +371,30 @@ namespace AxVIZCore3DLib
         public virtual short CreateGroupNode(string title, ushort nodeType, short parentId)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("CreateGroupNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // parentId is signed, which lets values outside the ushort id range, such as negative
             // ones, be forwarded. Their meaning is defined by the viewer.
-            short retVal = ocx.CreateGroupNode(title, nodeType, parentId);
-			return retVal;
+            return ocx.CreateGroupNode(title, nodeType, parentId);
         }
 
         public virtual ushort RenameGroupNode(ushort iD, string title)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("RenameGroupNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // A ushort status is returned, and this wrapper does not turn it into an exception.
-            ushort retVal = ocx.RenameGroupNode(iD, title);
-			return retVal;
+            return ocx.RenameGroupNode(iD, title);
         }
 
         public virtual void DeleteGroupNode(ushort iD)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("DeleteGroupNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -425,23 +408,21 @@ namespace AxVIZCore3DLib
         public virtual ushort GetGroupNodeCount()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetGroupNodeCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort retVal = ocx.GetGroupNodeCount();
-			return retVal;
+            return ocx.GetGroupNodeCount();
         }
 
         public virtual string GetGroupNode(ushort iD)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetGroupNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = ocx.GetGroupNode(iD);
-			return retVal;
+            return ocx.GetGroupNode(iD);
         }
 
         /// <summary>
@@ -451,7 +432,7 @@ namespace AxVIZCore3DLib
         public virtual void DeleteAllGroupNode()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("DeleteAllGroupNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -465,7 +446,7 @@ namespace AxVIZCore3DLib
         public virtual void AddModelNodeToGroupNode(ushort iD)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("AddModelNodeToGroupNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -475,7 +456,7 @@ namespace AxVIZCore3DLib
         public virtual void DeleteAllModelNodeFromGroupNode(ushort iD)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("DeleteAllModelNodeFromGroupNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -485,18 +466,17 @@ namespace AxVIZCore3DLib
         public virtual string GetModelNodeFromGroupNode(ushort iD)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetModelNodeFromGroupNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = ocx.GetModelNodeFromGroupNode(iD);
-			return retVal;
+            return ocx.GetModelNodeFromGroupNode(iD);
         }
 
         public virtual void ShowGroupModelNode(ushort iD, ushort show)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("ShowGroupModelNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -506,7 +486,7 @@ namespace AxVIZCore3DLib
         public virtual void SelectGroupModelNode(ushort iD)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SelectGroupModelNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -516,18 +496,17 @@ namespace AxVIZCore3DLib
         public virtual string GetAllGroups()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetAllGroups", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = ocx.GetAllGroups();
-			return retVal;
+            return ocx.GetAllGroups();
         }
 
         public virtual void HideDeselectModelNodeFromGroupNode(ushort iD)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("HideDeselectModelNodeFromGroupNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -541,7 +520,7 @@ namespace AxVIZCore3DLib
         public virtual void DeleteAllAniKey()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("DeleteAllAniKey", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -551,7 +530,7 @@ namespace AxVIZCore3DLib
         public virtual void DeleteAniKey(int iD)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("DeleteAniKey", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -564,7 +543,7 @@ namespace AxVIZCore3DLib
         public virtual void MoveAniKey(int iD, float fTime)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("MoveAniKey", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -578,12 +557,11 @@ namespace AxVIZCore3DLib
         public virtual int GetAniKeyNum()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetAniKeyNum", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = ocx.GetAniKeyNum();
-			return retVal;
+            return ocx.GetAniKeyNum();
         }
 
         /// <summary>
@@ -593,7 +571,7 @@ namespace AxVIZCore3DLib
         public virtual void SetAniKeyAnimationTimeLength(float fTimeLength)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetAniKeyAnimationTimeLength", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -603,12 +581,11 @@ namespace AxVIZCore3DLib
         public virtual float GetAniKeyAnimationTimeLength()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetAniKeyAnimationTimeLength", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            float retVal = (float)(ocx.GetAniKeyAnimationTimeLength());
-			return retVal;
+            return ocx.GetAniKeyAnimationTimeLength();
         }
 
         /// <summary>
@@ -618,12 +595,11 @@ namespace AxVIZCore3DLib
         public virtual int CreateAniKey(float fTime, ushort nUseCamera, ushort nUseModel)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("CreateAniKey", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = ocx.CreateAniKey(fTime, nUseCamera, nUseModel);
-			return retVal;
+            return ocx.CreateAniKey(fTime, nUseCamera, nUseModel);
         }
 
         /// <summary>
@@ -633,23 +609,21 @@ namespace AxVIZCore3DLib
         public virtual int CreateMakerAniKey(float fTime, string strTitle)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("CreateMakerAniKey", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = ocx.CreateMakerAniKey(fTime, strTitle);
-			return retVal;
+            return ocx.CreateMakerAniKey(fTime, strTitle);
         }
 
         public virtual string GetAniKeyData(int iD)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetAniKeyData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = ocx.GetAniKeyData(iD);
-			return retVal;
+            return ocx.GetAniKeyData(iD);
         }
 
         /// <summary>
@@ -658,7 +632,7 @@ namespace AxVIZCore3DLib
         public virtual void StartAniKeyAnimation(ushort nUseStartCurrentPosition, float fStartTime)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("StartAniKeyAnimation", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -668,27 +642,25 @@ namespace AxVIZCore3DLib
         public virtual float GetAniKeyAnimationCurrentTime()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetAniKeyAnimationCurrentTime", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            float retVal = (float)(ocx.GetAniKeyAnimationCurrentTime());
-			return retVal;
+            return ocx.GetAniKeyAnimationCurrentTime();
         }
 
         /// <summary>
-        /// Pausing also returns a float, cast explicitly like the other float getters, so the
+        /// Pausing also returns a float, like the other float getters, so the
         /// caller gets a time value from the same call.
         /// </summary>
         public virtual float PauseAniKeyAnimation()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("PauseAniKeyAnimation", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            float retVal = (float)(ocx.PauseAniKeyAnimation());
-			return retVal;
+            return ocx.PauseAniKeyAnimation();
         }
 
         /// <summary>
@@ -698,7 +670,7 @@ namespace AxVIZCore3DLib
         public virtual void SetCurrentAniKeyAnimation(float fTime)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetCurrentAniKeyAnimation", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -708,7 +680,7 @@ namespace AxVIZCore3DLib
         public virtual void SetCurrentAniKeyAnimationByID(int iD)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetCurrentAniKeyAnimationByID", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -722,7 +694,7 @@ namespace AxVIZCore3DLib
         public virtual void SetAniKeyAnimationUseCameraKeyMode(ushort nUseCameraKey)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetAniKeyAnimationUseCameraKeyMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -732,18 +704,17 @@ namespace AxVIZCore3DLib
         public virtual ushort GetAniKeyAnimationUseCameraKeyMode()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetAniKeyAnimationUseCameraKeyMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort retVal = ocx.GetAniKeyAnimationUseCameraKeyMode();
-			return retVal;
+            return ocx.GetAniKeyAnimationUseCameraKeyMode();
         }
 
         public virtual void SetAniKeyAnimationUseModelKeyMode(ushort nUseModelKey)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetAniKeyAnimationUseModelKeyMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -753,12 +724,11 @@ namespace AxVIZCore3DLib
         public virtual ushort GetAniKeyAnimationUseModelKeyMode()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetAniKeyAnimationUseModelKeyMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort retVal = ocx.GetAniKeyAnimationUseModelKeyMode();
-			return retVal;
+            return ocx.GetAniKeyAnimationUseModelKeyMode();
         }
 
         /// <summary>
@@ -767,7 +737,7 @@ namespace AxVIZCore3DLib
         public virtual void SetAniKeyAnimationRepeatMode(ushort nRepeat)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetAniKeyAnimationRepeatMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -777,12 +747,11 @@ namespace AxVIZCore3DLib
         public virtual ushort GetAniKeyAnimationRepeatMode()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetAniKeyAnimationRepeatMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort retVal = ocx.GetAniKeyAnimationRepeatMode();
-			return retVal;
+            return ocx.GetAniKeyAnimationRepeatMode();
         }
 
         /// <summary>
@@ -792,7 +761,7 @@ namespace AxVIZCore3DLib
         public virtual void MoveGroupNode(ushort iD, ushort index)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("MoveGroupNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -806,7 +775,7 @@ namespace AxVIZCore3DLib
         public virtual void ChangeParentGroupNode(short newParentId, ushort iD, short index)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("ChangeParentGroupNode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -820,12 +789,11 @@ namespace AxVIZCore3DLib
         public virtual string GetAniKeyDataByIndex(int nIndex)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetAniKeyDataByIndex", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = ocx.GetAniKeyDataByIndex(nIndex);
-			return retVal;
+            return ocx.GetAniKeyDataByIndex(nIndex);
         }
 
         /// <summary>
@@ -835,12 +803,11 @@ namespace AxVIZCore3DLib
         public virtual uint GetSelectedObjectCount(ushort nOnlyParent)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetSelectedObjectCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint retVal = ocx.GetSelectedObjectCount(nOnlyParent);
-			return retVal;
+            return ocx.GetSelectedObjectCount(nOnlyParent);
         }
 
         /// <summary>
@@ -849,7 +816,7 @@ namespace AxVIZCore3DLib
         public virtual void SetGroupNodeSort(ushort typeAsc, ushort nameAsc)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetGroupNodeSort", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -862,7 +829,7 @@ namespace AxVIZCore3DLib
         public virtual void SetClashTestTaskAuthor(ushort nTaskId, string machineName, string userName)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetClashTestTaskAuthor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -876,7 +843,7 @@ namespace AxVIZCore3DLib
         public virtual void SetSelectionBoxSize(ushort iD, float fMinX, float fMinY, float fMinZ, float fMaxX, float fMaxY, float fMaxZ)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetSelectionBoxSize", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -886,7 +853,7 @@ namespace AxVIZCore3DLib
         public virtual void SetClashTestTaskBottomLevel(ushort nTaskId, ushort nLevel)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetClashTestTaskBottomLevel", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -896,19 +863,17 @@ namespace AxVIZCore3DLib
         public virtual float GetAvatarBowWalkHeight()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetAvatarBowWalkHeight", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            // The height is returned as a float through an explicit cast.
-            float retVal = (float)(ocx.GetAvatarBowWalkHeight());
-			return retVal;
+            return ocx.GetAvatarBowWalkHeight();
         }
 
         public virtual void SetAvatarBowWalkHeight(float fHeight)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetAvatarBowWalkHeight", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -918,7 +883,7 @@ namespace AxVIZCore3DLib
         public virtual void SetClashTestEnvironsMode(ushort nMode)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetClashTestEnvironsMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -932,7 +897,7 @@ namespace AxVIZCore3DLib
         public virtual void SetClashTestEnvironsColor(ushort nEnvUseSingleColor, float fRed, float fGreen, float fBlue)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetClashTestEnvironsColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -942,7 +907,7 @@ namespace AxVIZCore3DLib
         public virtual void SetClashTestEnvironsRenderMode(ushort nMode)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetClashTestEnvironsRenderMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -956,7 +921,7 @@ namespace AxVIZCore3DLib
         public virtual void SetClashTestResultColor(ushort nChangeColor, float fRed1, float fGreen1, float fBlue1, float fRed2, float fGreen2, float fBlue2)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetClashTestResultColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -966,7 +931,7 @@ namespace AxVIZCore3DLib
         public virtual void SetClashTestResultRenderMode(ushort nMode)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetClashTestResultRenderMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -980,7 +945,7 @@ namespace AxVIZCore3DLib
         public virtual void SetClashTestEnvironsParam(float fShowRangeMulParam, float fEnvTransparentAlpha, float fColTransparentAlpha1, float fColTransparentAlpha2)
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SetClashTestEnvironsParam", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -993,12 +958,11 @@ namespace AxVIZCore3DLib
         public virtual ushort GetSceneMode()
         {
             
-            if ((object)ocx == null)
+            if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetSceneMode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            ushort retVal = ocx.GetSceneMode();
-			return retVal;
+            return ocx.GetSceneMode();
         }
         
     }
