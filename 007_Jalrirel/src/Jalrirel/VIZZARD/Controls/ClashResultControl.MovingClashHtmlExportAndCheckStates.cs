@@ -64,7 +64,7 @@ namespace Jalrirel.VIZZARD.Controls
         List<ClashResultVO> list1 = DataManager.ClashTestExceptionManager.GetList(clashTaskVo.Index, clashTaskVo.TranslationID, clashTaskVo.ResultList);
         if (bAssembly)
         {
-          this.gcClashTestResult.DataSource = (object) this.ClashDataAssemblyMapping(list1);
+          this.gcClashTestResult.DataSource = this.ClashDataAssemblyMapping(list1);
         }
         else
         {
@@ -73,13 +73,13 @@ namespace Jalrirel.VIZZARD.Controls
             list1[index1].ResultFlagString = enumUtil.GetStrClashResultFlag(list1[index1].ResultFlag);
             list1[index1].ResultTypeString = enumUtil.GetStrClashResultType(list1[index1].ResultType);
           }
-          this.gcClashTestResult.DataSource = (object) list1;
+          this.gcClashTestResult.DataSource = list1;
         }
         // When all four image slots are off, no snapshots are made. The image dialog and the
         // OpenGL buffer mode are skipped too.
         if ((int) Jalrirel.VIZZARD.Configuration.ClashTestOption.ResultExportImage1 == 0 && (int) Jalrirel.VIZZARD.Configuration.ClashTestOption.ResultExportImage2 == 0 && ((int) Jalrirel.VIZZARD.Configuration.ClashTestOption.ResultExportImage3 == 0 && Jalrirel.VIZZARD.Configuration.ClashTestOption.ResultExportImage4 == CLASHRESULT_EXPORTTYPE.NONE))
           flag1 = true;
-        num1 += new List<int>((IEnumerable<int>) GridViewUtil.GetFilerSotringList(this.gvClashTestResult)).Count;
+        num1 += new List<int>(GridViewUtil.GetFilerSotringList(this.gvClashTestResult)).Count;
       }
       DialogResult dialogResult = DialogResult.None;
       if (!flag1)
@@ -122,7 +122,7 @@ namespace Jalrirel.VIZZARD.Controls
         List<ClashResultVO> list1 = DataManager.ClashTestExceptionManager.GetList(clashTaskVo.Index, clashTaskVo.TranslationID, clashTaskVo.ResultList);
         if (bAssembly)
         {
-          this.gcClashTestResult.DataSource = (object) this.ClashDataAssemblyMapping(list1);
+          this.gcClashTestResult.DataSource = this.ClashDataAssemblyMapping(list1);
         }
         else
         {
@@ -131,7 +131,7 @@ namespace Jalrirel.VIZZARD.Controls
             list1[index1].ResultFlagString = enumUtil.GetStrClashResultFlag(list1[index1].ResultFlag);
             list1[index1].ResultTypeString = enumUtil.GetStrClashResultType(list1[index1].ResultType);
           }
-          this.gcClashTestResult.DataSource = (object) list1;
+          this.gcClashTestResult.DataSource = list1;
         }
         if (!flag1)
         {
@@ -139,13 +139,13 @@ namespace Jalrirel.VIZZARD.Controls
           // range was already set from all tasks' rows.
           if (this.progress == null || !this.progress.Visible)
           {
-            this.progress = new Jalrirel.VIZZARD.Dialogs.frmProgress(string.Format("{0} {1}", (object) clashTaskVo.Title, (object) Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0021", "간섭결과 이미지 생성")));
+            this.progress = new Jalrirel.VIZZARD.Dialogs.frmProgress(string.Format("{0} {1}", clashTaskVo.Title, Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0021", "간섭결과 이미지 생성")));
             this.progress.TopMost = true;
             this.progress.InitProgressBar(0, num1);
             this.progress.Show();
           }
           else
-            this.progress.Text = string.Format("{0} {1}", (object) clashTaskVo.Title, (object) Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0021", "간섭결과 이미지 생성"));
+            this.progress.Text = string.Format("{0} {1}", clashTaskVo.Title, Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0021", "간섭결과 이미지 생성"));
           // Only a Yes from FrmExportImage clears all four snapshot paths of every visible row
           // before MakeDefaultSnapshot runs.
           if (dialogResult == DialogResult.Yes)
@@ -176,8 +176,8 @@ namespace Jalrirel.VIZZARD.Controls
             int count1 = clashTaskVo.FixedGroupNodes.Count;
             string empty4 = string.Empty;
             if (count1 > 1)
-              empty4 = string.Format(" {1}{0}", (object) (count1 - 1), (object) Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
-            empty2 = string.Format(empty2, (object) (str1 + "1"), (object) (ClashResultControl.EncodeHtml(clashTaskVo.FixedGroupNodes[0].NodeName) + empty4));
+              empty4 = string.Format(" {1}{0}", (count1 - 1), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
+            empty2 = string.Format(empty2, (str1 + "1"), (ClashResultControl.EncodeHtml(clashTaskVo.FixedGroupNodes[0].NodeName) + empty4));
             break;
           case CtType.CtTypeSelGroup:
             empty1 = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0046", "장비검사");
@@ -185,8 +185,8 @@ namespace Jalrirel.VIZZARD.Controls
             int count2 = clashTaskVo.FixedGroupNodes.Count;
             string empty6 = string.Empty;
             if (count2 > 1)
-              empty6 = string.Format(" {1}{0}", (object) (count2 - 1), (object) Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
-            empty2 = string.Format(empty2, (object) (str1 + "1"), (object) (ClashResultControl.EncodeHtml(clashTaskVo.FixedGroupNodes[0].NodeName) + empty6));
+              empty6 = string.Format(" {1}{0}", (count2 - 1), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
+            empty2 = string.Format(empty2, (str1 + "1"), (ClashResultControl.EncodeHtml(clashTaskVo.FixedGroupNodes[0].NodeName) + empty6));
             break;
           case CtType.CtTypeG2G:
             empty1 = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0047", "그룹검사");
@@ -196,10 +196,10 @@ namespace Jalrirel.VIZZARD.Controls
             string empty8 = string.Empty;
             string empty9 = string.Empty;
             if (count3 > 1)
-              empty8 = string.Format(" {1}{0}", (object) (count3 - 1), (object) Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
+              empty8 = string.Format(" {1}{0}", (count3 - 1), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
             if (count4 > 1)
-              empty9 = string.Format(" {1}{0}", (object) (count4 - 1), (object) Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
-            empty2 = string.Format(empty2, (object) (str1 + "1"), (object) (ClashResultControl.EncodeHtml(clashTaskVo.FixedGroupNodes[0].NodeName) + empty8), (object) (str1 + "2"), (object) (ClashResultControl.EncodeHtml(clashTaskVo.MovingGroupNodes[0].NodeName) + empty9));
+              empty9 = string.Format(" {1}{0}", (count4 - 1), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
+            empty2 = string.Format(empty2, (str1 + "1"), (ClashResultControl.EncodeHtml(clashTaskVo.FixedGroupNodes[0].NodeName) + empty8), (str1 + "2"), (ClashResultControl.EncodeHtml(clashTaskVo.MovingGroupNodes[0].NodeName) + empty9));
             break;
           case CtType.CtTypeMoving:
             empty1 = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0010", "이동검사");
@@ -209,12 +209,12 @@ namespace Jalrirel.VIZZARD.Controls
             string empty11 = string.Empty;
             string empty12 = string.Empty;
             if (count5 > 1)
-              empty11 = string.Format(" {1}{0}", (object) (count5 - 1), (object) Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
+              empty11 = string.Format(" {1}{0}", (count5 - 1), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
             if (count6 > 1)
-              empty12 = string.Format(" {1}{0}", (object) (count6 - 1), (object) Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
+              empty12 = string.Format(" {1}{0}", (count6 - 1), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
             str1 = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0044", "고정그룹");
             string str5 = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0153", "이동그룹");
-            empty2 = string.Format(empty2, (object) str1, (object) (ClashResultControl.EncodeHtml(clashTaskVo.FixedGroupNodes[0].NodeName) + empty11), (object) str5, (object) (ClashResultControl.EncodeHtml(clashTaskVo.MovingGroupNodes[0].NodeName) + empty12));
+            empty2 = string.Format(empty2, str1, (ClashResultControl.EncodeHtml(clashTaskVo.FixedGroupNodes[0].NodeName) + empty11), str5, (ClashResultControl.EncodeHtml(clashTaskVo.MovingGroupNodes[0].NodeName) + empty12));
             break;
         }
         // {0} is the task title, {1} the check type and {2} the style block. The group lines are
@@ -232,24 +232,24 @@ namespace Jalrirel.VIZZARD.Controls
         if (clashTaskVo.bClearance)
         {
           string str6 = "<span class=\"name\">{0}</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"></span>";
-          str7 = !string.IsNullOrEmpty(str7) ? str7 + "\n" + string.Format(str6, (object) resource1, (object) clearanceTolerance) : string.Format(str6, (object) resource1, (object) clearanceTolerance);
+          str7 = !string.IsNullOrEmpty(str7) ? str7 + "\n" + string.Format(str6, resource1, clearanceTolerance) : string.Format(str6, resource1, clearanceTolerance);
         }
         if (clashTaskVo.bRange)
         {
           string str6 = "<span class=\"name\">{0}</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"></span>";
-          str7 = !string.IsNullOrEmpty(str7) ? str7 + "\n" + string.Format(str6, (object) resource2, (object) rangeTolerance) : string.Format(str6, (object) resource2, (object) rangeTolerance);
+          str7 = !string.IsNullOrEmpty(str7) ? str7 + "\n" + string.Format(str6, resource2, rangeTolerance) : string.Format(str6, resource2, rangeTolerance);
         }
         if (clashTaskVo.bPenet)
         {
           string str6 = "<span class=\"name\">{0}</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"></span>";
-          str7 = !string.IsNullOrEmpty(str7) ? str7 + "\n" + string.Format(str6, (object) resource3, (object) contractTolerance) : string.Format(str6, (object) resource3, (object) contractTolerance);
+          str7 = !string.IsNullOrEmpty(str7) ? str7 + "\n" + string.Format(str6, resource3, contractTolerance) : string.Format(str6, resource3, contractTolerance);
         }
         // {0} is the exported count as "N ea", {1} the run info and {2} the clash entries. This
         // part closes the div, body and html.
         string str8 = "<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0032", "전체 개수") + "</span><span class=\"value\">{0}</span><span class=\"namevaluepair\"></span>{1}\r\n{2}\r\n</div>\r\n</body></html>";
         string str9 = "<span class=\"name\">{0}</span><span class=\"value\">{3}</span><span class=\"namevaluepair\"></span>\r\n<span class=\"name\">{1}</span><span class=\"value\">{4}</span><span class=\"namevaluepair\"></span>\r\n<span class=\"name\">{2}</span><span class=\"value\">{5}</span><span class=\"namevaluepair\"></span>";
         // A missing TestTime prints nothing. Otherwise it prints as yyyy-MM-dd HH:mm.
-        string str10 = string.Format(str9, (object) Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0050", "수행일자"), (object) Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0051", "장비명"), (object) Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0052", "사용자"), !clashTaskVo.TestTime.HasValue ? (object) string.Empty : (object) clashTaskVo.TestTime.Value.ToString("yyyy-MM-dd HH:mm"), (object) ClashResultControl.EncodeHtml(clashTaskVo.MachineName), (object) ClashResultControl.EncodeHtml(clashTaskVo.UserName));
+        string str10 = string.Format(str9, Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0050", "수행일자"), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0051", "장비명"), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0052", "사용자"), !clashTaskVo.TestTime.HasValue ? string.Empty : clashTaskVo.TestTime.Value.ToString("yyyy-MM-dd HH:mm"), ClashResultControl.EncodeHtml(clashTaskVo.MachineName), ClashResultControl.EncodeHtml(clashTaskVo.UserName));
         string str11 = "\r\n<style>\r\nbody { font-family: georgia, sans-serif; }\r\nh1, h2, h3, h4, h5 { font-family: arial,sans-serif; text-transform: capitalize; }\r\nspan.namevaluepair { display: block; }\r\nspan.name { width: 7em; color: blue; display: inline-block; }\r\nspan.lname {width: 7em; color: blue; display: inline; margin-left: 2em; }\r\nspan.value { color: black; display: inline; margin-left: 1em; }\r\ndiv.viewpoint { background-color: white; border: 1px solid black; margin: 1em; padding: 1em; }\r\ndiv.animation { background-color: silver; border: 1px solid black; margin: 1em; padding: 1em; }\r\ndiv.comment { background-color: rgb(255,255,204); border: 1px solid black; margin: 1em; padding: 1em; }\r\nimg { float: right; width: 9em; height: 9em; margin-right: 1em; }\r\nspan.camera { margin-left: 1em; float: left; }\r\nspan.camera span.namevaluepair span.name { width: 2em; display: inline-block; }\r\ndiv.spacer { clear: both; margin: 0px; padding: 0px; white-space: pre; }\r\n</style>";
         List<ClashResultVO> clashResultVoList = this.gvClashTestResult.DataSource as List<ClashResultVO>;
         // Taken from the first row only, so one template is used for the whole report. An empty
@@ -285,7 +285,7 @@ namespace Jalrirel.VIZZARD.Controls
               string empty2_1 = string.Empty;
               // For output C:\out\report.html and title T1, images go to C:\out\reportT1_Files,
               // and entry 1's slot 4 becomes reportT11_image4.jpg.
-              string path2 = string.Format("{0}{1}", (object) Path.GetFileNameWithoutExtension(strOutputPath), (object) clashTaskVo.Title);
+              string path2 = string.Format("{0}{1}", Path.GetFileNameWithoutExtension(strOutputPath), clashTaskVo.Title);
               string directoryName = Path.GetDirectoryName(strOutputPath);
               string str2 = directoryName + "\\" + path2 + "_Files";
               string empty4 = string.Empty;
@@ -303,7 +303,7 @@ namespace Jalrirel.VIZZARD.Controls
                   // Overwrites, so exporting again to the same name replaces older images.
                   File.Copy(row2.SnapshotPath4, empty6, true);
                 }
-                empty2_1 += string.Format(str12, (object) ClashResultControl.EncodeHtml(empty6), (object) ClashResultControl.EncodeHtml(empty6), (object) ClashResultControl.EncodeHtml(empty4));
+                empty2_1 += string.Format(str12, ClashResultControl.EncodeHtml(empty6), ClashResultControl.EncodeHtml(empty6), ClashResultControl.EncodeHtml(empty4));
               }
               if (row2.IsSnapshot3)
               {
@@ -315,7 +315,7 @@ namespace Jalrirel.VIZZARD.Controls
                   empty6 = str2 + "\\" + empty4;
                   File.Copy(row2.SnapshotPath3, empty6, true);
                 }
-                empty2_1 += string.Format(str12, (object) ClashResultControl.EncodeHtml(empty6), (object) ClashResultControl.EncodeHtml(empty6), (object) ClashResultControl.EncodeHtml(empty4));
+                empty2_1 += string.Format(str12, ClashResultControl.EncodeHtml(empty6), ClashResultControl.EncodeHtml(empty6), ClashResultControl.EncodeHtml(empty4));
               }
               if (row2.IsSnapshot2)
               {
@@ -327,7 +327,7 @@ namespace Jalrirel.VIZZARD.Controls
                   empty6 = str2 + "\\" + empty4;
                   File.Copy(row2.SnapshotPath2, empty6, true);
                 }
-                empty2_1 += string.Format(str12, (object) ClashResultControl.EncodeHtml(empty6), (object) ClashResultControl.EncodeHtml(empty6), (object) ClashResultControl.EncodeHtml(empty4));
+                empty2_1 += string.Format(str12, ClashResultControl.EncodeHtml(empty6), ClashResultControl.EncodeHtml(empty6), ClashResultControl.EncodeHtml(empty4));
               }
               if (row2.IsSnapshot1)
               {
@@ -339,14 +339,14 @@ namespace Jalrirel.VIZZARD.Controls
                   empty6 = str2 + "\\" + empty4;
                   File.Copy(row2.SnapshotPath1, empty6, true);
                 }
-                empty2_1 += string.Format(str12, (object) ClashResultControl.EncodeHtml(empty6), (object) ClashResultControl.EncodeHtml(empty6), (object) ClashResultControl.EncodeHtml(empty4));
+                empty2_1 += string.Format(str12, ClashResultControl.EncodeHtml(empty6), ClashResultControl.EncodeHtml(empty6), ClashResultControl.EncodeHtml(empty4));
               }
               // Distance prints with two decimals, e.g. 12.3456 gives 12.35. In the comment, only
               // CRLF pairs become line breaks.
               if (flag2)
-                stringBuilder.AppendFormat(format, (object) empty2_1, (object) num2, (object) enumUtil.GetStrClashResultFlag(row2.ResultFlag), (object) enumUtil.GetStrClashResultType(row2.ResultType), (object) row2.Distance.ToString("0.00"), (object) ClashResultControl.EncodeHtml(row2.ClashLocation), (object) ClashResultControl.EncodeHtml(row2.ClashFrameLocation), (object) ClashResultControl.EncodeHtml(row2.NodeAName), (object) ClashResultControl.EncodeHtml(row2.NodeBName), (object) WebUtility.HtmlEncode(row2.Comment).Replace("\r\n", "<br />"));
+                stringBuilder.AppendFormat(format, empty2_1, num2, enumUtil.GetStrClashResultFlag(row2.ResultFlag), enumUtil.GetStrClashResultType(row2.ResultType), row2.Distance.ToString("0.00"), ClashResultControl.EncodeHtml(row2.ClashLocation), ClashResultControl.EncodeHtml(row2.ClashFrameLocation), ClashResultControl.EncodeHtml(row2.NodeAName), ClashResultControl.EncodeHtml(row2.NodeBName), WebUtility.HtmlEncode(row2.Comment).Replace("\r\n", "<br />"));
               else
-                stringBuilder.AppendFormat(format, (object) empty2_1, (object) num2, (object) enumUtil.GetStrClashResultFlag(row2.ResultFlag), (object) enumUtil.GetStrClashResultType(row2.ResultType), (object) row2.Distance.ToString("0.00"), (object) ClashResultControl.EncodeHtml(row2.ClashLocation), (object) ClashResultControl.EncodeHtml(row2.NodeAName), (object) ClashResultControl.EncodeHtml(row2.NodeBName), (object) WebUtility.HtmlEncode(row2.Comment).Replace("\r\n", "<br />"));
+                stringBuilder.AppendFormat(format, empty2_1, num2, enumUtil.GetStrClashResultFlag(row2.ResultFlag), enumUtil.GetStrClashResultType(row2.ResultType), row2.Distance.ToString("0.00"), ClashResultControl.EncodeHtml(row2.ClashLocation), ClashResultControl.EncodeHtml(row2.NodeAName), ClashResultControl.EncodeHtml(row2.NodeBName), WebUtility.HtmlEncode(row2.Comment).Replace("\r\n", "<br />"));
             }
             catch (Exception ex)
             {
@@ -356,12 +356,12 @@ namespace Jalrirel.VIZZARD.Controls
             }
           }
         }
-        empty14 = string.Format(empty14 + empty2, (object) ClashResultControl.EncodeHtml(clashTaskVo.Title), (object) empty1, (object) str11);
-        string path2_2 = string.Format(str8, (object) (Convert.ToString(num2) + " ea"), (object) str10, (object) stringBuilder.ToString());
+        empty14 = string.Format(empty14 + empty2, ClashResultControl.EncodeHtml(clashTaskVo.Title), empty1, str11);
+        string path2_2 = string.Format(str8, (Convert.ToString(num2) + " ea"), str10, stringBuilder.ToString());
         string empty2_2 = empty14 + str7 + path2_2;
         // One file per task: C:\out\report.html with title T1 gives C:\out\reportT1.html. Two
         // tasks with the same title write to the same file, and the later one wins.
-        writePath = string.Format("{0}\\{1}{2}{3}", (object) Path.GetDirectoryName(strOutputPath), (object) Path.GetFileNameWithoutExtension(strOutputPath), (object) clashTaskVo.Title, (object) Path.GetExtension(strOutputPath));
+        writePath = string.Format("{0}\\{1}{2}{3}", Path.GetDirectoryName(strOutputPath), Path.GetFileNameWithoutExtension(strOutputPath), clashTaskVo.Title, Path.GetExtension(strOutputPath));
         // This overload writes UTF-8 without a BOM, which matches the charset meta tag.
         File.WriteAllText(writePath, empty2_2.ToString());
       }
