@@ -77,7 +77,7 @@ namespace Jalrirel.VIZZARD.Controls
         }
         // When all four image slots are off, no snapshots are made. The image dialog and the
         // OpenGL buffer mode are skipped too.
-        if ((int) Jalrirel.VIZZARD.Configuration.ClashTestOption.ResultExportImage1 == 0 && (int) Jalrirel.VIZZARD.Configuration.ClashTestOption.ResultExportImage2 == 0 && ((int) Jalrirel.VIZZARD.Configuration.ClashTestOption.ResultExportImage3 == 0 && Jalrirel.VIZZARD.Configuration.ClashTestOption.ResultExportImage4 == CLASHRESULT_EXPORTTYPE.NONE))
+        if (Jalrirel.VIZZARD.Configuration.ClashTestOption.ResultExportImage1 == CLASHRESULT_EXPORTTYPE.NONE && Jalrirel.VIZZARD.Configuration.ClashTestOption.ResultExportImage2 == CLASHRESULT_EXPORTTYPE.NONE && (Jalrirel.VIZZARD.Configuration.ClashTestOption.ResultExportImage3 == CLASHRESULT_EXPORTTYPE.NONE && Jalrirel.VIZZARD.Configuration.ClashTestOption.ResultExportImage4 == CLASHRESULT_EXPORTTYPE.NONE))
           flag1 = true;
         num1 += new List<int>(GridViewUtil.GetFilerSotringList(this.gvClashTestResult)).Count;
       }
