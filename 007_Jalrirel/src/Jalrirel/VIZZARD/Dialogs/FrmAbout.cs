@@ -85,8 +85,7 @@ namespace Jalrirel.VIZZARD.Dialogs
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}

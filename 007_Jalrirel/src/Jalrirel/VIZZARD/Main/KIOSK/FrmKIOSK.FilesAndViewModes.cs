@@ -505,8 +505,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
                     // On a failed import the open-file list is rebuilt from the viewer's file
                     // nodes, so it matches what actually loaded. If nothing loaded, the method
                     // stops without notifying.
-                    bool flag = IVIZZARD.ImportFiles(this.vizcore, fileList);
-                    if (flag == false)
+                    if (IVIZZARD.ImportFiles(this.vizcore, fileList) == false)
                     {
                         String[] modelList = IVIZZARD.GetFileNodeList(this.vizcore);
                         OpenFile3DManager.Clear();
