@@ -175,9 +175,9 @@ namespace Jalrirel.VIZZARD.Controls
         {
             string mask = "d";
             
-            // Decimals are allowed only when ProductMajorType is 0 and the integer box is
+            // Decimals are allowed only when ProductMajorType is VIZZARD and the integer box is
             // unchecked. In every other case, input is whole numbers.
-            if ((int)Jalrirel.VIZZARD.Configuration.ProductMajorType == 0 && !ckUseUnitInteger.Checked)
+            if (Jalrirel.VIZZARD.Configuration.ProductMajorType == ProductMajorTypes.VIZZARD && !ckUseUnitInteger.Checked)
             {
                 bFloatValue = true;
                 mask = "f";
