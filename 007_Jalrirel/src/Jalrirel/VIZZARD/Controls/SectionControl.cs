@@ -226,7 +226,7 @@ namespace Jalrirel.VIZZARD.Controls
                 int type = IVIZZARD.GetMultiSectionListType(vizcore, i);
                 // Type codes handled here: 0 plane, 1 box, 2 inner box with 3 planes, 3 inner box
                 // with 6 planes. Any other code is treated as an inner box.
-                if (type == 0)
+                if (type == (int)PeldaNo.SectionTypes.SECTION)
                 {
                     vo.SectionType = PeldaNo.SectionTypes.SECTION;
 
@@ -239,7 +239,7 @@ namespace Jalrirel.VIZZARD.Controls
                     vo.Select = values[2] == "1" ? true : false;
                     vo.ClipingType = (SectionClipingTypes)Convert.ToInt32(values[3]);
                 }
-                else if (type == 1)
+                else if (type == (int)PeldaNo.SectionTypes.SECTION_BOX)
                 {
                     vo.SectionType = PeldaNo.SectionTypes.SECTION_BOX;
 
@@ -251,7 +251,7 @@ namespace Jalrirel.VIZZARD.Controls
                     vo.Select = false;
                     vo.ClipingType = (SectionClipingTypes)Convert.ToInt32(values[3]);
                 }
-                else if (type == 3)
+                else if (type == (int)PeldaNo.SectionTypes.SECTION_INBOX6)
                 {
                     vo.SectionType = PeldaNo.SectionTypes.SECTION_INBOX6;
                     string strInfo = IVIZZARD.GetMultiSectionBoxInfo(vizcore, vo.ID);
@@ -280,7 +280,7 @@ namespace Jalrirel.VIZZARD.Controls
 
                 // SetSectionVO returned early for the box, so the label already shows the stored
                 // title. From here on, vo.Title holds the localized default instead.
-                if (type == 1)
+                if (type == (int)PeldaNo.SectionTypes.SECTION_BOX)
                 {
                     vo.SectionType = PeldaNo.SectionTypes.SECTION_BOX;
                     vo.Title = ResourceManager.GetResource("TXT0071", "단면상자");
@@ -1635,7 +1635,7 @@ namespace Jalrirel.VIZZARD.Controls
 
             int type = IVIZZARD.GetMultiSectionListType(vizcore, index);
             // Only type 1 boxes are read; any other type gives an empty list.
-            if (type != 1)
+            if (type != (int)PeldaNo.SectionTypes.SECTION_BOX)
                 return ptCube;
 
             PeldaNo.Vertex3D ptMin = new PeldaNo.Vertex3D(0, 0, 0);

@@ -46,7 +46,7 @@ namespace Jalrirel.VIZZARD.Dialogs
             if (dx == 0 && dy == 0 && dz == 0) return;
 
             int index = IVIZZARD.GetMultiSectionListIndex(vizcore, section.ID);
-            if (IVIZZARD.GetMultiSectionListType(vizcore, index) == 1)
+            if (IVIZZARD.GetMultiSectionListType(vizcore, index) == (int)SectionTypes.SECTION_BOX)
             {
                 float[] box = GetSectionBox(section.ID);
                 IVIZZARD.SetSectionBoxSize(vizcore, section.ID,
