@@ -148,8 +148,8 @@ namespace Jalrirel.VIZZARD.Controls
                     // TaskID and TranslationID keep the values from the last row, so every listed
                     // row is treated as belonging to one task and translation. With no rows, an
                     // empty list, a count of 0, task 0 and translation -1 are passed on.
-                    nTaskID = (int)result.TaskID;
-                    nTranslationID = (int)result.TranslationID;
+                    nTaskID = result.TaskID;
+                    nTranslationID = result.TranslationID;
                 }
                 SetClashPointsInfo(nTaskID, nTranslationID, resultIDList, cnt, hotPointColor, 10f);
             }
@@ -168,8 +168,8 @@ namespace Jalrirel.VIZZARD.Controls
                         resultIDList += "§" + result.ResultID.ToString();
                     }
                     cnt++;
-                    nTaskID = (int)result.TaskID;
-                    nTranslationID = (int)result.TranslationID;
+                    nTaskID = result.TaskID;
+                    nTranslationID = result.TranslationID;
                 }
                 SetClashPointsInfo(nTaskID, nTranslationID, resultIDList, cnt, hotPointColor, 10f);
             }
