@@ -92,7 +92,7 @@ namespace Jalrirel.VIZZARD.Controls
             // IsNewNode is false.
             if(treeListView.Selection.Count == 1)
             {
-                ReviewVO review = (ReviewVO) GetReviewVO(treeListView.Selection[0]);                
+                ReviewVO review = GetReviewVO(treeListView.Selection[0]);                
                 if(review.Review_Kind == Review_Kind.RK_FOLDER)
                 {
                     IsNewNode = true;
@@ -237,7 +237,7 @@ namespace Jalrirel.VIZZARD.Controls
             // expanded in turn. Each call scans the whole list, so n reviews cost about n squared
             // comparisons. Parent links must form a tree, because an item that is its own ancestor
             // would recurse without end.
-            ReviewVO reviewRoot = (ReviewVO)GetReviewVO(node);
+            ReviewVO reviewRoot = GetReviewVO(node);
             for (int i = 0; i < item.Count; i++)
             {
                 if (reviewRoot.ID == item[i].ParentID)
@@ -452,7 +452,7 @@ namespace Jalrirel.VIZZARD.Controls
             else
                 node.ParentNode.Nodes.Remove(node);
 
-            ReviewVO review = (ReviewVO)GetReviewVO(node);
+            ReviewVO review = GetReviewVO(node);
             if (list.Contains(review)) list.Remove(review);
         }
         /// <summary>
@@ -463,7 +463,7 @@ namespace Jalrirel.VIZZARD.Controls
             // Returns null for an empty selection or when the first selected node is a folder.
             // Only the first selected node is read.
             if (treeListView.Selection == null || treeListView.Selection.Count == 0) return null;
-            ReviewVO review = (ReviewVO)GetReviewVO(treeListView.Selection[0]);
+            ReviewVO review = GetReviewVO(treeListView.Selection[0]);
             if (review.Review_Kind == Review_Kind.RK_FOLDER )
                 return null;
             return review;
@@ -475,7 +475,7 @@ namespace Jalrirel.VIZZARD.Controls
         {
             TreeListNode node = GetTreeNode(ID);
             if (node == null) return;
-            ReviewVO review = (ReviewVO)GetReviewVO(node);
+            ReviewVO review = GetReviewVO(node);
 
             bool DrawSelection = IVIZZARD.GetUseReviewItemSelection(vizcore, review.ID);            
 
@@ -582,7 +582,7 @@ namespace Jalrirel.VIZZARD.Controls
             }
             
             TreeListNode node = GetTreeNode(ReviewID);
-            ReviewVO review = (ReviewVO)GetReviewVO(node);
+            ReviewVO review = GetReviewVO(node);
             review.Title = title;
             node.SetValue(0, title);
         }
@@ -660,7 +660,7 @@ namespace Jalrirel.VIZZARD.Controls
             // Same child-first walk as DeleteReviewItem, but only measurement reviews are deleted.
             // Folders and notes stay in place, emptied of their measurements.
             for (int idx = node.Nodes.Count - 1; idx >= 0; idx--) DeleteAllMeasuremet(node.Nodes[idx]);
-            ReviewVO review = (ReviewVO)GetReviewVO(node);
+            ReviewVO review = GetReviewVO(node);
 
             if (enumUtil.IsMeasurementReview(review.Review_Kind))
             {
@@ -683,7 +683,7 @@ namespace Jalrirel.VIZZARD.Controls
             // of later siblings. Every review in the subtree is deleted in the engine before its
             // node leaves the tree and the flat list.
             for (int idx = node.Nodes.Count - 1; idx >= 0; idx--) DeleteReviewItem(node.Nodes[idx]);
-            ReviewVO review = (ReviewVO)GetReviewVO(node);
+            ReviewVO review = GetReviewVO(node);
             IVIZZARD.DeleteReview(vizcore, review.ID);
             if (node.ParentNode == null)
                 treeListView.Nodes.Remove(node);
@@ -708,8 +708,8 @@ namespace Jalrirel.VIZZARD.Controls
         /// </summary>
         int CompareNode(TreeListNode x, TreeListNode y)
         {
-            ReviewVO start = (ReviewVO)GetReviewVO(x);
-            ReviewVO end = (ReviewVO)GetReviewVO(y);
+            ReviewVO start = GetReviewVO(x);
+            ReviewVO end = GetReviewVO(y);
             int step = start.CompareTo(end);
             if (step != 0)
             {
@@ -815,7 +815,7 @@ namespace Jalrirel.VIZZARD.Controls
         /// </summary>
         void UpdateShow(TreeListNode parentNode, bool bShow)
         {
-            ReviewVO Review = (ReviewVO)GetReviewVO(parentNode);
+            ReviewVO Review = GetReviewVO(parentNode);
             int id = Review.ID;
             // ShowReview is not called for folders; only their check box changes. The value is
             // then pushed down to every descendant.
@@ -835,7 +835,7 @@ namespace Jalrirel.VIZZARD.Controls
             if (title.Length >= 500)
                 title = title.Substring(0, 499);
 
-            ReviewVO review = (ReviewVO)GetReviewVO(e.Node);
+            ReviewVO review = GetReviewVO(e.Node);
             review.Title = title;
             // Position and circle-centre titles are split into one line per coordinate, with any
             // leading text on a line of its own. For example, "P1 X=1 Y=2 Z=3" becomes "P1
@@ -910,7 +910,7 @@ namespace Jalrirel.VIZZARD.Controls
 
         void treeListView_AfterExpand(object sender, NodeEventArgs e)
         {
-            ReviewVO review = (ReviewVO)GetReviewVO(e.Node);
+            ReviewVO review = GetReviewVO(e.Node);
 
             // The folder icon switches to 7 (open) on expand and back to 6 (closed) on collapse,
             // matching imgList.
@@ -924,7 +924,7 @@ namespace Jalrirel.VIZZARD.Controls
 
         void treeListView_AfterCollapse(object sender, NodeEventArgs e)
         {
-            ReviewVO review = (ReviewVO)GetReviewVO(e.Node);
+            ReviewVO review = GetReviewVO(e.Node);
 
             if (review.Review_Kind == Review_Kind.RK_FOLDER)
             {
@@ -959,9 +959,9 @@ namespace Jalrirel.VIZZARD.Controls
                             TreeListNode parentNode = dropHitInfo.Node.ParentNode;
                             TreeListNode dragNode = e.Data.GetData(typeof(TreeListNode)) as TreeListNode;
                             ReviewVO reviewParent = null;
-                            ReviewVO dragReview = (ReviewVO)GetReviewVO(dragNode);
+                            ReviewVO dragReview = GetReviewVO(dragNode);
                             if (parentNode != null)
-                                reviewParent = (ReviewVO)GetReviewVO(parentNode);
+                                reviewParent = GetReviewVO(parentNode);
 
                             IVIZZARD.MoveReview(vizcore, dragReview.ID, parentNode == null ? -1 : reviewParent.ID);
                             int nodeIndex = treeListView.GetNodeIndex(dragNode);
@@ -969,7 +969,7 @@ namespace Jalrirel.VIZZARD.Controls
                             {
                                 TreeListNode node = treeListView.Selection[i];
                                 if (node == dragNode) continue;
-                                ReviewVO reviewSel = (ReviewVO)GetReviewVO(node);
+                                ReviewVO reviewSel = GetReviewVO(node);
                                 treeListView.MoveNode(node, parentNode);
                                 treeListView.SetNodeIndex(node, nodeIndex);
                                 nodeIndex++;
@@ -990,7 +990,7 @@ namespace Jalrirel.VIZZARD.Controls
                         if (hitInfo.Node != null)
                         {
                             ReviewVO review = null;
-                            review = (ReviewVO)GetReviewVO(hitInfo.Node);
+                            review = GetReviewVO(hitInfo.Node);
                             if(review.Review_Kind != Review_Kind.RK_FOLDER)
                             {
                                 MessageBox.Show("폴더하위에만 이동 할 수 있습니다.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -1000,8 +1000,8 @@ namespace Jalrirel.VIZZARD.Controls
 
                             TreeListNode targetNode = hitInfo.Node;
                             TreeListNode dragNode = e.Data.GetData(typeof(TreeListNode)) as TreeListNode;
-                            ReviewVO Dragreview = (ReviewVO)GetReviewVO(dragNode);
-                            ReviewVO reviewParent = (ReviewVO)GetReviewVO(targetNode);                            
+                            ReviewVO Dragreview = GetReviewVO(dragNode);
+                            ReviewVO reviewParent = GetReviewVO(targetNode);                            
 
                             IVIZZARD.MoveReview(vizcore, Dragreview.ID, targetNode == null ? -1 : reviewParent.ID);
                             int SelectedIndex = treeListView.GetNodeIndex(dragNode);
@@ -1009,7 +1009,7 @@ namespace Jalrirel.VIZZARD.Controls
                             {
                                 TreeListNode node = treeListView.Selection[i];
                                 if (node == dragNode) continue;
-                                ReviewVO reviewSel = (ReviewVO)GetReviewVO(node);
+                                ReviewVO reviewSel = GetReviewVO(node);
                                 IVIZZARD.MoveReview(vizcore, reviewSel.ID, reviewParent.ID);
                             }
                         }
@@ -1042,7 +1042,7 @@ namespace Jalrirel.VIZZARD.Controls
                     if (hitInfo.Node != null)
                     {
                         ReviewVO review = null;
-                        review = (ReviewVO)GetReviewVO(hitInfo.Node);
+                        review = GetReviewVO(hitInfo.Node);
                         if (review.Review_Kind != Review_Kind.RK_FOLDER)
                         {
                             e.Effect = DragDropEffects.None;
@@ -1118,8 +1118,8 @@ namespace Jalrirel.VIZZARD.Controls
             for (int i = 0; i < treeListView.Selection.Count; i++)
             {
                 TreeListNode node = treeListView.Selection[i];
-                ReviewVO review = (ReviewVO)GetReviewVO(node);
-                int ReviewID = ((ReviewVO)GetReviewVO(node)).ID;
+                ReviewVO review = GetReviewVO(node);
+                int ReviewID = GetReviewVO(node).ID;
                 // If any selected node is a folder the handler stops here. Neither the rest of the
                 // selection nor the clicked node is then selected in the engine, whose selection
                 // was already cleared above.
@@ -1127,7 +1127,7 @@ namespace Jalrirel.VIZZARD.Controls
                 IVIZZARD.AddSelectedReviewItem(vizcore, ReviewID);                
             }
 
-            ReviewVO selectedreview = (ReviewVO)GetReviewVO(hitInfo.Node);
+            ReviewVO selectedreview = GetReviewVO(hitInfo.Node);
             IVIZZARD.AddSelectedReviewItem(vizcore, selectedreview.ID); 
         }
 
@@ -1144,7 +1144,7 @@ namespace Jalrirel.VIZZARD.Controls
                 ClearSelection();
                 return;
             }
-            ReviewVO review = (ReviewVO)GetReviewVO(hitInfo.Node);
+            ReviewVO review = GetReviewVO(hitInfo.Node);
             IVIZZARD.SetSeletedReviewItem(vizcore, review.ID);
         }
 
@@ -1156,7 +1156,7 @@ namespace Jalrirel.VIZZARD.Controls
             // on it, not on whatever is under the cursor at click time.
             seletedNode = hitInfo.Node;
             ReviewVO review = null;
-            if (seletedNode != null) review = (ReviewVO)GetReviewVO(seletedNode);
+            if (seletedNode != null) review = GetReviewVO(seletedNode);
 
             // Every item is hidden first and then shown by context. Empty space gives the
             // tree-wide commands. A multiple selection gives delete, show and hide. A single
@@ -1219,7 +1219,7 @@ namespace Jalrirel.VIZZARD.Controls
             ReviewVO review = null;
             if (seletedNode != null)
             {
-                review = (ReviewVO)GetReviewVO(seletedNode);
+                review = GetReviewVO(seletedNode);
                 if (review.Review_Kind == Review_Kind.RK_FOLDER)
                     node = seletedNode;
             }
@@ -1268,7 +1268,7 @@ namespace Jalrirel.VIZZARD.Controls
 
         private void tmAddComment_Click(object sender, EventArgs e)
         {
-            ReviewVO review = (ReviewVO)GetReviewVO(seletedNode);
+            ReviewVO review = GetReviewVO(seletedNode);
 
             FrmCommnent frm = new FrmCommnent();
             if (frm.ShowDialog() != System.Windows.Forms.DialogResult.OK)
@@ -1283,14 +1283,14 @@ namespace Jalrirel.VIZZARD.Controls
 
         private void tmViewComment_Click(object sender, EventArgs e)
         {
-            ReviewVO review = (ReviewVO)GetReviewVO(seletedNode);
+            ReviewVO review = GetReviewVO(seletedNode);
             if (OnRefreshComments != null)
                 OnRefreshComments(review.ID);
         }
 
         private void tmReName_Click(object sender, EventArgs e)
         {
-            ReviewVO review = (ReviewVO)GetReviewVO(seletedNode);
+            ReviewVO review = GetReviewVO(seletedNode);
             UpdateReview(review.ID);
         }
 
@@ -1314,7 +1314,7 @@ namespace Jalrirel.VIZZARD.Controls
                     {
                         continue;
                     }
-                    ReviewVO review2 = (ReviewVO)GetReviewVO(node);
+                    ReviewVO review2 = GetReviewVO(node);
                     DeleteReviewItem(node);
                 }
             }
