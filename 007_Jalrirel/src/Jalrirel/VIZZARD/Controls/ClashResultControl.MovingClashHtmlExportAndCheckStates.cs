@@ -444,14 +444,14 @@ namespace Jalrirel.VIZZARD.Controls
       XmlElement element = doc.CreateElement("Resouce");
       element.SetAttribute("key", key);
       element.SetAttribute("value", Jalrirel.VIZZARD.Util.ResourceManager.GetResource(key));
-      ResoucesNode.InsertAfter((XmlNode) element, ResoucesNode.LastChild);
+      ResoucesNode.InsertAfter(element, ResoucesNode.LastChild);
     }
 
     private void SetResouce(XmlDocument doc, XmlNode RootNode)
     {
       // Elements are appended in the order of the calls below.
       XmlElement element = doc.CreateElement("Resouces");
-      XmlNode ResoucesNode = RootNode.InsertAfter((XmlNode) element, RootNode.LastChild);
+      XmlNode ResoucesNode = RootNode.InsertAfter(element, RootNode.LastChild);
       this.SetResouce(doc, ResoucesNode, "TXT0025");
       this.SetResouce(doc, ResoucesNode, "TXT0183");
       this.SetResouce(doc, ResoucesNode, "TXT0115");

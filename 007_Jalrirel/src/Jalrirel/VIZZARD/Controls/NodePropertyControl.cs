@@ -296,7 +296,7 @@ namespace Jalrirel.VIZZARD.Controls
                     }
                     else
                     {
-                        IVIZZARD.UpdatePropertyValue(vizcore, (int)SeletedIndex, userProperty.Key,
+                        IVIZZARD.UpdatePropertyValue(vizcore, SeletedIndex, userProperty.Key,
                             userProperty.Value, ckRecursive.Checked ? 1 : 0, 0);
                     }
 
@@ -316,7 +316,7 @@ namespace Jalrirel.VIZZARD.Controls
                         }
                         else
                         {
-                            IVIZZARD.ChangePropertyKey(vizcore, (int)SeletedIndex, userProperty.OldKey, userProperty.Key,
+                            IVIZZARD.ChangePropertyKey(vizcore, SeletedIndex, userProperty.OldKey, userProperty.Key,
                                 ckRecursive.Checked ? 1 : 0, 0);
                         }
                     }
@@ -334,7 +334,7 @@ namespace Jalrirel.VIZZARD.Controls
                     }
                     else
                     {
-                        IVIZZARD.UpdatePropertyValue(vizcore, (int)SeletedIndex, userProperty.Key,
+                        IVIZZARD.UpdatePropertyValue(vizcore, SeletedIndex, userProperty.Key,
                             userProperty.Value, ckRecursive.Checked ? 1 : 0, 0);
                     }
 
@@ -351,7 +351,7 @@ namespace Jalrirel.VIZZARD.Controls
                 }
                 else
                 {
-                    IVIZZARD.RemovePropertyKey(vizcore, (int)SeletedIndex, deleteUserPropertyList[i].Key,
+                    IVIZZARD.RemovePropertyKey(vizcore, SeletedIndex, deleteUserPropertyList[i].Key,
                         ckRecursive.Checked ? 1 : 0, 0);
                 }
             }

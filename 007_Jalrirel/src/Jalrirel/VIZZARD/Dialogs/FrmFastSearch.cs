@@ -114,7 +114,7 @@ namespace Jalrirel.VIZZARD.Dialogs
 			
 				// Each selected node is a search root; IncludeChildren also searches below it.
 				for (int i = 0; i < list.Count; i++)
-					IVIZZARD.AddFindSelectedNode(vizcore, ((NodeVO)list[i]).Index);				
+					IVIZZARD.AddFindSelectedNode(vizcore, list[i].Index);				
 
 				count = IVIZZARD.FindByCondition(vizcore, SearchTarget.SelectedNode, SearchRecursive.IncludeChildren, ckAssembly.Checked);
 			}

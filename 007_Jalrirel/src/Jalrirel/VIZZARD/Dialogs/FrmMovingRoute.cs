@@ -100,7 +100,7 @@ namespace Jalrirel.VIZZARD.Dialogs
             Interface.IVIZZARD.ClearMovingGroupNodeList(vizcore);
             for (int i = 0; i < ClashTask.MovingGroupNodes.Count; i++)
             {
-                PeldaNo.NodeVO vo = (PeldaNo.NodeVO)ClashTask.MovingGroupNodes[i];
+                PeldaNo.NodeVO vo = ClashTask.MovingGroupNodes[i];
                 Interface.IVIZZARD.AddMovingGroupNodeIndex(vizcore, vo.Index);
             }
             Interface.IVIZZARD.SelectMovingGroupNodeIndexList(vizcore);

@@ -219,7 +219,7 @@ namespace Jalrirel.VIZZARD.Animation.Control
 			UserConfiguration.SetSimulationUserConfiguration(USERCONFIGURATION_KEYS.SIMULATION_PLAY_TYPE.ToString(), ((int)Configuration.SimulationOption.Play).ToString());
 			UserConfiguration.SetSimulationUserConfiguration(USERCONFIGURATION_KEYS.SIMULATION_VIEW_SCHEDULE.ToString(), Configuration.SimulationOption.ViewSchedule.ToString());
 			UserConfiguration.SetSimulationUserConfiguration(USERCONFIGURATION_KEYS.SIMULATION_VIEW_COMMENT.ToString(), Configuration.SimulationOption.ViewComment.ToString());
-			UserConfiguration.SetSimulationUserConfiguration(USERCONFIGURATION_KEYS.SIMULATION_AVI_TYPE.ToString(), ((int)Configuration.SimulationOption.AVIType).ToString());
+			UserConfiguration.SetSimulationUserConfiguration(USERCONFIGURATION_KEYS.SIMULATION_AVI_TYPE.ToString(), Configuration.SimulationOption.AVIType.ToString());
 			UserConfiguration.SetSimulationUserConfiguration(USERCONFIGURATION_KEYS.SIMULATION_AVI_WIDTH.ToString(), Configuration.SimulationOption.AVIWidth.ToString());
 			UserConfiguration.SetSimulationUserConfiguration(USERCONFIGURATION_KEYS.SIMULATION_AVI_HEIGHT.ToString(), Configuration.SimulationOption.AVIHeight.ToString());
 			UserConfiguration.SetSimulationUserConfiguration(USERCONFIGURATION_KEYS.SIMULATION_AVI_SAVEPATH.ToString(), Configuration.SimulationOption.SavePath.ToString());

@@ -454,7 +454,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
             }
             else
             {
-                return (String)IVIZZARD.GetSelectionBoxLabel(this.vizcore, ID);
+                return IVIZZARD.GetSelectionBoxLabel(this.vizcore, ID);
             }
         }
 
@@ -467,7 +467,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
             }
             else
             {
-                return (Color)IVIZZARD.GetSelectionBoxFontColor(this.vizcore, ID);
+                return IVIZZARD.GetSelectionBoxFontColor(this.vizcore, ID);
             }
         }
 

@@ -405,7 +405,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
 				string[] arrMatrix = strMatrix.Split(',');
 
 				List<float> listMatrix = new List<float>();
-				for (int i = 0; i < (int)arrMatrix.Length; i++)
+				for (int i = 0; i < arrMatrix.Length; i++)
 				{
 					try
 					{
