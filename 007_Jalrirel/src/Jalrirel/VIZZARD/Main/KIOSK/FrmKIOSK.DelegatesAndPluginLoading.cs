@@ -198,7 +198,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
             // NO_PLUGIN returns before SHContrls and PlugInControlList are created and before
             // InitTile runs. In this mode both lists keep whatever they held before, and no tiles
             // are added.
-            if (((VIZZARD_ENVIRONMENT_FLAGS)Configuration.VIZZARD_MODE).HasFlag(VIZZARD_ENVIRONMENT_FLAGS.NO_PLUGIN))
+            if (Configuration.VIZZARD_MODE.HasFlag(VIZZARD_ENVIRONMENT_FLAGS.NO_PLUGIN))
             {
                 DebugManager.Show("Load Plugins", "NOT LOAD PLUGINS MODE");
                 return;
@@ -217,7 +217,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
             // The custom list file is used only when the mode flag is set and CustomPlugin is
             // non-empty. Otherwise Plugin.xml is used. Either file must sit in the Addins folder,
             // so "C:\App" becomes "C:\App\Addins\Plugin.xml".
-            if (((VIZZARD_ENVIRONMENT_FLAGS)Configuration.VIZZARD_MODE).HasFlag(VIZZARD_ENVIRONMENT_FLAGS.PLUGIN_CUSTOM_MODE) && !string.IsNullOrEmpty(Configuration.CustomPlugin))
+            if (Configuration.VIZZARD_MODE.HasFlag(VIZZARD_ENVIRONMENT_FLAGS.PLUGIN_CUSTOM_MODE) && !string.IsNullOrEmpty(Configuration.CustomPlugin))
                 filePath = string.Format("{0}\\{1}", appRunFolder, Configuration.CustomPlugin);
             else
                 filePath = string.Format("{0}\\{1}", appRunFolder, "Plugin.xml");

@@ -61,7 +61,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         {
             if (dataSource.Count != 1) return false;
 
-            OpenFileVO ofVO = dataSource[0] as OpenFileVO;
+            OpenFileVO ofVO = dataSource[0];
             if (ofVO.IsOpenFile) return true;
 
             return false;
@@ -83,7 +83,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         {
             if (dataSource.Count != 1) return false;
 
-            OpenFileVO ofVO = dataSource[0] as OpenFileVO;
+            OpenFileVO ofVO = dataSource[0];
             if (ofVO.FileType != OpenFileTypes.VIZ) return false;
 
             return true;
@@ -94,7 +94,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         {
             if (dataSource.Count != 1) return false;
 
-            OpenFileVO ofVO = dataSource[0] as OpenFileVO;
+            OpenFileVO ofVO = dataSource[0];
             if (ofVO.FileType != OpenFileTypes.VIZXML) return false;
 
             return true;
@@ -108,7 +108,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         {
             if (OnlyOpenFile == true) if (dataSource.Count != 1) return null;
 
-            OpenFileVO ofVO = dataSource[0] as OpenFileVO;
+            OpenFileVO ofVO = dataSource[0];
 
             if (OnlyOpenFile == false) { return ofVO; }
 
@@ -156,7 +156,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
             int res = -1;
             for (int i = dataSource.Count; i > 0; i--)
             {
-                OpenFileVO vo = dataSource[i - 1] as OpenFileVO;
+                OpenFileVO vo = dataSource[i - 1];
                 if (vo.Compare(new OpenFileVO(file, false)))
                 {
                     res = i - 1;
