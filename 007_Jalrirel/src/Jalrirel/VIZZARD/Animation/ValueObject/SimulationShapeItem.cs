@@ -212,7 +212,7 @@ namespace Jalrirel.VIZZARD.Animation.ValueObject
         /// Percent view of Transparent with no clamping. Transparent 35 reads as 0.35; setting 0.25
         /// stores 25, while setting 1.5 stores 150.
         /// </summary>
-        public float ChangeAlpha { get { float retVal = (float)this.Transparent / 100.0f; return retVal; } set { this.Transparent = Convert.ToInt32(value * 100.0f); } }
+        public float ChangeAlpha { get { return this.Transparent / 100.0f; } set { this.Transparent = Convert.ToInt32(value * 100.0f); } }
 
         /// <summary>
         /// NotUsed makes bChangeColor and bChangeAlpha false until Type changes.
