@@ -458,17 +458,17 @@ namespace Simulation.Control
 
         private void tsAnimationHandle_Click(object sender, EventArgs e)
         {
-            if (ef != null) ef.Invoke(tsAnimationHandle.Checked);
+            if (onHandleStateChange != null) onHandleStateChange.Invoke(tsAnimationHandle.Checked);
         }
 
         private void tsAnimationSetMove_Click(object sender, EventArgs e)
         {
-            if (eb != null) eb.Invoke();
+            if (onMoveEvent != null) onMoveEvent.Invoke();
         }
 
         private void tsAnimationSetRotate_Click(object sender, EventArgs e)
         {
-            if (ec != null) ec.Invoke();
+            if (onRotateEvent != null) onRotateEvent.Invoke();
         }
 
         private void cmAnimationTimeItemArea_Opening(object sender, CancelEventArgs e)

@@ -19,44 +19,44 @@ namespace Simulation.Control
 
         public event Action OnMoveEvent
         {
-            add { eb += value; }
-            remove { eb -= value; }
+            add { onMoveEvent += value; }
+            remove { onMoveEvent -= value; }
         }
 
         public event Action OnRotateEvent
         {
-            add { ec += value; }
-            remove { ec -= value; }
+            add { onRotateEvent += value; }
+            remove { onRotateEvent -= value; }
         }
 
         public event Action OnProgressiveOff
         {
-            add { ed += value; }
-            remove { ed -= value; }
+            add { onProgressiveOff += value; }
+            remove { onProgressiveOff -= value; }
         }
 
         public event Action OnProgressiveRollback
         {
-            add { ee += value; }
-            remove { ee -= value; }
+            add { onProgressiveRollback += value; }
+            remove { onProgressiveRollback -= value; }
         }
 
         public event Action<bool> OnHandleStateChange
         {
-            add { ef += value; }
-            remove { ef -= value; }
+            add { onHandleStateChange += value; }
+            remove { onHandleStateChange -= value; }
         }
 
         public event Action OnUploadBtnClick
         {
-            add { eg += value; }
-            remove { eg -= value; }
+            add { onUploadBtnClick += value; }
+            remove { onUploadBtnClick -= value; }
         }
 
         public event Action OnDownloadBtnClick
         {
-            add { eh += value; }
-            remove { eh -= value; }
+            add { onDownloadBtnClick += value; }
+            remove { onDownloadBtnClick -= value; }
         }
         #endregion
 

@@ -4,14 +4,14 @@ namespace Simulation.Control
 {
     public partial class SimulationCtrl
     {
-        // Handlers of the public events declared in SimulationCtrl.7.cs (OnMoveEvent ... OnDownloadBtnClick).
-        private Action eb;
-        private Action ec;
-        private Action ed;
-        private Action ee;
-        private Action<bool> ef;
-        private Action eg;
-        private Action eh;
+        // Handlers of the public events declared in SimulationCtrl.EventsAndEffects.cs (OnMoveEvent ... OnDownloadBtnClick).
+        private Action onMoveEvent;
+        private Action onRotateEvent;
+        private Action onProgressiveOff;
+        private Action onProgressiveRollback;
+        private Action<bool> onHandleStateChange;
+        private Action onUploadBtnClick;
+        private Action onDownloadBtnClick;
 
         /// <summary>
         /// The program-wide playback options (Configuration.SimulationOption) that the simulation pieces read and set

@@ -232,8 +232,8 @@ namespace Simulation.Control
                 
                 if (beforeTab != tpAnimation)
                 {
-                    if (ed != null)
-                        ed();
+                    if (onProgressiveOff != null)
+                        onProgressiveOff();
                     ClearComment();
                     SetScene();
                 }
@@ -245,8 +245,8 @@ namespace Simulation.Control
             }
             else if (e.Page == tpComposition)
             {
-                if (ee != null)
-                    ee();
+                if (onProgressiveRollback != null)
+                    onProgressiveRollback();
 
                 if (beforeTab == tpSimulation || beforeTab == tpAnimation)
                 {
@@ -265,8 +265,8 @@ namespace Simulation.Control
                 ClearComment();
                 if (beforeTab != tpSimulation)
                 {
-                    if (ed != null)
-                        ed();
+                    if (onProgressiveOff != null)
+                        onProgressiveOff();
                     SetScene();
                 }
                 else if (beforeTab == tpSimulation)
@@ -277,8 +277,8 @@ namespace Simulation.Control
             }
             else if (e.Page == tpSchedule)
             {
-                if (ee != null)
-                    ee();
+                if (onProgressiveRollback != null)
+                    onProgressiveRollback();
 
                 if (beforeTab == tpSimulation || beforeTab == tpAnimation)
                 {
@@ -294,8 +294,8 @@ namespace Simulation.Control
             }
             else
             {
-                if (ee != null)
-                    ee();
+                if (onProgressiveRollback != null)
+                    onProgressiveRollback();
 
                 if (beforeTab == tpSimulation || beforeTab == tpAnimation)
                 {

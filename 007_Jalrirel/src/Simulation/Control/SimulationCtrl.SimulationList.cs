@@ -340,12 +340,12 @@ namespace Simulation.Control
 
 		private void tsSimulationUpload_Click(object sender, EventArgs e)
 		{
-			eg?.Invoke();
+			onUploadBtnClick?.Invoke();
 		}
 
 		private void tsSimulationDownload_Click(object sender, EventArgs e)
 		{
-			eh?.Invoke();
+			onDownloadBtnClick?.Invoke();
 
 		}
 		#endregion
