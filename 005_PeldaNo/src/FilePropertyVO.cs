@@ -84,12 +84,12 @@ namespace PeldaNo
                 this.SurfaceAreaRawData = temp[2];
                 // Raw area is in mm² and is divided by one million for m², so 2,500,000 gives 2.5.
                 float surfaceAreaData = Convert.ToSingle(this.SurfaceAreaRawData) / 1e+006f;
-                this.SurfaceArea = Math.Round((double) surfaceAreaData, 2).ToString();
+                this.SurfaceArea = Math.Round(surfaceAreaData, 2).ToString();
                 this.VolumeRawData = temp[3];
                 // Raw volume is in mm³ and is divided by one billion for m³, so 3,000,000,000
                 // gives 3.
                 float volumeData = Convert.ToSingle(this.VolumeRawData) / 1E+09f;
-                this.Volume = Math.Round((double) volumeData, 2).ToString();
+                this.Volume = Math.Round(volumeData, 2).ToString();
                 // Weight stays "0.00" until SetDensity, and the density and mass set here are
                 // overwritten from columns 19 and 20.
                 this.Density = "0.00";
@@ -133,7 +133,7 @@ namespace PeldaNo
         /// </summary>
         public void SetDensity(float fDensity)
         {
-            this.Density = Math.Round((double) fDensity, 2).ToString();
+            this.Density = Math.Round(fDensity, 2).ToString();
             // Volume must parse as a number in the current culture or this throws.
             float massData = Convert.ToSingle(this.Volume) * fDensity;
             // 9.8 times 0.102 is about 0.9996, so weight is mass scaled by that; mass 100 gives
@@ -142,8 +142,8 @@ namespace PeldaNo
             // A zero mass shows both values as "0.00" instead of rounded text.
             if (massData != 0f)
             {
-                this.Mass = Math.Round((double) massData, 2).ToString();
-                this.Weight = Math.Round((double) weightData, 2).ToString();
+                this.Mass = Math.Round(massData, 2).ToString();
+                this.Weight = Math.Round(weightData, 2).ToString();
             }
             else
             {

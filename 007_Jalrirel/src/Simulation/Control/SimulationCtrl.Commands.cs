@@ -188,12 +188,11 @@ namespace Simulation.Control
             }
             else
             {
-                // Casting both sides to object forces a reference comparison of the tab pages.
-                if ((object)tabCtrl.SelectedTabPage == (object)tpSimulation)
+                if (tabCtrl.SelectedTabPage == tpSimulation)
                 {
                     SetSimulationTime(fTime);
                 }
-                else if ((object)tabCtrl.SelectedTabPage == (object)tpAnimation)
+                else if (tabCtrl.SelectedTabPage == tpAnimation)
                 {
                     SetAnimationTime(fTime);
                 }

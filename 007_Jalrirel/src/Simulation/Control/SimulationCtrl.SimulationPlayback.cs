@@ -785,17 +785,17 @@ namespace Simulation.Control
             switch (strAxis)
             {
                 case "+X":
-                    fresult[0] = (float)value; break;
+                    fresult[0] = value; break;
                 case "+Y":
-                    fresult[1] = (float)value; break;
+                    fresult[1] = value; break;
                 case "+Z":
-                    fresult[2] = (float)value; break;
+                    fresult[2] = value; break;
                 case "-X":
-                    fresult[0] = -(float)value; break;
+                    fresult[0] = -value; break;
                 case "-Y":
-                    fresult[1] = -(float)value; break;
+                    fresult[1] = -value; break;
                 case "-Z":
-                    fresult[2] = -(float)value; break;
+                    fresult[2] = -value; break;
             }
             return fresult;
         }
