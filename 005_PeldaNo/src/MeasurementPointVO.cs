@@ -117,8 +117,7 @@ namespace PeldaNo
             // Columns 28 to 30 are the gap source, then gap axis, link review id, three offset
             // locks and importance.
             this.GapSrc = new PeldaNo.Point3D(stcValues[28], stcValues[29], stcValues[30]);
-            int num = System.Convert.ToInt32(stcValues[31]);
-            this.GapAxis = num;
+            this.GapAxis = System.Convert.ToInt32(stcValues[31]);
             this.LinkReviewID = System.Convert.ToInt32(stcValues[32]);
             this.DisableOffsetX = System.Convert.ToInt32(stcValues[33]) == 1;
             this.DisableOffsetY = System.Convert.ToInt32(stcValues[34]) == 1;
