@@ -74,10 +74,10 @@ namespace PeldaNo.Utility.Clash
             //윗쪽
             for (int i = 0; i < tmpZ; i++)
             {
-                list.Add(new MovingRouteVO((ushort)a == 0 ? x : 0, a == Axis.Y ? y : 0, z - (i * zInterval)));
+                list.Add(new MovingRouteVO(a == Axis.X ? x : 0, a == Axis.Y ? y : 0, z - (i * zInterval)));
             }
             //나머지: the descent always ends at 0, also when z divides evenly (10 by 5 gives 10, 5, 0).
-            list.Add(new MovingRouteVO((ushort)a == 0 ? x : 0, a == Axis.Y ? y : 0, 0));
+            list.Add(new MovingRouteVO(a == Axis.X ? x : 0, a == Axis.Y ? y : 0, 0));
 
             //1축인 경우
             if (a == Axis.ALL)
@@ -85,7 +85,7 @@ namespace PeldaNo.Utility.Clash
                 return list;
             }
 
-            if (sInterval >= ((ushort)a == 0 ? x : y))
+            if (sInterval >= (a == Axis.X ? x : y))
             {
                 list.Add(new MovingRouteVO(0, 0, 0));
                 return list;
@@ -95,7 +95,7 @@ namespace PeldaNo.Utility.Clash
             // then 0.
             for (int i = 1; i < tmpS; i++)
             {
-                list.Add(new MovingRouteVO((ushort)a == 0 ? x - (i * sInterval) : 0, a == Axis.Y ? y - (i * sInterval) : 0, 0));
+                list.Add(new MovingRouteVO(a == Axis.X ? x - (i * sInterval) : 0, a == Axis.Y ? y - (i * sInterval) : 0, 0));
             }
             //나머지: the route always ends at the origin, also when the move divides evenly.
             list.Add(new MovingRouteVO(0, 0, 0));
