@@ -540,9 +540,9 @@ namespace Simulation.Control
                 {
                     // The previous and current mouse X are turned into times, and the scaler is
                     // moved by the negative difference so the chart follows the mouse.
-                    DateTime longi = ganttCtrl.DateScaler.PixelToTime(TimeItemMousePrePos.X);
-                    DateTime ogngi = ganttCtrl.DateScaler.PixelToTime(e.X);
-                    TimeSpan movePos = ogngi - longi;
+                    DateTime dateTimePre = ganttCtrl.DateScaler.PixelToTime(TimeItemMousePrePos.X);
+                    DateTime dateTimeCur = ganttCtrl.DateScaler.PixelToTime(e.X);
+                    TimeSpan movePos = dateTimeCur - dateTimePre;
                     // The previous position is updated on every move so each event applies only
                     // the newest step.
                     TimeItemMousePrePos.X = e.X;
