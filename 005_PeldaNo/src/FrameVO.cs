@@ -61,11 +61,9 @@ namespace PeldaNo
             if (this.Offset > 0f)
             {
                 // Offsets are rounded to whole units, so 12.6 on FR12 shows as "FR12+13".
-                object[] args = new object[] { this.LabelStr, this.Offset.ToString("0") };
-                return string.Format("{0}+{1}", args);
+                return string.Format("{0}+{1}", this.LabelStr, this.Offset.ToString("0"));
             }
-            object[] objArray2 = new object[] { this.LabelStr, this.Offset.ToString("0") };
-            return string.Format("{0}{1}", objArray2);
+            return string.Format("{0}{1}", this.LabelStr, this.Offset.ToString("0"));
         }
     }
 }
