@@ -450,8 +450,8 @@ namespace Simulation.Control
                 
                 // Alpha 150 for the markers; the band over the task area uses 80, so it stays
                 // lighter.
-                Color chlg = Color.FromArgb(150, colSimulationPeriod.R, colSimulationPeriod.G, colSimulationPeriod.B);
-                Pen btPen = new Pen(chlg);
+                Color periodColor = Color.FromArgb(150, colSimulationPeriod.R, colSimulationPeriod.G, colSimulationPeriod.B);
+                Pen btPen = new Pen(periodColor);
                 
                 PointF[] points = new PointF[3];
                 
@@ -464,7 +464,7 @@ namespace Simulation.Control
                 points[1] = new PointF(x + this.SimulationStartLineItem.nWidth + 1, ganttSimulation.DateScaler.Height - 19);
                 points[2] = new PointF(x, ganttSimulation.DateScaler.Height - 1);
 
-                fillBrush = new SolidBrush(chlg);
+                fillBrush = new SolidBrush(periodColor);
 
                 g.FillPolygon(fillBrush, points);
 
@@ -482,7 +482,7 @@ namespace Simulation.Control
                 points[1] = new PointF(x + this.SimulationEndLineItem.nWidth + 1, ganttSimulation.DateScaler.Height - 19);
                 points[2] = new PointF(x, ganttSimulation.DateScaler.Height - 1);
 
-                fillBrush = new SolidBrush(chlg);
+                fillBrush = new SolidBrush(periodColor);
 
                 g.FillPolygon(fillBrush, points);
 
@@ -502,8 +502,8 @@ namespace Simulation.Control
                 int sx = ganttSimulation.DateScaler.TimeToPixel(this.SimulationStartLineItem.dateTime);
                 int ex = ganttSimulation.DateScaler.TimeToPixel(this.SimulationEndLineItem.dateTime);
 
-                Color chlg = Color.FromArgb(80, colSimulationPeriod.R, colSimulationPeriod.G, colSimulationPeriod.B);
-                Brush fillBrush = new SolidBrush(chlg);
+                Color periodColor = Color.FromArgb(80, colSimulationPeriod.R, colSimulationPeriod.G, colSimulationPeriod.B);
+                Brush fillBrush = new SolidBrush(periodColor);
 
                 Rectangle rect = new Rectangle(sx, 0, ex - sx, ganttSimulation.TimeItemArea.Bottom);
    

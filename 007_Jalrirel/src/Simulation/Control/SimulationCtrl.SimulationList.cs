@@ -574,15 +574,15 @@ namespace Simulation.Control
 				}
 				catch (Exception) { }
 
-				List<int> vsptlist = new List<int>();
+				List<int> nodeIndexList = new List<int>();
 				// Every task must carry a non-null Nodes list; an empty one still creates a group
 				// from an empty selection.
 				for (int i = 0; i < source.Nodes.Count; i++)
 				{
-					vsptlist.Add(source.Nodes[i].Index);
+					nodeIndexList.Add(source.Nodes[i].Index);
 				}
 				IVIZZARD.DeselectAll(vizcore);
-				IVIZZARD.SetSelectedMulti(vizcore, vsptlist.ToArray(), true, false, false);
+				IVIZZARD.SetSelectedMulti(vizcore, nodeIndexList.ToArray(), true, false, false);
 				source.linkGroupID = IVIZZARD.CreateGroupBySelection(vizcore, "", "");
 
 				try
