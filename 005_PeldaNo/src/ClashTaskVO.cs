@@ -120,8 +120,8 @@ namespace PeldaNo
             this.ClearanceTolerance = Convert.ToSingle(values[8]);
             this.ContractTolerance = Convert.ToSingle(values[9]);
             this.VisibleOnly = Convert.ToInt32(values[10]) == 1;
-            this.UserName = Convert.ToString(values[14]);
-            this.MachineName = Convert.ToString(values[15]);
+            this.UserName = values[14];
+            this.MachineName = values[15];
             // Column 16 is a count of seconds since 1970. Zero means no test time, and TestTime
             // stays null. For example, 86400 gives the local time for one day after the epoch.
             long nSaveTime = Convert.ToInt64(values[16]);

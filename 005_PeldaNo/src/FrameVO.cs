@@ -42,7 +42,7 @@ namespace PeldaNo
             {
                 string[] stcValues = Util.GetColumnData(value);
                 this.Axis = (PeldaNo.Axis) Convert.ToInt32(stcValues[0]);
-                this.Label = Convert.ToString(stcValues[1]);
+                this.Label = stcValues[1];
                 this.GridID = Convert.ToInt32(stcValues[2]);
                 this.Offset = Convert.ToSingle(stcValues[3]);
             }

@@ -319,7 +319,7 @@ namespace PeldaNo
             string[] rows = Util.GetColumnData(value);
 
             this.UseExtStyle = Convert.ToInt32(rows[0]) == 1;
-            this.RoundText = Convert.ToString(rows[1]);
+            this.RoundText = rows[1];
             // The size comes as text such as "18.000000", so it is parsed as a float and then
             // truncated to an int before the enum cast; 18.9 becomes 18.
             this.FontSize = (FontSize)(UInt16)Convert.ToInt32(Convert.ToSingle(rows[2]));

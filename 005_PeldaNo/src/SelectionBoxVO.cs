@@ -118,7 +118,7 @@ namespace PeldaNo
 
             this.ID = Convert.ToInt32(rows[0]);
             this.bShow = Convert.ToInt32(rows[1]) == 1;
-            this.Title = Convert.ToString(rows[2]);
+            this.Title = rows[2];
 
             this.vMinX = Convert.ToSingle(rows[3]);
             this.vMinY = Convert.ToSingle(rows[4]);
