@@ -743,7 +743,7 @@ namespace Simulation.Control
 
                     for (int k = 0; k < item.KeyItems.Count; k++)
                     {
-                        AnimationKeyItem keyItem = (AnimationKeyItem)item.KeyItems[k];
+                        AnimationKeyItem keyItem = item.KeyItems[k];
 
                         table.Rows.Add(
                             keyItem.AnimationKeyGUID,

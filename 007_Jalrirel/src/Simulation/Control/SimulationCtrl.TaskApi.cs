@@ -41,7 +41,7 @@ namespace Simulation.Control
         {
             for (int i = 0; i < listSimulation.Count; i++)
             {
-                SimulationVO simVO = (SimulationVO)listSimulation[i];
+                SimulationVO simVO = listSimulation[i];
 
                 if (simVO.UID.Equals(strProjectUID))
                 {
@@ -120,7 +120,7 @@ namespace Simulation.Control
 
             for (int i = 0; i < SelectSimulationVO.listTask.Count; i++)
             {
-                TaskItem temp = (TaskItem)SelectSimulationVO.listTask[i];
+                TaskItem temp = SelectSimulationVO.listTask[i];
 
                 if (temp.UID == strUID)
                 {
@@ -145,13 +145,13 @@ namespace Simulation.Control
 
             for (int i = 0; i < listSimulation.Count; i++)
             {
-                SimulationVO simVO = (SimulationVO)listSimulation[i];
+                SimulationVO simVO = listSimulation[i];
 
                 if (simVO.UID.Equals(strProjectUID))
                 {
                     for (int j = 0; j < simVO.listTask.Count; j++)
                     {
-                        TaskItem temp = (TaskItem)simVO.listTask[j];
+                        TaskItem temp = simVO.listTask[j];
 
                         if (temp.UID.Equals(strTaskUID))
                         {
@@ -178,7 +178,7 @@ namespace Simulation.Control
 
             for (int i = 0; i < parent.SubItems.Count; i++)
             {
-                TaskItem item = (TaskItem)parent.SubItems[i];
+                TaskItem item = parent.SubItems[i];
 
                 if (item.UID.Equals(strUID))
                 {
@@ -201,13 +201,13 @@ namespace Simulation.Control
 
             for (int i = 0; i < listSimulation.Count; i++)
             {
-                SimulationVO simVO = (SimulationVO)listSimulation[i];
+                SimulationVO simVO = listSimulation[i];
 
                 if (simVO.UID.Equals(strProjectUID))
                 {
                     for (int j = 0; j < simVO.listTask.Count; j++)
                     {
-                        TaskItem temp = (TaskItem)simVO.listTask[j];
+                        TaskItem temp = simVO.listTask[j];
 
                         // Only top-level tasks start a walk, and each is followed by its whole
                         // subtree, depth first. A with children B and C gives A, B, C.
@@ -231,7 +231,7 @@ namespace Simulation.Control
         {
             for (int i = 0; i < parent.SubItems.Count; i++)
             {
-                TaskItem item = (TaskItem)parent.SubItems[i];
+                TaskItem item = parent.SubItems[i];
                 list.Add(item);
 
                 if (item.SubItems.Count != 0)
@@ -269,7 +269,7 @@ namespace Simulation.Control
 
             for (int i = 0; i < listSimulation.Count; i++)
             {
-                SimulationVO simVO = (SimulationVO)listSimulation[i];
+                SimulationVO simVO = listSimulation[i];
 
                 if (simVO.UID.Equals(strProjectUID))
                 {
@@ -320,7 +320,7 @@ namespace Simulation.Control
             // branch moves the focus first.
             if (gvSimulationList.FocusedRowHandle == nIndex)
             {
-                SimulationVO item = (SimulationVO)listSimulation[nIndex];
+                SimulationVO item = listSimulation[nIndex];
                 SelectSimulationVO = item;
                 tpSchedule.PageEnabled = true;
                 tpSimulation.PageEnabled = true;
@@ -333,7 +333,7 @@ namespace Simulation.Control
             else
             {
                 gvSimulationList.FocusedRowHandle = nIndex;
-                SimulationVO item = (SimulationVO)listSimulation[nIndex];
+                SimulationVO item = listSimulation[nIndex];
                 SelectSimulationVO = item;
                 tpSchedule.PageEnabled = true;
                 tpSimulation.PageEnabled = true;
@@ -723,13 +723,13 @@ namespace Simulation.Control
             {
                 for (int i = 0; i < listSimulation.Count; i++)
                 {
-                    SimulationVO simVO = (SimulationVO)listSimulation[i];
+                    SimulationVO simVO = listSimulation[i];
 
                     if (simVO.UID.Equals(strProjectUID))
                     {
                         for (int j = 0; j < simVO.listTask.Count; j++)
                         {
-                            TaskItem temp = (TaskItem)simVO.listTask[j];
+                            TaskItem temp = simVO.listTask[j];
 
                             if (temp.UID.Equals(strTaskUID))
                             {
@@ -781,7 +781,7 @@ namespace Simulation.Control
         {
             for (int i = 0; i < taskParent.SubItems.Count; i++)
             {
-                TaskItem temp = (TaskItem)taskParent.SubItems[i];
+                TaskItem temp = taskParent.SubItems[i];
 
                 if (temp.UID.Equals(strTaskUID))
                 {
