@@ -111,7 +111,7 @@ namespace PeldaNo
             this.Title = values[1];
             // The number passes through ushort before the cast, so values above 65535 wrap around
             // instead of throwing.
-            this.CtType = (CtType)(ushort)Convert.ToInt32(values[2]);
+            this.CtType = (CtType)Convert.ToInt32(values[2]);
             this.bRange = Convert.ToInt32(values[3]) == 1;
             this.bClearance = Convert.ToInt32(values[4]) == 1;
             this.bContact = Convert.ToInt32(values[5]) == 1;
