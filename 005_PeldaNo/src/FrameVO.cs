@@ -42,7 +42,7 @@ namespace PeldaNo
             {
                 string[] stcValues = Util.GetColumnData(value);
                 this.Axis = (PeldaNo.Axis) Convert.ToInt32(stcValues[0]);
-                this.Label = Convert.ToString(stcValues[1]);
+                this.Label = stcValues[1];
                 this.GridID = Convert.ToInt32(stcValues[2]);
                 this.Offset = Convert.ToSingle(stcValues[3]);
             }
@@ -61,11 +61,9 @@ namespace PeldaNo
             if (this.Offset > 0f)
             {
                 // Offsets are rounded to whole units, so 12.6 on FR12 shows as "FR12+13".
-                object[] args = new object[] { this.LabelStr, this.Offset.ToString("0") };
-                return string.Format("{0}+{1}", args);
+                return string.Format("{0}+{1}", this.LabelStr, this.Offset.ToString("0"));
             }
-            object[] objArray2 = new object[] { this.LabelStr, this.Offset.ToString("0") };
-            return string.Format("{0}{1}", objArray2);
+            return string.Format("{0}{1}", this.LabelStr, this.Offset.ToString("0"));
         }
     }
 }
