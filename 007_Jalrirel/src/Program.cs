@@ -11,6 +11,6 @@ static class Program
     {
         // Main keeps [STAThread] because Windows Forms needs a single-threaded apartment; the
         // arguments are passed on as given.
-        eLxG93FZl5M3yHxFGb.di.Main(args);
+        Jalrirel.Startup.Main(args);
     }
 }

@@ -4,14 +4,14 @@ using Jalrirel.VIZZARD;
 using Jalrirel.VIZZARD.Main.KIOSK;
 using Jalrirel.VIZZARD.Main.SimpleView;
 
-namespace eLxG93FZl5M3yHxFGb
+namespace Jalrirel
 {
     /// <summary>
     /// The program's start: Windows Forms settings, the command line into Configuration, then the main window.
     /// "/KIOSK" starts the KIOSK window, "/SIMPLEVIEW file..." the simple viewer; any other first argument is a
     /// model file that the main window opens once the licence allows.
     /// </summary>
-    internal static class di
+    internal static class Startup
     {
         internal static void Main(string[] args)
         {

@@ -7,7 +7,7 @@ using System.Security.Cryptography;
 
 
 
-namespace eLxG93FZl5M3yHxFGb
+namespace Jalrirel
 {
     /// <summary>
     /// All members are static, so one startup state is shared across the whole process.
