@@ -61,7 +61,7 @@ namespace Jalrirel.VIZZARD
             btnPanelViewNote.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("btnPanelViewNote.ImageOptions.Image")));
             btnPanelViewNote.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject("btnPanelViewNote.ImageOptions.LargeImage")));
             btnPanelViewNote.Name = "btnPanelViewNote";
-            btnPanelViewNote.RibbonStyle = (DevExpress.XtraBars.Ribbon.RibbonItemStyles)(DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText);
+            btnPanelViewNote.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText;
             btnPanelViewNote.CheckedChanged += new ItemClickEventHandler(btnPanelViewNote_CheckedChanged);
             // 
             // barStaticItemLicense

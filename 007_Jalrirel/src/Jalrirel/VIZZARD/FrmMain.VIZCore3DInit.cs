@@ -182,7 +182,7 @@ namespace Jalrirel.VIZZARD
                 }
 
                 // The panel is moved onto the 3D form and hidden there.
-                panel.Parent = (Form)forms;
+                panel.Parent = forms;
                 panel.Hide();
 
                 // The compare control works on the same control instance as the main form.
