@@ -79,8 +79,7 @@ namespace Jalrirel.VIZZARD.Dialogs
 			this.bRestore = false;
 			this.components = null;
 			this.InitializeComponent();
-			bool useLanguage = ResourceManager.UseLanguage;
-			if (useLanguage)
+			if (ResourceManager.UseLanguage)
 			{
 				this.SetLanguage();
 			}
@@ -91,15 +90,13 @@ namespace Jalrirel.VIZZARD.Dialogs
 			// Setting the text raises txtAlpha_EditValueChanged, which applies the value again
 			// when live preview is on.
 			this.txtAlpha.Text = this.tbAlpha.Value.ToString();
-			bool @checked = this.ckAuto.Checked;
-			if (@checked)
+			if (this.ckAuto.Checked)
 			{
 				try
 				{
 					int iAlpha = Convert.ToInt32(this.txtAlpha.Text);
 					IVIZZARD.SetSelectedObjectAlpha(this.vizcore, iAlpha);
-					bool flag = this.OnChangedSelectedObjectAlpha != null;
-					if (flag)
+					if (this.OnChangedSelectedObjectAlpha != null)
 					{
 						this.OnChangedSelectedObjectAlpha();
 					}
@@ -138,13 +135,11 @@ namespace Jalrirel.VIZZARD.Dialogs
 		{
 			try
 			{
-				bool flag = !this.bRestore;
-				if (flag)
+				if (!this.bRestore)
 				{
 					int iAlpha = Convert.ToInt32(this.txtAlpha.Text);
 					IVIZZARD.SetSelectedObjectAlpha(this.vizcore, iAlpha);
-					bool flag2 = this.OnChangedSelectedObjectAlpha != null;
-					if (flag2)
+					if (this.OnChangedSelectedObjectAlpha != null)
 					{
 						this.OnChangedSelectedObjectAlpha();
 					}
@@ -154,13 +149,11 @@ namespace Jalrirel.VIZZARD.Dialogs
 					// No keeps the typed value and applies it on top of the restore. Yes leaves
 					// the restored state.
 					DialogResult dialogResult = MessageBox.Show(ResourceManager.GetResource("MSG0048", "초기화를 하셨습니다. 현재 입력된 값을 무시 하시겠습니까?"), ResourceManager.GetResource("MSG0002", "확인"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-					bool flag3 = dialogResult == DialogResult.No;
-					if (flag3)
+					if (dialogResult == DialogResult.No)
 					{
 						int iAlpha2 = Convert.ToInt32(this.txtAlpha.Text);
 						IVIZZARD.SetSelectedObjectAlpha(this.vizcore, iAlpha2);
-						bool flag4 = this.OnChangedSelectedObjectAlpha != null;
-						if (flag4)
+						if (this.OnChangedSelectedObjectAlpha != null)
 						{
 							this.OnChangedSelectedObjectAlpha();
 						}
@@ -177,13 +170,11 @@ namespace Jalrirel.VIZZARD.Dialogs
 
 		private void btnCancel_Click(object sender, EventArgs e)
 		{
-			bool flag = !this.bRestore;
-			if (flag)
+			if (!this.bRestore)
 			{
 				// Undoes any live preview by putting the selection back to PreviousAlpha.
 				IVIZZARD.SetSelectedObjectAlpha(this.vizcore, this.PreviousAlpha);
-				bool flag2 = this.OnChangedSelectedObjectAlpha != null;
-				if (flag2)
+				if (this.OnChangedSelectedObjectAlpha != null)
 				{
 					this.OnChangedSelectedObjectAlpha();
 				}
@@ -199,12 +190,10 @@ namespace Jalrirel.VIZZARD.Dialogs
 				// the objects unchanged.
 				int num = Convert.ToInt32(this.txtAlpha.Text);
 				this.tbAlpha.Value = num;
-				bool @checked = this.ckAuto.Checked;
-				if (@checked)
+				if (this.ckAuto.Checked)
 				{
 					IVIZZARD.SetSelectedObjectAlpha(this.vizcore, num);
-					bool flag = this.OnChangedSelectedObjectAlpha != null;
-					if (flag)
+					if (this.OnChangedSelectedObjectAlpha != null)
 					{
 						this.OnChangedSelectedObjectAlpha();
 					}
@@ -217,8 +206,7 @@ namespace Jalrirel.VIZZARD.Dialogs
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
