@@ -470,7 +470,7 @@ namespace Timeline.Control {
                         IsMarkerSelect = false;
                         render.mouseMode = ProcessTimelineRender.MouseMode.Marker;
                         render.SetMarkerIndex(markerIndex);
-                        Marker marker = (Marker)render.dicMarker[markerIndex];
+                        Marker marker = render.dicMarker[markerIndex];
                         this.txtMarker.Text = marker.Title;
                         // The label rectangle is in render coordinates, so MenuHeight is added
                         // back to place the box in control coordinates, 2 px higher than the
@@ -1225,7 +1225,7 @@ namespace Timeline.Control {
             if (render.timeScaler.MarkerIndex != -1) {
                 IsMarkerSelect = false;
                 render.mouseMode = ProcessTimelineRender.MouseMode.Marker;
-                Marker marker = (Marker)render.dicMarker[render.timeScaler.MarkerIndex];
+                Marker marker = render.dicMarker[render.timeScaler.MarkerIndex];
                 this.txtMarker.Text = marker.Title;
                 this.txtMarker.Location = new Point(Convert.ToInt32(marker.rectString.Left), Convert.ToInt32(marker.rectString.Top + this.MenuHeight - 2));
                 this.txtMarker.Size = new Size(100, 20);
@@ -1458,7 +1458,7 @@ namespace Timeline.Control {
                         // ratio value of 1000, a key two hours after RatioStartTime
                         // (72,000,000,000 ticks) gets 7,200,000 view ticks, or 0.72 s on the view
                         // axis.
-                        long tspantick = (long)(tspan.Ticks / render.timeScaler.GetRatioValue() / 10);
+                        long tspantick = tspan.Ticks / render.timeScaler.GetRatioValue() / 10;
                         // new DateTime() is tick 0, so ProcessStartTime ends up equal to the
                         // scaled offset itself. A key scheduled before RatioStartTime gives a
                         // negative offset, and AddTicks throws ArgumentOutOfRangeException below
@@ -1471,7 +1471,7 @@ namespace Timeline.Control {
                         del.Value[i].ProcessEndTime = del.Value[i].ProcessStartTime.AddTicks(Convert.ToInt64(render.GetIndexTick()));
 
                         if (render.dicKeyItem.ContainsKey(del.Value[i].ProcessIndex)) {
-                            List<KeyItem2> keyitem = (List<KeyItem2>)render.dicKeyItem[del.Value[i].ProcessIndex];
+                            List<KeyItem2> keyitem = render.dicKeyItem[del.Value[i].ProcessIndex];
                             keyitem.Add(del.Value[i]);
                         }
                         else {

@@ -2315,7 +2315,7 @@ namespace Timeline.Control
                 SelectBox.EndIndex = GetIndex(SelectBox.EndPoint.X);
 
                 long sTick = 0;
-                long eTick = (long)nLastPos;
+                long eTick = nLastPos;
 
                 SelectBox.StartTime = new DateTime(sTick);
                 SelectBox.EndTime = new DateTime(eTick);

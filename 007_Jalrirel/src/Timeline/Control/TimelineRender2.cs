@@ -1857,7 +1857,7 @@ namespace Timeline.Control
 
                 result.TimeLineIndex = index;
                 result.ID = temp.ID;
-                result.Ticks = (Int64)temp.StartTime.Ticks;
+                result.Ticks = temp.StartTime.Ticks;
 
                 return result;
             }
