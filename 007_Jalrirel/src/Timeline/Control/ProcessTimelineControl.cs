@@ -673,7 +673,7 @@ namespace Timeline.Control {
                         if (mousePos.X > this.Width) {
                             Jalrirel.VIZZARD.DebugManager.Show("우측 벗어남 : X : " + mousePos.X.ToString() + "Y :" + mousePos.Y.ToString());
                             float wid = render.GetIndexWidth();
-                            render.timeScaler.MoveViewPosition(1, 10);
+                            render.timeScaler.MoveViewPosition(MouseMoveType.Right, 10);
                             
                             SetCursorPos(Control.MousePosition.X - Convert.ToInt32(wid), Control.MousePosition.Y);
                         }
@@ -681,7 +681,7 @@ namespace Timeline.Control {
                             Jalrirel.VIZZARD.DebugManager.Show("좌측 벗어남 : X :" + mousePos.X.ToString() + "Y :" + mousePos.Y.ToString());
                             long tick = render.GetTickFormXPos(100);
                             float wid = render.GetIndexWidth();
-                                render.timeScaler.MoveViewPosition(0, 10);
+                                render.timeScaler.MoveViewPosition(MouseMoveType.Left, 10);
                             
                             SetCursorPos(Control.MousePosition.X + Convert.ToInt32(wid), Control.MousePosition.Y);
                         }
@@ -699,14 +699,14 @@ namespace Timeline.Control {
                     if (mousePos.Y > 0 && mousePos.Y < this.Height) {
                         if (mousePos.X > this.Width) {
                             Jalrirel.VIZZARD.DebugManager.Show("우측 벗어남 : X : " + mousePos.X.ToString() + "Y :" + mousePos.Y.ToString());
-                            render.timeScaler.MoveViewPosition(1, 10);
+                            render.timeScaler.MoveViewPosition(MouseMoveType.Right, 10);
                             // Marker drags pull the pointer back by a fixed 100 px instead of one
                             // index width.
                             SetCursorPos(Control.MousePosition.X - 100, Control.MousePosition.Y);
                         }
                         else if (mousePos.X < 0) {
                             Jalrirel.VIZZARD.DebugManager.Show("좌측 벗어남 : X :" + mousePos.X.ToString() + "Y :" + mousePos.Y.ToString());
-                            render.timeScaler.MoveViewPosition(0, 10);
+                            render.timeScaler.MoveViewPosition(MouseMoveType.Left, 10);
                             // When the view already starts at tick 0, the pointer is left where it
                             // is.
                             if (render.timeScaler.ViewStartTime.Ticks != 0)

@@ -860,7 +860,7 @@ namespace Timeline.Control
                             // 우측 화면을 벗어날 경우 타임라인을 우측으로 이동해준다.
                             DebugManager.Show("우측 벗어남 : X : " + pt.X.ToString() + "Y :" + pt.Y.ToString());
                             float viewWidth = render.GetIndexWidth();
-                            render.timeScaler.MoveViewPosition(1, 10);
+                            render.timeScaler.MoveViewPosition(MouseMoveType.Right, 10);
                             SetCursorPos(MousePosition.X - Convert.ToInt32(viewWidth), MousePosition.Y);
                             
                         }
@@ -869,7 +869,7 @@ namespace Timeline.Control
                             DebugManager.Show("좌측 벗어남 : X :" + pt.X.ToString() + "Y :" + pt.Y.ToString());
                             long tick = render.GetTickFormXPos(100);
                             float viewWidth = render.GetIndexWidth();
-                            render.timeScaler.MoveViewPosition(0, 10);
+                            render.timeScaler.MoveViewPosition(MouseMoveType.Left, 10);
                             SetCursorPos(MousePosition.X + Convert.ToInt32(viewWidth), MousePosition.Y);
                         }
                     }
@@ -898,7 +898,7 @@ namespace Timeline.Control
                         {
                             // 우측 화면을 벗어날 경우 타임라인을 우측으로 이동해준다.
                             DebugManager.Show("우측 벗어남 : X : " + pt.X.ToString() + "Y :" + pt.Y.ToString());
-                            render.timeScaler.MoveViewPosition(1, 10);
+                            render.timeScaler.MoveViewPosition(MouseMoveType.Right, 10);
                             // Marker drags pull the pointer back by a fixed 100 pixels instead of
                             // one index width.
                             SetCursorPos(MousePosition.X - 100, MousePosition.Y);
@@ -907,7 +907,7 @@ namespace Timeline.Control
                         else if (pt.X < 0)
                         {
                             DebugManager.Show("좌측 벗어남 : X :" + pt.X.ToString() + "Y :" + pt.Y.ToString());
-                            render.timeScaler.MoveViewPosition(0, 10);
+                            render.timeScaler.MoveViewPosition(MouseMoveType.Left, 10);
                             // At the very start of the timeline the view cannot scroll further
                             // left, so the pointer is left where it is.
                             if (render.timeScaler.ViewStartTime.Ticks != 0)

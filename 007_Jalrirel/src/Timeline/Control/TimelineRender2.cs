@@ -634,7 +634,7 @@ namespace Timeline.Control
         public void UpdateComment(int nID)
         {
             string comment = IVIZZARD.GetAniKeyComment(vizcore, nID);
-            IVIZZARD.SetCustomMessage(vizcore, 31, true, comment, 10, 10, SimulationOption.CommentSize, SimulationOption.CommentColor);
+            IVIZZARD.SetCustomMessage(vizcore, (int)SHRenderType.TimeLineComment, true, comment, 10, 10, SimulationOption.CommentSize, SimulationOption.CommentColor);
         }
 
 
