@@ -900,7 +900,7 @@ namespace Timeline
             // x is a pixel distance. Type 0 shifts the view the opposite way to x, so a positive x
             // moves it to earlier times. Any other type shifts it with x, unchecked and outside a
             // try block.
-            if (nType == 0)
+            if (nType == MouseMoveType.Left)
             {
                 try
                 {

@@ -1022,7 +1022,7 @@ namespace Timeline
         {
             // nType 0 shifts both ends against x, so a positive x shows earlier time. Exceptions
             // from AddTicks are swallowed.
-            if (nType == 0)
+            if (nType == MouseMoveType.Left)
             {
                 try
                 {
