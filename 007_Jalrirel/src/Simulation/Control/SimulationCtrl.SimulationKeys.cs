@@ -653,13 +653,13 @@ namespace Simulation.Control
         {
             if (string.IsNullOrEmpty(strComment))
             {
-                VIZZARD.SetCustomMessage(vizcore, 31, true, "", 10,
+                VIZZARD.SetCustomMessage(vizcore, (int)Timeline.SHRenderType.TimeLineComment, true, "", 10,
                 Convert.ToInt32((FontSize)Jalrirel.VIZZARD.Configuration.SimulationOption.CommentSize + 10),
                    SimulationOption.CommentSize, SimulationOption.CommentColor);
             }
             else
             {
-                VIZZARD.SetCustomMessage(vizcore, 31, true, strComment, 10,
+                VIZZARD.SetCustomMessage(vizcore, (int)Timeline.SHRenderType.TimeLineComment, true, strComment, 10,
                     Convert.ToInt32((FontSize)Jalrirel.VIZZARD.Configuration.SimulationOption.CommentSize + 10),
                     SimulationOption.CommentSize, SimulationOption.CommentColor);
             }
