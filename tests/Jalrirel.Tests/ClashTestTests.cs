@@ -65,7 +65,7 @@ namespace Jalrirel.Tests
         {
             int dialogs = main.Dialogs;
             MainWindow.Field<BarItem>(main.Form, "btnClashNew").PerformClick();
-            ClabelreTro tests = MainWindow.Field<ClabelreTro>(main.Form, "ClashCtrl");
+            ClashControl tests = MainWindow.Field<ClashControl>(main.Form, "ClashCtrl");
             ClashTaskVO task = tests.CurrentTask;
             SelectGroupClashItemUserControl sides = MainWindow.Field<SelectGroupClashItemUserControl>(main.Form, "SelectClashCtrl");
             main.Form.SetSelectedMulti(new[] { Index("PIPE-01") }, true, false, false);
@@ -110,7 +110,7 @@ namespace Jalrirel.Tests
         public void ClashTest_SavedToAFileIsListedAgainWithItsSidesWhenTheFileIsOpened()
         {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dcs");
-            ClabelreTro tests = MainWindow.Field<ClabelreTro>(main.Form, "ClashCtrl");
+            ClashControl tests = MainWindow.Field<ClashControl>(main.Form, "ClashCtrl");
             ClashTaskVO task = Run("PIPE-01", "BEAM-07");
 
             main.FileNames.Enqueue(file);
@@ -135,7 +135,7 @@ namespace Jalrirel.Tests
         private ClashTaskVO Run(string fixedNode, string movingNode)
         {
             MainWindow.Field<BarItem>(main.Form, "btnClashNew").PerformClick();
-            ClashTaskVO task = MainWindow.Field<ClabelreTro>(main.Form, "ClashCtrl").CurrentTask;
+            ClashTaskVO task = MainWindow.Field<ClashControl>(main.Form, "ClashCtrl").CurrentTask;
             SelectGroupClashItemUserControl sides = MainWindow.Field<SelectGroupClashItemUserControl>(main.Form, "SelectClashCtrl");
             main.Form.DeselectAll();
             main.Form.SetSelectedMulti(new[] { Index(fixedNode) }, true, false, false);
@@ -155,7 +155,7 @@ namespace Jalrirel.Tests
             string other = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vizxml");
             File.WriteAllText(other, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><VIZXML><Model Name=\"Ship\">" +
                 "<Node Name=\"PIPE-01\" Type=\"Part\"/><Node Name=\"BEAM-07\" Type=\"Part\"/></Model></VIZXML>");
-            ClabelreTro tests = MainWindow.Field<ClabelreTro>(main.Form, "ClashCtrl");
+            ClashControl tests = MainWindow.Field<ClashControl>(main.Form, "ClashCtrl");
             TreeList list = MainWindow.Field<TreeList>(tests, "treeListView");
             ClashTaskVO pipeBeam = Run("PIPE-01", "BEAM-07");
             Run("PIPE-01", "DECK-01");

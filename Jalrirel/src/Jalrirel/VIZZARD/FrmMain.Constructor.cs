@@ -43,7 +43,7 @@ namespace Jalrirel.VIZZARD
         private MarkupControl markupCtrl;
         private CommentsControl commentsCtrl;
         private SelectGroupClashItemUserControl SelectClashCtrl;
-        private ClabelreTro ClashCtrl;
+        private ClashControl ClashCtrl;
         private ClashResultControl ClashResult;
         private SectionControl sectionCtrl;
         private HiddenListControl hiddenCtrl;
@@ -131,7 +131,7 @@ namespace Jalrirel.VIZZARD
             markupCtrl = new MarkupControl();
             commentsCtrl = new CommentsControl();
             SelectClashCtrl = new SelectGroupClashItemUserControl();
-            ClashCtrl = new ClabelreTro();
+            ClashCtrl = new ClashControl();
             ClashResult = new ClashResultControl();
             sectionCtrl = new SectionControl();
             hiddenCtrl = new HiddenListControl();

@@ -1,6 +1,6 @@
 namespace Jalrirel.VIZZARD.Controls
 {
-    partial class ClabelreTro
+    partial class ClashControl
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -16,7 +16,7 @@ namespace Jalrirel.VIZZARD.Controls
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ClabelreTro));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ClashControl));
             this.treeListView = new DevExpress.XtraTreeList.TreeList();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.tmAddTest = new System.Windows.Forms.ToolStripMenuItem();
@@ -210,12 +210,12 @@ namespace Jalrirel.VIZZARD.Controls
             this.imageCollection1.Images.SetKeyName(0, "chart_pie.png");
             this.imageCollection1.Images.SetKeyName(1, "TreeIconFolder.png");
             // 
-            // ClabelreTro
+            // ClashControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.treeListView);
-            this.Name = "ClabelreTro";
+            this.Name = "ClashControl";
             this.Size = new System.Drawing.Size(388, 578);
             ((System.ComponentModel.ISupportInitialize)(this.treeListView)).EndInit();
             this.contextMenuStrip1.ResumeLayout(false);

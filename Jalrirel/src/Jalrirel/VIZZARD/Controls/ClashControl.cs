@@ -18,7 +18,7 @@ namespace Jalrirel.VIZZARD.Controls
     /// <summary>
     /// 간섭 컨트롤
     /// </summary>
-    public partial class ClabelreTro : DevExpress.XtraEditors.XtraUserControl
+    public partial class ClashControl : DevExpress.XtraEditors.XtraUserControl
     {
         /// <summary>
         /// 뷰어
@@ -100,7 +100,7 @@ namespace Jalrirel.VIZZARD.Controls
         /// <summary>
         /// 생성자
         /// </summary>
-        public ClabelreTro()
+        public ClashControl()
         {
             InitializeComponent();
             Init_TreeList();

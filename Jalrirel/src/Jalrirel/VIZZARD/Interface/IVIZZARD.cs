@@ -105,7 +105,7 @@ namespace Jalrirel.VIZZARD.Interface
         /// VIZ를 새로고침 함 (내부구현)
         /// </summary>
         /// <param name="ctrl">VIZCore3D 컨트롤</param>
-        public static void RefrebelreTro(AxVIZCore3D ctrl)
+        public static void RefreshControl(AxVIZCore3D ctrl)
         {
             try
             {

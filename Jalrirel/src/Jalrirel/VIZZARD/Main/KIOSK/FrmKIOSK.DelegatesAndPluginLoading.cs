@@ -349,12 +349,12 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
 
                 string className = Convert.ToString(node.Attributes.GetNamedItem("Class").Value);
 
-                PeldaNo.BelreTro belreTro = new PeldaNo.BelreTro();
-                belreTro.AssemblyPath = assemblyFile;
-                belreTro.Class = className;
+                PeldaNo.BelreTro shCtrl = new PeldaNo.BelreTro();
+                shCtrl.AssemblyPath = assemblyFile;
+                shCtrl.Class = className;
                 // Tag carries the tile settings for AddTile, which reads them from the control
                 // later.
-                belreTro.Tag = tileInfo;
+                shCtrl.Tag = tileInfo;
 
                 //Assembly Loading
                 System.Reflection.Assembly assembly = null;
@@ -362,7 +362,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
                 try
                 {
                     // LoadFrom loads the assembly into the load-from context.
-                    assembly = System.Reflection.Assembly.LoadFrom(belreTro.AssemblyPath);
+                    assembly = System.Reflection.Assembly.LoadFrom(shCtrl.AssemblyPath);
                 }
                 catch (System.ArgumentNullException argEx)
                 {
@@ -401,13 +401,13 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
                 // check is what actually skips the entry.
                 if (assembly == null)
                 {
-                    ShowException(string.Format("Assembly[{0}] is null.", belreTro.Class));
+                    ShowException(string.Format("Assembly[{0}] is null.", shCtrl.Class));
                     continue;
                 }
 
                 // This GetType overload returns null for an unknown or misspelled class name
                 // instead of throwing. Such an entry is skipped with no message.
-                Type classType = assembly.GetType(belreTro.Class);
+                Type classType = assembly.GetType(shCtrl.Class);
 
                 if (classType == null)
                     continue;
@@ -465,7 +465,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
                     // no instance is created at all.
                     if (classType.GetInterface("PeldaNo.IEntryConnector") != null && classType.GetConstructor(new Type[] { typeof(PeldaNo.IVIZZARDService) }) != null && bLicenseCheck)
                     {
-                        belreTro.Control = classType.Assembly.CreateInstance(
+                        shCtrl.Control = classType.Assembly.CreateInstance(
                                                             classType.ToString(), false,
                                                             BindingFlags.CreateInstance, null, new object[] { this },
                                                             null, null);
@@ -476,12 +476,12 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
                         // to three messages.
                         if (classType.GetInterface("PeldaNo.IEntryConnector") == null)
                         {
-                            ShowException(string.Format("Interface is null - {0}", belreTro.Class));
+                            ShowException(string.Format("Interface is null - {0}", shCtrl.Class));
                         }
 
                         if (classType.GetConstructor(new Type[] { typeof(PeldaNo.IVIZZARDService) }) == null)
                         {
-                            ShowException(string.Format("Constructor is error - {0}", belreTro.Class));
+                            ShowException(string.Format("Constructor is error - {0}", shCtrl.Class));
                         }
 
                         if (bLicenseCheck == false)
@@ -490,11 +490,11 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
                             // LOCK_HARDWARE. Any other sign result that fails the rule is skipped
                             // without a message.
                             if (validSign == PluginSignTool.PluginSignTool.SignResult.FAIL)
-                                ShowException(string.Format("{0} - {1}", "License Fail", belreTro.Class), "Unsigned Plugin");
+                                ShowException(string.Format("{0} - {1}", "License Fail", shCtrl.Class), "Unsigned Plugin");
                             else if (validSign == PluginSignTool.PluginSignTool.SignResult.EXPIRATION)
-                                ShowException(string.Format("{0} - {1}", "License Expiration", belreTro.Class), "Unsigned Plugin");
+                                ShowException(string.Format("{0} - {1}", "License Expiration", shCtrl.Class), "Unsigned Plugin");
                             else if (validSign == PluginSignTool.PluginSignTool.SignResult.LOCK_HARDWARE)
-                                ShowException(string.Format("{0} - {1}", "Unauthorized hardware ", belreTro.Class), "Unsigned Plugin");
+                                ShowException(string.Format("{0} - {1}", "Unauthorized hardware ", shCtrl.Class), "Unsigned Plugin");
                         }
 
                         // The plugin gets no tile and the loop moves on to the next entry.
@@ -510,7 +510,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
                         try
                         {
                             // int 로 ProductType 인자값 체크함.
-                            object invokeObj = checkLicMethod.Invoke(belreTro.Control, new object[] { (int)Configuration.ProductType });
+                            object invokeObj = checkLicMethod.Invoke(shCtrl.Control, new object[] { (int)Configuration.ProductType });
                             // The plugin receives the product type as an int, not as the enum.
                             isApplyingPluginLic = (bool)(invokeObj);
                             DebugManager.Show("Load Plugins", string.Format("Plugin License Function Result : {0}", isApplyingPluginLic ? "OK" : "NG"));
@@ -533,19 +533,19 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
                     // and its own CheckLicense.
                     if (bLicenseCheck && isApplyingPluginLic)
                     {
-                        DebugManager.Show("Load Plugin Assembly Result", string.Format("OK : {0}", belreTro.Class));
-                        SHContrls.Add(belreTro);
+                        DebugManager.Show("Load Plugin Assembly Result", string.Format("OK : {0}", shCtrl.Class));
+                        SHContrls.Add(shCtrl);
                     }
                     else
                     {
-                        DebugManager.Show("Load Plugin Assembly Result", string.Format("NG : {0}", belreTro.Class));
+                        DebugManager.Show("Load Plugin Assembly Result", string.Format("NG : {0}", shCtrl.Class));
                     }
 
                     if (bLicenseCheck == false)
                     {
                         UnsignedPluginVO unsignedPlugin = new UnsignedPluginVO();
-                        unsignedPlugin.Title = belreTro.Class;
-                        unsignedPlugin.Path = belreTro.AssemblyPath;
+                        unsignedPlugin.Title = shCtrl.Class;
+                        unsignedPlugin.Path = shCtrl.AssemblyPath;
                         unsignedPlugins.Add(unsignedPlugin);
                     }
                 }
@@ -576,8 +576,8 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
             // their entries in the XML.
             for (int i = 0; i < SHContrls.Count; i++)
             {
-                BelreTro belreTro = SHContrls[i];
-                AddTile(belreTro);
+                BelreTro shCtrl = SHContrls[i];
+                AddTile(shCtrl);
             }
 
         }
