@@ -315,10 +315,10 @@ namespace Jalrirel.VIZZARD
 
 
 
-                System.Reflection.Assembly king = null;
+                System.Reflection.Assembly assembly = null;
                 try
                 {
-                    king = System.Reflection.Assembly.LoadFrom(vo.AssemblyPath);
+                    assembly = System.Reflection.Assembly.LoadFrom(vo.AssemblyPath);
                 }
                 catch (ArgumentNullException ex)
                 {
@@ -352,19 +352,19 @@ namespace Jalrirel.VIZZARD
                 {
                     ShowException(ex, "Exception");
                 }
-                if (king == null)
+                if (assembly == null)
                 {
                     ShowException(string.Format("Assembly[{0}] is null.", vo.Class));
                     continue;
                 }
-                Type type = king.GetType(vo.Class);
+                Type type = assembly.GetType(vo.Class);
                 if (type == null)
                 {
                     continue;
                 }
                 bool HasSigned = false;
 
-                SignResult result = PluginSignTool.PluginSignTool.CheckSign(king);
+                SignResult result = PluginSignTool.PluginSignTool.CheckSign(assembly);
 
 
                 if (Configuration.ProductMajorType == ProductMajorTypes.VIZZARD)
