@@ -168,7 +168,7 @@ namespace eXportExcel
                 sheet.Cells[rIdx, 2].SetStyle(CellStyle);
                 rIdx++;
 
-                // Only code "2" shows a second fixed group and only code "4" shows a moving group.
+                // Only code "2" shows a second fixed group and only code "3" shows a moving group.
                 // Every other code has just one group row.
                 if (su.ClashType == "2")
                 {
@@ -178,7 +178,7 @@ namespace eXportExcel
                     sheet.Cells[rIdx, 2].SetStyle(CellStyle);
                     rIdx++;
                 }
-                else if (su.ClashType == "4")
+                else if (su.ClashType == "3")
                 {
                     sheet.Cells[rIdx, 1].Value = ResourceManager.GetResource("TXT0186", "이동 그룹");
                     sheet.Cells[rIdx, 1].SetStyle(CellStyle);
@@ -370,9 +370,10 @@ namespace eXportExcel
 
 
                     int index = 0;
-                    // Each snapshot is embedded only if its file exists. A missing file leaves
-                    // that image cell empty, but the row keeps its full 148-pixel height.
-                    if (File.Exists(cr.SnapshotPath1))
+                    // Each snapshot is embedded only if its file loads as an image. A missing or
+                    // unreadable file leaves that image cell empty, but the row keeps its full
+                    // 148-pixel height.
+                    if (IsLoadableImage(cr.SnapshotPath1))
                     {    //이미지가 있으면 열어서 MemoryStream으로 그림을 그려준다
                         Image image = GetThumbnail(cr.SnapshotPath1);
 
@@ -395,7 +396,7 @@ namespace eXportExcel
                         ms.Dispose();
                     }
 
-                    if (File.Exists(cr.SnapshotPath2))
+                    if (IsLoadableImage(cr.SnapshotPath2))
                     {
                         Image image = GetThumbnail(cr.SnapshotPath2);
 
@@ -412,7 +413,7 @@ namespace eXportExcel
                         ms.Dispose();
                     }
 
-                    if (File.Exists(cr.SnapshotPath3))
+                    if (IsLoadableImage(cr.SnapshotPath3))
                     {   //이미지가 있으면 열어서 MemoryStream으로 그림을 그려준다
                         Image image = GetThumbnail(cr.SnapshotPath3);
 
@@ -429,7 +430,7 @@ namespace eXportExcel
                         ms.Dispose();
                     }
 
-                    if (File.Exists(cr.SnapshotPath4))
+                    if (IsLoadableImage(cr.SnapshotPath4))
                     {
                         Image image = GetThumbnail(cr.SnapshotPath4);
 
@@ -559,7 +560,7 @@ namespace eXportExcel
                     }
 
                     int index = 0;
-                    if (File.Exists(cr.SnapshotPath1))
+                    if (IsLoadableImage(cr.SnapshotPath1))
                     {    //이미지가 있으면 열어서 MemoryStream으로 그림을 그려준다
                         Image image = GetThumbnail(cr.SnapshotPath1);
 
@@ -576,7 +577,7 @@ namespace eXportExcel
                         ms.Dispose();
                     }
 
-                    if (File.Exists(cr.SnapshotPath2))
+                    if (IsLoadableImage(cr.SnapshotPath2))
                     {
                         Image image = GetThumbnail(cr.SnapshotPath2);
 
@@ -593,7 +594,7 @@ namespace eXportExcel
                         ms.Dispose();
                     }
 
-                    if (File.Exists(cr.SnapshotPath3))
+                    if (IsLoadableImage(cr.SnapshotPath3))
                     {   //이미지가 있으면 열어서 MemoryStream으로 그림을 그려준다
                         Image image = GetThumbnail(cr.SnapshotPath3);
 
@@ -609,7 +610,7 @@ namespace eXportExcel
                         ms.Dispose();
                     }
 
-                    if (File.Exists(cr.SnapshotPath4))
+                    if (IsLoadableImage(cr.SnapshotPath4))
                     {
                         Image image = GetThumbnail(cr.SnapshotPath4);
 
@@ -708,7 +709,7 @@ namespace eXportExcel
                 // the shorter side is scaled to keep the aspect ratio.
                 int Width = 145;
                 int Height = 145;
-                if (File.Exists(sv.ImagePath))
+                if (IsLoadableImage(sv.ImagePath))
                 {    //이미지가 있으면 열어서 MemoryStream으로 그림을 그려준다
                     Image image = GetThumbnail(sv.ImagePath);
 
@@ -956,7 +957,7 @@ namespace eXportExcel
                 }
 
                 int index = 0;
-                if (File.Exists(cr.SnapshotPath1))
+                if (IsLoadableImage(cr.SnapshotPath1))
                 {    //이미지가 있으면 열어서 MemoryStream으로 그림을 그려준다
                     Image image = GetThumbnail(cr.SnapshotPath1);
 
@@ -972,7 +973,7 @@ namespace eXportExcel
                     image.Dispose();
                     ms.Dispose();
                 }
-                if (File.Exists(cr.SnapshotPath2))
+                if (IsLoadableImage(cr.SnapshotPath2))
                 {
                     Image image = GetThumbnail(cr.SnapshotPath2);
 
@@ -988,7 +989,7 @@ namespace eXportExcel
                     image.Dispose();
                     ms.Dispose();
                 }
-                if (File.Exists(cr.SnapshotPath3))
+                if (IsLoadableImage(cr.SnapshotPath3))
                 {   //이미지가 있으면 열어서 MemoryStream으로 그림을 그려준다
                     Image image = GetThumbnail(cr.SnapshotPath3);
 
@@ -1003,7 +1004,7 @@ namespace eXportExcel
                     image.Dispose();
                     ms.Dispose();
                 }
-                if (File.Exists(cr.SnapshotPath4))
+                if (IsLoadableImage(cr.SnapshotPath4))
                 {
                     Image image = GetThumbnail(cr.SnapshotPath4);
 
@@ -1120,6 +1121,17 @@ namespace eXportExcel
         public bool ThumbnailCallback()
         {
             return false;
+        }
+
+        /// <summary>
+        /// Returns true when the file at strPath exists and loads as an image.
+        /// </summary>
+        private bool IsLoadableImage(string strPath)
+        {
+            using (Image image = GetThumbnail(strPath))
+            {
+                return image != null;
+            }
         }
 
         public char RowSplitter
