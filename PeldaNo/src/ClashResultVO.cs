@@ -176,7 +176,8 @@ namespace PeldaNo
                 {
                     try
                     {
-                        Bitmap originalBitmap = new Bitmap(strPath);
+                        using (Bitmap originalBitmap = new Bitmap(strPath))
+                        {
                         int width = 256;
                         int sour_width = originalBitmap.Width;
                         int sour_height = originalBitmap.Height;
@@ -186,6 +187,7 @@ namespace PeldaNo
 
                         // GetThumbnailImage requires an abort callback; this one never aborts.
                         return originalBitmap.GetThumbnailImage(width, thum_height, delegate { return false; }, IntPtr.Zero);
+                        }
                     }
                     catch (Exception)
                     {
