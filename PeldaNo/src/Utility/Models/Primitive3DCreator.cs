@@ -76,9 +76,9 @@ namespace PeldaNo.Utility.Models
             }
 
             //없으면 생성한다.
-            StreamWriter sw = new StreamWriter(path, false, Encoding.ASCII);
+            StreamWriter sw = new StreamWriter(path, false, Encoding.GetEncoding("euc-kr"));
 
-            // The writer is ASCII, so characters outside ASCII in node names are written as '?'.
+            // The writer uses the Korean EUC encoding that the header declares.
             sw.WriteLine("HEAD");
             sw.WriteLine("\t1\t1");
             sw.WriteLine("AVEVA File Format with VIZZARD [PeldaNo]");
