@@ -141,13 +141,13 @@ namespace PeldaNo.Utility.Models
             //Bounding Box는 Matrix가 (0,0,0)으로 설정되었다고 가정한다.
             BoundBox = new float[6];
 
-            // Here the cross-section bounds use half the radius: (0,0,0) to (0,0,40) with radius
-            // 10 gives -5,-5,-20 to 5,5,20.
-            BoundBox[0] = radius * -0.5f;
-            BoundBox[1] = radius * -0.5f;
+            // Here the cross-section bounds use the full radius: (0,0,0) to (0,0,40) with radius
+            // 10 gives -10,-10,-20 to 10,10,20.
+            BoundBox[0] = radius * -1;
+            BoundBox[1] = radius * -1;
             BoundBox[2] = xl * -0.5f;
-            BoundBox[3] = radius * 0.5f;
-            BoundBox[4] = radius * 0.5f;
+            BoundBox[3] = radius;
+            BoundBox[4] = radius;
             BoundBox[5] = xl * 0.5f;
 
 
