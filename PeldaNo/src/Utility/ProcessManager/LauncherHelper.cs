@@ -115,9 +115,9 @@ namespace PeldaNo.Utility.ProcessManager
                 }
                 else if (this.EnablePlugin && !string.IsNullOrEmpty(this.UserDefinePluginXml))
                 {
-                    // The plugin and logo values are not quoted, so paths containing spaces would
-                    // split into separate arguments.
-                    v += string.Format(" /PLUGIN:{0}", this.UserDefinePluginXml);
+                    // The plugin and logo values are quoted, so paths containing spaces stay
+                    // a single argument.
+                    v += string.Format(" /PLUGIN:\"{0}\"", this.UserDefinePluginXml);
                 }
 
                 if (!this.EnableLogo)
@@ -126,7 +126,7 @@ namespace PeldaNo.Utility.ProcessManager
                 }
                 else if (this.EnableLogo && !string.IsNullOrEmpty(this.UserDefineLogoImage))
                 {
-                    v += string.Format(" /LOGO:{0}", this.UserDefineLogoImage);
+                    v += string.Format(" /LOGO:\"{0}\"", this.UserDefineLogoImage);
                 }
 
                 if (!this.EnableRibbonItem)
