@@ -225,7 +225,7 @@ namespace PeldaNo.Utility.ProcessManager
         void myProcess_ErrorDataReceived(object sender, DataReceivedEventArgs e)
         {
             if (!String.IsNullOrEmpty(e.Data))
-                ProcessLog.AppendLine(e.Data.ToString());
+                ProcessError.AppendLine(e.Data.ToString());
             try
             {
                 // Exceptions thrown by subscribers are swallowed, so a faulty handler cannot break
