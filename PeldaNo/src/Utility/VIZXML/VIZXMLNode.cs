@@ -516,7 +516,7 @@ namespace PeldaNo.Utility.VIZXML
                 return true;
             }
 
-            if (!node.HasFile())
+            if (string.IsNullOrEmpty(node.VIZ_FILE) && string.IsNullOrEmpty(node.NODE_PATH))
             {
                 Nodes.Add(node);
                 return true;
@@ -566,7 +566,7 @@ namespace PeldaNo.Utility.VIZXML
         {
             if (this.Nodes.Count == 0)
             {
-                if (!HasFile() || !HasNodePath())
+                if (!HasNodePath())
                 {
                     this.NODE_TYPE = VIZXML_MODEL_TYPES.Assembly;
                 }
@@ -605,14 +605,14 @@ namespace PeldaNo.Utility.VIZXML
         }
 
         /// <summary>
-        /// VIZ_FILE must be non-null and at least four characters long. URLs and nodes without a
+        /// A linked VIZ_FILE must be at least four characters long. URLs and nodes without a
         /// link give an empty string.
         /// </summary>
         public string GetVIZFileName()
         {
-            if (this.VIZ_FILE.ToUpper().Substring(0, 4) != "HTTP")
+            if (HasFile() || HasNodePath())
             {
-                if (HasFile() || HasNodePath())
+                if (this.VIZ_FILE.ToUpper().Substring(0, 4) != "HTTP")
                 {
                     return Path.GetFileName(this.VIZ_FILE);
                 }
@@ -625,9 +625,9 @@ namespace PeldaNo.Utility.VIZXML
         /// </summary>
         public string GetVIZFilePath()
         {
-            if (this.VIZ_FILE.ToUpper().Substring(0, 4) != "HTTP")
+            if (HasFile() || HasNodePath())
             {
-                if (HasFile() || HasNodePath())
+                if (this.VIZ_FILE.ToUpper().Substring(0, 4) != "HTTP")
                 {
                     return Path.GetDirectoryName(this.VIZ_FILE);
                 }
