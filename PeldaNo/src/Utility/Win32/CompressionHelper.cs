@@ -66,13 +66,12 @@ namespace PeldaNo.Utility.Win32
                         {
                             byteStream.CopyTo(zipStream);
                         }
-                        // Without Base64 the compressed bytes are forced through UTF-8 decoding,
-                        // which replaces invalid sequences, so that result cannot be decompressed
-                        // again.
+                        // Without Base64 each compressed byte maps to one char through ISO-8859-1,
+                        // so the same encoding gives the compressed bytes back for decompressing.
                         if (EncodeBase64)
                             return Convert.ToBase64String(compressedStream.ToArray());
                         else
-                            return Encoding.UTF8.GetString(compressedStream.ToArray());
+                            return Encoding.GetEncoding("iso-8859-1").GetString(compressedStream.ToArray());
                     }
                 }
             }
