@@ -404,10 +404,9 @@ namespace PeldaNo.Utility.Win32
 				}
 			}
 
-			// Sorts names in descending culture-sensitive string order and takes the first as
-			// latest. This is not a numeric version comparison: for example "v1.9" sorts ahead of
-			// "v1.10".
-			installed.Sort((x, y) => y.Name.CompareTo(x.Name));
+			// Sorts names in descending order, comparing digit runs by numeric value, and takes
+			// the first as latest: for example "v1.10" sorts ahead of "v1.9".
+			installed.Sort((x, y) => CompareVersionNames(y.Name, x.Name));
 			if (installed.Count == 0)
 				return null;
 			return installed[0];
@@ -453,8 +452,8 @@ namespace PeldaNo.Utility.Win32
 				}
 			}
 
-			// Same descending string sort as the int overload; the first entry is taken as latest.
-			installed.Sort((x, y) => y.Name.CompareTo(x.Name));
+			// Same descending version-aware sort as the int overload; the first entry is taken as latest.
+			installed.Sort((x, y) => CompareVersionNames(y.Name, x.Name));
 			if (installed.Count == 0)
 				return null;
 			return installed[0];
@@ -501,8 +500,7 @@ namespace PeldaNo.Utility.Win32
 					}
 				}
 			}
-			// Despite the name, this returns the same highest-sorted entry as
-			// GetInstalledLatestProduct.
+			// Despite the name, this returns the highest entry in descending string order.
 			installed.Sort((x, y) => y.Name.CompareTo(x.Name));
 			if (installed.Count == 0)
 				return null;
@@ -537,6 +535,34 @@ namespace PeldaNo.Utility.Win32
 				}
 			}
 			return Installed;
+		}
+
+		private static int CompareVersionNames(string x, string y)
+		{
+			int i = 0, j = 0;
+			while (i < x.Length && j < y.Length)
+			{
+				bool dx = x[i] >= '0' && x[i] <= '9';
+				bool dy = y[j] >= '0' && y[j] <= '9';
+				if (dx && dy)
+				{
+					int si = i, sj = j;
+					while (i < x.Length && x[i] >= '0' && x[i] <= '9') i++;
+					while (j < y.Length && y[j] >= '0' && y[j] <= '9') j++;
+					string a = x.Substring(si, i - si).TrimStart('0');
+					string b = y.Substring(sj, j - sj).TrimStart('0');
+					int c = a.Length != b.Length ? a.Length.CompareTo(b.Length) : string.CompareOrdinal(a, b);
+					if (c != 0) return c;
+				}
+				else
+				{
+					int c = x[i].CompareTo(y[j]);
+					if (c != 0) return c;
+					i++;
+					j++;
+				}
+			}
+			return (x.Length - i).CompareTo(y.Length - j);
 		}
 	}
 }
