@@ -2520,7 +2520,7 @@ namespace PeldaNo
             if (OnVIZCoreEvent != null)
             {
                 VIZCoreEventArgs e = new VIZCoreEventArgs();
-                e.Function = "AddUserDimensionItem_MultiPointDistance";
+                e.Function = "AddUserDimensionItem_3PointAngle";
                 e.Params.Add(BasePosition);
                 e.Params.Add(Position1);
                 e.Params.Add(Position2);
