@@ -47,8 +47,8 @@ namespace Jalrirel.VIZZARD.Animation.Control
             InitializeComponent();
             // Form초기화 Method
             InitSetTime();
-            // InitSetTime must run before InitLanguage, because it copies Title into the text box
-            // and InitLanguage then replaces Title with the caption text.
+            // InitSetTime copies Title into the text box, and InitLanguage then sets the form
+            // caption.
             InitLanguage();
         }
 
@@ -65,7 +65,7 @@ namespace Jalrirel.VIZZARD.Animation.Control
             // Form초기화 Method
             InitSetTime();
             // Same order as the parameterless constructor: the passed task name reaches the text
-            // box before InitLanguage overwrites Title.
+            // box before InitLanguage sets the form caption.
             InitLanguage();
         }
 
@@ -76,7 +76,7 @@ namespace Jalrirel.VIZZARD.Animation.Control
         /// </summary>
         public void InitLanguage()
         {
-            Title = ResourceManager.GetResource("WIN0020", "기간설정");
+            this.Text = ResourceManager.GetResource("WIN0020", "기간설정");
             lbAnimation.Text = ResourceManager.GetResource("CON1152", "작업선택");
             lbStartDate.Text = ResourceManager.GetResource("CON1153", "시작일:");
             lbCheckDate.Text = ResourceManager.GetResource("CON1154", "검사일:");
