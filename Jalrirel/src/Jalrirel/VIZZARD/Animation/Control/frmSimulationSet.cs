@@ -147,7 +147,9 @@ namespace Jalrirel.VIZZARD.Animation.Control
 			Configuration.SimulationOption.UsePeriod = ckViewPeriod.Checked;
 			Configuration.SimulationOption.StartDate = (DateTime)deStartDate.EditValue;
 			Configuration.SimulationOption.EndDate = (DateTime)deEndDate.EditValue;
-			Configuration.SimulationOption.Time = Convert.ToInt32(txtSimulationTime.Text.ToString());
+			int time;
+			if (int.TryParse(txtSimulationTime.Text, out time))
+				Configuration.SimulationOption.Time = time;
 			Configuration.SimulationOption.UseTime = ckUseSimulTime.Checked;
 			// The selected index is cast straight to the enum, so the order of the radio items and
 			// of the interval combo items (Percent, Day, Week, Month) must match the enum's
@@ -163,9 +165,9 @@ namespace Jalrirel.VIZZARD.Animation.Control
 			if (!string.IsNullOrEmpty(btnAVISavePath.Text))
 				Configuration.SimulationOption.SavePath = btnAVISavePath.Text;
 
-			// Only the AVI size step is inside the try. The date casts and number conversions
-			// above throw out of this method if a date editor is empty or the time text is not an
-			// integer.
+			// Only the AVI size step is inside the try. The date casts above throw out of this
+			// method if a date editor is empty. Time text that is not an integer keeps the
+			// previous Time.
 			try
 			{
 				
@@ -431,7 +433,9 @@ namespace Jalrirel.VIZZARD.Animation.Control
 				Option.UsePeriod = ckViewPeriod.Checked;
 				Option.StartDate = (DateTime)deStartDate.EditValue;
 				Option.EndDate = (DateTime)deEndDate.EditValue;
-				Option.SimulationTime = Convert.ToInt32(txtSimulationTime.Text.ToString());
+				int time;
+				if (int.TryParse(txtSimulationTime.Text, out time))
+					Option.SimulationTime = time;
 				Option.SimulationUseTime = ckUseSimulTime.Checked;
 				Option.SimulationInterval = (SimulationIntervalType)cbSimulationIntervalType.SelectedIndex;
 				Option.SimulationIntervalValue = Convert.ToInt32(seSimulaltionInterval.Value);
