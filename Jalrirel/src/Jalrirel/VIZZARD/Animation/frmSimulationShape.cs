@@ -11,6 +11,7 @@ namespace Jalrirel.VIZZARD.Animation
         public frmSimulationShape()
         {
             components = null;
+            InitializeComponent();
         }
 
         /// <summary>
