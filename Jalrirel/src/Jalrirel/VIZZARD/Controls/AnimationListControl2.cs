@@ -833,7 +833,7 @@ namespace Jalrirel.VIZZARD.Controls
                 // The result is stored in IsEdit. VirtualTreeSetCellValue writes ScheduleTime only
                 // when IsEdit is true, so a date outside the allowed period is rejected after the
                 // message is shown.
-                vo.IsEdit = CheckPeriod((DateTime)e.Value);
+                vo.IsEdit = e.Value != null && CheckPeriod((DateTime)e.Value);
             }
         }
 
@@ -1427,10 +1427,10 @@ namespace Jalrirel.VIZZARD.Controls
             tlAnimation.Selection.Clear();
             tlAnimationSequence.Nodes.Clear();
 
-            // Precondition: the sequence tree must be bound to a KeyItemBindingList, or the cast
-            // and Clear fail.
+            // The bound KeyItemBindingList, when there is one, is emptied before unbinding.
             KeyItemBindingList DataSource = (KeyItemBindingList)tlAnimationSequence.DataSource;
-            DataSource.Clear();
+            if (DataSource != null)
+                DataSource.Clear();
             tlAnimationSequence.DataSource = null;
             tlAnimationSequence.RefreshDataSource();
 
