@@ -545,6 +545,7 @@ namespace Jalrirel.VIZZARD.Controls
             pos.Index = IVIZZARD.AddAvatarPathItem(vizcore, nAvatarPathID, (float)pos.X, (float)pos.Y, (float)pos.Z, nAddIndex);
             // The local list is inserted at the index the engine returned, so both orders match.
             vo.PositionList.Insert(pos.Index, pos);
+            RefreshItemIndex(vo);
             if (bRender) IVIZZARD.EnableRender(vizcore, bRender);
             return pos;
         }
