@@ -460,9 +460,11 @@ namespace Jalrirel.VIZZARD.Controls
         private void txtAxisX_Spin(object sender, DevExpress.XtraEditors.Controls.SpinEventArgs e)
         {
             // The step is read from txtAxisDefault on every spin, so edits to it take effect at
-            // once. Convert.ToDecimal throws if the step text is empty or not numeric. Setting
+            // once. If the step text is empty or not numeric, the previous step is kept. Setting
             // bSpinAxisX lets the following EditValueChanging apply the stepped value.
-            txtAxisX.Properties.Increment = Convert.ToDecimal(txtAxisDefault.Text);
+            decimal step;
+            if (decimal.TryParse(txtAxisDefault.Text, out step))
+                txtAxisX.Properties.Increment = step;
             bSpinAxisX = true;
         }
 
@@ -612,7 +614,9 @@ namespace Jalrirel.VIZZARD.Controls
         /// <param name="e"></param>
         private void txtAxisY_Spin(object sender, DevExpress.XtraEditors.Controls.SpinEventArgs e)
         {
-            txtAxisY.Properties.Increment = Convert.ToDecimal(txtAxisDefault.Text);
+            decimal step;
+            if (decimal.TryParse(txtAxisDefault.Text, out step))
+                txtAxisY.Properties.Increment = step;
             bSpinAxisY = true;
         }
 
@@ -751,7 +755,9 @@ namespace Jalrirel.VIZZARD.Controls
         /// <param name="e"></param>
         private void txtAxisZ_Spin(object sender, DevExpress.XtraEditors.Controls.SpinEventArgs e)
         {
-            txtAxisZ.Properties.Increment = Convert.ToDecimal(txtAxisDefault.Text);
+            decimal step;
+            if (decimal.TryParse(txtAxisDefault.Text, out step))
+                txtAxisZ.Properties.Increment = step;
             bSpinAxisZ = true;
         }
          
