@@ -717,13 +717,13 @@ namespace Jalrirel.VIZZARD.Controls
                         this.treeListView.Selection.Remove(node);
                     }
                     // Index must equal the test's position in list, because that position is what
-                    // the engine calls use. Every test from the deleted one onward is shifted down
+                    // the engine calls use. Every test after the deleted one is shifted down
                     // by one before the deleted one leaves the list. For example, Index 0,1,2,3
-                    // with 1 deleted becomes 0,0,1,2, then 0,1,2 after Remove.
+                    // with 1 deleted becomes 0,1,1,2, then 0,1,2 after Remove.
                     int thisit = list.IndexOf(vo);
                     if (!(thisit == -1))
                     {
-                        for (int i = thisit; i < list.Count; i++)
+                        for (int i = thisit + 1; i < list.Count; i++)
                         {
                             list[i].Index = list[i].Index - 1;
                         }
@@ -791,7 +791,7 @@ namespace Jalrirel.VIZZARD.Controls
                 // vo is expected to be a top-level test held in list. The same shift as above
                 // keeps Index equal to each test's position.
                 int thisit = list.IndexOf(vo);
-                for (int i = thisit; i < list.Count; i++)
+                for (int i = thisit + 1; i < list.Count; i++)
                     list[i].Index = list[i].Index - 1;
 
                 for (int i = 0; i < this.treeListView.Nodes.Count; i++)
@@ -1722,7 +1722,7 @@ namespace Jalrirel.VIZZARD.Controls
 
             for (int i = 0; i < treeListView.Nodes.Count; i++)
             {
-                ClashTaskVO clashVO = GetClashTaskVO(treeListView.Nodes[treeListView.Nodes[i].Id]);
+                ClashTaskVO clashVO = GetClashTaskVO(treeListView.Nodes[i]);
 
                 // With ResultAssembly on, results are grouped per assembly pair before being
                 // written back.
