@@ -13,6 +13,7 @@ namespace Jalrirel.VIZZARD.Controls
 		{
 			InitializeComponent();
 			Configuration.GroupMng.OnChanged += GroupMng_OnChanged;
+			this.Disposed += (object sen, EventArgs e) => { Configuration.GroupMng.OnChanged -= GroupMng_OnChanged; };
 		}
 		private void GroupMng_OnChanged()
 		{
