@@ -34,6 +34,7 @@ namespace Jalrirel.VIZZARD.Controls
 				dlg.Filter = Configuration.FileFilter.ClashTestResultExcelFileter;
 				if (dlg.ShowDialog() != DialogResult.OK)
 				{
+					gvClashTestResult.FocusedRowChanged += gridView1_FocusedRowChanged;
 					return result;
 				}
 				strOutputPath = dlg.FileName;
