@@ -37,6 +37,10 @@ namespace Jalrirel.VIZZARD.Controls
             // setCompareMode rebinds this column to CompareStr, so each normal load has to set it
             // back to ResultFlagString.
             gcClashTestResultStatus.FieldName = "ResultFlagString";
+
+            // The task's Index, TranslationID and ResultList pass through the exception manager,
+            // and the result replaces list for the rest of this method.
+            list = DataManager.ClashTestExceptionManager.GetList(clashTaskVO.Index, clashTaskVO.TranslationID, clashTaskVO.ResultList);
             if (list.Count == 0)
             {
 
@@ -71,9 +75,6 @@ namespace Jalrirel.VIZZARD.Controls
             treeList2.Nodes.Clear();
             clashTaskVO.Title = title;
 
-            // The task's Index, TranslationID and ResultList pass through the exception manager,
-            // and the result replaces list for the rest of this method.
-            list = DataManager.ClashTestExceptionManager.GetList(clashTaskVO.Index, clashTaskVO.TranslationID, clashTaskVO.ResultList);
             if (bAssembly)
             {
                 gcClashTestResult.DataSource = ClashDataAssemblyMapping(list);
@@ -291,6 +292,21 @@ namespace Jalrirel.VIZZARD.Controls
 
             this.gvClashTestResult.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridView1_FocusedRowChanged);
 
+            if (CompareTotalList != null)
+            {
+                for (int i = 0; i < CompareTotalList.Count; i++)
+                {
+                    // An overlap row is removed only when both NodeAName and NodeBName match one
+                    // compare entry exactly. String.Equals is ordinal and case-sensitive, and a
+                    // null NodeAName or NodeBName on an overlap row throws here.
+                    if (this.list.Exists(c => c.CompareFlag == PeldaNo.CompareFlag.overlap && c.NodeAName.Equals(CompareTotalList[i].NodeAName) && c.NodeBName.Equals(CompareTotalList[i].NodeBName)))
+                    {
+                        this.list.RemoveAll(c => c.CompareFlag == PeldaNo.CompareFlag.overlap && c.NodeAName.Equals(CompareTotalList[i].NodeAName) && c.NodeBName.Equals(CompareTotalList[i].NodeBName));
+                    }
+                }
+                this.gcClashTestResult.RefreshDataSource();
+            }
+
             if (GetGridCount() > 0)
             {
                 this.gvClashTestResult.ClearSelection();
@@ -311,16 +327,6 @@ namespace Jalrirel.VIZZARD.Controls
             // With no compare list, no rows are removed and the label keeps the bare title.
             if (CompareTotalList != null)
             {
-                for (int i = 0; i < CompareTotalList.Count; i++)
-                {
-                    // An overlap row is removed only when both NodeAName and NodeBName match one
-                    // compare entry exactly. String.Equals is ordinal and case-sensitive, and a
-                    // null NodeAName or NodeBName on an overlap row throws here.
-                    if (this.list.Exists(c => c.CompareFlag == PeldaNo.CompareFlag.overlap && c.NodeAName.Equals(CompareTotalList[i].NodeAName) && c.NodeBName.Equals(CompareTotalList[i].NodeBName)))
-                    {
-                        this.list.RemoveAll(c => c.CompareFlag == PeldaNo.CompareFlag.overlap && c.NodeAName.Equals(CompareTotalList[i].NodeAName) && c.NodeBName.Equals(CompareTotalList[i].NodeBName));
-                    }
-                }
                 int nExcept = 0;
                 
 
