@@ -549,7 +549,8 @@ namespace Jalrirel.VIZZARD.Controls
                     }
                 }
             }
-            result = string.Empty;
+            result = ResourceManager.GetResourceFormat("FRM0156", new string[] { this.All.ToString(), (this.All - nExcept).ToString(), this.a.ToString(), this.b.ToString(), this.c.ToString(), this.d.ToString(), nExcept.ToString(), "0" },
+                new string[] { "TOTAL", "DETECTED", "NEAR", "CONTACT", "PENDTRATION", "ALLOWANCE", "EXCEPTION", "CHECKED" });
             try
             {
                 // Invoke runs the label update on the label's UI thread. Any exception from it,
