@@ -338,7 +338,7 @@ namespace Jalrirel.VIZZARD.Controls
                 if (Configuration.ClashTestOption.ResultAssembly)
                 {
                     IVIZZARD.ClearClashTestResultComment(vizcore, dr.TaskID, dr.TranslationID, dr.ResultID, 2);
-                    SetPartData(ContextselectResult);
+                    SetPartData(dr);
                 }
                 else IVIZZARD.ClearClashTestResultComment(vizcore, dr.TaskID, dr.TranslationID, dr.ResultID, 1);
             }
