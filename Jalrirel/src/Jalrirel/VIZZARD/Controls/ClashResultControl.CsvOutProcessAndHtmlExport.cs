@@ -634,8 +634,8 @@ div.spacer { clear: both; margin: 0px; padding: 0px; white-space: pre; }
 			}
 
 			// strHTML takes the title as {0}, the test type as {1} and the style as {2}. The
-			// already formatted detail is appended before this format call.
-			strHTML = string.Format(strHTML + strTestTypeDetailFormat, System.Net.WebUtility.HtmlEncode(task.Title), strTestType, strHTMLFormat);
+			// already formatted detail is appended after this format call.
+			strHTML = string.Format(strHTML, System.Net.WebUtility.HtmlEncode(task.Title), strTestType, strHTMLFormat) + strTestTypeDetailFormat;
 			strSummaryCount = string.Format(strSummaryCount, ResultCnt.ToString() + " ea", strSummaryInfo, strResult.ToString());
 			// Output order: header and test type, then tolerance options, then count, run info and
 			// the per-clash blocks.
