@@ -167,7 +167,7 @@ namespace Jalrirel.VIZZARD.Controls
             this.gcDate.AppearanceHeader.Options.UseTextOptions = true;
             this.gcDate.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.gcDate.Caption = "날짜";
-            this.gcDate.DisplayFormat.FormatString = "yyyy-MM-dd hh:mm:ss";
+            this.gcDate.DisplayFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
             this.gcDate.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.gcDate.FieldName = "CreateDate";
             this.gcDate.Name = "gcDate";
