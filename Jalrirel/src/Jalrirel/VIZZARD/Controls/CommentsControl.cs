@@ -100,7 +100,7 @@ namespace Jalrirel.VIZZARD.Controls
                     // Focuses and selects the last row and shows its full text below the grid.
                     int nIndex = gvComments.RowCount;
                     int rowHandle = gvComments.GetRowHandle(nIndex - 1);
-                    gvComments.FocusedRowHandle = gvComments.GetRowHandle(rowHandle);
+                    gvComments.FocusedRowHandle = rowHandle;
                     gvComments.SelectRow(rowHandle);
                     ReviewComment commnet = gvComments.GetRow(rowHandle) as ReviewComment;
                     if (commnet != null)
@@ -163,7 +163,7 @@ namespace Jalrirel.VIZZARD.Controls
             {
                 int nIndex = gvComments.RowCount;
                 int rowHandle = gvComments.GetRowHandle(nIndex - 1);
-                gvComments.FocusedRowHandle = gvComments.GetRowHandle(rowHandle);
+                gvComments.FocusedRowHandle = rowHandle;
                 gvComments.SelectRow(rowHandle);
                 ReviewComment commnet = gvComments.GetRow(rowHandle) as ReviewComment;
                 if (commnet != null)
@@ -209,7 +209,7 @@ namespace Jalrirel.VIZZARD.Controls
             if (gvComments.RowCount != 0)
             {
                 int rowHandle = gvComments.GetVisibleRowHandle(0); //첫행을 선택
-                gvComments.FocusedRowHandle = gvComments.GetRowHandle(rowHandle);
+                gvComments.FocusedRowHandle = rowHandle;
                 gvComments.SelectRow(rowHandle);
                 ReviewComment commnet = gvComments.GetRow(rowHandle) as ReviewComment;
                 if (commnet != null)
@@ -250,7 +250,7 @@ namespace Jalrirel.VIZZARD.Controls
             if (gvComments.RowCount != 0)
             {
                 int rowHandle = gvComments.GetRowHandle(nSelectIndex); //수정한 행을 선택
-                gvComments.FocusedRowHandle = gvComments.GetRowHandle(rowHandle);
+                gvComments.FocusedRowHandle = rowHandle;
                 gvComments.SelectRow(rowHandle);
                 ReviewComment commnet = gvComments.GetRow(rowHandle) as ReviewComment;
                 if (commnet != null)
