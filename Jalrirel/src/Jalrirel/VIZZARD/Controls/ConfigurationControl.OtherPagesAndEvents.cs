@@ -461,6 +461,8 @@ namespace Jalrirel.VIZZARD.Controls
                     InitClash();
                     break;
                 case PANEL_SETTING_TYPE.ANIMATION:
+                    tpAnimation.PageVisible = true;
+                    InitAnimation();
                     break;
                 case PANEL_SETTING_TYPE.SIMULATION:
                     break;
