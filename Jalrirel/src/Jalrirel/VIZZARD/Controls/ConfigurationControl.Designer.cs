@@ -292,6 +292,20 @@ namespace Jalrirel.VIZZARD.Controls
 					btnSave.Visible = true;
 
 					ckClashCheckMultiThread.CheckedChanged -= EditValueChangeClickEvent;
+
+					ckClashToleranceRange.CheckedChanged -= EditValueChangeClickEvent;
+					seClashToleranceRange.EditValueChanged -= EditValueChangeClickEvent;
+
+					ckClashCalibrationTolerance.CheckedChanged -= EditValueChangeClickEvent;
+					seClashCalibrationTolerance.EditValueChanged -= EditValueChangeClickEvent;
+
+					ckClashClearanceToleranceRange.CheckedChanged -= EditValueChangeClickEvent;
+					seClashClearanceToleranceRange.EditValueChanged -= EditValueChangeClickEvent;
+
+					cbClashExceptLevel.EditValueChanged -= EditValueChangeClickEvent;
+
+					ckClashUseShowRange.CheckedChanged -= EditValueChangeClickEvent;
+					seClashShowRange.EditValueChanged -= EditValueChangeClickEvent;
 					break;
 				case PANEL_SETTING_TYPE.ANIMATION:
 					btnSave.Visible = true;
