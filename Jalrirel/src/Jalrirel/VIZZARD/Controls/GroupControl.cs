@@ -398,10 +398,11 @@ namespace Jalrirel.VIZZARD.Controls
 					}
 					else if (node != e.Node)
 					{
+						TreeListNode oldParentNode = node.ParentNode;
 						treeListView.MoveNode(node, e.Node.ParentNode);
 						treeListView.SetNodeIndex(node, index);
 
-						if (node.ParentNode != DragParentNode)
+						if (oldParentNode != e.Node.ParentNode)
 						{
 							IVIZZARD.ChangeParentGroupNode(vizcore, parentID, group.ID, index);
 							group.ParentID = parentID;
@@ -542,7 +543,10 @@ namespace Jalrirel.VIZZARD.Controls
 		}
 		private void tmAddGroup_Click(object sender, EventArgs e)
 		{
-			NewGroup();
+			if (seletedNode != null && GetGroupVO(seletedNode).GroupType == GroupType.Folder)
+				NewGroup(seletedNode);
+			else
+				NewGroup();
 		}
 
 		private void tmSort_Click(object sender, EventArgs e)
@@ -588,11 +592,16 @@ namespace Jalrirel.VIZZARD.Controls
 		}
 		private void tmDelete_Click(object sender, EventArgs e)
 		{
-			// Walks the selection backwards, since deleting a node can also take it out of the
-			// selection.
-			for (int i = treeListView.Selection.Count - 1; i >= 0; i--)
+			// Walks a copy of the selection backwards, since deleting a node can also take it and
+			// its children out of the selection; nodes already removed with a parent are skipped.
+			List<TreeListNode> nodes = new List<TreeListNode>();
+			for (int i = 0; i < treeListView.Selection.Count; i++)
+				nodes.Add(treeListView.Selection[i]);
+			for (int i = nodes.Count - 1; i >= 0; i--)
 			{
-				TreeListNode node = treeListView.Selection[i];
+				TreeListNode node = nodes[i];
+				if (GetTreeNode(GetGroupVO(node).ID) == null)
+					continue;
 				DeleteGroup(node);
 			}
 		}
