@@ -785,19 +785,19 @@ namespace Jalrirel.VIZZARD.Controls
                 // Same keep and remove rules as DeleteItems, but driven by the selected rows. Here
                 // too the dictionary holds the indexes being removed.
                 Dictionary<int, int> dicKeepIndex = new Dictionary<int, int>();
+                List<NodeVO> lstSelRows = new List<NodeVO>();
                 for (int j = gvMain.GetSelectedRows().Length - 1; j >= 0; j--)
                 {
                     int rowIdx = gvMain.GetSelectedRows()[j];
                     if (rowIdx < 0) continue;
                     NodeVO row = gvMain.GetRow(rowIdx) as NodeVO;
                     dicKeepIndex.Add(row.Index, row.Index);
+                    lstSelRows.Add(row);
                 }
-                for (int i = gvMain.GetSelectedRows().Length - 1; i >= 0; i--)
+                for (int i = lstSelRows.Count - 1; i >= 0; i--)
                 {
 
-                    int rowIdx = gvMain.GetSelectedRows()[i];
-                    if (rowIdx < 0) continue;
-                    NodeVO row = gvMain.GetRow(rowIdx) as NodeVO;
+                    NodeVO row = lstSelRows[i];
 
                     // Removal is by reference, which works because the grid rows are the same
                     // objects stored in items.
