@@ -672,6 +672,13 @@ namespace Jalrirel.VIZZARD.Controls
             vo.ID = nID;
             vo.SectionType = SectionTypes.SECTION;
 
+            if (nID == -1)
+            {
+                treeListView.EndUpdate();
+                ShowOverflowMessageBox();
+                return nID;
+            }
+
             ClearSelection();
             TreeListNode node = NewNode(null, vo);
             node.Selected = true;
@@ -977,7 +984,7 @@ namespace Jalrirel.VIZZARD.Controls
                 SectionVO vo = GetSectionVO(treeListView.Nodes[i]);
                 vo.Show = false;
 
-                if (vo.SectionType == SectionTypes.SECTION_BOX || vo.SectionType == SectionTypes.SECTION_INBOX)
+                if (vo.SectionType == SectionTypes.SECTION_BOX || vo.SectionType == SectionTypes.SECTION_INBOX || vo.SectionType == SectionTypes.SECTION_INBOX6)
                 {
                     for (int j = 0; j < treeListView.Nodes[i].Nodes.Count; j++)
                     {
