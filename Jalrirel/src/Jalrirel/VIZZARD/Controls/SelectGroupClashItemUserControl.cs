@@ -426,8 +426,8 @@ namespace Jalrirel.VIZZARD.Controls
                 TreeListNode fixedNode = tlFixedGroup.FindNodeByFieldValue("NodeId", id);
                 TreeListNode movingNode = tlMovingGroup.FindNodeByFieldValue("NodeId", id);
 
-                // If an id has no tree node, or names a root node, the whole tree is cleared
-                // rather than just one node.
+                // An id with no tree node is skipped. If an id names a root node, the whole tree
+                // is cleared rather than just one node.
                 if (fixedNode != null && fixedNode.ParentNode != null)
                 {
                     // When the last child is removed, the parent is collapsed so it is not left
@@ -435,7 +435,7 @@ namespace Jalrirel.VIZZARD.Controls
                     if (fixedNode.ParentNode.Nodes.Count == 1) fixedNode.ParentNode.Expanded = false;
                     fixedNode.ParentNode.Nodes.Remove(fixedNode);
                 }
-                else
+                else if (fixedNode != null)
                 {
                     tlFixedGroup.Nodes.Clear();
                 }
@@ -445,7 +445,7 @@ namespace Jalrirel.VIZZARD.Controls
                     if (movingNode.ParentNode.Nodes.Count == 1) movingNode.ParentNode.Expanded = false;
                     movingNode.ParentNode.Nodes.Remove(movingNode);
                 }
-                else
+                else if (movingNode != null)
                 {
                     tlMovingGroup.Nodes.Clear();
                 }
