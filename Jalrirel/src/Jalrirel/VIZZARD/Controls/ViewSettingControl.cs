@@ -1362,14 +1362,12 @@ namespace Jalrirel.VIZZARD.Controls
             if (review == null)
                 return;
             // A folder entry uses up a tick without changing the view.
-            if (review.Review_Kind == PeldaNo.Review_Kind.RK_FOLDER)
+            if (review.Review_Kind != PeldaNo.Review_Kind.RK_FOLDER)
             {
-
-                return;
+                VIZZARD.Interface.IVIZZARD.SetSeletedReviewItem(vizcore, review.ID);
+                if (review.TreeListNode != null)
+                    this.SetThumnail(review.TreeListNode as TreeListNode);
             }
-            VIZZARD.Interface.IVIZZARD.SetSeletedReviewItem(vizcore, review.ID);
-            if (review.TreeListNode != null)
-                this.SetThumnail(review.TreeListNode as TreeListNode);
             // After the last entry the index wraps to 0, and one-cycle mode stops there. With
             // three entries, ticks show 0, 1, 2 and the third tick wraps.
             if (nAutoPlayIndex > listTreeNode.Count - 1)
@@ -1621,7 +1619,7 @@ namespace Jalrirel.VIZZARD.Controls
         }
         private int PixcelToPercentInch(float pixcel, float resolution)
         {
-            return (int)Math.Round((float)(pixcel * resolution / 100));
+            return (int)Math.Round((float)(pixcel * 100 / resolution));
         }
 
         private void cmPrintOption_Click(object sender, EventArgs e)
