@@ -237,20 +237,20 @@ namespace Jalrirel.VIZZARD.Dialogs
 
 		/// <summary>
 		/// Mouse-position zoom is switched off for the duration of a toolbar zoom, so the step is
-		/// not anchored to wherever the cursor last was. It is switched back on afterwards.
+		/// not anchored to wherever the cursor last was. It is restored to the configured value afterwards.
 		/// </summary>
 		private void btnZoomIn_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			if (ZoomMousePos) IVIZZARD2D.SetUseZoomMousePos(App.GetCurrent2DView().vizcore2D, false);
+			if (ZoomMousePos) IVIZZARD2D.SetUseZoomMousePos(vizcore2D, false);
 			IVIZZARD2D.Zoom(vizcore2D, true, ZoomRatio);
-			if (ZoomMousePos) IVIZZARD2D.SetUseZoomMousePos(App.GetCurrent2DView().vizcore2D, true);
+			if (ZoomMousePos) IVIZZARD2D.SetUseZoomMousePos(vizcore2D, App.frmMain.ZoomUseMousePos2D);
 		}
 
 		private void btnZoomOut_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			if (ZoomMousePos) IVIZZARD2D.SetUseZoomMousePos(App.GetCurrent2DView().vizcore2D, false);
+			if (ZoomMousePos) IVIZZARD2D.SetUseZoomMousePos(vizcore2D, false);
 			IVIZZARD2D.Zoom(vizcore2D, false, ZoomRatio);
-			if (ZoomMousePos) IVIZZARD2D.SetUseZoomMousePos(App.GetCurrent2DView().vizcore2D, true);
+			if (ZoomMousePos) IVIZZARD2D.SetUseZoomMousePos(vizcore2D, App.frmMain.ZoomUseMousePos2D);
 		}
 
 		private void btnZoomWindow_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
