@@ -28,10 +28,10 @@ namespace Jalrirel.VIZZARD.Dialogs
         #region 다국어
         public void SetLanguage()
         {
-            // Returns before the combo list and the default path are filled, so both stay as the
-            // designer left them.
-            if (!ResourceManager.IsLoaded) return;
-
+            // Only the captions depend on the loaded resources; the combo list and the default
+            // path are always filled.
+            if (ResourceManager.IsLoaded)
+            {
             this.Text = ResourceManager.GetResource("CON1975", "단면 2D 뷰 투영");
 
             //[SectionView] 
@@ -65,6 +65,7 @@ namespace Jalrirel.VIZZARD.Dialogs
             // 버튼관련
             btnOK.Text = ResourceManager.GetResource("CON1996" , "확인");
             btnCancel.Text = ResourceManager.GetResource("CON1997", "취소");
+            }
 
 
             //[comobox에 추가하는거]
