@@ -244,7 +244,8 @@ namespace Jalrirel.VIZZARD.Dialogs
         /// </summary>
         private void txtAxisX_Spin(object sender, SpinEventArgs e)
         {
-            txtAxisX.Properties.Increment = Convert.ToDecimal(txtAxisDefault.Text);
+            decimal step;
+            if (decimal.TryParse(txtAxisDefault.Text, out step)) txtAxisX.Properties.Increment = step;
             bSpinAxisX = true;
         }
         /// <summary>
@@ -254,6 +255,12 @@ namespace Jalrirel.VIZZARD.Dialogs
         /// </summary>
         private void ChangeX()
         { 
+            if (string.IsNullOrEmpty(txtAxisX.Text))
+            {
+                MessageBox.Show(Util.ResourceManager.GetResource("MSG0050","X축값을 입력하여 주시기바랍니다."));
+                IsApply = false;
+                return;
+            }
 			if(DialogMode == DialogAxisModes.Move)
 			{
 				string  str    =  Jalrirel.VIZZARD.Interface.IVIZZARD.GetMovedDistance(vizcore);
@@ -666,7 +673,7 @@ namespace Jalrirel.VIZZARD.Dialogs
             this.txtAxisDefault.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             this.txtAxisDefault.Properties.Appearance.Options.UseTextOptions = true;
             this.txtAxisDefault.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.txtAxisDefault.Properties.Mask.EditMask = "d";
+            this.txtAxisDefault.Properties.Mask.EditMask = "\\d+";
             this.txtAxisDefault.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.txtAxisDefault.Size = new System.Drawing.Size(99, 20);
             this.txtAxisDefault.TabIndex = 8;
