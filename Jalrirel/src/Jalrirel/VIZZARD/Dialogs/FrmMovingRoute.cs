@@ -104,6 +104,7 @@ namespace Jalrirel.VIZZARD.Dialogs
                 Interface.IVIZZARD.AddMovingGroupNodeIndex(vizcore, vo.Index);
             }
             Interface.IVIZZARD.SelectMovingGroupNodeIndexList(vizcore);
+            Interface.IVIZZARD.DeleteMovingGroupPathItemAll(vizcore);
 
 
             for (int i = 0; i < CurrentClash.MovingRouteList.Count; i++)
