@@ -542,7 +542,7 @@ namespace Jalrirel.VIZZARD.Dialogs
             this.gcSearchCondition.Caption = "검색조건";
             this.gcSearchCondition.FieldName = "SearchLoginOption";
             this.gcSearchCondition.Name = "gcSearchCondition";
-            this.gcSearchCondition.OptionsColumn.AllowEdit = false;
+            this.gcSearchCondition.OptionsColumn.AllowEdit = true;
             this.gcSearchCondition.OptionsColumn.AllowMove = false;
             this.gcSearchCondition.OptionsColumn.AllowShowHide = false;
             this.gcSearchCondition.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
@@ -557,7 +557,7 @@ namespace Jalrirel.VIZZARD.Dialogs
             this.gcType.ColumnEdit = this.rcSearchType1;
             this.gcType.FieldName = "SearchType1";
             this.gcType.Name = "gcType";
-            this.gcType.OptionsColumn.AllowEdit = false;
+            this.gcType.OptionsColumn.AllowEdit = true;
             this.gcType.OptionsColumn.AllowMove = false;
             this.gcType.OptionsColumn.AllowShowHide = false;
             this.gcType.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
@@ -580,7 +580,7 @@ namespace Jalrirel.VIZZARD.Dialogs
             this.gcCharacteristic.Caption = "특성";
             this.gcCharacteristic.FieldName = "SearchType2";
             this.gcCharacteristic.Name = "gcCharacteristic";
-            this.gcCharacteristic.OptionsColumn.AllowEdit = false;
+            this.gcCharacteristic.OptionsColumn.AllowEdit = true;
             this.gcCharacteristic.OptionsColumn.AllowMove = false;
             this.gcCharacteristic.OptionsColumn.AllowShowHide = false;
             this.gcCharacteristic.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
@@ -595,7 +595,7 @@ namespace Jalrirel.VIZZARD.Dialogs
             this.gcCondition.ColumnEdit = this.rcSearchType3;
             this.gcCondition.FieldName = "SearchType3";
             this.gcCondition.Name = "gcCondition";
-            this.gcCondition.OptionsColumn.AllowEdit = false;
+            this.gcCondition.OptionsColumn.AllowEdit = true;
             this.gcCondition.OptionsColumn.AllowMove = false;
             this.gcCondition.OptionsColumn.AllowShowHide = false;
             this.gcCondition.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
@@ -617,7 +617,7 @@ namespace Jalrirel.VIZZARD.Dialogs
             this.gcValue.Caption = "값";
             this.gcValue.FieldName = "Value";
             this.gcValue.Name = "gcValue";
-            this.gcValue.OptionsColumn.AllowEdit = false;
+            this.gcValue.OptionsColumn.AllowEdit = true;
             this.gcValue.OptionsColumn.AllowMove = false;
             this.gcValue.OptionsColumn.AllowShowHide = false;
             this.gcValue.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
