@@ -391,14 +391,14 @@ namespace Jalrirel.VIZZARD.Dialogs
         private void rbDirVertical_Click(object sender, EventArgs e)
         {
             // AutoCheck is off on both direction buttons, so this handler sets the state itself.
-            // It inverts the current orientation and copies it into ps.
-            Landscape = !Landscape;
+            // It selects portrait and copies it into ps.
+            Landscape = false;
             ps.Landscape = Landscape;
         }
 
         private void rbDirHorizontal_Click(object sender, EventArgs e)
         {
-            Landscape = !Landscape;
+            Landscape = true;
             ps.Landscape = Landscape;
         }
         #endregion Direction
@@ -443,27 +443,38 @@ namespace Jalrirel.VIZZARD.Dialogs
 
         private void txtLeft_EditValueChanged(object sender, EventArgs e)
         {
-            // Convert.ToInt32 gives 0 for a null EditValue and throws on text that is not a whole
-            // number.
-            Configuration.MarginLeft = Convert.ToInt32(txtLeft.EditValue);
+            // Text that is empty or not a whole number is ignored until a whole number is entered.
+            int value;
+            if (!int.TryParse(Convert.ToString(txtLeft.EditValue), out value))
+                return;
+            Configuration.MarginLeft = value;
             ps.Margins.Left = Configuration.MarginLeft;
         }
 
         private void txtTop_EditValueChanged(object sender, EventArgs e)
         {
-            Configuration.MarginTop = Convert.ToInt32(txtTop.EditValue);
+            int value;
+            if (!int.TryParse(Convert.ToString(txtTop.EditValue), out value))
+                return;
+            Configuration.MarginTop = value;
             ps.Margins.Top = Configuration.MarginTop;
         }
 
         private void txtRight_EditValueChanged(object sender, EventArgs e)
         {
-            Configuration.MarginRight = Convert.ToInt32(txtRight.EditValue);
+            int value;
+            if (!int.TryParse(Convert.ToString(txtRight.EditValue), out value))
+                return;
+            Configuration.MarginRight = value;
             ps.Margins.Right = Configuration.MarginRight;
         }
 
         private void txtBottom_EditValueChanged(object sender, EventArgs e)
         {
-            Configuration.MarginBottom = Convert.ToInt32(txtBottom.EditValue);
+            int value;
+            if (!int.TryParse(Convert.ToString(txtBottom.EditValue), out value))
+                return;
+            Configuration.MarginBottom = value;
             ps.Margins.Bottom  = Configuration.MarginBottom;
         }
         private void txtZoom_EditValueChanged(object sender, EventArgs e)
@@ -548,6 +559,9 @@ namespace Jalrirel.VIZZARD.Dialogs
 
         private void btnPrint_Click(object sender, EventArgs e)
         {
+            pDoc.DefaultPageSettings = ps;
+            pDoc.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(pDoc_PrintPage);
+            pDoc.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(pDoc_PrintPage);
             pDoc.Print();
         }
         #endregion Control Event
