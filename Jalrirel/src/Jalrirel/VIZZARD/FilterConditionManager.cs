@@ -188,6 +188,7 @@ namespace Jalrirel.VIZZARD
                     if (rItem.Condition == ConditionType.SubRule) //Condition이 SubRule일 경우
                     {
                         rItem.SubRules = GetSubRules(itemRule);
+                        ruleItem.Rules.Add(rItem);
                     }
                     else //Condition이 기본 조건(SubRule이 아닐경우)
                     {
