@@ -175,9 +175,9 @@ namespace Jalrirel.VIZZARD
                     btnMeasureFontSize.EditValueChanged += new EventHandler(btnMeasureFontSize_EditValueChanged);
                 }
 
-                // Bold goes to the core as false here. MeasureFontBold sends the stored flag
-                // together with the current size.
-                IVIZZARD.SetMeasurementFontSize(vizcore, Convert.ToInt32(value), false);
+                // The stored bold flag goes to the core with the size here, as MeasureFontBold sends
+                // it together with the current size.
+                IVIZZARD.SetMeasurementFontSize(vizcore, Convert.ToInt32(value), _bMeasureFontBold);
             }
         }
         /// <summary>
