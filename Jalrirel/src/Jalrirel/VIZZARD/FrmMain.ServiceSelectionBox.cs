@@ -755,6 +755,7 @@ namespace Jalrirel.VIZZARD
                 //검색조건 입력
                 //그냥 한개의 노드명을 입력할 수도 있고 ";"로 구분하여 복수의 노드명을 입력할 경우도 처리
                 string[] NodeNameArr = NodeName.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+                string[] matchNames = NodeNameArr.Length > 1 ? NodeNameArr : new string[] { NodeName };
                 if (NodeNameArr.Length > 1)
                 {
                     for (int i = 0; i < NodeNameArr.Length; i++)
@@ -803,18 +804,18 @@ namespace Jalrirel.VIZZARD
                         {
                             if(FullMatch)
                             {
-                                // FullMatch compares the entire node name against the entire
-                                // NodeName argument. With IgnoreCase, both sides are lowered with
+                                // FullMatch compares the entire node name against each whole name
+                                // in the NodeName argument. With IgnoreCase, both sides are lowered with
                                 // the current culture. "Pipe-01" then matches a node named
                                 // "PIPE-01", while a returned node named "Pipe-012" is dropped.
                                 if(IgnoreCase)
                                 {
-                                    if (node.NodeName.ToLower().Equals(NodeName.ToLower()))
+                                    if (matchNames.Any(n => node.NodeName.ToLower().Equals(n.ToLower())))
                                         resultNodes.Add(node);
                                 }
                                 else
                                 {
-                                    if (node.NodeName.Equals(NodeName))
+                                    if (matchNames.Any(n => node.NodeName.Equals(n)))
                                         resultNodes.Add(node);
                                 }
                             }
@@ -830,12 +831,12 @@ namespace Jalrirel.VIZZARD
                         {
                             if (IgnoreCase)
                             {
-                                if (node.NodeName.ToLower().Equals(NodeName.ToLower()))
+                                if (matchNames.Any(n => node.NodeName.ToLower().Equals(n.ToLower())))
                                     resultNodes.Add(node);
                             }
                             else
                             {
-                                if (node.NodeName.Equals(NodeName))
+                                if (matchNames.Any(n => node.NodeName.Equals(n)))
                                     resultNodes.Add(node);
                             }
                         }
