@@ -296,25 +296,45 @@ namespace Jalrirel.VIZZARD
 
         public void AddObjectsHideList(int[] NodeIndex)
         {
-            // Node indexes are handed on in ascending order. OrderBy throws ArgumentNullException
-            // when NodeIndex is null.
-            List<int> indexes = NodeIndex.OrderBy(id => id).ToList();
-            // Rendering is switched off while the hidden list is changed and the hidden panel is
-            // redrawn, then switched back on, so the scene does not redraw part way through the
-            // batch. This method runs on the caller's thread and does not marshal to the UI
-            // thread.
-            IVIZZARD.EnableRender(vizcore, false);
-            IVIZZARD.SetLockedHidden(vizcore, indexes, true);
-            hiddenCtrl.ReDoDraw();
-            IVIZZARD.EnableRender(vizcore, true);
+            if (InvokeRequired)
+            {
+                var d = new Action<int[]>(AddObjectsHideList);
+                Invoke(d, NodeIndex);
+            }
+            else
+            {
+                // Node indexes are handed on in ascending order. OrderBy throws ArgumentNullException
+                // when NodeIndex is null.
+                List<int> indexes = NodeIndex.OrderBy(id => id).ToList();
+                // Rendering is switched off while the hidden list is changed and the hidden panel is
+                // redrawn, then switched back on, so the scene does not redraw part way through the
+                // batch.
+                IVIZZARD.EnableRender(vizcore, false);
+                try
+                {
+                    IVIZZARD.SetLockedHidden(vizcore, indexes, true);
+                    hiddenCtrl.ReDoDraw();
+                }
+                finally
+                {
+                    IVIZZARD.EnableRender(vizcore, true);
+                }
+            }
         }
 
         public void RemoveObjectsHideList(int[] indexes)
         {
-            // Indexes are sorted ascending before removal. This call goes straight to the hidden
-            // panel on the caller's thread.
-            List<int> nodeIndex = indexes.OrderBy(id => id).ToList();
-            hiddenCtrl.DeleteItems(nodeIndex);
+            if (InvokeRequired)
+            {
+                var d = new Action<int[]>(RemoveObjectsHideList);
+                Invoke(d, indexes);
+            }
+            else
+            {
+                // Indexes are sorted ascending before removal.
+                List<int> nodeIndex = indexes.OrderBy(id => id).ToList();
+                hiddenCtrl.DeleteItems(nodeIndex);
+            }
         }
 
         public List<NodeVO> GetLockedHiddenList()
