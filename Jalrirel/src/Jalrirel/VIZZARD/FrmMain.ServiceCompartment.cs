@@ -11,9 +11,9 @@ namespace Jalrirel.VIZZARD
     {
         /// <summary>
         /// Sets the clipping mode of the section with the given id. It returns false if no section
-        /// matches, if the section is a box type, if the clip count is at the limit, or if NONE is
-        /// asked for a section that is not clipping. Otherwise it returns true, even when the
-        /// engine refused the change and ClipingType was left as it was.
+        /// matches, if the section is a box type, if the clip count is at the limit for a mode other
+        /// than NONE, or if NONE is asked for a section that is not clipping. Otherwise it returns
+        /// true, even when the engine refused the change and ClipingType was left as it was.
         /// </summary>
         public bool SetClippingSectionItem(int id, SectionClipingTypes type)
         {
@@ -40,10 +40,10 @@ namespace Jalrirel.VIZZARD
                 || section.SectionType == SectionTypes.SECTION_INBOX6)
                 return false;
 
-            // The six-section limit is checked before the requested mode is looked at, so any
-            // change is refused while six or more sections clip. For example, with six clipping
-            // sections active, switching one of them to NONE still returns false.
-            if (sectionCtrl.GetClipingCount() >= 6) return false;
+            // The six-section limit refuses any change other than NONE while six or more sections
+            // clip. For example, with six clipping sections active, switching one of them to NONE
+            // is still allowed.
+            if (type != SectionClipingTypes.NONE && sectionCtrl.GetClipingCount() >= 6) return false;
 
             // The local ClipingType is only updated when the engine returns 1, which keeps it
             // matching the engine after a refused change.
