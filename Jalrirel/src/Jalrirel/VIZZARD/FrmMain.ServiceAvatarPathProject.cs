@@ -557,6 +557,7 @@ namespace Jalrirel.VIZZARD
                 item.EndTime = vo.SchEnd;
                 item.ActualStartTime = vo.ActStart;
                 item.ActualEndTime = vo.ActEnd;
+                item.Enable = vo.Enable;
                 // The effect and animation go in by name. The result reports them from the objects
                 // the controller linked.
                 item.EffectName = vo.EffectName;
