@@ -149,6 +149,7 @@ namespace Jalrirel.VIZZARD
             else
             {
                 List<Simulation_Task> ListTasks = new List<Simulation_Task>( );
+                if( simulationCtrl == null ) return ListTasks;
                 // Every task of the project is mapped field by field, the same way as in
                 // ANI_GetTasks.
                 List<Jalrirel.VIZZARD.Animation.ValueObject.TaskItem> ListTTasks = simulationCtrl.GetAllTasks( strProjectUID );
