@@ -389,7 +389,12 @@ namespace Jalrirel.VIZZARD
         /// </summary>
         public bool SetExceptWord(string exceptWord)
         {
-            if (exceptWord != null)
+            if (this.InvokeRequired)
+            {
+                Func<string, bool> d = new Func<string, bool>(this.SetExceptWord);
+                return (bool)this.Invoke(d, new object[] { exceptWord });
+            }
+            else if (exceptWord != null)
             {
                 this.ExceptWord = exceptWord;
                 configCtrl.InitControl(App.frmMain, PANEL_SETTING_TYPE.MARKUP);
@@ -404,14 +409,30 @@ namespace Jalrirel.VIZZARD
         /// </summary>
         public void SetIsApplyExceptSurfaceNote(bool bExceptSurfaceNote)
         {
-            this.ApplyExceptSurfaceNote = bExceptSurfaceNote;
-            configCtrl.InitControl(App.frmMain, PANEL_SETTING_TYPE.MARKUP);
+            if (this.InvokeRequired)
+            {
+                Action<bool> d = new Action<bool>(this.SetIsApplyExceptSurfaceNote);
+                this.Invoke(d, new object[] { bExceptSurfaceNote });
+            }
+            else
+            {
+                this.ApplyExceptSurfaceNote = bExceptSurfaceNote;
+                configCtrl.InitControl(App.frmMain, PANEL_SETTING_TYPE.MARKUP);
+            }
         }
 
         public void SetIsApplyExceptCopyName(bool bCopyName)
         {
-            this.ApplyExceptCopyName = bCopyName;
-            configCtrl.InitControl(App.frmMain, PANEL_SETTING_TYPE.MARKUP);
+            if (this.InvokeRequired)
+            {
+                Action<bool> d = new Action<bool>(this.SetIsApplyExceptCopyName);
+                this.Invoke(d, new object[] { bCopyName });
+            }
+            else
+            {
+                this.ApplyExceptCopyName = bCopyName;
+                configCtrl.InitControl(App.frmMain, PANEL_SETTING_TYPE.MARKUP);
+            }
         }
 
         public List<PeldaNo.PluginVO> GetPluginControlList()
