@@ -297,9 +297,7 @@ namespace Jalrirel.VIZZARD
 
 
             XmlNode xBelreTros = xMain.SelectSingleNode("BelreTros");
-            if (xBelreTros == null)
-                return;
-            for (int ii = 0; ii < xBelreTros.ChildNodes.Count; ii++)
+            for (int ii = 0; xBelreTros != null && ii < xBelreTros.ChildNodes.Count; ii++)
             {
                 XmlNode xBelreTro = xBelreTros.ChildNodes[ii];
                 string AssemblyPath = Convert.ToString(xBelreTro.Attributes.GetNamedItem("AssemblyPath").Value);
