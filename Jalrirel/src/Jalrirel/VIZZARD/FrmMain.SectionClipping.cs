@@ -269,7 +269,15 @@ namespace Jalrirel.VIZZARD
                 section.ClipingType = PeldaNo.SectionClipingTypes.NONE;
             }
 
-            sectionCtrl.SetSectionVO(section);
+            if (result == false)
+            {
+                this.btnSectionClipiingFullduplex.Checked = false;
+                section.ClipingType = PeldaNo.SectionClipingTypes.NONE;
+            }
+            else
+            {
+                sectionCtrl.SetSectionVO(section);
+            }
         }
 
         private void btnSectionDeleteSection_ItemClick(object sender, ItemClickEventArgs e)
