@@ -206,7 +206,7 @@ namespace Jalrirel.VIZZARD
                 // Pieces are not trimmed, so spaces around a comma are part of the word removed.
                 // Words are removed one after another in list order, e.g. ExceptWord "_TMP,-"
                 // turns "A-01_TMP" into "A01".
-                string[] excepts = ExceptWord.Split(',');
+                string[] excepts = ExceptWord.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 string result = e.strNodeName;
                 for (int i = 0; i < excepts.Length; i++)
                 {
@@ -228,7 +228,7 @@ namespace Jalrirel.VIZZARD
                 if (ApplyExceptSurfaceNote)
                 {
                     // Same removal rule as for copied node names, using the same ExceptWord list.
-                    string[] excepts = ExceptWord.Split(',');
+                    string[] excepts = ExceptWord.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                     string result = e.strTitle;
                     for (int i = 0; i < excepts.Length; i++)
                     {
