@@ -231,6 +231,8 @@ namespace Jalrirel.VIZZARD
                 }
                 catch (Exception)
                 {
+                    IVIZZARD.EnableRender(vizcore, true);
+                    animationCtrl2.SequenceTreeListRefresh();
                 }
 
                 this.Cursor = System.Windows.Forms.Cursors.Default;
