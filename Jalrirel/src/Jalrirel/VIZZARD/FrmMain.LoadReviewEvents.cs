@@ -700,7 +700,7 @@ namespace Jalrirel.VIZZARD
 
             if (ObjectRemoved != null)
             {
-                for (int i = 0; i < fileArray.Length; i++)
+                for (int i = 0; i < fileArray.Length && i < indexArray.Length; i++)
                 {
                     ObjectRemovedEventArgs args = new ObjectRemovedEventArgs();
                     args.FileName = fileArray[i];
