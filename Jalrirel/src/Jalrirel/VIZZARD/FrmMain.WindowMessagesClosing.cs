@@ -892,7 +892,20 @@ namespace Jalrirel.VIZZARD
                     
                     if(nProcessCheckCount > 10)
                     {
-                        Process[] foundProcesses = Process.GetProcessesByName(cpuCounter.InstanceName);
+                        Process[] foundProcesses = new Process[0];
+                        try
+                        {
+                            if (processCounter != null)
+                            {
+                                using (PerformanceCounter idCounter = new PerformanceCounter("Process", "ID Process", processCounter.InstanceName, true))
+                                {
+                                    foundProcesses = new Process[] { Process.GetProcessById((int)idCounter.RawValue) };
+                                }
+                            }
+                        }
+                        catch (Exception)
+                        {
+                        }
 
                         // Once the counter passes 10 (the 11th pass, about 8000 ms after start at
                         // 800 ms per pass), this check runs on every later pass, because the
@@ -971,7 +984,10 @@ namespace Jalrirel.VIZZARD
                 }
                 
 
-                barStaticItemPerformance.Caption = string.Format("CPU: {0} % / RAM: {1} MB", Convert.ToInt32(cpuTotalValue), ramTotalMB);
+                this.BeginInvoke(new MethodInvoker(() =>
+                {
+                    barStaticItemPerformance.Caption = string.Format("CPU: {0} % / RAM: {1} MB", Convert.ToInt32(cpuTotalValue), ramTotalMB);
+                }));
             }
             catch (Exception)
             {
@@ -1000,6 +1016,8 @@ namespace Jalrirel.VIZZARD
                 IVIZZARD.SetDraftAnalysisViewMode(this.vizcore, false);
             }
 
+            if (viewControl == null)
+                return;
 
 			viewControl.Controls.Clear();
 			viewControl.Anchor = AnchorStyles.Top | AnchorStyles.Right;
