@@ -40,6 +40,8 @@ namespace  Jalrirel.VIZZARD
             // Rendering is held off while many properties below change the engine state. It is
             // released as the last step of this method.
             vizcore.LockRender(true);
+            try
+            {
             // Set before any property below is assigned, and not cleared here.
             Configuration.IsLoadUserMenu = true;
             string stringValue = string.Empty;
@@ -1540,8 +1542,12 @@ namespace  Jalrirel.VIZZARD
             // Marks the first load as done. From now on the culling section re-applies the editor
             // value instead of reading storage.
             IsLoadedUserMenu = true;
+            }
+            finally
+            {
             // Releases the render lock taken at the start.
             vizcore.LockRender(false);
+            }
         }
         #endregion
     }
