@@ -199,6 +199,11 @@ namespace Jalrirel.VIZZARD
             
             // Offers to save unsaved changes of the current model before it is replaced.
             CheckChangedModel(false);  //모델 체크한다.
+            if (changedModelCancelled)
+            {
+                if (ckUseVideoRam.Checked) IVIZZARD.UseVideoRam(vizcore, true);
+                return false;
+            }
             // Captured before the scene is cleared, so OpenedDocument handlers receive the status
             // both before and after this open.
             ModelStatusType preModelStatusType = IVIZZARD.GetModelStatus(vizcore);
@@ -343,6 +348,8 @@ namespace Jalrirel.VIZZARD
             return true;
         }
 
+        private bool changedModelCancelled;
+
         /// <summary>
         /// 체크하여 Changed 가 True 일 경우 변경사항을 저장하시겠느냐는 창이 나온다.
         /// </summary>
@@ -350,6 +357,7 @@ namespace Jalrirel.VIZZARD
         public void CheckChangedModel(bool ReloadModelFile)
         {
             bool changed = IVIZZARD.GetModelDataChanged(vizcore);
+            changedModelCancelled = false;
 
             // No prompt appears when nothing changed, when IgnoreModelChangedStatus is set, or
             // while ExportLock is on.
@@ -358,8 +366,8 @@ namespace Jalrirel.VIZZARD
                 DialogResult dr = MessageBox.Show(ResourceManager.GetResource("MSG0096", "모델정보가 변경되었습니다. 저장하시겠습니까?") + "\r\n\r\n" +
                                                     ResourceManager.GetResource("MSG0097", "[예] - 저장하기") + "\r\n" +
                                                     ResourceManager.GetResource("MSG0100", "[아니오] - 파일 열기"), ResourceManager.GetResource("MSG0002", "확인"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-                // Yes saves first. No and Cancel both return without saving, and the caller
-                // carries on in every case.
+                // Yes saves first. No and Cancel both return without saving; Cancel is recorded
+                // so the caller can stop.
                 if (dr == DialogResult.Yes)
                 {
                     Save();
@@ -370,6 +378,7 @@ namespace Jalrirel.VIZZARD
                 }
                 else
                 {
+                    changedModelCancelled = true;
                     return;
                 }
             }
@@ -801,14 +810,14 @@ namespace Jalrirel.VIZZARD
 
             this.Cursor = Cursors.WaitCursor;
 
-            // When the first accepted file was 2D, only the 2D view is shown. The 3D refresh,
-            // events and status message below are then skipped, even if 3D models were imported
+            // When the first accepted file was 2D, the 2D view is shown. The 3D refresh,
+            // events and status message below then run only if 3D models were imported
             // too.
             if (added_2d && Configuration.SupportFileFormat.HasFlag(SUPPORT_FILE_FORMATS.DWG_DXF))
             {
                 ShowDocument(DocumentTypes.TWO_DIMENSIONS, true, rPageView.Visible == true);
             }
-            else
+            if (!(added_2d && Configuration.SupportFileFormat.HasFlag(SUPPORT_FILE_FORMATS.DWG_DXF)) || modelList.Count != 0)
             {
                 if (preModelStatusType == ModelStatusType.EMPTY)
                 {
