@@ -90,7 +90,8 @@ namespace Jalrirel.VIZZARD
                 // Reopen the file that was just written so the viewer shows the converted part
                 // structure. After a VIZ save, the open-file list already points at the new file.
                 Open3DFileVO openFile3DVO = OpenFile3DManager.GetOpenFile(true);
-                OpenFile3D(openFile3DVO.OpenFileName, null, null);
+                if (openFile3DVO != null)
+                    OpenFile3D(openFile3DVO.OpenFileName, null, null);
             }
 
         }
@@ -161,9 +162,9 @@ namespace Jalrirel.VIZZARD
                     else if (dr == DialogResult.No)
                     {
                         if (Configuration.ProductMajorType == ProductMajorTypes.DAView)
-                            SaveAs(string.Empty);
+                            return SaveAs(string.Empty);
                         else
-                            SaveAs(ResourceManager.GetResource("TXT0123", "제목없음"));
+                            return SaveAs(ResourceManager.GetResource("TXT0123", "제목없음"));
                     }
                     else
                     {
@@ -196,6 +197,8 @@ namespace Jalrirel.VIZZARD
             if (OpenFile3DManager.IsEmpty())
                 return;
 
+            IVIZZARD.SetWriteVizAsPart(vizcore, ReadWriteModes.DEFAULT);
+
             if (Configuration.ProductMajorType == ProductMajorTypes.DAView)
                 SaveAs(string.Empty);
             else
@@ -206,6 +209,8 @@ namespace Jalrirel.VIZZARD
         {
             if (OpenFile3DManager.IsEmpty())
                 return;
+
+            IVIZZARD.SetWriteVizAsPart(vizcore, ReadWriteModes.DEFAULT);
 
             ribbonControl.HideApplicationButtonContentControl();
 
@@ -349,7 +354,10 @@ namespace Jalrirel.VIZZARD
                         isExport = true;
                     }
                     else
+                    {
                         fileType = SaveAsFileType.NONE;
+                        return false;
+                    }
                 }
                 else
                 {
