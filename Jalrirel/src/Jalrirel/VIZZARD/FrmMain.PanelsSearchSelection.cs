@@ -837,7 +837,7 @@ namespace Jalrirel.VIZZARD
                 int y = (bounds.Top + bounds.Bottom) / 2 - dpOutlineSearch.FloatSize.Height / 2;
                 dpOutlineSearch.FloatLocation = new Point(x, y);
                 dpOutlineSearch.FloatForm.KeyPreview = true;
-                dpOutlineSearch.FloatForm.KeyDown += new KeyEventHandler(FloatForm_KeyDown);
+                dpOutlineSearch.FloatForm.KeyDown += new KeyEventHandler(OutlineFloatForm_KeyDown);
             }
             else
             {
@@ -846,6 +846,14 @@ namespace Jalrirel.VIZZARD
 
             // close wait form
             SplashScreenManager.CloseForm(false);
+        }
+
+        private void OutlineFloatForm_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape && dpOutlineSearch.Dock == DockingStyle.Float)
+            {
+                dpOutlineSearch.Visibility = DockVisibility.Hidden;
+            }
         }
 
         private void UpdateSelectedNodeToOutlineSearch(NodeVO node)
