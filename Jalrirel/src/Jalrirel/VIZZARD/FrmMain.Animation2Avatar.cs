@@ -122,8 +122,8 @@ namespace Jalrirel.VIZZARD
                 // list is refreshed once at the end.
                 animationCtrl2.UnSetAnimationSequenceEvent();
 
-                // Rendering stays off while keys are added and is turned back on only on the
-                // success path.
+                // Rendering stays off while keys are added and is turned back on whether the
+                // import succeeds or not.
                 IVIZZARD.EnableRender(vizcore, false);
                 
                 int  nodeCount    = IVIZZARD.GetNodeNum(vizcore);
@@ -185,6 +185,9 @@ namespace Jalrirel.VIZZARD
                 }
                 else
                 {
+                    IVIZZARD.EnableRender(vizcore, true);
+                    animationCtrl2.SequenceTreeListRefresh();
+
                     this.Cursor = Cursors.Default;
                     SplashScreenManager.CloseForm(false);
                     MessageBox.Show(ResourceManager.GetResource("MSG0124", "모델 정보가 일치하지 않습니다."),
@@ -194,6 +197,8 @@ namespace Jalrirel.VIZZARD
             }
             catch (Exception)
             {
+                IVIZZARD.EnableRender(vizcore, true);
+                animationCtrl2.SequenceTreeListRefresh();
                 this.Cursor = Cursors.Default;
             }
             finally
