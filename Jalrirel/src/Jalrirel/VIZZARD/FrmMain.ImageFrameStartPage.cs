@@ -115,6 +115,7 @@ namespace Jalrirel.VIZZARD
 
         private void btnSaveImage_ItemClick(object sender, ItemClickEventArgs e)
         {
+            Bitmap export_bmp = null;
             try
             {
                 SaveFileDialog SFDialog = new SaveFileDialog();
@@ -163,7 +164,7 @@ namespace Jalrirel.VIZZARD
 
                     this.Cursor = Cursors.Default;
                     
-                    Bitmap export_bmp = new Bitmap(TempFile);
+                    export_bmp = new Bitmap(TempFile);
                     // FilterIndex is 1-based. The order of ImageFileFilter must stay BMP first and
                     // JPEG second for these checks to write the matching format.
                     if (SFDialog.FilterIndex == 1)
@@ -178,8 +179,11 @@ namespace Jalrirel.VIZZARD
                 
                     MessageBox.Show(ResourceManager.GetResource("MSG0095", "이미지가 저장 되었습니다."), ResourceManager.GetResource("MSG0001", "알림"),MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (export_bmp != null) export_bmp.Dispose();
+                this.Cursor = Cursors.Default;
+                ShowException(ex);
             }
         }
         #endregion
