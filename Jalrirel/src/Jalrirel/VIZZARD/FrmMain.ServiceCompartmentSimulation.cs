@@ -374,6 +374,12 @@ namespace Jalrirel.VIZZARD
         }
         public int AddSimulationKey(int[] NodeIndexes, string strTitle, bool bUseEffect, string strAxis, float fEffectTime, float fEffectDistance, EffectDistanceType eDistanceType, DateTime dtDate, bool bEnableSelect = false)
         {
+            if (this.InvokeRequired)
+            {
+                Func<int[], string, bool, string, float, float, EffectDistanceType, DateTime, bool, int> d = new Func<int[], string, bool, string, float, float, EffectDistanceType, DateTime, bool, int>(AddSimulationKey);
+                return (int)this.Invoke(d, new object[] { NodeIndexes, strTitle, bUseEffect, strAxis, fEffectTime, fEffectDistance, eDistanceType, dtDate, bEnableSelect });
+            }
+
             if (!Configuration.IsManagerProduct)
                 return -1;
 
@@ -393,7 +399,7 @@ namespace Jalrirel.VIZZARD
                     distanceType = Timeline.ValueObject.EffectDistanceType.mm;
 
                 // Rendering is switched off while the selection is rebuilt and the key is added.
-                // It is switched back on only after AddKeyItem returns.
+                // It is switched back on after AddKeyItem returns, or when anything here fails.
                 Interface.IVIZZARD.EnableRender(vizcore, false);
 
                 // The selection is cleared first. With bEnableSelect, exactly NodeIndexes end up
@@ -430,6 +436,8 @@ namespace Jalrirel.VIZZARD
             }
             catch (Exception)
             {
+                Interface.IVIZZARD.EnableRender(vizcore, true);
+                animationCtrl2.SequenceTreeListRefresh();
             }
             return sequenceID;
         }
