@@ -175,7 +175,7 @@ namespace Jalrirel.VIZZARD
 			{
                 if (Configuration.IsManagerProduct == false) return;
 				ClashTaskVO vo = ClashCtrl.GetClashTask(nID);
-				if (vo.CtType != CtType.CtTypeMoving) return;
+				if (vo == null || vo.CtType != CtType.CtTypeMoving) return;
 
 				// 이동검사 이동 노드 초기화
                 IVIZZARD.DeleteMovingGroupPathItemAll(vizcore);
