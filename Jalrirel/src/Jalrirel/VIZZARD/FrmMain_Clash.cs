@@ -16,6 +16,8 @@ namespace Jalrirel.VIZZARD
 {
     public partial class FrmMain : PeldaNo.IVIZZARDService
     {
+        private bool bApplyingClashCondition = false;
+
         /// <summary>
         /// Pushes a task's stored settings into the ribbon editors. A CtType outside the four
         /// listed leaves the type editor showing its previous text.
@@ -52,6 +54,9 @@ namespace Jalrirel.VIZZARD
         /// </summary>
         private void btnCrashType_EditValueChanged(object sender, EventArgs e)
         {
+            if (bApplyingClashCondition)
+                return;
+
             string beforeClassType = btnClashType.EditValue as string;
 
             ClashTaskVO vo = ClashCtrl.CurrentTask;
@@ -668,7 +673,15 @@ namespace Jalrirel.VIZZARD
             IVIZZARD.RestoreClashTestNodeMatrix(vizcore, obj.Index, obj.TranslationID);
 
             ClashCtrl.CurrentTask = obj;
-            SeClashCondition(obj);
+            bApplyingClashCondition = true;
+            try
+            {
+                SeClashCondition(obj);
+            }
+            finally
+            {
+                bApplyingClashCondition = false;
+            }
             // A moving task with a translation locks every editor and the start button. A moving
             // task without one locks only the type selector.
             if (obj.CtType == PeldaNo.CtType.CtTypeMoving && obj.TranslationID != -1)
