@@ -857,14 +857,21 @@ namespace Jalrirel.VIZZARD
 
         /// <summary>
         /// Height must be between 1 and 5000 inclusive: 0 and 5001 are rejected, 5000 is kept.
-        /// Non-numeric input throws from Convert, since nothing here catches it.
+        /// Non-numeric or empty input throws from Convert and is rejected by the catch.
         /// </summary>
         private void repositoryItemtxtExportHeight_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
         {
-            if (Convert.ToInt32(e.NewValue) <= 0)
+            try
+            {
+                if (Convert.ToInt32(e.NewValue) <= 0)
+                    e.Cancel = true;
+                if (Convert.ToInt32(e.NewValue) > 5000)
+                    e.Cancel = true;
+            }
+            catch (Exception)
+            {
                 e.Cancel = true;
-            if (Convert.ToInt32(e.NewValue) > 5000)
-                e.Cancel = true;
+            }
         }
     }
 }
