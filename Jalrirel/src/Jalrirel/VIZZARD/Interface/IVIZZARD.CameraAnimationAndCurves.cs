@@ -429,7 +429,7 @@ namespace Jalrirel.VIZZARD.Interface
 
         public static void ShowOsnapByPickItem(AxVIZCore3D ctrl, int index, bool surface, bool vertex, bool line, bool circle)
         {
-            if (!surface && !vertex && !line && circle)
+            if (!surface && !vertex && !line && !circle)
                 return;
 
             ctrl.ShowOsnapByPickItem(index, surface, vertex, line, circle);
