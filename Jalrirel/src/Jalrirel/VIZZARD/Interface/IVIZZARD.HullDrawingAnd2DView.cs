@@ -688,7 +688,7 @@ namespace Jalrirel.VIZZARD.Interface
 
         public static void CanvasKeyUp(AxVIZCore3D ctrl, Int32 key)
         {
-            ctrl.CanvasKeyDown(key);
+            ctrl.CanvasKeyUp(key);
         }
 
         /// <summary>
