@@ -531,7 +531,7 @@ namespace Jalrirel.VIZZARD.Interface
 
         static public void Create2DForcedBodyAllCheckMode(AxVIZCore3DLib.AxVIZCore3D ctrl, bool bSet)
         {
-            ctrl.Create2DForcedBodyAllCheckMode(1);
+            ctrl.Create2DForcedBodyAllCheckMode((byte)(bSet ? 1 : 0));
         }
 
         static public void SetUseDSMEMoldSurface(AxVIZCore3DLib.AxVIZCore3D ctrl, bool bUse)
