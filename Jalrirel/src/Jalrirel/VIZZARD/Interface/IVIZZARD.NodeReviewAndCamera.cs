@@ -918,9 +918,9 @@ namespace Jalrirel.VIZZARD.Interface
             option.vLightDirY = Convert.ToSingle(data[4]);
             option.vLightDirZ = Convert.ToSingle(data[5]);
 
-            option.cAmbient = Color.FromArgb(Convert.ToInt32(data[6]));
-            option.cDiffuse = Color.FromArgb(Convert.ToInt32(data[7]));
-            option.cSpecular = Color.FromArgb(Convert.ToInt32(data[8]));
+            option.cAmbient = GetNetColor(Convert.ToUInt32(data[6]));
+            option.cDiffuse = GetNetColor(Convert.ToUInt32(data[7]));
+            option.cSpecular = GetNetColor(Convert.ToUInt32(data[8]));
 
             option.fShininess = Convert.ToSingle(data[9]);
             option.fSpecularGamma = Convert.ToSingle(data[10]);
