@@ -761,7 +761,7 @@ namespace Jalrirel.VIZZARD.Interface
             // The result must hold at least four fields, or IndexOutOfRangeException is thrown.
             // The int casts truncate, so 127.9 becomes 127. FromArgb throws ArgumentException if
             // any value falls outside 0 to 255.
-            return System.Drawing.Color.FromArgb((int)r, (int)g, (int)b, (int)a);
+            return System.Drawing.Color.FromArgb((int)a, (int)r, (int)g, (int)b);
         }
 
         #endregion
