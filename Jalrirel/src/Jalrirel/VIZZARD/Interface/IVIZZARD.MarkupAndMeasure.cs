@@ -576,9 +576,8 @@ namespace Jalrirel.VIZZARD.Interface
             // dash flag, line color. Fewer than five fields throws IndexOutOfRangeException, and a
             // non-numeric size, width or color throws FormatException.
             env.textSize = (FontSize2)(UInt16)Convert.ToInt32(tokens[0]);
-            // Color.FromArgb(int) reads the number as alpha, red, green and blue bytes, from high
-            // to low.
-            env.colText = Color.FromArgb(Convert.ToInt32(tokens[1]));
+            // ColorTranslator.FromOle reads the number as the OLE BGR value that was stored.
+            env.colText = ColorTranslator.FromOle(Convert.ToInt32(tokens[1]));
             env.penWidth = Convert.ToInt32(tokens[2]);
             // Convert.ToBoolean on a string accepts only "True" or "False", in any case; "1" or
             // "0" throw FormatException.
