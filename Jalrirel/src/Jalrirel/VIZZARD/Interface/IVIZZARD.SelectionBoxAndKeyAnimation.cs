@@ -75,7 +75,7 @@ namespace Jalrirel.VIZZARD.Interface
             float G = Convert.ToSingle(strArr1[1]) * 255;
             float B = Convert.ToSingle(strArr1[2]) * 255;
             float A = Convert.ToSingle(strArr1[3]) * 255;
-            return Color.FromArgb((int)R, (int)G, (int)B, (int)A);
+            return Color.FromArgb((int)A, (int)R, (int)G, (int)B);
         }
         public static Color GetSelectionBoxSelectedLineColor(AxVIZCore3D ctrl, SelectionBoxTypes type)
         {
@@ -87,7 +87,7 @@ namespace Jalrirel.VIZZARD.Interface
             float G = Convert.ToSingle(strArr1[1]) * 255;
             float B = Convert.ToSingle(strArr1[2]) * 255;
             float A = Convert.ToSingle(strArr1[3]) * 255;
-            return Color.FromArgb((int)R, (int)G, (int)B, (int)A);
+            return Color.FromArgb((int)A, (int)R, (int)G, (int)B);
         }
         public static void ShowAllSelectionBox(AxVIZCore3D ctrl, bool Show, SelectionBoxTypes type)
         {
@@ -254,7 +254,7 @@ namespace Jalrirel.VIZZARD.Interface
             float G = Convert.ToSingle(strArr1[1]) * 255;
             float B = Convert.ToSingle(strArr1[2]) * 255;
             float A = Convert.ToSingle(strArr1[3]) * 255;
-            return Color.FromArgb((int)R, (int)G, (int)B, (int)A);
+            return Color.FromArgb((int)A, (int)R, (int)G, (int)B);
         }
         public static void SetSelectionBoxFontColor(AxVIZCore3D ctrl, int ID, Color FontColor, SelectionBoxTypes type)
         {
