@@ -409,19 +409,17 @@ namespace Jalrirel.VIZZARD.Interface
         }
 
         /// <summary>
-        /// Each float is cast to int before it is written, so the fraction is dropped toward zero;
-        /// 2.7 gives 2 and -2.7 gives -2.
+        /// Each float is written with its fraction kept; 2.7 gives 2.7 and -2.7 gives -2.7.
         /// </summary>
         private static string ConvertToString(List<float> items)
         {
             string res = string.Empty;
             foreach (var item in items)
             {
-                int ItemToInt = (int)item;
                 if (string.IsNullOrEmpty(res))
-                     res = string.Format("{0}", ItemToInt);
+                     res = string.Format("{0}", item);
                 else
-                       res += string.Format("{0}{1}", IVIZZARD.DataSplitter.ToString(), ItemToInt);
+                       res += string.Format("{0}{1}", IVIZZARD.DataSplitter.ToString(), item);
             }
 
             return res;
