@@ -86,7 +86,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
                 // open.
                 if (dr == DialogResult.Yes)
                 {
-                    this.Save();
+                    if (!this.Save()) return;
                 }
                 else if (dr == DialogResult.No) { }
                 else return;
@@ -324,7 +324,11 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
                 // anything throws.
                 DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, typeof(FrmWait), true, true, false);
 
-                if (!CheckRegistryDate()) return;
+                if (!CheckRegistryDate())
+                {
+                    DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
+                    return;
+                }
 
                 // The model status is captured before importing, so the opened-document args can
                 // carry both the old and the new status.
