@@ -197,7 +197,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         {
             if (this.InvokeRequired)
             {
-                DGetCurrentScreenToFileFit del = new DGetCurrentScreenToFileFit(GetCurrentScreenToFile);
+                DGetCurrentScreenToFileFitWithMargine del = new DGetCurrentScreenToFileFitWithMargine(GetCurrentScreenToFile);
                 return (string)this.Invoke(del, new object[] { Width, Height, Quality, CurrentViewSize, FitScreen, Margine });
             }
             else
