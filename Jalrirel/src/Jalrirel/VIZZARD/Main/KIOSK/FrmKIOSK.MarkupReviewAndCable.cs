@@ -33,6 +33,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
             // gives two terms: the first opens the query with First and the second is joined with
             // Or.
             string[] NodeNames = NodeName.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+            string[] MatchNames = NodeNames.Length > 1 ? NodeNames : new string[] { NodeName };
 
             if (NodeNames.Length > 1)
             {
@@ -78,19 +79,19 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
                 {
                     if (node.IsShow)
                     {
-                        // FullMatch keeps only nodes whose name equals NodeName as a whole string,
+                        // FullMatch keeps only nodes whose name equals one of the search terms,
                         // and IgnoreCase lowers both sides first. Without FullMatch, every hit of
                         // the search is kept.
                         if (FullMatch)
                         {
                             if (IgnoreCase)
                             {
-                                if (node.NodeName.ToLower().Equals(NodeName.ToLower()))
+                                if (MatchNames.Any(n => node.NodeName.ToLower().Equals(n.ToLower())))
                                     lstNodes.Add(node);
                             }
                             else
                             {
-                                if (node.NodeName.Equals(NodeName))
+                                if (MatchNames.Any(n => node.NodeName.Equals(n)))
                                     lstNodes.Add(node);
                             }
                         }
@@ -107,12 +108,12 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
                     {
                         if (IgnoreCase)
                         {
-                            if (node.NodeName.ToLower().Equals(NodeName.ToLower()))
+                            if (MatchNames.Any(n => node.NodeName.ToLower().Equals(n.ToLower())))
                                 lstNodes.Add(node);
                         }
                         else
                         {
-                            if (node.NodeName.Equals(NodeName))
+                            if (MatchNames.Any(n => node.NodeName.Equals(n)))
                                 lstNodes.Add(node);
                         }
                     }
