@@ -133,6 +133,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         delegate ObjectPropertyVO DGetObjectProperty(int NodeIndex, bool OnlyShow);
         delegate List<ObjectSnapVO> DGetObjectSnapPoints(int Index);
         delegate List<NodeVO> DGetObjectStructure(int nIndex);
+        delegate SortedList<int, int> DGetObjectsAlpha(int[] NodeIndex);
         /// <summary>
         /// The returned dictionary is keyed by node index, one entry per index in the array passed
         /// in.
@@ -249,6 +250,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         delegate void DLoadNode(int NodeIndex, bool ApplyShapeCache, bool bShow);
         delegate bool DMergeShape(int SourceNodeID, int TargetNodeID, string NodeName);
         delegate void DMoveCameraWithWorldPosToScreenCenter(float x, float y, float z, bool render);
+        delegate void DMoveObjects(int[] NodeIndex, float distanceX, float distanceY, float distanceZ, bool zerobased);
         delegate void DMoveSelectedObject(float distanceX, float distanceY, float distanceZ);
         delegate bool DOpenAsAssemblyNode(string file);
         delegate bool DOpenAsPart(string file);
@@ -286,6 +288,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         delegate void DRestoreSelectedObjectColor();
         delegate void DRestoreSelectedObjectColorAndAlpha();
         delegate void DRestoreSelectedObjectTransform();
+        delegate void DRotateObjects(int[] NodeIndex, float rotateX, float rotateY, float rotateZ, bool zerobased, bool eachObject);
         delegate void DRotateSelectedObject(float angleX, float angleY, float angleZ);
         delegate bool DSaveAsPart(string file, bool ReloadModel);
         delegate void DSaveClashTestToDCS(string path, bool showMessageBox);

@@ -244,6 +244,11 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
 
         public System.Collections.Generic.SortedList<int, int> GetObjectsAlpha(int[] NodeIndex)
         {
+            if (this.InvokeRequired)
+            {
+                DGetObjectsAlpha d = new DGetObjectsAlpha(GetObjectsAlpha);
+                return (System.Collections.Generic.SortedList<int, int>)this.Invoke(d, new object[] { NodeIndex });
+            }
             return IVIZZARD.GetObjectsAlpha(vizcore, NodeIndex);
         }
 
@@ -319,11 +324,23 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
 
         public void MoveObjects(int[] NodeIndex, float distanceX, float distanceY, float distanceZ, bool zerobased)
         {
+            if (this.InvokeRequired)
+            {
+                DMoveObjects d = new DMoveObjects(MoveObjects);
+                this.Invoke(d, new object[] { NodeIndex, distanceX, distanceY, distanceZ, zerobased });
+                return;
+            }
             IVIZZARD.MoveObjects(vizcore, NodeIndex, distanceX, distanceY, distanceZ, zerobased);
         }
 
         public void RotateObjects(int[] NodeIndex, float rotateX, float rotateY, float rotateZ, bool zerobased, bool eachObject)
         {
+            if (this.InvokeRequired)
+            {
+                DRotateObjects d = new DRotateObjects(RotateObjects);
+                this.Invoke(d, new object[] { NodeIndex, rotateX, rotateY, rotateZ, zerobased, eachObject });
+                return;
+            }
             IVIZZARD.RotateObjects(vizcore, NodeIndex, rotateX, rotateY, rotateZ, zerobased, eachObject);
         }
 
