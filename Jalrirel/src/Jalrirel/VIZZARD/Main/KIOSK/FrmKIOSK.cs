@@ -61,25 +61,25 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
                 if(!string.IsNullOrEmpty(ti.BackColor))
                 {
                     // Color.FromArgb(int) reads the top byte as alpha, so "#FF3366CC" parses to
-                    // 0xFF3366CC and is opaque, while a six-digit "#3366CC" parses to 0x003366CC
-                    // and gets alpha 0. Eight digits with a high first digit still fit because
+                    // 0xFF3366CC and is opaque, while a six-digit "#3366CC" carries no alpha and
+                    // is given alpha 255. Eight digits with a high first digit still fit because
                     // HexNumber parsing into int wraps them to a negative value.
-                    int argb = int.Parse(ti.BackColor.Replace("#", ""), System.Globalization.NumberStyles.HexNumber);
+                    int argb = ParseTileColor(ti.BackColor);
                     tile1.Appearances.Normal.BackColor = Color.FromArgb(argb);
                 }
                 if (!string.IsNullOrEmpty(ti.BackColor2))
                 {
-                    int argb = int.Parse(ti.BackColor2.Replace("#", ""), System.Globalization.NumberStyles.HexNumber);
+                    int argb = ParseTileColor(ti.BackColor2);
                     tile1.Appearances.Normal.BackColor2 = Color.FromArgb(argb);
                 }
                 if (!string.IsNullOrEmpty(ti.BorderColor))
                 {
-                    int argb = int.Parse(ti.BorderColor.Replace("#", ""), System.Globalization.NumberStyles.HexNumber);
+                    int argb = ParseTileColor(ti.BorderColor);
                     tile1.Appearances.Normal.BorderColor = Color.FromArgb(argb);
                 }
                 if (!string.IsNullOrEmpty(ti.TextColor))
                 {
-                    int argb = int.Parse(ti.TextColor.Replace("#", ""), System.Globalization.NumberStyles.HexNumber);
+                    int argb = ParseTileColor(ti.TextColor);
                     tile1.Appearances.Normal.ForeColor = Color.FromArgb(argb);
                 }
                 tileItemElement1.Appearance.Normal.Font = new System.Drawing.Font("Tahoma", 20F);
@@ -91,6 +91,12 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
             }
             else
                 MessageBox.Show("이미 추가된 컨트롤 입니다.", "VIZZARD Plugin", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+        private static int ParseTileColor(string value)
+        {
+            string hex = value.Replace("#", "");
+            int argb = int.Parse(hex, System.Globalization.NumberStyles.HexNumber);
+            return hex.Length == 6 ? unchecked(argb | (int)0xFF000000) : argb;
         }
         private bool CheckExit()
         {
@@ -715,6 +721,8 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
             if (!CheckRegistryDate())
                 return false;
             CheckChangedModel(false);
+            if (changedModelCancelled)
+                return false;
             // The status before the open is captured so that OnOpenedDocument can report both the
             // previous and the resulting model status.
             PeldaNo.ModelStatusType S_Status = IVIZZARD.GetModelStatus(vizcore);
@@ -799,12 +807,15 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         #endregion
 
 
+        private bool changedModelCancelled;
+
         /// <summary>
         /// Asks to save only when the model has changed and the configuration does not ignore
         /// changes. Yes saves, and No continues without saving.
         /// </summary>
         public void CheckChangedModel(bool ReloadModelFile)
         {
+            changedModelCancelled = false;
             if (IVIZZARD.GetModelDataChanged(vizcore) && !Configuration.IgnoreModelChangedStatus)
             {
                 DialogResult result = MessageBox.Show("모델정보가 변경되었습니다. 저장하시겠습니까?\r\n\r\n[예] - 저장하기\r\n[아니오] - 파일 열기", "확인", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
@@ -817,6 +828,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
                 }
                 else
                 {
+                    changedModelCancelled = true;
                     return;
                 }
 
