@@ -363,6 +363,8 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
 
             List<Simulation_Task> list = new List<Simulation_Task>();
 
+            if (simulationCtrl == null) return null;
+
             List<Animation.ValueObject.TaskItem> listTask = simulationCtrl.GetAllTasks(strProjectUID);
 
             for (int i = 0; i < listTask.Count; i++)
@@ -452,6 +454,8 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
 
         private void Inner_ANI_SetSimulationPauseTime(DateTime dt)
         {
+            if (simulationCtrl == null) return;
+
             simulationCtrl.SetSimulationPauseTime(dt);
         }
 
@@ -714,6 +718,8 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
                 }
                 else
                     sFrame = vo.StrFrame;
+
+                vo.StrFrame = sFrame;
             }
         }
 
