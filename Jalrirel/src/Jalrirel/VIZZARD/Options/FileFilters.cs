@@ -429,13 +429,13 @@ namespace Jalrirel.VIZZARD.Options
             if (string.IsNullOrEmpty(file)) return false;
 
             FileInfo f1 = new FileInfo(file);
-            // Lower-cased so case does not matter: "Plan.DWG" gives ".dwg", found at index 1 of
-            // "*.dwg;*.dxf", so the result is true.
+            // Lower-cased so case does not matter: "Plan.DWG" gives ".dwg", and "*.dwg;" is found
+            // at index 0 of "*.dwg;*.dxf;", so the result is true.
             string Ext1 = f1.Extension.ToLower();
 
-            // Matches by substring search in the joined lists rather than one extension at a time:
-            // ".hpgl2" is found at index 8 of the HPGL list.
-            if (Ext2DAutoCad.IndexOf(Ext1) != -1 || Ext2DHPGL.IndexOf(Ext1) != -1)
+            // Matches whole entries by substring search in the joined lists, each entry wrapped as
+            // "*" + extension + ";": "*.hpgl2;" is found at index 7 of the HPGL list.
+            if ((Ext2DAutoCad + ";").IndexOf("*" + Ext1 + ";") != -1 || (Ext2DHPGL + ";").IndexOf("*" + Ext1 + ";") != -1)
             {
                 return true;
             }
