@@ -40,9 +40,9 @@ namespace Jalrirel.VIZZARD.Util
 
         /// <summary>
         /// Editing list raises nothing, so callers call Change afterwards. With no subscriber,
-        /// OnChanged is null and this throws.
+        /// OnChanged is null and nothing is raised.
         /// </summary>
-        public void Change() { OnChanged(); }
+        public void Change() { Action handler = OnChanged; if (handler != null) handler(); }
         public event Action OnChanged;
 
     }
