@@ -292,14 +292,14 @@ namespace Jalrirel.VIZZARD.Util
                 {
                     Worksheet worksheet = wBook.Worksheets[i];
                     // Starts at row 1 to skip the header row.
-                    DataTable table = worksheet.Cells.ExportDataTable(1, worksheet.Cells.MinDataColumn, worksheet.Cells.MaxDataRow, worksheet.Cells.MaxDataColumn);
+                    DataTable table = worksheet.Cells.ExportDataTable(1, worksheet.Cells.MinDataColumn, worksheet.Cells.MaxDataRow, worksheet.Cells.MaxDataColumn - worksheet.Cells.MinDataColumn + 1);
                     table.TableName = worksheet.Name;
 
-                    for (int j = 0; j < worksheet.Cells.MaxDataColumn; j++)
+                    for (int j = 0; j < table.Columns.Count; j++)
                     {
                         // Two equal header names in one sheet make this throw. The catch then
                         // stops at that sheet, keeping only the tables already added.
-                        table.Columns[j].ColumnName = worksheet.Cells[0, j].StringValue;
+                        table.Columns[j].ColumnName = worksheet.Cells[0, worksheet.Cells.MinDataColumn + j].StringValue;
                     }
 
                     dataset.Tables.Add(table);
