@@ -442,13 +442,15 @@ namespace Jalrirel.VIZZARD.Util
             catch (Exception ex)
             {
                 // A write failure is not rethrown. A font name is shown only when the registry
-                // scan finds an entry that fails. Otherwise, the file check below decides between
-                // the success and failure messages.
+                // scan finds an entry that fails. The failure message is then shown and the
+                // export ends without the file check below.
                 string strName = GetWrongFont();
                 if (!string.IsNullOrEmpty(strName))
                 {
                     MessageBox.Show(string.Format("There is a problem with {0} Font", strName));
                 }
+                MessageBox.Show(ResourceManager.GetResource("MSG0019", "내보내기가 실패 하였습니다."), ResourceManager.GetResource("MSG0001", "알림"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
             }
 
             FileInfo info = new FileInfo(dlg.FileName);
@@ -511,6 +513,8 @@ namespace Jalrirel.VIZZARD.Util
                 {
                     MessageBox.Show(string.Format("There is a problem with {0} Font", strName));
                 }
+                MessageBox.Show(ResourceManager.GetResource("MSG0019", "내보내기가 실패 하였습니다."), ResourceManager.GetResource("MSG0001", "알림"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
             }
 
             FileInfo info = new FileInfo(dlg.FileName);
@@ -667,7 +671,7 @@ namespace Jalrirel.VIZZARD.Util
             }
             else if (imgx.Width > 600 || imgx.Height > 400)
             {
-                if (imgx.Width >= imgx.Height)
+                if (imgx.Width * 400 >= imgx.Height * 600)
                 {
                     int width = imgx.Width;
                     int height = imgx.Height;
