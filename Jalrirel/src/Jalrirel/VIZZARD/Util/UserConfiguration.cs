@@ -56,7 +56,7 @@ namespace Jalrirel.VIZZARD.Util
         public static bool GetUserConfigurationBool(string strUserKey, bool bDefaultValue)
         {
             if (!File.Exists(_FullFileName))
-                return false;
+                return bDefaultValue;
 
             IniFile ini = new IniFile(_FullFileName);
             string str = ini.IniReadValue(SectionName, strUserKey);
@@ -74,7 +74,7 @@ namespace Jalrirel.VIZZARD.Util
         public static bool GetDrawingUserConfigurationBool(string strUserKey, bool bDefaultValue)
         {
             if (!File.Exists(_FullFileName))
-                return false;
+                return bDefaultValue;
 
             IniFile ini = new IniFile(_FullFileName);
             string str = ini.IniReadValue(DrawingSectionName, strUserKey);
@@ -92,7 +92,7 @@ namespace Jalrirel.VIZZARD.Util
         public static bool GetSimulationUserConfigurationBool(string strUserKey, bool bDefaultValue)
         {
             if (!File.Exists(_FullFileName))
-                return false;
+                return bDefaultValue;
 
             IniFile ini = new IniFile(_FullFileName);
             string str = ini.IniReadValue(SimulationSectionName, strUserKey);
@@ -370,7 +370,7 @@ namespace Jalrirel.VIZZARD.Util
         public static bool GetAppConfigurationBool(string strAppKey, bool bDefaultValue)
         {
             if (!File.Exists(_FullFileName))
-                return false;
+                return bDefaultValue;
 
             IniFile ini = new IniFile(_FullFileName);
             string str = ini.IniReadValue(SectionName, strAppKey);
