@@ -408,6 +408,8 @@ namespace Simulation.Control
                 GridNode gn = gnParent.SubNodes[i];
                 TaskItem wo = gn.UserReference as TaskItem;
 
+                if (gn.SubNodes.Count != 0)
+                    SetSubTaskDateTime(gn, ts, mode);
 
                 if (mode == TimeItemMode.Schedule)
                 {
