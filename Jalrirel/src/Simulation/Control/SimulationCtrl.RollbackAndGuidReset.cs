@@ -228,6 +228,7 @@ namespace Simulation.Control
                                 animation.AnimationID, strGUID);
                 animation.GUID
                         = IVIZZARD.ANI_GetAnimationGUID(vizcore, animation.AnimationID);
+                ResetAnimationKeyItem(animation);
                 if (animation.SubItems.Count != 0)
                     ResetSubAnimationGUID(animation);
             }
