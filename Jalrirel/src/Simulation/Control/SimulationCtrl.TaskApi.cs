@@ -116,7 +116,7 @@ namespace Simulation.Control
         /// </summary>
         private TaskItem GetTaskItem(string strUID)
         {
-            TaskItem taskItem = new TaskItem();
+            TaskItem taskItem = null;
 
             for (int i = 0; i < SelectSimulationVO.listTask.Count; i++)
             {
@@ -132,6 +132,8 @@ namespace Simulation.Control
                     if (temp.SubItems.Count != 0)
                     {
                         taskItem = GetSubTaskItem(temp, strUID);
+                        if (taskItem != null)
+                            break;
                     }
                 }
             }
@@ -141,7 +143,7 @@ namespace Simulation.Control
 
         private TaskItem GetTaskItem(string strProjectUID, string strTaskUID)
         {
-            TaskItem taskItem = new TaskItem();
+            TaskItem taskItem = null;
 
             for (int i = 0; i < listSimulation.Count; i++)
             {
@@ -163,6 +165,8 @@ namespace Simulation.Control
                             if (temp.SubItems.Count != 0)
                             {
                                 taskItem = GetSubTaskItem(temp, strTaskUID);
+                                if (taskItem != null)
+                                    break;
                             }
                         }
                     }
@@ -174,7 +178,7 @@ namespace Simulation.Control
 
         private TaskItem GetSubTaskItem(TaskItem parent, string strUID)
         {
-            TaskItem taskItem = new TaskItem();
+            TaskItem taskItem = null;
 
             for (int i = 0; i < parent.SubItems.Count; i++)
             {
@@ -188,7 +192,11 @@ namespace Simulation.Control
                 else
                 {
                     if (item.SubItems.Count != 0)
+                    {
                         taskItem = GetSubTaskItem(item, strUID);
+                        if (taskItem != null)
+                            break;
+                    }
                 }
             }
 
