@@ -27,11 +27,12 @@ namespace Simulation.Control
 
             SplashScreenManager.ShowForm(this, typeof(FrmWait), true, true);
 
-            var fileStream = new FileStream(strFilePath, FileMode.Open);
+            FileStream fileStream = null;
             var bf = new BinaryFormatter();
             bf.Binder = new DataSetBinder();
             try
             {
+                fileStream = new FileStream(strFilePath, FileMode.Open, FileAccess.Read);
                 //파일 읽기
                 var dataSet = (DataSet) bf.Deserialize(fileStream);
                 fileStream.Close();
@@ -41,7 +42,8 @@ namespace Simulation.Control
             }
             catch (Exception)
             {
-                fileStream.Close();
+                if (fileStream != null)
+                    fileStream.Close();
                 Cursor = Cursors.Default;
                 SplashScreenManager.CloseForm(false);
                 MessageBox.Show(ResourceManager.GetResource("AX0046", "파일 열기 실패"), ResourceManager.GetResource("MSG0003", "오류"),
