@@ -67,6 +67,7 @@ namespace Simulation.Control
                     orgSelectedIndex.Add(orgSelected[i].Index);
                 }
                 IVIZZARD.SetSelectedMulti(vizcore, orgSelectedIndex.ToArray(), true, false, false);
+                IVIZZARD.EnableRender(vizcore, true);
 
                 // An empty GroupGUID takes the core's value. A stored one is pushed onto the new
                 // group so its identity carries over.
@@ -86,7 +87,7 @@ namespace Simulation.Control
                 // animation and its group.
                 IVIZZARD.SelectAniKeyAnimation(vizcore, SelectSimulationVO.LinkPlayAnimation.AnimationID);
                 animation.AddedAnimationKeyID = IVIZZARD.ANI_AddSimulationKey(vizcore, 0f,  animation.GroupID, animation.AnimationID, 1f);
-                animation.AddedAnimationKeyGUID = IVIZZARD.ANI_GetAnimationKeyGUIDByKeyID(vizcore, animation.AnimationID, animation.AddedAnimationKeyID);
+                animation.AddedAnimationKeyGUID = IVIZZARD.ANI_GetAnimationKeyGUIDByKeyID(vizcore, SelectSimulationVO.LinkPlayAnimation.AnimationID, animation.AddedAnimationKeyID);
             }
 
             GridNode gn = null;
