@@ -140,8 +140,8 @@ namespace Simulation.Control
         }
         /// <summary>
         /// Ratio of the task's length in days to the animation's play time: a 10-day task with a
-        /// last key at 5 gives 2.0. Returns 1 when no simulation is selected or an exception is
-        /// thrown.
+        /// last key at 5 gives 2.0. Returns 1 when no simulation is selected, the play time is not
+        /// positive, or an exception is thrown.
         /// </summary>
         private float GetAnimationScale(TaskItem task, AnimationItem animation)
         {
@@ -153,6 +153,8 @@ namespace Simulation.Control
                 float fScale = 1.0f;
                 float fTimeGap = 0.0f;
                 GetAnimationPlayTime(animation, ref fTimeGap);
+                if (fTimeGap <= 0.0f)
+                    return 1.0f;
 
                 // Schedule uses planned dates; every other play type uses the actual dates.
                 if (this.SelectSimulationVO.Option.SimulationPlay == SimulationPlayType.Schedule)
@@ -181,8 +183,8 @@ namespace Simulation.Control
         }
         /// <summary>
         /// Raises fTime to the largest key start time in the animation and all its sub-animations.
-        /// The caller passes the starting value, normally 0. Subs are visited only inside the key
-        /// loop, so an animation with no keys contributes nothing from its subs. The result is the
+        /// The caller passes the starting value, normally 0. Subs are visited even when the
+        /// animation has no keys of its own. The result is the
         /// last key's start, not including any key's own length.
         /// </summary>
         private void GetAnimationPlayTime(AnimationItem animation, ref float fTime)
@@ -193,15 +195,15 @@ namespace Simulation.Control
                 AnimationKeyItem key = animation.KeyItems[i];
                 if (fTime < key.fStartTime)
                     fTime = key.fStartTime;
+            }
 
-                if (animation.SubItems.Count != 0)
+            if (animation.SubItems.Count != 0)
+            {
+                // 'animation > subItem' 이 존재
+                for (int j = 0; j < animation.SubItems.Count; j++)
                 {
-                    // 'animation > subItem' 이 존재
-                    for (int j = 0; j < animation.SubItems.Count; j++)
-                    {
-                        AnimationItem sub = animation.SubItems[j];
-                        GetAnimationPlayTime(sub, ref fTime);
-                    }
+                    AnimationItem sub = animation.SubItems[j];
+                    GetAnimationPlayTime(sub, ref fTime);
                 }
             }
         }
