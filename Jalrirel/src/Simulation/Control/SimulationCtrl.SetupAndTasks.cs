@@ -439,6 +439,7 @@ namespace Simulation.Control
                     {
                         // Under a parent, the grid node and the task go to the same index, just
                         // after the focused row, so grid order and SubItems order match.
+                        SelectSimulationVO.listTask.Remove(task);
                         gnNode.MoveNode(gn.ParentNode, gn.Index + 1);
                         TaskItem taskItem = gn.ParentNode.UserReference as TaskItem;
                         task.Parent = taskItem;
@@ -512,7 +513,7 @@ namespace Simulation.Control
             {
                 if (ganttCtrl.Grid.GridStructure.FocusedCell == null)
                 {
-
+                    SelectSimulationVO.listTask.Add(task);
                 }
                 else
                 {
