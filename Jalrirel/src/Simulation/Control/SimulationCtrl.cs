@@ -524,11 +524,10 @@ namespace Simulation.Control
 
         public DateTime GetAnimationDateByCoreTime(float fTime)
         {
-            // Converts a core time to a chart date measured from the scaler's current StartTime.
-            // For example, 2.5 f with StartTime at the base date gives 1900-01-01 00:00:02.5. Time
-            // items placed by this method line up only while StartTime matches the value used when
-            // they were placed.
-            DateTime dt = ganttAnimation.DateScaler.StartTime.AddSeconds(fTime);
+            // Converts a core time to a chart date measured from the scaler's fixed LowerBound.
+            // For example, 2.5 f gives 1900-01-01 00:00:02.5. Time items placed by this method
+            // line up whatever part of the chart is visible.
+            DateTime dt = ganttAnimation.DateScaler.LowerBound.AddSeconds(fTime);
             return dt;
         }
 
