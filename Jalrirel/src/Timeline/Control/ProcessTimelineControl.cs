@@ -207,6 +207,9 @@ namespace Timeline.Control {
             this.MouseMove -= new System.Windows.Forms.MouseEventHandler(this.TimelineControl_MouseMove);
             this.MouseDown -= new System.Windows.Forms.MouseEventHandler(this.TimelineControl_MouseDown);
             this.MouseUp -= new System.Windows.Forms.MouseEventHandler(this.TimelineControl_MouseUp);
+            this.Controls.Remove(this.tsMenu);
+            this.tsMenu.Dispose();
+            this.components.Dispose();
             InitializeComponent();
             this.InitControl();
             this.InitEvent();
@@ -477,6 +480,9 @@ namespace Timeline.Control {
                         // label.
                         this.txtMarker.Location = new Point(Convert.ToInt32(marker.rectString.Left), Convert.ToInt32(marker.rectString.Top + this.MenuHeight - 2));
                         this.txtMarker.Size = new Size(100, 20);
+                        this.Controls.Add(this.txtMarker);
+                        this.txtMarker.VisibleChanged -= new EventHandler(txtMarker_VisibleChanged);
+                        this.txtMarker.VisibleChanged += new EventHandler(txtMarker_VisibleChanged);
                         this.txtMarker.Visible = true;
                         this.txtMarker.Focus();
                         this.txtMarker.SelectAll();
@@ -724,8 +730,9 @@ namespace Timeline.Control {
                 // Drawing errors are ignored here, so a failed frame does not interrupt mouse
                 // handling.
                 try {
-                    Graphics g = this.CreateGraphics();
-                    render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
+                    using (Graphics g = this.CreateGraphics()) {
+                        render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
+                    }
                 }
                 catch (Exception) {
                 }
@@ -752,8 +759,9 @@ namespace Timeline.Control {
 
         private void tDraw_Tick(object sender, EventArgs e) {
             try {
-                Graphics g = this.CreateGraphics();
-                render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
+                using (Graphics g = this.CreateGraphics()) {
+                    render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
+                }
             }
             catch (Exception ex) {
                 Jalrirel.VIZZARD.DebugManager.Show(ex.Message);
@@ -1229,6 +1237,9 @@ namespace Timeline.Control {
                 this.txtMarker.Text = marker.Title;
                 this.txtMarker.Location = new Point(Convert.ToInt32(marker.rectString.Left), Convert.ToInt32(marker.rectString.Top + this.MenuHeight - 2));
                 this.txtMarker.Size = new Size(100, 20);
+                this.Controls.Add(this.txtMarker);
+                this.txtMarker.VisibleChanged -= new EventHandler(txtMarker_VisibleChanged);
+                this.txtMarker.VisibleChanged += new EventHandler(txtMarker_VisibleChanged);
                 this.txtMarker.Visible = true;
                 this.txtMarker.Focus();
                 this.txtMarker.SelectAll();
