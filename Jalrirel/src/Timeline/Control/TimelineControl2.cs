@@ -162,6 +162,10 @@ namespace Timeline.Control
             this.MouseMove -= new MouseEventHandler(TimelineControl_MouseMove);
             this.MouseDown -= new MouseEventHandler(TimelineControl_MouseDown);
             this.MouseUp -= new MouseEventHandler(TimelineControl_MouseUp);
+            this.Controls.Remove(tsMenu);
+            tsMenu.Dispose();
+            if (components != null)
+                components.Dispose();
             InitializeComponent();
             InitControl();
             InitEvent();
@@ -926,8 +930,8 @@ namespace Timeline.Control
                 // A failing draw is swallowed so that it does not abort mouse handling.
                 try
                 {
-                    Graphics g = this.CreateGraphics();
-                    render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
+                    using (Graphics g = this.CreateGraphics())
+                        render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
                 }
                 catch (Exception)
                 {
@@ -976,8 +980,8 @@ namespace Timeline.Control
         {
             try
             {
-                Graphics g = this.CreateGraphics();
-                render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
+                using (Graphics g = this.CreateGraphics())
+                    render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
             }
             catch (Exception ex)
             {
