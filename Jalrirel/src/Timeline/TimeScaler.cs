@@ -905,9 +905,9 @@ namespace Timeline
                 try
                 {
                     long move = GetTickFormXPos(x);
-                    long startCheck = ViewStartTime.Ticks + move;
+                    long startCheck = ViewStartTime.Ticks - move;
 
-                    // When start plus move is negative, only ViewStartTime is reset to StartTime
+                    // When start minus move is negative, only ViewStartTime is reset to StartTime
                     // and ViewEndTime stays, so the view length changes.
                     if (startCheck < 0)
                     {
