@@ -1027,7 +1027,7 @@ namespace Timeline
                 try
                 {
                     var move = this.GetTickFormXPos(x);
-                    var tick = this.ViewStartTime.Ticks + move;
+                    var tick = this.ViewStartTime.Ticks - move;
 
                     if (tick < 0)
                     {
