@@ -176,10 +176,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal override RepositoryItem GetRowCellEditor(int rowHandle, GridColumn column)
         {
-            CustomRowCellEditEventArgs args = new CustomRowCellEditEventArgs(rowHandle, column, column.ColumnEdit);
+            // A column with no editor of its own is handed a plain text editor; left as it is, the grid edits the cell itself.
+            RepositoryItem plain = column.ColumnEdit == null ? new RepositoryItemTextEdit() : null;
+            CustomRowCellEditEventArgs args = new CustomRowCellEditEventArgs(rowHandle, column, column.ColumnEdit ?? plain);
             CustomRowCellEdit?.Invoke(this, args);
             CustomRowCellEditForEditing?.Invoke(this, args);
-            return args.RepositoryItem;
+            return plain != null && args.RepositoryItem == plain && !plain.ReadOnly ? null : args.RepositoryItem;
         }
     }
 }
