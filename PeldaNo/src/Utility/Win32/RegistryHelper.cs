@@ -500,8 +500,9 @@ namespace PeldaNo.Utility.Win32
 					}
 				}
 			}
-			// Despite the name, this returns the highest entry in descending string order.
-			installed.Sort((x, y) => y.Name.CompareTo(x.Name));
+			// Despite the name, this returns the same highest-sorted entry as
+			// GetInstalledLatestProduct.
+			installed.Sort((x, y) => CompareVersionNames(y.Name, x.Name));
 			if (installed.Count == 0)
 				return null;
 			return installed[0];
