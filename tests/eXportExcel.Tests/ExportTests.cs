@@ -152,7 +152,7 @@ namespace eXportExcel.Tests
             using (XLWorkbook wb = new XLWorkbook(output))
             {
                 Assert.Equal(new[] { "Summary", "Crane", "Hoist" }, new[] { wb.Worksheet(1).Name, wb.Worksheet(2).Name, wb.Worksheet(3).Name });
-                Assert.Equal("Hoist", wb.Worksheet(1).Cell(10, 2).GetString());
+                Assert.Equal("Hoist", wb.Worksheet(1).Cell(11, 2).GetString());
                 Assert.Equal("A3", wb.Worksheet(3).Cell(3, 2).GetString());
             }
         }
