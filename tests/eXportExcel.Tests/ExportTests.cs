@@ -75,6 +75,24 @@ namespace eXportExcel.Tests
         }
 
         [Fact]
+        public void ClashExport_SnapshotThatIsNotAnImage_IsLeftOutAndTheFileIsWritten()
+        {
+            string broken = Path.Combine(dir, "broken.png");
+            File.WriteAllText(broken, "not an image");
+            string output = Path.Combine(dir, "clash.xlsx");
+            string xml = "<ClashResultExcelExport><ClashResults>" + Result("A1", "B1", "1", "").Replace("SnapshotPath1=\"\"", "SnapshotPath1=\"" + broken + "\"") + "</ClashResults></ClashResultExcelExport>";
+
+            Assert.Equal(0, Program.Main(new[] { "1", WriteXml(xml), output }));
+
+            using (XLWorkbook wb = new XLWorkbook(output))
+            {
+                IXLWorksheet sheet = wb.Worksheet(wb.Worksheets.Count);
+                Assert.Equal("A1", sheet.Cell(2, 2).GetString());
+                Assert.Equal(0, sheet.Pictures.Count);
+            }
+        }
+
+        [Fact]
         public void CsvExport_WritesTheHeaderAndOneLinePerResult()
         {
             string output = Path.Combine(dir, "clash.csv");
