@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text;
 using PeldaNo.Utility.Models;
 using Xunit;
 
@@ -75,6 +76,23 @@ namespace PeldaNo.Tests
                 "     1     1",
             };
             Assert.Equal(expected, body);
+        }
+
+        [Fact]
+        public void Export_KoreanGroupName_IsWrittenInTheDeclaredEucKrEncoding()
+        {
+            Primitive3DCreator creator = new Primitive3DCreator();
+            PrimitiveObject group = creator.AddNode("배관");
+            PrimitiveCylinder cylinder = new PrimitiveCylinder();
+            cylinder.SetRadius(5, 40);
+            group.AddPrimitive(cylinder);
+
+            string file = Path.Combine(dir, "korean.rvm");
+            Assert.True(creator.Export(file));
+
+            string[] lines = File.ReadAllLines(file, Encoding.GetEncoding("euc-kr"));
+            Assert.Equal("Korean IR 149 EUC", lines[6]);
+            Assert.Equal("배관", lines[12]);
         }
 
         [Fact]
