@@ -4,7 +4,7 @@ namespace eXportExcel
 {
     /// <summary>
     /// One clash test as the summary sheet shows it, read from a Summary element of the export
-    /// file. ClashType is the test type code as text ("0" to "4").
+    /// file. ClashType is the test type code as text ("0" to "3").
     /// </summary>
     public class Summary
     {
