@@ -49,7 +49,10 @@ namespace Jalrirel.VIZZARD.Controls
         // shown for this name.
         saveFileDialog.OverwritePrompt = false;
         if (saveFileDialog.ShowDialog() != DialogResult.OK)
+        {
+          this.gvClashTestResult.FocusedRowChanged += new FocusedRowChangedEventHandler(this.gridView1_FocusedRowChanged);
           return flag;
+        }
         if (bShowMessage && Jalrirel.VIZZARD.Configuration.IsEnableMessagebox(MESSAGEBOX_TYPES.CLASHTEST_EXPORTED))
           MessageBox.Show(Jalrirel.VIZZARD.Util.ResourceManager.GetResource("MSG0021", "이동그룹 정보가 추가된 파일명으로 저장 됩니다."));
         strOutputPath = saveFileDialog.FileName;
