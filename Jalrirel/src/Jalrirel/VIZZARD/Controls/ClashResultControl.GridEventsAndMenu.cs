@@ -142,6 +142,7 @@ namespace Jalrirel.VIZZARD.Controls
                     list9[i].ResultTypeString = enumUtil.GetStrClashResultType(list9[i].ResultType);
                 }
                 this.gcClashTestResult.DataSource = list9;
+                this.gvClashTestResult.FocusedRowChanged += new FocusedRowChangedEventHandler(this.gridView1_FocusedRowChanged);
             }
             else if (this.IsAssembly)
             {

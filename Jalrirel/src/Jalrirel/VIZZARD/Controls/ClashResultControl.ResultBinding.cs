@@ -275,6 +275,9 @@ namespace Jalrirel.VIZZARD.Controls
 
             SetColumnFilterInfo();
 
+            // A filter change above rebuilds the compare list and hooks the handler already, so it
+            // is unhooked first to stay hooked once.
+            gvClashTestResult.FocusedRowChanged -= new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(gridView1_FocusedRowChanged);
             gvClashTestResult.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(gridView1_FocusedRowChanged);
 
             gcClashTestResult.RefreshDataSource();

@@ -812,6 +812,7 @@ namespace Jalrirel.VIZZARD.Controls
                 }
 
                 gcClashTestResult.DataSource = OverlapList;
+                gvClashTestResult.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(gridView1_FocusedRowChanged);
             }
             else if (this.IsAssembly)
             {
