@@ -129,6 +129,30 @@ namespace Jalrirel.Tests
             Assert.Equal("BEAM-07", Assert.Single(read.MovingGroupNodes).NodeName);
         }
 
+        [Fact]
+        public void ClashTest_DeletedFromTheListTakesOnlyItsOwnExceptionRules()
+        {
+            ClashControl tests = MainWindow.Field<ClashControl>(main.Form, "ClashCtrl");
+            TreeList list = MainWindow.Field<TreeList>(tests, "treeListView");
+            ClashTaskVO first = Run("PIPE-01", "BEAM-07");
+            ClashTaskVO second = Run("PIPE-01", "DECK-01");
+            ClashTaskVO third = Run("BEAM-07", "DECK-01");
+            // Each test has its pair excepted, as the result panel's menu records it.
+            foreach (ClashTaskVO t in new[] { first, second, third })
+                DataManager.ClashTestExceptionManager.AddExcptionRuls(t.Index, t.TranslationID, Index(t.FixedGroupNodes[0].NodeName), Index(t.MovingGroupNodes[0].NodeName));
+
+            list.Selection.Set(new[] { list.Nodes[1] });
+            MainWindow.Field<ToolStripMenuItem>(tests, "tmDelete").PerformClick();
+
+            Assert.Equal(new[] { first, third }, tests.list);
+            Assert.Equal(new[] { 0, 1 }, tests.list.Select(t => t.Index));
+            Assert.True(DataManager.ClashTestExceptionManager.ContainsItem(0, 0, Index("PIPE-01"), Index("BEAM-07")));
+            Assert.True(DataManager.ClashTestExceptionManager.ContainsItem(1, 0, Index("BEAM-07"), Index("DECK-01")));
+            Assert.False(DataManager.ClashTestExceptionManager.ContainsItem(0, 0, Index("PIPE-01"), Index("DECK-01")));
+            Assert.False(DataManager.ClashTestExceptionManager.ContainsItem(1, 0, Index("PIPE-01"), Index("DECK-01")));
+            DataManager.ClashTestExceptionManager.Clear();
+        }
+
         /// <summary>
         /// A new test between the two nodes, run as the user runs it.
         /// </summary>
