@@ -46,6 +46,7 @@ namespace Jalrirel.Tests
             Environment.CurrentDirectory = directory;
             File.Delete(output + ".csv");
             File.Delete(output + ".xlsx");
+            File.Delete(output + ".html");
         }
 
         [Fact]
@@ -58,6 +59,19 @@ namespace Jalrirel.Tests
             Assert.StartsWith("No.,항목1,항목2,상태,타입,거리,", lines[0]);
             Assert.StartsWith("1,PIPE-01,BEAM-07,신규,침투,2.5,", lines[1]);
             Assert.StartsWith("2,PIPE-02,DECK-01,신규,침투,0.25,", lines[2]);
+        }
+
+        [Fact]
+        public void ExportHtml_WritesAGroupNodeNameWithBraces()
+        {
+            task.FixedGroupNodes.Add(new NodeVO() { NodeName = "PIPE {A}" });
+            task.MovingGroupNodes.Add(new NodeVO() { NodeName = "BEAM-07" });
+
+            Assert.True(panel.ExportHTML(output + ".html", ExportImageType.EmptyImage, false, task));
+
+            string html = File.ReadAllText(output + ".html");
+            Assert.Contains("Pipes", html);
+            Assert.Contains("PIPE {A}", html);
         }
 
         [Fact]
