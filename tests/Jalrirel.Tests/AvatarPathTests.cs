@@ -68,5 +68,24 @@ namespace Jalrirel.Tests
             Assert.Equal(1, new AvatarPathVO(IVIZZARD.GetAvatarPathByID(main.Form.vizcore, panel.listPath[1].ID)).PathPosNum);
             MainWindow.Field<BarCheckItem>(main.Form, "btnAvatarPath").Checked = false;
         }
+
+        [Fact]
+        public void AvatarPath_PointInsertedAtTheStartLetsTheLastPointBeDeleted()
+        {
+            MainWindow.Field<BarCheckItem>(main.Form, "btnAvatarPath").Checked = true;
+            AvatarPathControl panel = MainWindow.Field<AvatarPathControl>(main.Form, "avatarCtrl");
+            MainWindow.Field<ToolStripMenuItem>(panel, "tmAddPath").PerformClick();
+            AvatarPathVO path = panel.listPath.Last();
+            panel.AddAvatarPathItems(path.ID, new[] { 1f, 2f }.Select(x => new AvatarPathItemVO() { X = x }).ToList());
+            panel.InsertAvatarPathItem(path.ID, 0, 0f, 0f, 0f);
+            Assert.Equal(new[] { 0, 1, 2 }, path.PositionList.Select(p => p.Index));
+
+            Assert.True(panel.DeleteAvatarPathItem(path.ID, 2));
+
+            Assert.Equal(new[] { 0.0, 1.0 }, path.PositionList.Select(p => (double)p.X));
+            Assert.Equal(new[] { 0.0, 1.0 }, IVIZZARD.GetAvatarPathItemList(main.Form.vizcore, path.ID).Select(p => (double)p.X));
+            MainWindow.Field<ToolStripMenuItem>(panel, "tmDeleteAllPath").PerformClick();
+            MainWindow.Field<BarCheckItem>(main.Form, "btnAvatarPath").Checked = false;
+        }
     }
 }
