@@ -279,6 +279,9 @@ namespace Jalrirel.VIZZARD.Controls
 					ckUseDistanceMeasureTextAlignment.CheckedChanged -= EditValueChangeClickEvent;
 					rgDistanceMeasureTextAlignmentType.SelectedIndexChanged -= EditValueChangeClickEvent;
 					seDistanceMeasureTextAlignmentOffset.EditValueChanged -= EditValueChangeClickEvent;
+
+					//기하측정 원 가장자리에서 측정
+					ckGeoMeasureCicleAsEdgePos.CheckedChanged -= EditValueChangeClickEvent;
 					break;
 				case PANEL_SETTING_TYPE.SECTION:
 					btnSave.Visible = true;
