@@ -291,7 +291,7 @@ namespace Jalrirel.VIZZARD.Dialogs
 			FrmMain f = (FrmMain)(this.MdiParent);
 			f._2DNoteButtonType = FrmMain._2DNote._2DCloud;
 
-			IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_CLOUD);
+			IVIZZARD2D.Start2DMeasurement(vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_CLOUD);
 		}
 
 		private void btn2DCompare_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -342,7 +342,7 @@ namespace Jalrirel.VIZZARD.Dialogs
 			FrmMain f = (FrmMain)(this.MdiParent);
 			f._2DLengthMeasureButtonType = FrmMain._2DLengthMeasure._2DPointPointLength;
 
-			IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_POINT2POINT_LENGTH);
+			IVIZZARD2D.Start2DMeasurement(vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_POINT2POINT_LENGTH);
 		}
 
 		private void btn2DLineLineLength_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -350,7 +350,7 @@ namespace Jalrirel.VIZZARD.Dialogs
 			FrmMain f = (FrmMain)(this.MdiParent);
 			f._2DLengthMeasureButtonType = FrmMain._2DLengthMeasure._2DLineLineLength;
 
-			IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_LINE2LINE_LENGTH);
+			IVIZZARD2D.Start2DMeasurement(vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_LINE2LINE_LENGTH);
 		}
 
 		private void btn2DPointPointXDirectionLength_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -358,7 +358,7 @@ namespace Jalrirel.VIZZARD.Dialogs
 			FrmMain f = (FrmMain)(this.MdiParent);
 			f._2DLengthMeasureButtonType = FrmMain._2DLengthMeasure._2DPointPointXDirectionLength;
 
-			IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_POINT2POINT_XAXIS_LENGTH);
+			IVIZZARD2D.Start2DMeasurement(vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_POINT2POINT_XAXIS_LENGTH);
 		}
 
 		private void btn2DPointPointYDirectionLength_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -366,7 +366,7 @@ namespace Jalrirel.VIZZARD.Dialogs
 			FrmMain f = (FrmMain)(this.MdiParent);
 			f._2DLengthMeasureButtonType = FrmMain._2DLengthMeasure._2DPointPointYDirectionLength;
 
-			IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_POINT2POINT_YAXIS_LENGTH);
+			IVIZZARD2D.Start2DMeasurement(vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_POINT2POINT_YAXIS_LENGTH);
 		}
 
 		/// <summary> 
