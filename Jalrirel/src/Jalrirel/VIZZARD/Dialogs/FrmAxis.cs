@@ -353,12 +353,19 @@ namespace Jalrirel.VIZZARD.Dialogs
         }
         private void txtAxisY_Spin(object sender, SpinEventArgs e)
         {
-            txtAxisY.Properties.Increment = Convert.ToDecimal(txtAxisDefault.Text);
+            decimal step;
+            if (decimal.TryParse(txtAxisDefault.Text, out step)) txtAxisY.Properties.Increment = step;
             bSpinAxisY = true;
         }
        
         private void ChangeY()
         {
+            if (string.IsNullOrEmpty(txtAxisY.Text))
+            {
+                MessageBox.Show(Util.ResourceManager.GetResource("MSG0051", "Y축값을 입력하여 주시기바랍니다."));
+                IsApply = false;
+                return;
+            }
 			if(DialogMode == DialogAxisModes.Move)
 			{
 				string  str    =  Jalrirel.VIZZARD.Interface.IVIZZARD.GetMovedDistance(vizcore);
@@ -446,12 +453,19 @@ namespace Jalrirel.VIZZARD.Dialogs
         
         private void txtAxisZ_Spin(object sender, SpinEventArgs e)
         {
-            txtAxisZ.Properties.Increment = Convert.ToDecimal(txtAxisDefault.Text);
+            decimal step;
+            if (decimal.TryParse(txtAxisDefault.Text, out step)) txtAxisZ.Properties.Increment = step;
             bSpinAxisZ = true;
         }
         
         private void ChangeZ()
         {
+            if (string.IsNullOrEmpty(txtAxisZ.Text))
+            {
+                MessageBox.Show(Util.ResourceManager.GetResource("MSG0052", "Z축값을 입력하여 주시기바랍니다."));
+                IsApply = false;
+                return;
+            }
 			if(DialogMode == DialogAxisModes.Move)
 			{
 				string  str    =  Jalrirel.VIZZARD.Interface.IVIZZARD.GetMovedDistance(vizcore);
