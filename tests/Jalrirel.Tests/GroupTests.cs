@@ -60,6 +60,32 @@ namespace Jalrirel.Tests
         }
 
         [Fact]
+        public void Delete_OfAFolderSelectedAfterItsGroupRemovesBoth()
+        {
+            main.Form.GroupList = true;
+            GroupControl panel = MainWindow.Field<GroupControl>(main.Form, "groupCtrl");
+            TreeList groups = MainWindow.Field<TreeList>(panel, "treeListView");
+
+            MainWindow.Field<ToolStripMenuItem>(panel, "tmAddFolder").PerformClick();
+            TreeListNode folder = groups.Nodes.Cast<TreeListNode>().Single();
+            main.Form.SetSelectedMulti(new[] { Index("DECK-01") }, true, false, false);
+            panel.NewGroup(folder);
+            TreeListNode group = folder.Nodes.Cast<TreeListNode>().Single();
+
+            // The group is selected before its folder, so deleting the folder also takes the
+            // group out of the selection.
+            groups.Selection.Clear();
+            groups.Selection.Add(group);
+            groups.Selection.Add(folder);
+            MainWindow.Field<ToolStripMenuItem>(panel, "tmDelete").PerformClick();
+
+            Assert.Empty(groups.Nodes);
+            Assert.Empty(Configuration.GroupMng.list);
+            Assert.Equal(0, Jalrirel.VIZZARD.Interface.IVIZZARD.GetGroupNodeCount(main.Form.vizcore));
+            main.Form.GroupList = false;
+        }
+
+        [Fact]
         public void UserProperty_AddedAndChangedOnTheSelectedNodeSurvivesReselecting()
         {
             main.Form.PanelObjectProperty = true;
