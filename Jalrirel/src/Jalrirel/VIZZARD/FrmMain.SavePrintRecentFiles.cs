@@ -113,7 +113,8 @@ namespace Jalrirel.VIZZARD
             if (saved)
             {
                 Open3DFileVO openFile3DVO = OpenFile3DManager.GetOpenFile(true);
-                OpenFile3D(openFile3DVO.OpenFileName, null, null);
+                if (openFile3DVO != null)
+                    OpenFile3D(openFile3DVO.OpenFileName, null, null);
             }
         }
 
