@@ -79,10 +79,11 @@ namespace Jalrirel.VIZZARD
                 return;
             }
 
-            // The part-conversion mode stays set on vizcore after this save, which is why the
-            // plain Save handlers set DEFAULT again before saving.
+            // The part-conversion mode is set back to DEFAULT after this save, so the saves that
+            // follow (including those asked for on open, new and close) write the plain model.
             IVIZZARD.SetWriteVizAsPart(vizcore, ReadWriteModes.ALL_TO_PART);
             bool saved = Save();
+            IVIZZARD.SetWriteVizAsPart(vizcore, ReadWriteModes.DEFAULT);
 
             //파일에 변화가 있어야함.
             if (saved)
@@ -108,6 +109,7 @@ namespace Jalrirel.VIZZARD
 
             IVIZZARD.SetWriteVizAsPart(vizcore, ReadWriteModes.LEAF_ASM_TO_PART);
             bool saved = Save();
+            IVIZZARD.SetWriteVizAsPart(vizcore, ReadWriteModes.DEFAULT);
 
             //파일에 변화가 있어야함.
             if (saved)
