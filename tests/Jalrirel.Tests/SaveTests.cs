@@ -75,6 +75,23 @@ namespace Jalrirel.Tests
             Assert.Contains("Owner", File.ReadAllText(saved));
         }
 
+        [Fact]
+        public void Open_CancelInTheQuestionToSaveTheChangedModelKeepsItOpen()
+        {
+            File.Copy(model, saved);
+            AddProperty("Owner", "Yard");
+
+            // Opening another file asks to save the changed model; Cancel stops the open.
+            int dialogs = main.Dialogs;
+            main.Answers.Enqueue(DialogResult.Cancel);
+            Assert.False(main.Form.OpenFile3D(saved));
+            Assert.Equal(dialogs + 1, main.Dialogs);
+            Assert.StartsWith("모델정보가 변경되었습니다", main.LastMessage);
+            Assert.True(OpenFile3DManager.IsOpenedFile(model));
+            Assert.False(OpenFile3DManager.IsOpenedFile(saved));
+            Assert.NotNull(main.ModelNode("PLATE-01"));
+        }
+
         /// <summary>
         /// Adds the user property to PLATE-01 through the property panel, as a user does.
         /// </summary>
