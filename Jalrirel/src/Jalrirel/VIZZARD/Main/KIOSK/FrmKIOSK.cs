@@ -821,7 +821,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
                 DialogResult result = MessageBox.Show("모델정보가 변경되었습니다. 저장하시겠습니까?\r\n\r\n[예] - 저장하기\r\n[아니오] - 파일 열기", "확인", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                 if (result == DialogResult.Yes)
                 {
-                    Save();
+                    if (!Save()) changedModelCancelled = true;
                 }
                 else if (result == DialogResult.No)
                 {
