@@ -582,7 +582,7 @@ namespace Jalrirel.VIZZARD.Interface
             // Convert.ToBoolean on a string accepts only "True" or "False", in any case; "1" or
             // "0" throw FormatException.
             env.bPenDashStyle = Convert.ToBoolean(tokens[3]);
-            env.colLine = Color.FromArgb(Convert.ToInt32(tokens[4]));
+            env.colLine = ColorTranslator.FromOle(Convert.ToInt32(tokens[4]));
             return env;
         }
 
