@@ -1,6 +1,9 @@
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using Jalrirel.VIZZARD.Controls;
+using Jalrirel.VIZZARD.Interface;
 using Xunit;
 
 namespace Jalrirel.Tests
@@ -32,6 +35,24 @@ namespace Jalrirel.Tests
                     Assert.True(group.Bottom <= bottom, page + " " + group.Text + " " + group.Bottom + " " + bottom);
             }
             ribbon.SelectedPage = MainWindow.Field<RibbonPage>(main.Form, "rPageHome");
+        }
+
+        [Fact]
+        public void ControlTab_PlasticTransparencySetInTheOptionsKeepsThePlasticColour()
+        {
+            float alpha = main.Form.PlasticModeAlpha;
+            try
+            {
+                ConfigurationControl panel = main.OpenOptions("rPageControl");
+                MainWindow.Field<TrackBarControl>(panel, "tbcPlasticModeAlpha").EditValue = 30;
+                string[] row = main.Form.vizcore.GetModelPlasticModeColor().Split(IVIZZARD.DataSplitter);
+                Assert.Equal(new[] { "192", "192", "192" }, row.Take(3));
+            }
+            finally
+            {
+                main.Form.PlasticModeAlpha = alpha;
+                MainWindow.Field<RibbonControl>(main.Form, "ribbonControl").SelectedPage = MainWindow.Field<RibbonPage>(main.Form, "rPageHome");
+            }
         }
     }
 }
