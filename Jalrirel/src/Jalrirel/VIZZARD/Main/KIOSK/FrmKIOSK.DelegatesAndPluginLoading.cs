@@ -26,6 +26,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         private delegate void DEnableAutoFocusAndFit(bool bEnable);
         private delegate void DDeleteUserView(ReviewVO review);
         private delegate void DAddMarkup(PeldaNo.Review_Kind type);
+        private delegate void DAddObjectsHideList(int[] NodeIndex);
         private delegate void DDeselectAllSelectionBox();
         private delegate void DEnableSelectionBoxLabel(bool bEnable);
         private delegate void DEnableSelectionBoxLabelByID(int ID, bool bEnable);

@@ -102,6 +102,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         delegate List<FrameVO> DGetGridItems(Axis axis);
         delegate List<NodeVO> DGetHidedObjectsStr();
         delegate string DGetImportedGridSysemFileName();
+        delegate List<NodeVO> DGetLockedHiddenList();
         delegate ReviewVO DGetMarkup(int ID);
         delegate ReviewVO DGetMarkupByIndex(int Index);
         delegate List<ReviewVO> DGetMarkups();
@@ -134,6 +135,9 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         delegate List<ObjectSnapVO> DGetObjectSnapPoints(int Index);
         delegate List<NodeVO> DGetObjectStructure(int nIndex);
         delegate SortedList<int, int> DGetObjectsAlpha(int[] NodeIndex);
+        delegate List<float[]> DGetObjectsBBox(int[] indexes);
+        delegate List<int> DGetObjectsInArea(float[] minmax, int[] indexes, CrossBoundBox CrossBoundBox);
+        delegate List<int> DGetObjectsInObbArea(float[] origin, float[] dirVec, float axisLen, int[] indexes, CrossBoundBox CrossBoundBox);
         /// <summary>
         /// The returned dictionary is keyed by node index, one entry per index in the array passed
         /// in.
@@ -143,6 +147,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         delegate List<NodeVO> DGetOutsidePartList();
         delegate List<PluginVO> DGetPluginControlList();
         delegate object DGetPluginPageGroup();
+        delegate float[] DGetPointOnModelNearByCOG(int[] NodeIndex);
         delegate float[] DGetPointOnSelectedModelNearByCOG();
         delegate ProjectionModes DGetProjectionMode();
         delegate Dictionary<string, string> DGetPropertyData(int NodeIndex);
@@ -247,6 +252,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         delegate bool DIsShowSelectionBoxLabel(int ID);
         delegate bool DIsUseCableItemDepthTest();
         delegate void DLoadClashTestExcludingRules(string file);
+        delegate void DLoadMultiNode(int[] NodeId, bool ShowNode, bool ShowProgressBar);
         delegate void DLoadNode(int NodeIndex, bool ApplyShapeCache, bool bShow);
         delegate bool DMergeShape(int SourceNodeID, int TargetNodeID, string NodeName);
         delegate void DMoveCameraWithWorldPosToScreenCenter(float x, float y, float z, bool render);
@@ -375,7 +381,9 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         delegate void DSetObjectSelectionAction(PluginObjectSelectionActions action);
         delegate void DSetObjectSelectionMode(ObjectSelectionModes mode);
         delegate void DSetObjectVisibleAction(PluginObjectVisibleAction action);
+        delegate void DSetObjectsColorAndAlpha(int[] NodeIndex, System.Drawing.Color color, int alpha);
         delegate void DSetPassword(string password);
+        delegate void DSetPivotPosition(float[] pos);
         delegate bool DSetProjectionMode(ProjectionModes mode);
         delegate void DSetReadEdge(bool bRead);
         delegate void DSetRegistrationMeasureState(bool bUse);
@@ -447,6 +455,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         delegate void DSetUseReviewItemMove(int ID, bool Use);
         delegate void DSetUseReviewItemSelection(int ID, bool Use);
         delegate void DSetUseVideoRam(bool bUse);
+        delegate bool DSetUserReviewCamInfo(int ID, float[] Camera, float CameraScale, CameraInfoType CameraType);
         delegate void DSetUserViewDrawItemState(FontSize2 textSize, System.Drawing.Color colText, int penWidth, bool bPenDashStyle, System.Drawing.Color colLine);
         delegate void DSetViewCenterAndDistance(float x, float y, float z, float distance, bool initDir, bool render);
         /// <summary>

@@ -127,14 +127,14 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
             return lstNodes;
         }
 
-        /// <summary>
-        /// Unlike most members here, this one does not marshal and calls vizcore on the caller's
-        /// thread. SetPivotPosition, GetObjectsBBox, GetObjectsInArea, GetObjectsInObbArea,
-        /// SetUserReviewCamInfo, AddObjectsHideList, GetLockedHiddenList, LoadMultiNode and
-        /// GetPointOnModelNearByCOG behave the same way.
-        /// </summary>
         public void SetObjectsColorAndAlpha(int[] NodeIndex, Color color, int alpha)
         {
+            if (this.InvokeRequired)
+            {
+                DSetObjectsColorAndAlpha d = new DSetObjectsColorAndAlpha(SetObjectsColorAndAlpha);
+                this.Invoke(d, new object[] { NodeIndex, color, alpha });
+                return;
+            }
             IVIZZARD.SetObjectsColorAndAlpha(vizcore, NodeIndex, color, alpha);
         }
 
@@ -176,6 +176,12 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
 
         public void SetPivotPosition(float[] pos)
         {
+            if (this.InvokeRequired)
+            {
+                DSetPivotPosition d = new DSetPivotPosition(SetPivotPosition);
+                this.Invoke(d, new object[] { pos });
+                return;
+            }
             // A null position, or one without exactly three coordinates, is ignored without
             // notice.
             if (pos == null || pos.Length != 3)
@@ -189,6 +195,11 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         /// </summary>
         public List<float[]> GetObjectsBBox(int[] indexes)
         {
+            if (this.InvokeRequired)
+            {
+                DGetObjectsBBox d = new DGetObjectsBBox(GetObjectsBBox);
+                return (List<float[]>)this.Invoke(d, new object[] { indexes });
+            }
             List<float[]> result = new List<float[]>();
 
             for (int i = 0; i < indexes.Length; i++)
@@ -214,6 +225,11 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
 
         public List<int> GetObjectsInArea(float[] minmax, int[] indexes, PeldaNo.CrossBoundBox CrossBoundBox)
         {
+            if (this.InvokeRequired)
+            {
+                DGetObjectsInArea d = new DGetObjectsInArea(GetObjectsInArea);
+                return (List<int>)this.Invoke(d, new object[] { minmax, indexes, CrossBoundBox });
+            }
             List<int> lstIndex = new List<int>();
 
             // Anything other than six values returns an empty list without querying the viewer.
@@ -246,6 +262,11 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
 
         public List<int> GetObjectsInObbArea(float[] origin, float[] dirVec, float axisLen, int[] indexes, PeldaNo.CrossBoundBox CrossBoundBox)
         {
+            if (this.InvokeRequired)
+            {
+                DGetObjectsInObbArea d = new DGetObjectsInObbArea(GetObjectsInObbArea);
+                return (List<int>)this.Invoke(d, new object[] { origin, dirVec, axisLen, indexes, CrossBoundBox });
+            }
             List<int> lstIndex = new List<int>();
 
             // origin and dirVec must each hold three values; otherwise the result is empty.
@@ -374,6 +395,11 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         /// </summary>
         public bool SetUserReviewCamInfo(int ID, float[] Camera, float CameraScale, PeldaNo.CameraInfoType CameraType)
         {
+            if (this.InvokeRequired)
+            {
+                DSetUserReviewCamInfo d = new DSetUserReviewCamInfo(SetUserReviewCamInfo);
+                return (bool)this.Invoke(d, new object[] { ID, Camera, CameraScale, CameraType });
+            }
             if (ID < 0)
                 return false;
             if (Camera.Length != 16)
@@ -640,6 +666,12 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
 
         public void AddObjectsHideList(int[] NodeIndex)
         {
+            if (this.InvokeRequired)
+            {
+                DAddObjectsHideList d = new DAddObjectsHideList(AddObjectsHideList);
+                this.Invoke(d, new object[] { NodeIndex });
+                return;
+            }
             // Indexes are handed to SetLockedHidden in ascending order. NodeIndex must not be
             // null.
             List<int> list = NodeIndex.OrderBy(id => id).ToList();
@@ -658,6 +690,11 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
 
         public List<PeldaNo.NodeVO> GetLockedHiddenList()
         {
+            if (this.InvokeRequired)
+            {
+                DGetLockedHiddenList d = new DGetLockedHiddenList(GetLockedHiddenList);
+                return (List<PeldaNo.NodeVO>)this.Invoke(d);
+            }
             string list = IVIZZARD.GetLockedHiddenList(vizcore, true);
 
             // The whole list arrives as one string with rows separated by IVIZZARD.RowSplitter,
@@ -680,6 +717,12 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
 
         public void LoadMultiNode(int[] NodeId, bool ShowNode, bool ShowProgressBar)
         {
+            if (this.InvokeRequired)
+            {
+                DLoadMultiNode d = new DLoadMultiNode(LoadMultiNode);
+                this.Invoke(d, new object[] { NodeId, ShowNode, ShowProgressBar });
+                return;
+            }
             IVIZZARD.LoadMultiNode(vizcore, NodeId, ShowNode, ShowProgressBar);
         }
 
@@ -720,6 +763,11 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
 
         public float[] GetPointOnModelNearByCOG(int[] NodeIndex)
         {
+            if (this.InvokeRequired)
+            {
+                DGetPointOnModelNearByCOG d = new DGetPointOnModelNearByCOG(GetPointOnModelNearByCOG);
+                return (float[])this.Invoke(d, new object[] { NodeIndex });
+            }
             return IVIZZARD.GetPointOnModelNearByCOG(vizcore, NodeIndex);
         }
 
