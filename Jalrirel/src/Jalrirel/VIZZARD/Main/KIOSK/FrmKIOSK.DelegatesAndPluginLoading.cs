@@ -27,6 +27,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         private delegate void DDeleteUserView(ReviewVO review);
         private delegate void DAddMarkup(PeldaNo.Review_Kind type);
         private delegate void DAddObjectsHideList(int[] NodeIndex);
+        private delegate void DAddPropertyKey(int nNodeIndex, string strKey, bool bRecursive, int bTarget = 0);
         private delegate void DDeselectAllSelectionBox();
         private delegate void DEnableSelectionBoxLabel(bool bEnable);
         private delegate void DEnableSelectionBoxLabelByID(int ID, bool bEnable);

@@ -136,6 +136,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         delegate List<NodeVO> DGetObjectStructure(int nIndex);
         delegate SortedList<int, int> DGetObjectsAlpha(int[] NodeIndex);
         delegate List<float[]> DGetObjectsBBox(int[] indexes);
+        delegate SortedList<int, System.Drawing.Color> DGetObjectsColor(int[] NodeIndex);
         delegate List<int> DGetObjectsInArea(float[] minmax, int[] indexes, CrossBoundBox CrossBoundBox);
         delegate List<int> DGetObjectsInObbArea(float[] origin, float[] dirVec, float axisLen, int[] indexes, CrossBoundBox CrossBoundBox);
         /// <summary>
@@ -289,6 +290,10 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         delegate void DRestoreAllObjectColor();
         delegate void DRestoreAllObjectColorAndAplha();
         delegate void DRestoreAllObjectTransform();
+        delegate void DRestoreObjectsAlpha(int[] NodeIndex);
+        delegate void DRestoreObjectsColor(int[] NodeIndex);
+        delegate void DRestoreObjectsColorAndAlpha(int[] NodeIndex);
+        delegate void DRestoreObjectsTransform(int[] NodeIndex);
         delegate bool DRestoreScene();
         delegate void DRestoreSelectedObjectAlpha();
         delegate void DRestoreSelectedObjectColor();
@@ -381,6 +386,8 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         delegate void DSetObjectSelectionAction(PluginObjectSelectionActions action);
         delegate void DSetObjectSelectionMode(ObjectSelectionModes mode);
         delegate void DSetObjectVisibleAction(PluginObjectVisibleAction action);
+        delegate void DSetObjectsAlpha(int[] NodeIndex, int nAlphaPercent);
+        delegate void DSetObjectsColor(int[] NodeIndex, System.Drawing.Color color);
         delegate void DSetObjectsColorAndAlpha(int[] NodeIndex, System.Drawing.Color color, int alpha);
         delegate void DSetPassword(string password);
         delegate void DSetPivotPosition(float[] pos);
@@ -456,6 +463,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         delegate void DSetUseReviewItemSelection(int ID, bool Use);
         delegate void DSetUseVideoRam(bool bUse);
         delegate bool DSetUserReviewCamInfo(int ID, float[] Camera, float CameraScale, CameraInfoType CameraType);
+        delegate void DSetUserReviewCamInfoByMobileVer(int ID, float[] Camera, float CameraScale);
         delegate void DSetUserViewDrawItemState(FontSize2 textSize, System.Drawing.Color colText, int penWidth, bool bPenDashStyle, System.Drawing.Color colLine);
         delegate void DSetViewCenterAndDistance(float x, float y, float z, float distance, bool initDir, bool render);
         /// <summary>
@@ -505,6 +513,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         /// </summary>
         delegate void DShowMultiSectionList(List<SectionVO> list, bool Show);
         delegate void DShowObject(int nNodexIndex, bool bShow);
+        delegate void DShowObjects(int[] NodeIndex, bool Visible);
         delegate void DShowOsnapByPickItem(int index, bool surface, bool vertex, bool line, bool circle);
         delegate void DShowPanel(Panels panel, bool show);
         delegate void DShowReviewItem(int ID, bool bShow);

@@ -383,6 +383,12 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         /// </summary>
         public void SetUserReviewCamInfoByMobileVer(int ID, float[] Camera, float CameraScale)
         {
+            if (this.InvokeRequired)
+            {
+                DSetUserReviewCamInfoByMobileVer d = new DSetUserReviewCamInfoByMobileVer(SetUserReviewCamInfoByMobileVer);
+                this.Invoke(d, new object[] { ID, Camera, CameraScale });
+                return;
+            }
             if (ID < 0) return;
             if (Camera.Length != 16) return;
             IVIZZARD.SetUserReviewCamInfoByMobileVer(vizcore, ID, Camera, CameraScale);

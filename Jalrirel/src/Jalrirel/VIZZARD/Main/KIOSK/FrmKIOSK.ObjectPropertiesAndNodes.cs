@@ -563,7 +563,12 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         }
         public void AddPropertyKey(int nNodeIndex, string strKey, bool bRecursive, int bTarget = 0)
         {
-
+            if (this.InvokeRequired)
+            {
+                DAddPropertyKey del = new DAddPropertyKey(AddPropertyKey);
+                this.Invoke(del, new object[] { nNodeIndex, strKey, bRecursive, bTarget });
+                return;
+            }
             IVIZZARD.AddPropertyKey(this.vizcore, nNodeIndex, strKey, bRecursive, bTarget);
         }
 
@@ -633,6 +638,12 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         }
         public void ShowObjects(int[] NodeIndex, bool Visible)
         {
+            if (this.InvokeRequired)
+            {
+                DShowObjects del = new DShowObjects(ShowObjects);
+                this.Invoke(del, new object[] { NodeIndex, Visible });
+                return;
+            }
             IVIZZARD.SetVisibleObjects(this.vizcore, NodeIndex, Visible);
         }
         public NodeVO GetObject(int nNodexIndex)
@@ -795,22 +806,51 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
 
         public void SetObjectsColor(int[] NodeIndex, Color color)
         {
+            if (this.InvokeRequired)
+            {
+                DSetObjectsColor del = new DSetObjectsColor(SetObjectsColor);
+                this.Invoke(del, new object[] { NodeIndex, color });
+                return;
+            }
             IVIZZARD.SetObjectsColor(this.vizcore, NodeIndex, color);
         }
         public SortedList<int, Color> GetObjectsColor(int[] NodeIndex)
         {
+            if (this.InvokeRequired)
+            {
+                DGetObjectsColor del = new DGetObjectsColor(GetObjectsColor);
+                return (SortedList<int, Color>)this.Invoke(del, new object[] { NodeIndex });
+            }
             return IVIZZARD.GetObjectsColor(this.vizcore, NodeIndex);
         }
         public void RestoreObjectsColor(int[] NodeIndex)
         {
+            if (this.InvokeRequired)
+            {
+                DRestoreObjectsColor del = new DRestoreObjectsColor(RestoreObjectsColor);
+                this.Invoke(del, new object[] { NodeIndex });
+                return;
+            }
             IVIZZARD.RestoreObjectsColor(this.vizcore, NodeIndex);
         }
         public void RestoreObjectsAlpha(int[] NodeIndex)
         {
+            if (this.InvokeRequired)
+            {
+                DRestoreObjectsAlpha del = new DRestoreObjectsAlpha(RestoreObjectsAlpha);
+                this.Invoke(del, new object[] { NodeIndex });
+                return;
+            }
             IVIZZARD.RestoreObjectsAlpha(this.vizcore, NodeIndex);
         }
         public void RestoreObjectsColorAndAlpha(int[] NodeIndex)
         {
+            if (this.InvokeRequired)
+            {
+                DRestoreObjectsColorAndAlpha del = new DRestoreObjectsColorAndAlpha(RestoreObjectsColorAndAlpha);
+                this.Invoke(del, new object[] { NodeIndex });
+                return;
+            }
             IVIZZARD.RestoreObjectsColorNAlpha(this.vizcore, NodeIndex);
         }
 
@@ -819,10 +859,22 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         /// </summary>
         public void SetObjectsAlpha(int[] NodeIndex, int nAlphaPercent)
         {
+            if (this.InvokeRequired)
+            {
+                DSetObjectsAlpha del = new DSetObjectsAlpha(SetObjectsAlpha);
+                this.Invoke(del, new object[] { NodeIndex, nAlphaPercent });
+                return;
+            }
             IVIZZARD.SetObjectsAlpha(this.vizcore, NodeIndex, nAlphaPercent);
         }
         public void RestoreObjectsTransform(int[] NodeIndex)
         {
+            if (this.InvokeRequired)
+            {
+                DRestoreObjectsTransform del = new DRestoreObjectsTransform(RestoreObjectsTransform);
+                this.Invoke(del, new object[] { NodeIndex });
+                return;
+            }
             IVIZZARD.RestoreObjectsTransform(this.vizcore, NodeIndex);
         }
         public bool IsOpenDocument()
