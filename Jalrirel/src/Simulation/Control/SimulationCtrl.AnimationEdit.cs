@@ -302,7 +302,7 @@ namespace Simulation.Control
             {
                 IVIZZARD.SelectAniKeyAnimation(vizcore, SelectSimulationVO.LinkPlayAnimation.AnimationID);
                 animation.AddedAnimationKeyID = IVIZZARD.ANI_AddSimulationKey(vizcore, 0, animation.GroupID, animation.AnimationID, 1f);
-                animation.AddedAnimationKeyGUID = IVIZZARD.ANI_GetAnimationKeyGUIDByKeyID(vizcore, animation.AnimationID, animation.AddedAnimationKeyID);
+                animation.AddedAnimationKeyGUID = IVIZZARD.ANI_GetAnimationKeyGUIDByKeyID(vizcore, SelectSimulationVO.LinkPlayAnimation.AnimationID, animation.AddedAnimationKeyID);
             }
 
 
@@ -392,7 +392,7 @@ namespace Simulation.Control
             {
                 IVIZZARD.SelectAniKeyAnimation(vizcore, SelectSimulationVO.LinkPlayAnimation.AnimationID);
                 animation.AddedAnimationKeyID = IVIZZARD.ANI_AddSimulationKey(vizcore, 0, animation.GroupID, animation.AnimationID, 1f);
-                animation.AddedAnimationKeyGUID = IVIZZARD.ANI_GetAnimationKeyGUIDByKeyID(vizcore, animation.AnimationID, animation.AddedAnimationKeyID);
+                animation.AddedAnimationKeyGUID = IVIZZARD.ANI_GetAnimationKeyGUIDByKeyID(vizcore, SelectSimulationVO.LinkPlayAnimation.AnimationID, animation.AddedAnimationKeyID);
             }
 
 

@@ -591,7 +591,7 @@ namespace Simulation.Control
                 // operations here.
                 IVIZZARD.SelectAniKeyAnimation(vizcore, SelectSimulationVO.LinkPlayAnimation.AnimationID);
                 ai.AddedAnimationKeyID = IVIZZARD.ANI_AddSimulationKey(vizcore, 0.0f, ai.GroupID, ai.AnimationID, 1.0f);
-                ai.AddedAnimationKeyGUID = IVIZZARD.ANI_GetAnimationKeyGUIDByKeyID(vizcore, ai.AnimationID, ai.AddedAnimationKeyID);
+                ai.AddedAnimationKeyGUID = IVIZZARD.ANI_GetAnimationKeyGUIDByKeyID(vizcore, SelectSimulationVO.LinkPlayAnimation.AnimationID, ai.AddedAnimationKeyID);
             }                        
         }
 
