@@ -291,8 +291,9 @@ namespace Timeline.Control {
             render = new ProcessTimelineRender();
             render.Init();
             this.MenuHeight = this.tsMenu.Height;
-            Graphics g = this.CreateGraphics();
-            render.Render(g, this.ClientSize.Width, this.ClientSize.Height, this.MenuHeight);
+            using (Graphics g = this.CreateGraphics()) {
+                render.Render(g, this.ClientSize.Width, this.ClientSize.Height, this.MenuHeight);
+            }
         }
 
         /// <summary>
@@ -750,8 +751,9 @@ namespace Timeline.Control {
                 render.timeScaler.ZoomOut();
             }
             try {
-                Graphics g = this.CreateGraphics();
-                render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
+                using (Graphics g = this.CreateGraphics()) {
+                    render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
+                }
             }
             catch (Exception) {
             }
@@ -771,8 +773,9 @@ namespace Timeline.Control {
 
         private void TimelineControl_Resize(object sender, EventArgs e) {
             try {
-                Graphics g = this.CreateGraphics();
-                render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
+                using (Graphics g = this.CreateGraphics()) {
+                    render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
+                }
             }
             catch (Exception ex) {
                 Jalrirel.VIZZARD.DebugManager.Show(ex.Message);

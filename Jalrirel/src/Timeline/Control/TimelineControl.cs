@@ -232,8 +232,8 @@ namespace Timeline.Control
             render.Init();
 
             // Draws once so the panel is not blank before the first timer tick or mouse move.
-            Graphics g = this.CreateGraphics();
-            render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
+            using (Graphics g = this.CreateGraphics())
+                render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
         }
 
         public void InitEvent()
@@ -816,8 +816,8 @@ namespace Timeline.Control
             {
                 try
                 {
-                    Graphics g = this.CreateGraphics();
-                    render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
+                    using (Graphics g = this.CreateGraphics())
+                        render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
                 }
                 catch (Exception ex)
                 {
@@ -847,8 +847,8 @@ namespace Timeline.Control
 
             try
             {
-                Graphics g = this.CreateGraphics();
-                render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
+                using (Graphics g = this.CreateGraphics())
+                    render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
             }
             catch (Exception ex)
             {
@@ -862,8 +862,8 @@ namespace Timeline.Control
         {
             try
             {
-                Graphics g = this.CreateGraphics();
-                render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
+                using (Graphics g = this.CreateGraphics())
+                    render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
             }
             catch (Exception ex)
             {
@@ -877,8 +877,8 @@ namespace Timeline.Control
         {
             try
             {
-                Graphics g = this.CreateGraphics();
-                render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
+                using (Graphics g = this.CreateGraphics())
+                    render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
             }
             catch (Exception ex)
             {

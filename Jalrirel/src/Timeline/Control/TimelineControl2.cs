@@ -268,8 +268,8 @@ namespace Timeline.Control
             MenuHeight = tsMenu.Height;
             render.Init();
 
-            Graphics g = this.CreateGraphics();
-            render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
+            using (Graphics g = this.CreateGraphics())
+                render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
         }
 
         public void InitEvent()
@@ -961,8 +961,8 @@ namespace Timeline.Control
 
             try
             {
-                Graphics g = this.CreateGraphics();
-                render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
+                using (Graphics g = this.CreateGraphics())
+                    render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
             }
             catch (Exception)
             {
@@ -994,8 +994,8 @@ namespace Timeline.Control
         {
             try
             {
-                Graphics g = this.CreateGraphics();
-                render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
+                using (Graphics g = this.CreateGraphics())
+                    render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
             }
             catch (Exception ex)
             {                
