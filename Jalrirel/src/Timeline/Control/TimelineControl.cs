@@ -482,6 +482,9 @@ namespace Timeline.Control
                         // to place the box over the label. The box is a fixed 100 by 20.
                         txtMarker.Location = new Point(Convert.ToInt32(value.rectString.Left), Convert.ToInt32(value.rectString.Top + tsMenu.Height - 2));
                         txtMarker.Size = new System.Drawing.Size(100, 20);
+                        this.Controls.Add(txtMarker);
+                        txtMarker.VisibleChanged -= new EventHandler(txtMarker_VisibleChanged);
+                        txtMarker.VisibleChanged += new EventHandler(txtMarker_VisibleChanged);
                         txtMarker.Visible = true;
 
                         txtMarker.Focus();
@@ -1525,6 +1528,9 @@ namespace Timeline.Control
 
             txtMarker.Location = new Point(Convert.ToInt32(value.rectString.Left), Convert.ToInt32(value.rectString.Top + tsMenu.Height - 2));
             txtMarker.Size = new System.Drawing.Size(100, 20);
+            this.Controls.Add(txtMarker);
+            txtMarker.VisibleChanged -= new EventHandler(txtMarker_VisibleChanged);
+            txtMarker.VisibleChanged += new EventHandler(txtMarker_VisibleChanged);
             txtMarker.Visible = true;
 
             txtMarker.Focus();

@@ -385,8 +385,7 @@ namespace Timeline.Control
         #region Mouse Event
         /// <summary>
         /// Hiding the text box is the commit point for a marker name: Enter, a click elsewhere, or
-        /// the context menu opening each hide it. The handler is attached only in MouseDown's
-        /// add-marker branch.
+        /// the context menu opening each hide it.
         /// </summary>
         private void txtMarker_VisibleChanged(object sender, EventArgs e)
         {
@@ -453,6 +452,9 @@ namespace Timeline.Control
                         txtMarker.Text = vo.Title;
                         txtMarker.Location = new Point(Convert.ToInt32(vo.rectString.Left), Convert.ToInt32(vo.rectString.Top + MenuHeight - 2));
                         txtMarker.Size = new System.Drawing.Size(100, 20);
+                        this.Controls.Add(txtMarker);
+                        txtMarker.VisibleChanged -= new EventHandler(txtMarker_VisibleChanged);
+                        txtMarker.VisibleChanged += new EventHandler(txtMarker_VisibleChanged);
                         txtMarker.Visible = true;
                         txtMarker.Focus();
                         txtMarker.SelectAll();
@@ -1583,6 +1585,9 @@ namespace Timeline.Control
             txtMarker.Text = vo.Title;
             txtMarker.Location = new Point(Convert.ToInt32(vo.rectString.Left), Convert.ToInt32(vo.rectString.Top + MenuHeight - 2));
             txtMarker.Size = new System.Drawing.Size(100, 20);
+            this.Controls.Add(txtMarker);
+            txtMarker.VisibleChanged -= new EventHandler(txtMarker_VisibleChanged);
+            txtMarker.VisibleChanged += new EventHandler(txtMarker_VisibleChanged);
             txtMarker.Visible = true;
 
             txtMarker.Focus();
