@@ -141,6 +141,10 @@ namespace Timeline.Control
             this.MouseMove -= TimelineControl_MouseMove;
             this.MouseDown -= TimelineControl_MouseDown;
             this.MouseUp -= TimelineControl_MouseUp;
+            this.Controls.Remove(tsMenu);
+            tsMenu.Dispose();
+            if (components != null)
+                components.Dispose();
 
             InitializeComponent();
 
