@@ -264,6 +264,67 @@ namespace Jalrirel.Tests
         }
 
         [Fact]
+        public void MovingATasksBar_MovesItsSubTasksAtEveryDepth()
+        {
+            AddProject("Erection");
+            string hull = AddTask("", "Hull", 0, null);
+            string deck = AddTask(hull, "Deck", 1, null);
+            AddTask(deck, "Plate", 2, null);
+            XtraTabControlSelect("tpSchedule");
+            TaskItem task = Assert.Single(Assert.Single(Ctrl.GetSimulationList()).listTask);
+            TaskItem sub = Assert.Single(task.SubItems);
+            TaskItem subSub = Assert.Single(sub.SubItems);
+            DateTime[] starts = { task.StartTime, sub.StartTime, subSub.StartTime };
+
+            // The bar dragged two days later, as the chart sets it before it reports the move.
+            TimeItem bar = task.ScheduleTimeItem;
+            bar.Start = bar.Start.AddDays(2);
+            bar.Stop = bar.Stop.AddDays(2);
+            typeof(SimulationCtrl).GetMethod("ganttCtrl_OnTimeItem_AfterMove", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Ctrl, new object[] { MainWindow.Field<GanttChart>(Ctrl, "ganttCtrl"), new TimeItemEventArgs(bar, bar.Start) });
+
+            Assert.Equal(starts.Select(d => d.AddDays(2)), new[] { task.StartTime, sub.StartTime, subSub.StartTime });
+        }
+
+        [Fact]
+        public void InsertTaskButton_WithNoRowFocused_AddsATaskThatIsSaved()
+        {
+            string project = AddProject("Erection");
+            XtraTabControlSelect("tpSchedule");
+            Click("tsImportTask");
+            Assert.Single(Assert.Single(Ctrl.GetSimulationList()).listTask);
+
+            main.Form.ANI_SaveProject(new[] { project }, schedule);
+            main.Form.ANI_OpenFile(schedule, false);
+            Assert.Single(Assert.Single(Ctrl.GetSimulationList()).listTask);
+        }
+
+        [Fact]
+        public void SetEffect_LinksTheEffectToASubTaskThatATaskWithSubTasksFollows()
+        {
+            main.Form.ANI_AddEffect(new Simulation_Effect { Name = "Rise" });
+            AddProject("Erection");
+            string hull = AddTask("", "Hull", 0, null);
+            string deck = AddTask(hull, "Deck", 1, null);
+            AddTask(AddTask("", "Engine", 3, null), "Shaft", 4, null);
+
+            Assert.True(main.Form.ANI_SetEffect(deck, "Rise"));
+            TaskItem task = Assert.Single(Ctrl.GetSimulationList()).listTask.Single(t => t.Name == "Hull");
+            Assert.Same(Ctrl.GetEffectList().Single(e => e.Name == "Rise"), Assert.Single(task.SubItems).Effect);
+        }
+
+        [Fact]
+        public void OpeningAMissingScheduleFile_ShowsTheFailureAndClosesTheWaitForm()
+        {
+            int dialogs = main.Dialogs;
+            main.Form.ANI_OpenFile(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".ani"), false);
+
+            Assert.Equal(dialogs + 1, main.Dialogs);
+            Assert.Null(DevExpress.XtraSplashScreen.SplashScreenManager.Default);
+            Assert.Equal(Cursors.Default, Ctrl.Cursor);
+        }
+
+        [Fact]
         public void SavedEffects_AreListedByTheSchedulePanelOfTheNextStart()
         {
             string file = Ctrl.strSimulationCustomEffectPath;
