@@ -336,6 +336,7 @@ namespace Jalrirel.VIZZARD
                     saveType = SaveAsFileType.VIZ;
 
                 IVIZZARD.SaveFile(vizcore, file, saveType);
+                IVIZZARD.SetWriteVizAsPart(vizcore, ReadWriteModes.DEFAULT);
                 if (ReloadModel) OpenFile3D(file, null, null);
                 return true;
             }
