@@ -277,8 +277,12 @@ namespace Jalrirel.VIZZARD
             if (SectionHandle) SectionHandle = false;
 
             // The section is always created on axis 0 and then moved to the requested axis. This
-            // relies on CurrenSection being the section just created.
-            sectionCtrl.NewSection(false, 0);
+            // relies on CurrenSection being the section just created; a refused section stops here.
+            if (sectionCtrl.NewSection(false, 0) == -1)
+            {
+                IVIZZARD.EnableRender(vizcore, true);
+                return;
+            }
             if (Axis != 0)
             {                
                 SectionVO sv = sectionCtrl.CurrenSection;                
