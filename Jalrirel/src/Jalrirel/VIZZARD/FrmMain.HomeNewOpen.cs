@@ -520,13 +520,13 @@ namespace Jalrirel.VIZZARD
             // The save prompt appears only when all of these hold: a file is open, the model
             // changed, the authority file count is 0, the file is not VIZXML, changed status is
             // not ignored and export is not locked. Yes saves and continues, No continues without
-            // saving, and Cancel stops.
+            // saving, and Cancel, or a save that fails or is cancelled, stops.
             if (OpenFile3DManager.IsOpenedFile() && bModelDataChanged == true && iCount == 0 && openFileType != OpenFileTypes.VIZXML && Configuration.IgnoreModelChangedStatus == false && Configuration.ExportLock == false)
             {
                 DialogResult dr = MessageBox.Show(ResourceManager.GetResource("MSG0096", "모델정보가 변경되었습니다. 저장하시겠습니까?") + "\r\n\r\n" + ResourceManager.GetResource("MSG0097", "[예] - 저장하기") + "\r\n" + ResourceManager.GetResource("MSG0098", "[아니오] - 새로 만들기"), ResourceManager.GetResource("MSG0002", "확인"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                 if (dr == DialogResult.Yes)
                 {
-                    Save();
+                    if (!Save()) return;
                 }
                 else if (dr == DialogResult.No)
                 {

@@ -366,11 +366,11 @@ namespace Jalrirel.VIZZARD
                 DialogResult dr = MessageBox.Show(ResourceManager.GetResource("MSG0096", "모델정보가 변경되었습니다. 저장하시겠습니까?") + "\r\n\r\n" +
                                                     ResourceManager.GetResource("MSG0097", "[예] - 저장하기") + "\r\n" +
                                                     ResourceManager.GetResource("MSG0100", "[아니오] - 파일 열기"), ResourceManager.GetResource("MSG0002", "확인"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-                // Yes saves first. No and Cancel both return without saving; Cancel is recorded
-                // so the caller can stop.
+                // Yes saves first. No and Cancel both return without saving; Cancel, or a save
+                // that fails or is cancelled, is recorded so the caller can stop.
                 if (dr == DialogResult.Yes)
                 {
-                    Save();
+                    if (!Save()) changedModelCancelled = true;
                 }
                 else if (dr == DialogResult.No)
                 {

@@ -391,15 +391,16 @@ namespace Jalrirel.VIZZARD
                         if (!OpenFile3DManager.IsNewModel())
                         {
                             // Files that already exist are saved in place. New models go through
-                            // SaveAs with a default name, which is empty for DAView.
-                            this.Save();
+                            // SaveAs with a default name, which is empty for DAView. A save that
+                            // fails or is cancelled cancels the close.
+                            if (!this.Save()) bCloseCancel = true;
                         }
                         else
                         {
                             if (Configuration.ProductMajorType == ProductMajorTypes.DAView)
-                                this.SaveAs(string.Empty);
+                                bCloseCancel = !this.SaveAs(string.Empty);
                             else
-                                this.SaveAs(ResourceManager.GetResource("TXT0123", "제목없음"));
+                                bCloseCancel = !this.SaveAs(ResourceManager.GetResource("TXT0123", "제목없음"));
                         }
                     }
                     else if (rv == DialogResult.Cancel)
