@@ -421,7 +421,11 @@ namespace Jalrirel.VIZZARD
             {
                 SplashScreenManager.ShowForm(this, typeof(FrmWait), true, true, false);
 
-                if (!CheckRegistryDate()) return;
+                if (!CheckRegistryDate())
+                {
+                    SplashScreenManager.CloseForm(false);
+                    return;
+                }
 
                 if (simulationCtrl != null)
                 {
