@@ -33,11 +33,18 @@ namespace Jalrirel.VIZZARD
         private void repositoryItemExportWidth_EditValueChanging(object sender, ChangingEventArgs e)
         {
             // The export size is accepted only in the range 1 to 5000. Cancelling keeps the
-            // editor's previous value.
-            if (Convert.ToInt32(e.NewValue) <= 0)
+            // editor's previous value; empty or non-numeric input is cancelled too.
+            try
+            {
+                if (Convert.ToInt32(e.NewValue) <= 0)
+                    e.Cancel = true;
+                else if (Convert.ToInt32(e.NewValue) > 5000)
+                    e.Cancel = true; ;
+            }
+            catch (Exception)
+            {
                 e.Cancel = true;
-            else if (Convert.ToInt32(e.NewValue) > 5000)
-                e.Cancel = true; ;
+            }
         }
 
         private void btnScreenSize_EditValueChanged(object sender, EventArgs e)
