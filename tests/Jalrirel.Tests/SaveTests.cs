@@ -76,6 +76,21 @@ namespace Jalrirel.Tests
         }
 
         [Fact]
+        public void New_CancelInTheOverwriteQuestionKeepsTheChangedModelOpen()
+        {
+            File.Copy(model, saved);
+            Assert.True(main.Form.OpenFile3D(saved));
+            AddProperty("Owner", "Yard");
+
+            // Yes asks to save, but Cancel in the overwrite question saves nothing, so 새로 만들기 stops.
+            main.Answers.Enqueue(DialogResult.Yes);
+            main.Answers.Enqueue(DialogResult.Cancel);
+            MainWindow.Field<DevExpress.XtraBars.BarItem>(main.Form, "btnNew").PerformClick();
+            Assert.True(OpenFile3DManager.IsOpenedFile(saved));
+            Assert.DoesNotContain("Owner", File.ReadAllText(saved));
+        }
+
+        [Fact]
         public void Open_CancelInTheQuestionToSaveTheChangedModelKeepsItOpen()
         {
             File.Copy(model, saved);
