@@ -221,6 +221,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         delegate void DIgnoreModelChangedStatus(bool ignore);
         delegate void DImportCompartment(string file);
         delegate void DImportExcelSimulation(int nSimulationID, string strImportPath);
+        delegate int DImportGridSystem(string FileName, bool bVisible);
         delegate bool DImportGridSystemStream(byte[] Stream, bool Visible);
         delegate void DImportReview(string file);
         delegate void DImportStream(List<StreamDataVO> list);

@@ -250,6 +250,11 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         /// </summary>
         public int ImportGridSystem(string FileName, bool bVisible)
         {
+            if (this.InvokeRequired)
+            {
+                DImportGridSystem fd = new DImportGridSystem(ImportGridSystem);
+                return (int)this.Invoke(fd, new object[] { FileName, bVisible });
+            }
             if (!Configuration.IsManagerProduct) return -1;
             if (!File.Exists(FileName)) return 0;
             string ImportedGridSysem = IVIZZARD.GetImportedGridSysemFileName(vizcore);
