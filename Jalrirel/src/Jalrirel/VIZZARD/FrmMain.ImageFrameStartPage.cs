@@ -33,11 +33,18 @@ namespace Jalrirel.VIZZARD
         private void repositoryItemExportWidth_EditValueChanging(object sender, ChangingEventArgs e)
         {
             // The export size is accepted only in the range 1 to 5000. Cancelling keeps the
-            // editor's previous value.
-            if (Convert.ToInt32(e.NewValue) <= 0)
+            // editor's previous value; empty or non-numeric input is cancelled too.
+            try
+            {
+                if (Convert.ToInt32(e.NewValue) <= 0)
+                    e.Cancel = true;
+                else if (Convert.ToInt32(e.NewValue) > 5000)
+                    e.Cancel = true; ;
+            }
+            catch (Exception)
+            {
                 e.Cancel = true;
-            else if (Convert.ToInt32(e.NewValue) > 5000)
-                e.Cancel = true; ;
+            }
         }
 
         private void btnScreenSize_EditValueChanged(object sender, EventArgs e)
@@ -115,6 +122,7 @@ namespace Jalrirel.VIZZARD
 
         private void btnSaveImage_ItemClick(object sender, ItemClickEventArgs e)
         {
+            Bitmap export_bmp = null;
             try
             {
                 SaveFileDialog SFDialog = new SaveFileDialog();
@@ -163,7 +171,7 @@ namespace Jalrirel.VIZZARD
 
                     this.Cursor = Cursors.Default;
                     
-                    Bitmap export_bmp = new Bitmap(TempFile);
+                    export_bmp = new Bitmap(TempFile);
                     // FilterIndex is 1-based. The order of ImageFileFilter must stay BMP first and
                     // JPEG second for these checks to write the matching format.
                     if (SFDialog.FilterIndex == 1)
@@ -178,8 +186,11 @@ namespace Jalrirel.VIZZARD
                 
                     MessageBox.Show(ResourceManager.GetResource("MSG0095", "이미지가 저장 되었습니다."), ResourceManager.GetResource("MSG0001", "알림"),MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (export_bmp != null) export_bmp.Dispose();
+                this.Cursor = Cursors.Default;
+                ShowException(ex);
             }
         }
         #endregion

@@ -79,10 +79,11 @@ namespace Jalrirel.VIZZARD
                 return;
             }
 
-            // The part-conversion mode stays set on vizcore after this save, which is why the
-            // plain Save handlers set DEFAULT again before saving.
+            // The part-conversion mode is set back to DEFAULT after this save, so the saves that
+            // follow (including those asked for on open, new and close) write the plain model.
             IVIZZARD.SetWriteVizAsPart(vizcore, ReadWriteModes.ALL_TO_PART);
             bool saved = Save();
+            IVIZZARD.SetWriteVizAsPart(vizcore, ReadWriteModes.DEFAULT);
 
             //파일에 변화가 있어야함.
             if (saved)
@@ -90,7 +91,8 @@ namespace Jalrirel.VIZZARD
                 // Reopen the file that was just written so the viewer shows the converted part
                 // structure. After a VIZ save, the open-file list already points at the new file.
                 Open3DFileVO openFile3DVO = OpenFile3DManager.GetOpenFile(true);
-                OpenFile3D(openFile3DVO.OpenFileName, null, null);
+                if (openFile3DVO != null)
+                    OpenFile3D(openFile3DVO.OpenFileName, null, null);
             }
 
         }
@@ -107,12 +109,14 @@ namespace Jalrirel.VIZZARD
 
             IVIZZARD.SetWriteVizAsPart(vizcore, ReadWriteModes.LEAF_ASM_TO_PART);
             bool saved = Save();
+            IVIZZARD.SetWriteVizAsPart(vizcore, ReadWriteModes.DEFAULT);
 
             //파일에 변화가 있어야함.
             if (saved)
             {
                 Open3DFileVO openFile3DVO = OpenFile3DManager.GetOpenFile(true);
-                OpenFile3D(openFile3DVO.OpenFileName, null, null);
+                if (openFile3DVO != null)
+                    OpenFile3D(openFile3DVO.OpenFileName, null, null);
             }
         }
 
@@ -161,9 +165,9 @@ namespace Jalrirel.VIZZARD
                     else if (dr == DialogResult.No)
                     {
                         if (Configuration.ProductMajorType == ProductMajorTypes.DAView)
-                            SaveAs(string.Empty);
+                            return SaveAs(string.Empty);
                         else
-                            SaveAs(ResourceManager.GetResource("TXT0123", "제목없음"));
+                            return SaveAs(ResourceManager.GetResource("TXT0123", "제목없음"));
                     }
                     else
                     {
@@ -196,6 +200,8 @@ namespace Jalrirel.VIZZARD
             if (OpenFile3DManager.IsEmpty())
                 return;
 
+            IVIZZARD.SetWriteVizAsPart(vizcore, ReadWriteModes.DEFAULT);
+
             if (Configuration.ProductMajorType == ProductMajorTypes.DAView)
                 SaveAs(string.Empty);
             else
@@ -206,6 +212,8 @@ namespace Jalrirel.VIZZARD
         {
             if (OpenFile3DManager.IsEmpty())
                 return;
+
+            IVIZZARD.SetWriteVizAsPart(vizcore, ReadWriteModes.DEFAULT);
 
             ribbonControl.HideApplicationButtonContentControl();
 
@@ -349,7 +357,10 @@ namespace Jalrirel.VIZZARD
                         isExport = true;
                     }
                     else
+                    {
                         fileType = SaveAsFileType.NONE;
+                        return false;
+                    }
                 }
                 else
                 {

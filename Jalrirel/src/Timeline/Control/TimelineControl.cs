@@ -141,6 +141,10 @@ namespace Timeline.Control
             this.MouseMove -= TimelineControl_MouseMove;
             this.MouseDown -= TimelineControl_MouseDown;
             this.MouseUp -= TimelineControl_MouseUp;
+            this.Controls.Remove(tsMenu);
+            tsMenu.Dispose();
+            if (components != null)
+                components.Dispose();
 
             InitializeComponent();
 
@@ -232,8 +236,8 @@ namespace Timeline.Control
             render.Init();
 
             // Draws once so the panel is not blank before the first timer tick or mouse move.
-            Graphics g = this.CreateGraphics();
-            render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
+            using (Graphics g = this.CreateGraphics())
+                render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
         }
 
         public void InitEvent()
@@ -482,6 +486,9 @@ namespace Timeline.Control
                         // to place the box over the label. The box is a fixed 100 by 20.
                         txtMarker.Location = new Point(Convert.ToInt32(value.rectString.Left), Convert.ToInt32(value.rectString.Top + tsMenu.Height - 2));
                         txtMarker.Size = new System.Drawing.Size(100, 20);
+                        this.Controls.Add(txtMarker);
+                        txtMarker.VisibleChanged -= new EventHandler(txtMarker_VisibleChanged);
+                        txtMarker.VisibleChanged += new EventHandler(txtMarker_VisibleChanged);
                         txtMarker.Visible = true;
 
                         txtMarker.Focus();
@@ -816,8 +823,8 @@ namespace Timeline.Control
             {
                 try
                 {
-                    Graphics g = this.CreateGraphics();
-                    render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
+                    using (Graphics g = this.CreateGraphics())
+                        render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
                 }
                 catch (Exception ex)
                 {
@@ -847,8 +854,8 @@ namespace Timeline.Control
 
             try
             {
-                Graphics g = this.CreateGraphics();
-                render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
+                using (Graphics g = this.CreateGraphics())
+                    render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
             }
             catch (Exception ex)
             {
@@ -862,8 +869,8 @@ namespace Timeline.Control
         {
             try
             {
-                Graphics g = this.CreateGraphics();
-                render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
+                using (Graphics g = this.CreateGraphics())
+                    render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
             }
             catch (Exception ex)
             {
@@ -877,8 +884,8 @@ namespace Timeline.Control
         {
             try
             {
-                Graphics g = this.CreateGraphics();
-                render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
+                using (Graphics g = this.CreateGraphics())
+                    render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
             }
             catch (Exception ex)
             {
@@ -1525,6 +1532,9 @@ namespace Timeline.Control
 
             txtMarker.Location = new Point(Convert.ToInt32(value.rectString.Left), Convert.ToInt32(value.rectString.Top + tsMenu.Height - 2));
             txtMarker.Size = new System.Drawing.Size(100, 20);
+            this.Controls.Add(txtMarker);
+            txtMarker.VisibleChanged -= new EventHandler(txtMarker_VisibleChanged);
+            txtMarker.VisibleChanged += new EventHandler(txtMarker_VisibleChanged);
             txtMarker.Visible = true;
 
             txtMarker.Focus();

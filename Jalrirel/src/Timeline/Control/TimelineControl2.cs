@@ -162,6 +162,10 @@ namespace Timeline.Control
             this.MouseMove -= new MouseEventHandler(TimelineControl_MouseMove);
             this.MouseDown -= new MouseEventHandler(TimelineControl_MouseDown);
             this.MouseUp -= new MouseEventHandler(TimelineControl_MouseUp);
+            this.Controls.Remove(tsMenu);
+            tsMenu.Dispose();
+            if (components != null)
+                components.Dispose();
             InitializeComponent();
             InitControl();
             InitEvent();
@@ -264,8 +268,8 @@ namespace Timeline.Control
             MenuHeight = tsMenu.Height;
             render.Init();
 
-            Graphics g = this.CreateGraphics();
-            render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
+            using (Graphics g = this.CreateGraphics())
+                render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
         }
 
         public void InitEvent()
@@ -381,8 +385,7 @@ namespace Timeline.Control
         #region Mouse Event
         /// <summary>
         /// Hiding the text box is the commit point for a marker name: Enter, a click elsewhere, or
-        /// the context menu opening each hide it. The handler is attached only in MouseDown's
-        /// add-marker branch.
+        /// the context menu opening each hide it.
         /// </summary>
         private void txtMarker_VisibleChanged(object sender, EventArgs e)
         {
@@ -449,6 +452,9 @@ namespace Timeline.Control
                         txtMarker.Text = vo.Title;
                         txtMarker.Location = new Point(Convert.ToInt32(vo.rectString.Left), Convert.ToInt32(vo.rectString.Top + MenuHeight - 2));
                         txtMarker.Size = new System.Drawing.Size(100, 20);
+                        this.Controls.Add(txtMarker);
+                        txtMarker.VisibleChanged -= new EventHandler(txtMarker_VisibleChanged);
+                        txtMarker.VisibleChanged += new EventHandler(txtMarker_VisibleChanged);
                         txtMarker.Visible = true;
                         txtMarker.Focus();
                         txtMarker.SelectAll();
@@ -926,8 +932,8 @@ namespace Timeline.Control
                 // A failing draw is swallowed so that it does not abort mouse handling.
                 try
                 {
-                    Graphics g = this.CreateGraphics();
-                    render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
+                    using (Graphics g = this.CreateGraphics())
+                        render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
                 }
                 catch (Exception)
                 {
@@ -957,8 +963,8 @@ namespace Timeline.Control
 
             try
             {
-                Graphics g = this.CreateGraphics();
-                render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
+                using (Graphics g = this.CreateGraphics())
+                    render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
             }
             catch (Exception)
             {
@@ -976,8 +982,8 @@ namespace Timeline.Control
         {
             try
             {
-                Graphics g = this.CreateGraphics();
-                render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
+                using (Graphics g = this.CreateGraphics())
+                    render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
             }
             catch (Exception ex)
             {
@@ -990,8 +996,8 @@ namespace Timeline.Control
         {
             try
             {
-                Graphics g = this.CreateGraphics();
-                render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
+                using (Graphics g = this.CreateGraphics())
+                    render.Render(g, this.ClientSize.Width, this.ClientSize.Height, MenuHeight);
             }
             catch (Exception ex)
             {                
@@ -1579,6 +1585,9 @@ namespace Timeline.Control
             txtMarker.Text = vo.Title;
             txtMarker.Location = new Point(Convert.ToInt32(vo.rectString.Left), Convert.ToInt32(vo.rectString.Top + MenuHeight - 2));
             txtMarker.Size = new System.Drawing.Size(100, 20);
+            this.Controls.Add(txtMarker);
+            txtMarker.VisibleChanged -= new EventHandler(txtMarker_VisibleChanged);
+            txtMarker.VisibleChanged += new EventHandler(txtMarker_VisibleChanged);
             txtMarker.Visible = true;
 
             txtMarker.Focus();

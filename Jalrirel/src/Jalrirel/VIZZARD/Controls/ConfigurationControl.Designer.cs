@@ -279,6 +279,9 @@ namespace Jalrirel.VIZZARD.Controls
 					ckUseDistanceMeasureTextAlignment.CheckedChanged -= EditValueChangeClickEvent;
 					rgDistanceMeasureTextAlignmentType.SelectedIndexChanged -= EditValueChangeClickEvent;
 					seDistanceMeasureTextAlignmentOffset.EditValueChanged -= EditValueChangeClickEvent;
+
+					//기하측정 원 가장자리에서 측정
+					ckGeoMeasureCicleAsEdgePos.CheckedChanged -= EditValueChangeClickEvent;
 					break;
 				case PANEL_SETTING_TYPE.SECTION:
 					btnSave.Visible = true;
@@ -292,6 +295,20 @@ namespace Jalrirel.VIZZARD.Controls
 					btnSave.Visible = true;
 
 					ckClashCheckMultiThread.CheckedChanged -= EditValueChangeClickEvent;
+
+					ckClashToleranceRange.CheckedChanged -= EditValueChangeClickEvent;
+					seClashToleranceRange.EditValueChanged -= EditValueChangeClickEvent;
+
+					ckClashCalibrationTolerance.CheckedChanged -= EditValueChangeClickEvent;
+					seClashCalibrationTolerance.EditValueChanged -= EditValueChangeClickEvent;
+
+					ckClashClearanceToleranceRange.CheckedChanged -= EditValueChangeClickEvent;
+					seClashClearanceToleranceRange.EditValueChanged -= EditValueChangeClickEvent;
+
+					cbClashExceptLevel.EditValueChanged -= EditValueChangeClickEvent;
+
+					ckClashUseShowRange.CheckedChanged -= EditValueChangeClickEvent;
+					seClashShowRange.EditValueChanged -= EditValueChangeClickEvent;
 					break;
 				case PANEL_SETTING_TYPE.ANIMATION:
 					btnSave.Visible = true;

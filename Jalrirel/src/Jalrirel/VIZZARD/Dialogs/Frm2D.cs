@@ -237,20 +237,20 @@ namespace Jalrirel.VIZZARD.Dialogs
 
 		/// <summary>
 		/// Mouse-position zoom is switched off for the duration of a toolbar zoom, so the step is
-		/// not anchored to wherever the cursor last was. It is switched back on afterwards.
+		/// not anchored to wherever the cursor last was. It is restored to the configured value afterwards.
 		/// </summary>
 		private void btnZoomIn_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			if (ZoomMousePos) IVIZZARD2D.SetUseZoomMousePos(App.GetCurrent2DView().vizcore2D, false);
+			if (ZoomMousePos) IVIZZARD2D.SetUseZoomMousePos(vizcore2D, false);
 			IVIZZARD2D.Zoom(vizcore2D, true, ZoomRatio);
-			if (ZoomMousePos) IVIZZARD2D.SetUseZoomMousePos(App.GetCurrent2DView().vizcore2D, true);
+			if (ZoomMousePos) IVIZZARD2D.SetUseZoomMousePos(vizcore2D, App.frmMain.ZoomUseMousePos2D);
 		}
 
 		private void btnZoomOut_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			if (ZoomMousePos) IVIZZARD2D.SetUseZoomMousePos(App.GetCurrent2DView().vizcore2D, false);
+			if (ZoomMousePos) IVIZZARD2D.SetUseZoomMousePos(vizcore2D, false);
 			IVIZZARD2D.Zoom(vizcore2D, false, ZoomRatio);
-			if (ZoomMousePos) IVIZZARD2D.SetUseZoomMousePos(App.GetCurrent2DView().vizcore2D, true);
+			if (ZoomMousePos) IVIZZARD2D.SetUseZoomMousePos(vizcore2D, App.frmMain.ZoomUseMousePos2D);
 		}
 
 		private void btnZoomWindow_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -291,7 +291,7 @@ namespace Jalrirel.VIZZARD.Dialogs
 			FrmMain f = (FrmMain)(this.MdiParent);
 			f._2DNoteButtonType = FrmMain._2DNote._2DCloud;
 
-			IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_CLOUD);
+			IVIZZARD2D.Start2DMeasurement(vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_CLOUD);
 		}
 
 		private void btn2DCompare_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -342,7 +342,7 @@ namespace Jalrirel.VIZZARD.Dialogs
 			FrmMain f = (FrmMain)(this.MdiParent);
 			f._2DLengthMeasureButtonType = FrmMain._2DLengthMeasure._2DPointPointLength;
 
-			IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_POINT2POINT_LENGTH);
+			IVIZZARD2D.Start2DMeasurement(vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_POINT2POINT_LENGTH);
 		}
 
 		private void btn2DLineLineLength_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -350,7 +350,7 @@ namespace Jalrirel.VIZZARD.Dialogs
 			FrmMain f = (FrmMain)(this.MdiParent);
 			f._2DLengthMeasureButtonType = FrmMain._2DLengthMeasure._2DLineLineLength;
 
-			IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_LINE2LINE_LENGTH);
+			IVIZZARD2D.Start2DMeasurement(vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_LINE2LINE_LENGTH);
 		}
 
 		private void btn2DPointPointXDirectionLength_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -358,7 +358,7 @@ namespace Jalrirel.VIZZARD.Dialogs
 			FrmMain f = (FrmMain)(this.MdiParent);
 			f._2DLengthMeasureButtonType = FrmMain._2DLengthMeasure._2DPointPointXDirectionLength;
 
-			IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_POINT2POINT_XAXIS_LENGTH);
+			IVIZZARD2D.Start2DMeasurement(vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_POINT2POINT_XAXIS_LENGTH);
 		}
 
 		private void btn2DPointPointYDirectionLength_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -366,7 +366,7 @@ namespace Jalrirel.VIZZARD.Dialogs
 			FrmMain f = (FrmMain)(this.MdiParent);
 			f._2DLengthMeasureButtonType = FrmMain._2DLengthMeasure._2DPointPointYDirectionLength;
 
-			IVIZZARD2D.Start2DMeasurement(App.GetCurrent2DView().vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_POINT2POINT_YAXIS_LENGTH);
+			IVIZZARD2D.Start2DMeasurement(vizcore2D, CAD2D_MOUSEMODE.MM_MEASURE_POINT2POINT_YAXIS_LENGTH);
 		}
 
 		/// <summary> 

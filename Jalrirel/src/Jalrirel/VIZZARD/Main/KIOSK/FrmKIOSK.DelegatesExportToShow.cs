@@ -102,6 +102,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         delegate List<FrameVO> DGetGridItems(Axis axis);
         delegate List<NodeVO> DGetHidedObjectsStr();
         delegate string DGetImportedGridSysemFileName();
+        delegate List<NodeVO> DGetLockedHiddenList();
         delegate ReviewVO DGetMarkup(int ID);
         delegate ReviewVO DGetMarkupByIndex(int Index);
         delegate List<ReviewVO> DGetMarkups();
@@ -133,6 +134,11 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         delegate ObjectPropertyVO DGetObjectProperty(int NodeIndex, bool OnlyShow);
         delegate List<ObjectSnapVO> DGetObjectSnapPoints(int Index);
         delegate List<NodeVO> DGetObjectStructure(int nIndex);
+        delegate SortedList<int, int> DGetObjectsAlpha(int[] NodeIndex);
+        delegate List<float[]> DGetObjectsBBox(int[] indexes);
+        delegate SortedList<int, System.Drawing.Color> DGetObjectsColor(int[] NodeIndex);
+        delegate List<int> DGetObjectsInArea(float[] minmax, int[] indexes, CrossBoundBox CrossBoundBox);
+        delegate List<int> DGetObjectsInObbArea(float[] origin, float[] dirVec, float axisLen, int[] indexes, CrossBoundBox CrossBoundBox);
         /// <summary>
         /// The returned dictionary is keyed by node index, one entry per index in the array passed
         /// in.
@@ -142,6 +148,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         delegate List<NodeVO> DGetOutsidePartList();
         delegate List<PluginVO> DGetPluginControlList();
         delegate object DGetPluginPageGroup();
+        delegate float[] DGetPointOnModelNearByCOG(int[] NodeIndex);
         delegate float[] DGetPointOnSelectedModelNearByCOG();
         delegate ProjectionModes DGetProjectionMode();
         delegate Dictionary<string, string> DGetPropertyData(int NodeIndex);
@@ -214,6 +221,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         delegate void DIgnoreModelChangedStatus(bool ignore);
         delegate void DImportCompartment(string file);
         delegate void DImportExcelSimulation(int nSimulationID, string strImportPath);
+        delegate int DImportGridSystem(string FileName, bool bVisible);
         delegate bool DImportGridSystemStream(byte[] Stream, bool Visible);
         delegate void DImportReview(string file);
         delegate void DImportStream(List<StreamDataVO> list);
@@ -246,9 +254,11 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         delegate bool DIsShowSelectionBoxLabel(int ID);
         delegate bool DIsUseCableItemDepthTest();
         delegate void DLoadClashTestExcludingRules(string file);
+        delegate void DLoadMultiNode(int[] NodeId, bool ShowNode, bool ShowProgressBar);
         delegate void DLoadNode(int NodeIndex, bool ApplyShapeCache, bool bShow);
         delegate bool DMergeShape(int SourceNodeID, int TargetNodeID, string NodeName);
         delegate void DMoveCameraWithWorldPosToScreenCenter(float x, float y, float z, bool render);
+        delegate void DMoveObjects(int[] NodeIndex, float distanceX, float distanceY, float distanceZ, bool zerobased);
         delegate void DMoveSelectedObject(float distanceX, float distanceY, float distanceZ);
         delegate bool DOpenAsAssemblyNode(string file);
         delegate bool DOpenAsPart(string file);
@@ -281,11 +291,16 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         delegate void DRestoreAllObjectColor();
         delegate void DRestoreAllObjectColorAndAplha();
         delegate void DRestoreAllObjectTransform();
+        delegate void DRestoreObjectsAlpha(int[] NodeIndex);
+        delegate void DRestoreObjectsColor(int[] NodeIndex);
+        delegate void DRestoreObjectsColorAndAlpha(int[] NodeIndex);
+        delegate void DRestoreObjectsTransform(int[] NodeIndex);
         delegate bool DRestoreScene();
         delegate void DRestoreSelectedObjectAlpha();
         delegate void DRestoreSelectedObjectColor();
         delegate void DRestoreSelectedObjectColorAndAlpha();
         delegate void DRestoreSelectedObjectTransform();
+        delegate void DRotateObjects(int[] NodeIndex, float rotateX, float rotateY, float rotateZ, bool zerobased, bool eachObject);
         delegate void DRotateSelectedObject(float angleX, float angleY, float angleZ);
         delegate bool DSaveAsPart(string file, bool ReloadModel);
         delegate void DSaveClashTestToDCS(string path, bool showMessageBox);
@@ -372,7 +387,11 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         delegate void DSetObjectSelectionAction(PluginObjectSelectionActions action);
         delegate void DSetObjectSelectionMode(ObjectSelectionModes mode);
         delegate void DSetObjectVisibleAction(PluginObjectVisibleAction action);
+        delegate void DSetObjectsAlpha(int[] NodeIndex, int nAlphaPercent);
+        delegate void DSetObjectsColor(int[] NodeIndex, System.Drawing.Color color);
+        delegate void DSetObjectsColorAndAlpha(int[] NodeIndex, System.Drawing.Color color, int alpha);
         delegate void DSetPassword(string password);
+        delegate void DSetPivotPosition(float[] pos);
         delegate bool DSetProjectionMode(ProjectionModes mode);
         delegate void DSetReadEdge(bool bRead);
         delegate void DSetRegistrationMeasureState(bool bUse);
@@ -444,6 +463,8 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         delegate void DSetUseReviewItemMove(int ID, bool Use);
         delegate void DSetUseReviewItemSelection(int ID, bool Use);
         delegate void DSetUseVideoRam(bool bUse);
+        delegate bool DSetUserReviewCamInfo(int ID, float[] Camera, float CameraScale, CameraInfoType CameraType);
+        delegate void DSetUserReviewCamInfoByMobileVer(int ID, float[] Camera, float CameraScale);
         delegate void DSetUserViewDrawItemState(FontSize2 textSize, System.Drawing.Color colText, int penWidth, bool bPenDashStyle, System.Drawing.Color colLine);
         delegate void DSetViewCenterAndDistance(float x, float y, float z, float distance, bool initDir, bool render);
         /// <summary>
@@ -493,6 +514,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         /// </summary>
         delegate void DShowMultiSectionList(List<SectionVO> list, bool Show);
         delegate void DShowObject(int nNodexIndex, bool bShow);
+        delegate void DShowObjects(int[] NodeIndex, bool Visible);
         delegate void DShowOsnapByPickItem(int index, bool surface, bool vertex, bool line, bool circle);
         delegate void DShowPanel(Panels panel, bool show);
         delegate void DShowReviewItem(int ID, bool bShow);

@@ -33,6 +33,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
             // gives two terms: the first opens the query with First and the second is joined with
             // Or.
             string[] NodeNames = NodeName.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+            string[] MatchNames = NodeNames.Length > 1 ? NodeNames : new string[] { NodeName };
 
             if (NodeNames.Length > 1)
             {
@@ -78,19 +79,19 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
                 {
                     if (node.IsShow)
                     {
-                        // FullMatch keeps only nodes whose name equals NodeName as a whole string,
+                        // FullMatch keeps only nodes whose name equals one of the search terms,
                         // and IgnoreCase lowers both sides first. Without FullMatch, every hit of
                         // the search is kept.
                         if (FullMatch)
                         {
                             if (IgnoreCase)
                             {
-                                if (node.NodeName.ToLower().Equals(NodeName.ToLower()))
+                                if (MatchNames.Any(n => node.NodeName.ToLower().Equals(n.ToLower())))
                                     lstNodes.Add(node);
                             }
                             else
                             {
-                                if (node.NodeName.Equals(NodeName))
+                                if (MatchNames.Any(n => node.NodeName.Equals(n)))
                                     lstNodes.Add(node);
                             }
                         }
@@ -107,12 +108,12 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
                     {
                         if (IgnoreCase)
                         {
-                            if (node.NodeName.ToLower().Equals(NodeName.ToLower()))
+                            if (MatchNames.Any(n => node.NodeName.ToLower().Equals(n.ToLower())))
                                 lstNodes.Add(node);
                         }
                         else
                         {
-                            if (node.NodeName.Equals(NodeName))
+                            if (MatchNames.Any(n => node.NodeName.Equals(n)))
                                 lstNodes.Add(node);
                         }
                     }
@@ -126,14 +127,14 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
             return lstNodes;
         }
 
-        /// <summary>
-        /// Unlike most members here, this one does not marshal and calls vizcore on the caller's
-        /// thread. SetPivotPosition, GetObjectsBBox, GetObjectsInArea, GetObjectsInObbArea,
-        /// SetUserReviewCamInfo, AddObjectsHideList, GetLockedHiddenList, LoadMultiNode and
-        /// GetPointOnModelNearByCOG behave the same way.
-        /// </summary>
         public void SetObjectsColorAndAlpha(int[] NodeIndex, Color color, int alpha)
         {
+            if (this.InvokeRequired)
+            {
+                DSetObjectsColorAndAlpha d = new DSetObjectsColorAndAlpha(SetObjectsColorAndAlpha);
+                this.Invoke(d, new object[] { NodeIndex, color, alpha });
+                return;
+            }
             IVIZZARD.SetObjectsColorAndAlpha(vizcore, NodeIndex, color, alpha);
         }
 
@@ -175,6 +176,12 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
 
         public void SetPivotPosition(float[] pos)
         {
+            if (this.InvokeRequired)
+            {
+                DSetPivotPosition d = new DSetPivotPosition(SetPivotPosition);
+                this.Invoke(d, new object[] { pos });
+                return;
+            }
             // A null position, or one without exactly three coordinates, is ignored without
             // notice.
             if (pos == null || pos.Length != 3)
@@ -188,6 +195,11 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         /// </summary>
         public List<float[]> GetObjectsBBox(int[] indexes)
         {
+            if (this.InvokeRequired)
+            {
+                DGetObjectsBBox d = new DGetObjectsBBox(GetObjectsBBox);
+                return (List<float[]>)this.Invoke(d, new object[] { indexes });
+            }
             List<float[]> result = new List<float[]>();
 
             for (int i = 0; i < indexes.Length; i++)
@@ -213,6 +225,11 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
 
         public List<int> GetObjectsInArea(float[] minmax, int[] indexes, PeldaNo.CrossBoundBox CrossBoundBox)
         {
+            if (this.InvokeRequired)
+            {
+                DGetObjectsInArea d = new DGetObjectsInArea(GetObjectsInArea);
+                return (List<int>)this.Invoke(d, new object[] { minmax, indexes, CrossBoundBox });
+            }
             List<int> lstIndex = new List<int>();
 
             // Anything other than six values returns an empty list without querying the viewer.
@@ -245,6 +262,11 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
 
         public List<int> GetObjectsInObbArea(float[] origin, float[] dirVec, float axisLen, int[] indexes, PeldaNo.CrossBoundBox CrossBoundBox)
         {
+            if (this.InvokeRequired)
+            {
+                DGetObjectsInObbArea d = new DGetObjectsInObbArea(GetObjectsInObbArea);
+                return (List<int>)this.Invoke(d, new object[] { origin, dirVec, axisLen, indexes, CrossBoundBox });
+            }
             List<int> lstIndex = new List<int>();
 
             // origin and dirVec must each hold three values; otherwise the result is empty.
@@ -361,6 +383,12 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         /// </summary>
         public void SetUserReviewCamInfoByMobileVer(int ID, float[] Camera, float CameraScale)
         {
+            if (this.InvokeRequired)
+            {
+                DSetUserReviewCamInfoByMobileVer d = new DSetUserReviewCamInfoByMobileVer(SetUserReviewCamInfoByMobileVer);
+                this.Invoke(d, new object[] { ID, Camera, CameraScale });
+                return;
+            }
             if (ID < 0) return;
             if (Camera.Length != 16) return;
             IVIZZARD.SetUserReviewCamInfoByMobileVer(vizcore, ID, Camera, CameraScale);
@@ -373,6 +401,11 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         /// </summary>
         public bool SetUserReviewCamInfo(int ID, float[] Camera, float CameraScale, PeldaNo.CameraInfoType CameraType)
         {
+            if (this.InvokeRequired)
+            {
+                DSetUserReviewCamInfo d = new DSetUserReviewCamInfo(SetUserReviewCamInfo);
+                return (bool)this.Invoke(d, new object[] { ID, Camera, CameraScale, CameraType });
+            }
             if (ID < 0)
                 return false;
             if (Camera.Length != 16)
@@ -639,6 +672,12 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
 
         public void AddObjectsHideList(int[] NodeIndex)
         {
+            if (this.InvokeRequired)
+            {
+                DAddObjectsHideList d = new DAddObjectsHideList(AddObjectsHideList);
+                this.Invoke(d, new object[] { NodeIndex });
+                return;
+            }
             // Indexes are handed to SetLockedHidden in ascending order. NodeIndex must not be
             // null.
             List<int> list = NodeIndex.OrderBy(id => id).ToList();
@@ -657,6 +696,11 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
 
         public List<PeldaNo.NodeVO> GetLockedHiddenList()
         {
+            if (this.InvokeRequired)
+            {
+                DGetLockedHiddenList d = new DGetLockedHiddenList(GetLockedHiddenList);
+                return (List<PeldaNo.NodeVO>)this.Invoke(d);
+            }
             string list = IVIZZARD.GetLockedHiddenList(vizcore, true);
 
             // The whole list arrives as one string with rows separated by IVIZZARD.RowSplitter,
@@ -679,6 +723,12 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
 
         public void LoadMultiNode(int[] NodeId, bool ShowNode, bool ShowProgressBar)
         {
+            if (this.InvokeRequired)
+            {
+                DLoadMultiNode d = new DLoadMultiNode(LoadMultiNode);
+                this.Invoke(d, new object[] { NodeId, ShowNode, ShowProgressBar });
+                return;
+            }
             IVIZZARD.LoadMultiNode(vizcore, NodeId, ShowNode, ShowProgressBar);
         }
 
@@ -719,6 +769,11 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
 
         public float[] GetPointOnModelNearByCOG(int[] NodeIndex)
         {
+            if (this.InvokeRequired)
+            {
+                DGetPointOnModelNearByCOG d = new DGetPointOnModelNearByCOG(GetPointOnModelNearByCOG);
+                return (float[])this.Invoke(d, new object[] { NodeIndex });
+            }
             return IVIZZARD.GetPointOnModelNearByCOG(vizcore, NodeIndex);
         }
 
