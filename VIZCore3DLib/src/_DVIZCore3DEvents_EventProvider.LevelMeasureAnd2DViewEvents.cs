@@ -11,46 +11,46 @@ namespace VIZCore3DLib
 		/// an equal delegate, unadvises its cookie, and releases the connection point once no sinks
 		/// remain.
 		/// </summary>
-		public void remove_OnNormalVectorByPicking(_DVIZCore3DEvents_OnNormalVectorByPickingEventHandler a)
+		public void remove_OnNormalVectorByPicking(_DVIZCore3DEvents_OnNormalVectorByPickingEventHandler obj)
 		{
-			int num;
-			int num2;
+			int len;
+			int cnt;
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
 				// Passing the lock-taken flag lets finally call Exit only when the lock was
 				// actually acquired, even if Enter is interrupted by an exception.
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				// A null list means nothing was ever subscribed or the last sink already released
 				// the connection point. Removing is then a no-op and does not call Init.
 				if (this.m_aEventSinkHelpers != null)
 				{
-					num = this.m_aEventSinkHelpers.Count;
-					num2 = 0;
-					if (0 < num)
+					len = this.m_aEventSinkHelpers.Count;
+					cnt = 0;
+					if (0 < len)
 					{
 						do
 						{
-							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
+							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[cnt];
 							// Delegate.Equals compares target and method, so a different delegate
 							// instance for the same method on the same object matches. Only the
 							// first match is removed, so a handler added twice needs two removes.
 							// A null argument never matches, because the stored field must be
 							// non-null.
-							if (sinkHelper.m_OnNormalVectorByPickingDelegate != null && sinkHelper.m_OnNormalVectorByPickingDelegate.Equals(a))
+							if (sinkHelper.m_OnNormalVectorByPickingDelegate != null && sinkHelper.m_OnNormalVectorByPickingDelegate.Equals(obj))
 							{
 								// The helper leaves the list before Unadvise runs, and the loop
 								// breaks right after. The shrunken list is therefore never indexed
 								// with the stale count. If Unadvise throws, the helper stays out
 								// of the list and the release below is skipped.
-								this.m_aEventSinkHelpers.RemoveAt(num2);
+								this.m_aEventSinkHelpers.RemoveAt(cnt);
 								this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-								// num is the count read before RemoveAt, so num > 1 means other
+								// len is the count read before RemoveAt, so len > 1 means other
 								// sinks are still listed. For example, 3 sinks before gives 2
-								// after, and the connection point stays open. With num == 1 the
+								// after, and the connection point stays open. With len == 1 the
 								// list is now empty and the code falls through to the release.
-								if (num > 1)
+								if (len > 1)
 								{
 									break;
 								}
@@ -68,15 +68,15 @@ namespace VIZCore3DLib
 							}
 							// If no helper matches, the loop ends with the list and the connection
 							// point unchanged.
-							num2++;
+							cnt++;
 						}
-						while (num2 < num);
+						while (cnt < len);
 					}
 				}
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -87,14 +87,14 @@ namespace VIZCore3DLib
 		/// own cookie, and adding the same delegate twice gives two sinks and two callbacks per
 		/// event.
 		/// </summary>
-		public void add_OnNearestEdgePointByPicking(_DVIZCore3DEvents_OnNearestEdgePointByPickingEventHandler a)
+		public void add_OnNearestEdgePointByPicking(_DVIZCore3DEvents_OnNearestEdgePointByPickingEventHandler obj)
 		{
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
 			int dwCookie;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				// The connection point is set up lazily on the first subscription, and again after
 				// the last sink released it. The lines below rely on Init leaving both the
 				// connection point and m_aEventSinkHelpers non-null.
@@ -113,12 +113,12 @@ namespace VIZCore3DLib
 				// Only this event's delegate field is set on the new helper. Remove methods match
 				// on their own event's field alone, so this helper is found only by the
 				// OnNearestEdgePointByPicking remove.
-				sinkHelper.m_OnNearestEdgePointByPickingDelegate = a;
+				sinkHelper.m_OnNearestEdgePointByPickingDelegate = obj;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -128,29 +128,29 @@ namespace VIZCore3DLib
 		/// Removes the first sink whose OnNearestEdgePointByPicking delegate equals the argument.
 		/// Removing the last listed sink releases the connection point.
 		/// </summary>
-		public void remove_OnNearestEdgePointByPicking(_DVIZCore3DEvents_OnNearestEdgePointByPickingEventHandler a)
+		public void remove_OnNearestEdgePointByPicking(_DVIZCore3DEvents_OnNearestEdgePointByPickingEventHandler obj)
 		{
-			int num;
-			int num2;
+			int len;
+			int cnt;
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_aEventSinkHelpers != null)
 				{
-					num = this.m_aEventSinkHelpers.Count;
-					num2 = 0;
-					if (0 < num)
+					len = this.m_aEventSinkHelpers.Count;
+					cnt = 0;
+					if (0 < len)
 					{
 						do
 						{
-							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
-							if (sinkHelper.m_OnNearestEdgePointByPickingDelegate != null && sinkHelper.m_OnNearestEdgePointByPickingDelegate.Equals(a))
+							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[cnt];
+							if (sinkHelper.m_OnNearestEdgePointByPickingDelegate != null && sinkHelper.m_OnNearestEdgePointByPickingDelegate.Equals(obj))
 							{
-								this.m_aEventSinkHelpers.RemoveAt(num2);
+								this.m_aEventSinkHelpers.RemoveAt(cnt);
 								this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-								if (num > 1)
+								if (len > 1)
 								{
 									break;
 								}
@@ -159,15 +159,15 @@ namespace VIZCore3DLib
 								this.m_aEventSinkHelpers = null;
 								break;
 							}
-							num2++;
+							cnt++;
 						}
-						while (num2 < num);
+						while (cnt < len);
 					}
 				}
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -177,14 +177,14 @@ namespace VIZCore3DLib
 		/// Advises a new sink for each OnNearestObjectsByPicking handler, creating the connection
 		/// point if none is held.
 		/// </summary>
-		public void add_OnNearestObjectsByPicking(_DVIZCore3DEvents_OnNearestObjectsByPickingEventHandler a)
+		public void add_OnNearestObjectsByPicking(_DVIZCore3DEvents_OnNearestObjectsByPickingEventHandler obj)
 		{
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
 			int dwCookie;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_ConnectionPoint == null)
 				{
 					this.Init();
@@ -193,12 +193,12 @@ namespace VIZCore3DLib
 				dwCookie = 0;
 				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_OnNearestObjectsByPickingDelegate = a;
+				sinkHelper.m_OnNearestObjectsByPickingDelegate = obj;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -208,29 +208,29 @@ namespace VIZCore3DLib
 		/// Removes one OnNearestObjectsByPicking subscription. It does nothing when the list is
 		/// null or no delegate matches.
 		/// </summary>
-		public void remove_OnNearestObjectsByPicking(_DVIZCore3DEvents_OnNearestObjectsByPickingEventHandler a)
+		public void remove_OnNearestObjectsByPicking(_DVIZCore3DEvents_OnNearestObjectsByPickingEventHandler obj)
 		{
-			int num;
-			int num2;
+			int len;
+			int cnt;
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_aEventSinkHelpers != null)
 				{
-					num = this.m_aEventSinkHelpers.Count;
-					num2 = 0;
-					if (0 < num)
+					len = this.m_aEventSinkHelpers.Count;
+					cnt = 0;
+					if (0 < len)
 					{
 						do
 						{
-							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
-							if (sinkHelper.m_OnNearestObjectsByPickingDelegate != null && sinkHelper.m_OnNearestObjectsByPickingDelegate.Equals(a))
+							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[cnt];
+							if (sinkHelper.m_OnNearestObjectsByPickingDelegate != null && sinkHelper.m_OnNearestObjectsByPickingDelegate.Equals(obj))
 							{
-								this.m_aEventSinkHelpers.RemoveAt(num2);
+								this.m_aEventSinkHelpers.RemoveAt(cnt);
 								this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-								if (num > 1)
+								if (len > 1)
 								{
 									break;
 								}
@@ -239,15 +239,15 @@ namespace VIZCore3DLib
 								this.m_aEventSinkHelpers = null;
 								break;
 							}
-							num2++;
+							cnt++;
 						}
-						while (num2 < num);
+						while (cnt < len);
 					}
 				}
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -257,14 +257,14 @@ namespace VIZCore3DLib
 		/// Adds an OnOsnapPickingItem handler through its own sink helper and cookie. This is the
 		/// same lock and lazy Init scheme as the other add methods.
 		/// </summary>
-		public void add_OnOsnapPickingItem(_DVIZCore3DEvents_OnOsnapPickingItemEventHandler a)
+		public void add_OnOsnapPickingItem(_DVIZCore3DEvents_OnOsnapPickingItemEventHandler obj)
 		{
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
 			int dwCookie;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_ConnectionPoint == null)
 				{
 					this.Init();
@@ -273,12 +273,12 @@ namespace VIZCore3DLib
 				dwCookie = 0;
 				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_OnOsnapPickingItemDelegate = a;
+				sinkHelper.m_OnOsnapPickingItemDelegate = obj;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -288,29 +288,29 @@ namespace VIZCore3DLib
 		/// Removes the first OnOsnapPickingItem sink whose delegate is equal. When it was the only
 		/// sink, the connection point is released and both fields are nulled.
 		/// </summary>
-		public void remove_OnOsnapPickingItem(_DVIZCore3DEvents_OnOsnapPickingItemEventHandler a)
+		public void remove_OnOsnapPickingItem(_DVIZCore3DEvents_OnOsnapPickingItemEventHandler obj)
 		{
-			int num;
-			int num2;
+			int len;
+			int cnt;
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_aEventSinkHelpers != null)
 				{
-					num = this.m_aEventSinkHelpers.Count;
-					num2 = 0;
-					if (0 < num)
+					len = this.m_aEventSinkHelpers.Count;
+					cnt = 0;
+					if (0 < len)
 					{
 						do
 						{
-							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
-							if (sinkHelper.m_OnOsnapPickingItemDelegate != null && sinkHelper.m_OnOsnapPickingItemDelegate.Equals(a))
+							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[cnt];
+							if (sinkHelper.m_OnOsnapPickingItemDelegate != null && sinkHelper.m_OnOsnapPickingItemDelegate.Equals(obj))
 							{
-								this.m_aEventSinkHelpers.RemoveAt(num2);
+								this.m_aEventSinkHelpers.RemoveAt(cnt);
 								this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-								if (num > 1)
+								if (len > 1)
 								{
 									break;
 								}
@@ -319,15 +319,15 @@ namespace VIZCore3DLib
 								this.m_aEventSinkHelpers = null;
 								break;
 							}
-							num2++;
+							cnt++;
 						}
-						while (num2 < num);
+						while (cnt < len);
 					}
 				}
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -337,14 +337,14 @@ namespace VIZCore3DLib
 		/// Subscribes an OnAddGeoMoveVertexPositionItem handler. Subscribing twice gives two sinks
 		/// and two calls per event.
 		/// </summary>
-		public void add_OnAddGeoMoveVertexPositionItem(_DVIZCore3DEvents_OnAddGeoMoveVertexPositionItemEventHandler a)
+		public void add_OnAddGeoMoveVertexPositionItem(_DVIZCore3DEvents_OnAddGeoMoveVertexPositionItemEventHandler obj)
 		{
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
 			int dwCookie;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_ConnectionPoint == null)
 				{
 					this.Init();
@@ -353,12 +353,12 @@ namespace VIZCore3DLib
 				dwCookie = 0;
 				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_OnAddGeoMoveVertexPositionItemDelegate = a;
+				sinkHelper.m_OnAddGeoMoveVertexPositionItemDelegate = obj;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -368,29 +368,29 @@ namespace VIZCore3DLib
 		/// Unsubscribes one OnAddGeoMoveVertexPositionItem handler. Only the first equal delegate
 		/// is removed per call.
 		/// </summary>
-		public void remove_OnAddGeoMoveVertexPositionItem(_DVIZCore3DEvents_OnAddGeoMoveVertexPositionItemEventHandler a)
+		public void remove_OnAddGeoMoveVertexPositionItem(_DVIZCore3DEvents_OnAddGeoMoveVertexPositionItemEventHandler obj)
 		{
-			int num;
-			int num2;
+			int len;
+			int cnt;
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_aEventSinkHelpers != null)
 				{
-					num = this.m_aEventSinkHelpers.Count;
-					num2 = 0;
-					if (0 < num)
+					len = this.m_aEventSinkHelpers.Count;
+					cnt = 0;
+					if (0 < len)
 					{
 						do
 						{
-							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
-							if (sinkHelper.m_OnAddGeoMoveVertexPositionItemDelegate != null && sinkHelper.m_OnAddGeoMoveVertexPositionItemDelegate.Equals(a))
+							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[cnt];
+							if (sinkHelper.m_OnAddGeoMoveVertexPositionItemDelegate != null && sinkHelper.m_OnAddGeoMoveVertexPositionItemDelegate.Equals(obj))
 							{
-								this.m_aEventSinkHelpers.RemoveAt(num2);
+								this.m_aEventSinkHelpers.RemoveAt(cnt);
 								this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-								if (num > 1)
+								if (len > 1)
 								{
 									break;
 								}
@@ -399,15 +399,15 @@ namespace VIZCore3DLib
 								this.m_aEventSinkHelpers = null;
 								break;
 							}
-							num2++;
+							cnt++;
 						}
-						while (num2 < num);
+						while (cnt < len);
 					}
 				}
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -417,14 +417,14 @@ namespace VIZCore3DLib
 		/// Subscribes an OnCreateObjectBy2DView handler, calling Init first if the connection point
 		/// was never created or was released.
 		/// </summary>
-		public void add_OnCreateObjectBy2DView(_DVIZCore3DEvents_OnCreateObjectBy2DViewEventHandler a)
+		public void add_OnCreateObjectBy2DView(_DVIZCore3DEvents_OnCreateObjectBy2DViewEventHandler obj)
 		{
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
 			int dwCookie;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_ConnectionPoint == null)
 				{
 					this.Init();
@@ -433,12 +433,12 @@ namespace VIZCore3DLib
 				dwCookie = 0;
 				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_OnCreateObjectBy2DViewDelegate = a;
+				sinkHelper.m_OnCreateObjectBy2DViewDelegate = obj;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -448,29 +448,29 @@ namespace VIZCore3DLib
 		/// Removes the first OnCreateObjectBy2DView sink with an equal delegate, unadvising its
 		/// stored cookie.
 		/// </summary>
-		public void remove_OnCreateObjectBy2DView(_DVIZCore3DEvents_OnCreateObjectBy2DViewEventHandler a)
+		public void remove_OnCreateObjectBy2DView(_DVIZCore3DEvents_OnCreateObjectBy2DViewEventHandler obj)
 		{
-			int num;
-			int num2;
+			int len;
+			int cnt;
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_aEventSinkHelpers != null)
 				{
-					num = this.m_aEventSinkHelpers.Count;
-					num2 = 0;
-					if (0 < num)
+					len = this.m_aEventSinkHelpers.Count;
+					cnt = 0;
+					if (0 < len)
 					{
 						do
 						{
-							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
-							if (sinkHelper.m_OnCreateObjectBy2DViewDelegate != null && sinkHelper.m_OnCreateObjectBy2DViewDelegate.Equals(a))
+							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[cnt];
+							if (sinkHelper.m_OnCreateObjectBy2DViewDelegate != null && sinkHelper.m_OnCreateObjectBy2DViewDelegate.Equals(obj))
 							{
-								this.m_aEventSinkHelpers.RemoveAt(num2);
+								this.m_aEventSinkHelpers.RemoveAt(cnt);
 								this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-								if (num > 1)
+								if (len > 1)
 								{
 									break;
 								}
@@ -479,15 +479,15 @@ namespace VIZCore3DLib
 								this.m_aEventSinkHelpers = null;
 								break;
 							}
-							num2++;
+							cnt++;
 						}
-						while (num2 < num);
+						while (cnt < len);
 					}
 				}
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -497,14 +497,14 @@ namespace VIZCore3DLib
 		/// Subscribes an OnSelectedObjectBy2DView handler through a new sink helper holding the
 		/// Advise cookie.
 		/// </summary>
-		public void add_OnSelectedObjectBy2DView(_DVIZCore3DEvents_OnSelectedObjectBy2DViewEventHandler a)
+		public void add_OnSelectedObjectBy2DView(_DVIZCore3DEvents_OnSelectedObjectBy2DViewEventHandler obj)
 		{
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
 			int dwCookie;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_ConnectionPoint == null)
 				{
 					this.Init();
@@ -513,12 +513,12 @@ namespace VIZCore3DLib
 				dwCookie = 0;
 				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_OnSelectedObjectBy2DViewDelegate = a;
+				sinkHelper.m_OnSelectedObjectBy2DViewDelegate = obj;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -528,29 +528,29 @@ namespace VIZCore3DLib
 		/// Removes one OnSelectedObjectBy2DView subscription. The connection point is released only
 		/// when the list held that single sink.
 		/// </summary>
-		public void remove_OnSelectedObjectBy2DView(_DVIZCore3DEvents_OnSelectedObjectBy2DViewEventHandler a)
+		public void remove_OnSelectedObjectBy2DView(_DVIZCore3DEvents_OnSelectedObjectBy2DViewEventHandler obj)
 		{
-			int num;
-			int num2;
+			int len;
+			int cnt;
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_aEventSinkHelpers != null)
 				{
-					num = this.m_aEventSinkHelpers.Count;
-					num2 = 0;
-					if (0 < num)
+					len = this.m_aEventSinkHelpers.Count;
+					cnt = 0;
+					if (0 < len)
 					{
 						do
 						{
-							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
-							if (sinkHelper.m_OnSelectedObjectBy2DViewDelegate != null && sinkHelper.m_OnSelectedObjectBy2DViewDelegate.Equals(a))
+							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[cnt];
+							if (sinkHelper.m_OnSelectedObjectBy2DViewDelegate != null && sinkHelper.m_OnSelectedObjectBy2DViewDelegate.Equals(obj))
 							{
-								this.m_aEventSinkHelpers.RemoveAt(num2);
+								this.m_aEventSinkHelpers.RemoveAt(cnt);
 								this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-								if (num > 1)
+								if (len > 1)
 								{
 									break;
 								}
@@ -559,15 +559,15 @@ namespace VIZCore3DLib
 								this.m_aEventSinkHelpers = null;
 								break;
 							}
-							num2++;
+							cnt++;
 						}
-						while (num2 < num);
+						while (cnt < len);
 					}
 				}
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -576,14 +576,14 @@ namespace VIZCore3DLib
 		/// <summary>
 		/// Subscribes an OnUnselectedAllObjectBy2DView handler. Every call advises a separate sink.
 		/// </summary>
-		public void add_OnUnselectedAllObjectBy2DView(_DVIZCore3DEvents_OnUnselectedAllObjectBy2DViewEventHandler a)
+		public void add_OnUnselectedAllObjectBy2DView(_DVIZCore3DEvents_OnUnselectedAllObjectBy2DViewEventHandler obj)
 		{
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
 			int dwCookie;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_ConnectionPoint == null)
 				{
 					this.Init();
@@ -592,12 +592,12 @@ namespace VIZCore3DLib
 				dwCookie = 0;
 				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_OnUnselectedAllObjectBy2DViewDelegate = a;
+				sinkHelper.m_OnUnselectedAllObjectBy2DViewDelegate = obj;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -607,29 +607,29 @@ namespace VIZCore3DLib
 		/// Removes the first matching OnUnselectedAllObjectBy2DView sink. A null argument never
 		/// matches.
 		/// </summary>
-		public void remove_OnUnselectedAllObjectBy2DView(_DVIZCore3DEvents_OnUnselectedAllObjectBy2DViewEventHandler a)
+		public void remove_OnUnselectedAllObjectBy2DView(_DVIZCore3DEvents_OnUnselectedAllObjectBy2DViewEventHandler obj)
 		{
-			int num;
-			int num2;
+			int len;
+			int cnt;
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_aEventSinkHelpers != null)
 				{
-					num = this.m_aEventSinkHelpers.Count;
-					num2 = 0;
-					if (0 < num)
+					len = this.m_aEventSinkHelpers.Count;
+					cnt = 0;
+					if (0 < len)
 					{
 						do
 						{
-							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
-							if (sinkHelper.m_OnUnselectedAllObjectBy2DViewDelegate != null && sinkHelper.m_OnUnselectedAllObjectBy2DViewDelegate.Equals(a))
+							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[cnt];
+							if (sinkHelper.m_OnUnselectedAllObjectBy2DViewDelegate != null && sinkHelper.m_OnUnselectedAllObjectBy2DViewDelegate.Equals(obj))
 							{
-								this.m_aEventSinkHelpers.RemoveAt(num2);
+								this.m_aEventSinkHelpers.RemoveAt(cnt);
 								this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-								if (num > 1)
+								if (len > 1)
 								{
 									break;
 								}
@@ -638,15 +638,15 @@ namespace VIZCore3DLib
 								this.m_aEventSinkHelpers = null;
 								break;
 							}
-							num2++;
+							cnt++;
 						}
-						while (num2 < num);
+						while (cnt < len);
 					}
 				}
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -656,14 +656,14 @@ namespace VIZCore3DLib
 		/// Subscribes an OnChangingTextBy2DView handler, with the same lock and lazy Init scheme as
 		/// the other add methods.
 		/// </summary>
-		public void add_OnChangingTextBy2DView(_DVIZCore3DEvents_OnChangingTextBy2DViewEventHandler a)
+		public void add_OnChangingTextBy2DView(_DVIZCore3DEvents_OnChangingTextBy2DViewEventHandler obj)
 		{
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
 			int dwCookie;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_ConnectionPoint == null)
 				{
 					this.Init();
@@ -672,12 +672,12 @@ namespace VIZCore3DLib
 				dwCookie = 0;
 				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_OnChangingTextBy2DViewDelegate = a;
+				sinkHelper.m_OnChangingTextBy2DViewDelegate = obj;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -687,29 +687,29 @@ namespace VIZCore3DLib
 		/// Removes one OnChangingTextBy2DView subscription. Nothing changes when no delegate is
 		/// equal.
 		/// </summary>
-		public void remove_OnChangingTextBy2DView(_DVIZCore3DEvents_OnChangingTextBy2DViewEventHandler a)
+		public void remove_OnChangingTextBy2DView(_DVIZCore3DEvents_OnChangingTextBy2DViewEventHandler obj)
 		{
-			int num;
-			int num2;
+			int len;
+			int cnt;
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_aEventSinkHelpers != null)
 				{
-					num = this.m_aEventSinkHelpers.Count;
-					num2 = 0;
-					if (0 < num)
+					len = this.m_aEventSinkHelpers.Count;
+					cnt = 0;
+					if (0 < len)
 					{
 						do
 						{
-							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
-							if (sinkHelper.m_OnChangingTextBy2DViewDelegate != null && sinkHelper.m_OnChangingTextBy2DViewDelegate.Equals(a))
+							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[cnt];
+							if (sinkHelper.m_OnChangingTextBy2DViewDelegate != null && sinkHelper.m_OnChangingTextBy2DViewDelegate.Equals(obj))
 							{
-								this.m_aEventSinkHelpers.RemoveAt(num2);
+								this.m_aEventSinkHelpers.RemoveAt(cnt);
 								this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-								if (num > 1)
+								if (len > 1)
 								{
 									break;
 								}
@@ -718,15 +718,15 @@ namespace VIZCore3DLib
 								this.m_aEventSinkHelpers = null;
 								break;
 							}
-							num2++;
+							cnt++;
 						}
-						while (num2 < num);
+						while (cnt < len);
 					}
 				}
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -735,14 +735,14 @@ namespace VIZCore3DLib
 		/// <summary>
 		/// Subscribes an OnLevelMeasureSelected handler through its own sink helper and cookie.
 		/// </summary>
-		public void add_OnLevelMeasureSelected(_DVIZCore3DEvents_OnLevelMeasureSelectedEventHandler a)
+		public void add_OnLevelMeasureSelected(_DVIZCore3DEvents_OnLevelMeasureSelectedEventHandler obj)
 		{
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
 			int dwCookie;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_ConnectionPoint == null)
 				{
 					this.Init();
@@ -751,12 +751,12 @@ namespace VIZCore3DLib
 				dwCookie = 0;
 				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_OnLevelMeasureSelectedDelegate = a;
+				sinkHelper.m_OnLevelMeasureSelectedDelegate = obj;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -766,29 +766,29 @@ namespace VIZCore3DLib
 		/// Removes the first OnLevelMeasureSelected sink with an equal delegate. The last removal
 		/// releases the connection point.
 		/// </summary>
-		public void remove_OnLevelMeasureSelected(_DVIZCore3DEvents_OnLevelMeasureSelectedEventHandler a)
+		public void remove_OnLevelMeasureSelected(_DVIZCore3DEvents_OnLevelMeasureSelectedEventHandler obj)
 		{
-			int num;
-			int num2;
+			int len;
+			int cnt;
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_aEventSinkHelpers != null)
 				{
-					num = this.m_aEventSinkHelpers.Count;
-					num2 = 0;
-					if (0 < num)
+					len = this.m_aEventSinkHelpers.Count;
+					cnt = 0;
+					if (0 < len)
 					{
 						do
 						{
-							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
-							if (sinkHelper.m_OnLevelMeasureSelectedDelegate != null && sinkHelper.m_OnLevelMeasureSelectedDelegate.Equals(a))
+							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[cnt];
+							if (sinkHelper.m_OnLevelMeasureSelectedDelegate != null && sinkHelper.m_OnLevelMeasureSelectedDelegate.Equals(obj))
 							{
-								this.m_aEventSinkHelpers.RemoveAt(num2);
+								this.m_aEventSinkHelpers.RemoveAt(cnt);
 								this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-								if (num > 1)
+								if (len > 1)
 								{
 									break;
 								}
@@ -797,15 +797,15 @@ namespace VIZCore3DLib
 								this.m_aEventSinkHelpers = null;
 								break;
 							}
-							num2++;
+							cnt++;
 						}
-						while (num2 < num);
+						while (cnt < len);
 					}
 				}
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -815,14 +815,14 @@ namespace VIZCore3DLib
 		/// Subscribes an OnLevelMeasureCreated handler, initialising the connection point when none
 		/// is held.
 		/// </summary>
-		public void add_OnLevelMeasureCreated(_DVIZCore3DEvents_OnLevelMeasureCreatedEventHandler a)
+		public void add_OnLevelMeasureCreated(_DVIZCore3DEvents_OnLevelMeasureCreatedEventHandler obj)
 		{
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
 			int dwCookie;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_ConnectionPoint == null)
 				{
 					this.Init();
@@ -831,12 +831,12 @@ namespace VIZCore3DLib
 				dwCookie = 0;
 				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_OnLevelMeasureCreatedDelegate = a;
+				sinkHelper.m_OnLevelMeasureCreatedDelegate = obj;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -846,29 +846,29 @@ namespace VIZCore3DLib
 		/// Removes one OnLevelMeasureCreated subscription, using the count read before removal to
 		/// decide on release.
 		/// </summary>
-		public void remove_OnLevelMeasureCreated(_DVIZCore3DEvents_OnLevelMeasureCreatedEventHandler a)
+		public void remove_OnLevelMeasureCreated(_DVIZCore3DEvents_OnLevelMeasureCreatedEventHandler obj)
 		{
-			int num;
-			int num2;
+			int len;
+			int cnt;
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_aEventSinkHelpers != null)
 				{
-					num = this.m_aEventSinkHelpers.Count;
-					num2 = 0;
-					if (0 < num)
+					len = this.m_aEventSinkHelpers.Count;
+					cnt = 0;
+					if (0 < len)
 					{
 						do
 						{
-							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
-							if (sinkHelper.m_OnLevelMeasureCreatedDelegate != null && sinkHelper.m_OnLevelMeasureCreatedDelegate.Equals(a))
+							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[cnt];
+							if (sinkHelper.m_OnLevelMeasureCreatedDelegate != null && sinkHelper.m_OnLevelMeasureCreatedDelegate.Equals(obj))
 							{
-								this.m_aEventSinkHelpers.RemoveAt(num2);
+								this.m_aEventSinkHelpers.RemoveAt(cnt);
 								this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-								if (num > 1)
+								if (len > 1)
 								{
 									break;
 								}
@@ -877,15 +877,15 @@ namespace VIZCore3DLib
 								this.m_aEventSinkHelpers = null;
 								break;
 							}
-							num2++;
+							cnt++;
 						}
-						while (num2 < num);
+						while (cnt < len);
 					}
 				}
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -894,14 +894,14 @@ namespace VIZCore3DLib
 		/// <summary>
 		/// Subscribes an OnLevelMeasureAddSelected handler. Duplicate adds give duplicate sinks.
 		/// </summary>
-		public void add_OnLevelMeasureAddSelected(_DVIZCore3DEvents_OnLevelMeasureAddSelectedEventHandler a)
+		public void add_OnLevelMeasureAddSelected(_DVIZCore3DEvents_OnLevelMeasureAddSelectedEventHandler obj)
 		{
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
 			int dwCookie;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_ConnectionPoint == null)
 				{
 					this.Init();
@@ -910,12 +910,12 @@ namespace VIZCore3DLib
 				dwCookie = 0;
 				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_OnLevelMeasureAddSelectedDelegate = a;
+				sinkHelper.m_OnLevelMeasureAddSelectedDelegate = obj;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -924,29 +924,29 @@ namespace VIZCore3DLib
 		/// <summary>
 		/// Removes the first OnLevelMeasureAddSelected sink whose delegate is equal.
 		/// </summary>
-		public void remove_OnLevelMeasureAddSelected(_DVIZCore3DEvents_OnLevelMeasureAddSelectedEventHandler a)
+		public void remove_OnLevelMeasureAddSelected(_DVIZCore3DEvents_OnLevelMeasureAddSelectedEventHandler obj)
 		{
-			int num;
-			int num2;
+			int len;
+			int cnt;
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_aEventSinkHelpers != null)
 				{
-					num = this.m_aEventSinkHelpers.Count;
-					num2 = 0;
-					if (0 < num)
+					len = this.m_aEventSinkHelpers.Count;
+					cnt = 0;
+					if (0 < len)
 					{
 						do
 						{
-							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
-							if (sinkHelper.m_OnLevelMeasureAddSelectedDelegate != null && sinkHelper.m_OnLevelMeasureAddSelectedDelegate.Equals(a))
+							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[cnt];
+							if (sinkHelper.m_OnLevelMeasureAddSelectedDelegate != null && sinkHelper.m_OnLevelMeasureAddSelectedDelegate.Equals(obj))
 							{
-								this.m_aEventSinkHelpers.RemoveAt(num2);
+								this.m_aEventSinkHelpers.RemoveAt(cnt);
 								this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-								if (num > 1)
+								if (len > 1)
 								{
 									break;
 								}
@@ -955,15 +955,15 @@ namespace VIZCore3DLib
 								this.m_aEventSinkHelpers = null;
 								break;
 							}
-							num2++;
+							cnt++;
 						}
-						while (num2 < num);
+						while (cnt < len);
 					}
 				}
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -972,14 +972,14 @@ namespace VIZCore3DLib
 		/// <summary>
 		/// Subscribes an OnLevelMeasureUnselected handler through a new advised sink helper.
 		/// </summary>
-		public void add_OnLevelMeasureUnselected(_DVIZCore3DEvents_OnLevelMeasureUnselectedEventHandler a)
+		public void add_OnLevelMeasureUnselected(_DVIZCore3DEvents_OnLevelMeasureUnselectedEventHandler obj)
 		{
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
 			int dwCookie;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_ConnectionPoint == null)
 				{
 					this.Init();
@@ -988,12 +988,12 @@ namespace VIZCore3DLib
 				dwCookie = 0;
 				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_OnLevelMeasureUnselectedDelegate = a;
+				sinkHelper.m_OnLevelMeasureUnselectedDelegate = obj;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -1002,29 +1002,29 @@ namespace VIZCore3DLib
 		/// <summary>
 		/// Removes one OnLevelMeasureUnselected subscription. It is a no-op when the list is null.
 		/// </summary>
-		public void remove_OnLevelMeasureUnselected(_DVIZCore3DEvents_OnLevelMeasureUnselectedEventHandler a)
+		public void remove_OnLevelMeasureUnselected(_DVIZCore3DEvents_OnLevelMeasureUnselectedEventHandler obj)
 		{
-			int num;
-			int num2;
+			int len;
+			int cnt;
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_aEventSinkHelpers != null)
 				{
-					num = this.m_aEventSinkHelpers.Count;
-					num2 = 0;
-					if (0 < num)
+					len = this.m_aEventSinkHelpers.Count;
+					cnt = 0;
+					if (0 < len)
 					{
 						do
 						{
-							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
-							if (sinkHelper.m_OnLevelMeasureUnselectedDelegate != null && sinkHelper.m_OnLevelMeasureUnselectedDelegate.Equals(a))
+							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[cnt];
+							if (sinkHelper.m_OnLevelMeasureUnselectedDelegate != null && sinkHelper.m_OnLevelMeasureUnselectedDelegate.Equals(obj))
 							{
-								this.m_aEventSinkHelpers.RemoveAt(num2);
+								this.m_aEventSinkHelpers.RemoveAt(cnt);
 								this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-								if (num > 1)
+								if (len > 1)
 								{
 									break;
 								}
@@ -1033,15 +1033,15 @@ namespace VIZCore3DLib
 								this.m_aEventSinkHelpers = null;
 								break;
 							}
-							num2++;
+							cnt++;
 						}
-						while (num2 < num);
+						while (cnt < len);
 					}
 				}
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -1051,14 +1051,14 @@ namespace VIZCore3DLib
 		/// Subscribes an OnLevelMeasureCreateAnOffset handler, storing the cookie that Advise
 		/// returns.
 		/// </summary>
-		public void add_OnLevelMeasureCreateAnOffset(_DVIZCore3DEvents_OnLevelMeasureCreateAnOffsetEventHandler a)
+		public void add_OnLevelMeasureCreateAnOffset(_DVIZCore3DEvents_OnLevelMeasureCreateAnOffsetEventHandler obj)
 		{
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
 			int dwCookie;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_ConnectionPoint == null)
 				{
 					this.Init();
@@ -1067,12 +1067,12 @@ namespace VIZCore3DLib
 				dwCookie = 0;
 				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_OnLevelMeasureCreateAnOffsetDelegate = a;
+				sinkHelper.m_OnLevelMeasureCreateAnOffsetDelegate = obj;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -1082,29 +1082,29 @@ namespace VIZCore3DLib
 		/// Removes the first OnLevelMeasureCreateAnOffset sink with an equal delegate and unadvises
 		/// its cookie.
 		/// </summary>
-		public void remove_OnLevelMeasureCreateAnOffset(_DVIZCore3DEvents_OnLevelMeasureCreateAnOffsetEventHandler a)
+		public void remove_OnLevelMeasureCreateAnOffset(_DVIZCore3DEvents_OnLevelMeasureCreateAnOffsetEventHandler obj)
 		{
-			int num;
-			int num2;
+			int len;
+			int cnt;
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_aEventSinkHelpers != null)
 				{
-					num = this.m_aEventSinkHelpers.Count;
-					num2 = 0;
-					if (0 < num)
+					len = this.m_aEventSinkHelpers.Count;
+					cnt = 0;
+					if (0 < len)
 					{
 						do
 						{
-							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
-							if (sinkHelper.m_OnLevelMeasureCreateAnOffsetDelegate != null && sinkHelper.m_OnLevelMeasureCreateAnOffsetDelegate.Equals(a))
+							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[cnt];
+							if (sinkHelper.m_OnLevelMeasureCreateAnOffsetDelegate != null && sinkHelper.m_OnLevelMeasureCreateAnOffsetDelegate.Equals(obj))
 							{
-								this.m_aEventSinkHelpers.RemoveAt(num2);
+								this.m_aEventSinkHelpers.RemoveAt(cnt);
 								this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-								if (num > 1)
+								if (len > 1)
 								{
 									break;
 								}
@@ -1113,15 +1113,15 @@ namespace VIZCore3DLib
 								this.m_aEventSinkHelpers = null;
 								break;
 							}
-							num2++;
+							cnt++;
 						}
-						while (num2 < num);
+						while (cnt < len);
 					}
 				}
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -1131,14 +1131,14 @@ namespace VIZCore3DLib
 		/// Subscribes an OnMoveLevelMeasureDesignPointByRefAxis handler, with the same lock and
 		/// lazy Init scheme.
 		/// </summary>
-		public void add_OnMoveLevelMeasureDesignPointByRefAxis(_DVIZCore3DEvents_OnMoveLevelMeasureDesignPointByRefAxisEventHandler a)
+		public void add_OnMoveLevelMeasureDesignPointByRefAxis(_DVIZCore3DEvents_OnMoveLevelMeasureDesignPointByRefAxisEventHandler obj)
 		{
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
 			int dwCookie;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_ConnectionPoint == null)
 				{
 					this.Init();
@@ -1147,12 +1147,12 @@ namespace VIZCore3DLib
 				dwCookie = 0;
 				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_OnMoveLevelMeasureDesignPointByRefAxisDelegate = a;
+				sinkHelper.m_OnMoveLevelMeasureDesignPointByRefAxisDelegate = obj;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -1162,29 +1162,29 @@ namespace VIZCore3DLib
 		/// Removes one OnMoveLevelMeasureDesignPointByRefAxis subscription. Only the first equal
 		/// delegate goes per call.
 		/// </summary>
-		public void remove_OnMoveLevelMeasureDesignPointByRefAxis(_DVIZCore3DEvents_OnMoveLevelMeasureDesignPointByRefAxisEventHandler a)
+		public void remove_OnMoveLevelMeasureDesignPointByRefAxis(_DVIZCore3DEvents_OnMoveLevelMeasureDesignPointByRefAxisEventHandler obj)
 		{
-			int num;
-			int num2;
+			int len;
+			int cnt;
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_aEventSinkHelpers != null)
 				{
-					num = this.m_aEventSinkHelpers.Count;
-					num2 = 0;
-					if (0 < num)
+					len = this.m_aEventSinkHelpers.Count;
+					cnt = 0;
+					if (0 < len)
 					{
 						do
 						{
-							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
-							if (sinkHelper.m_OnMoveLevelMeasureDesignPointByRefAxisDelegate != null && sinkHelper.m_OnMoveLevelMeasureDesignPointByRefAxisDelegate.Equals(a))
+							sinkHelper = (_DVIZCore3DEvents_SinkHelper)this.m_aEventSinkHelpers[cnt];
+							if (sinkHelper.m_OnMoveLevelMeasureDesignPointByRefAxisDelegate != null && sinkHelper.m_OnMoveLevelMeasureDesignPointByRefAxisDelegate.Equals(obj))
 							{
-								this.m_aEventSinkHelpers.RemoveAt(num2);
+								this.m_aEventSinkHelpers.RemoveAt(cnt);
 								this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-								if (num > 1)
+								if (len > 1)
 								{
 									break;
 								}
@@ -1193,15 +1193,15 @@ namespace VIZCore3DLib
 								this.m_aEventSinkHelpers = null;
 								break;
 							}
-							num2++;
+							cnt++;
 						}
-						while (num2 < num);
+						while (cnt < len);
 					}
 				}
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
@@ -1211,14 +1211,14 @@ namespace VIZCore3DLib
 		/// Subscribes an OnMoveLevelMeasureDesignPointByRefEdge handler through its own sink helper
 		/// and cookie.
 		/// </summary>
-		public void add_OnMoveLevelMeasureDesignPointByRefEdge(_DVIZCore3DEvents_OnMoveLevelMeasureDesignPointByRefEdgeEventHandler a)
+		public void add_OnMoveLevelMeasureDesignPointByRefEdge(_DVIZCore3DEvents_OnMoveLevelMeasureDesignPointByRefEdgeEventHandler obj)
 		{
 			_DVIZCore3DEvents_SinkHelper sinkHelper;
 			int dwCookie;
-			bool flag = false;
+			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter(this, ref flag);
+				Monitor.Enter(this, ref lockTaken);
 				if (this.m_ConnectionPoint == null)
 				{
 					this.Init();
@@ -1227,12 +1227,12 @@ namespace VIZCore3DLib
 				dwCookie = 0;
 				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_OnMoveLevelMeasureDesignPointByRefEdgeDelegate = a;
+				sinkHelper.m_OnMoveLevelMeasureDesignPointByRefEdgeDelegate = obj;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(this);
 				}
