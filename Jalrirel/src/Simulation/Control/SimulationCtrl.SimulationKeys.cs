@@ -184,8 +184,8 @@ namespace Simulation.Control
         /// <summary>
         /// Raises fTime to the largest key start time in the animation and all its sub-animations.
         /// The caller passes the starting value, normally 0. Subs are visited even when the
-        /// animation has no keys of its own. The result is the
-        /// last key's start, not including any key's own length.
+        /// animation has no keys of its own. The result is the last key's start, not including
+        /// any key's own length.
         /// </summary>
         private void GetAnimationPlayTime(AnimationItem animation, ref float fTime)
         {
