@@ -814,9 +814,8 @@ namespace Jalrirel.VIZZARD
 
             this.Cursor = Cursors.WaitCursor;
 
-            // When the first accepted file was 2D, the 2D view is shown. The 3D refresh,
-            // events and status message below then run only if 3D models were imported
-            // too.
+            // When the first accepted file was 2D, the 2D view is shown. The 3D refresh, events and
+            // status message below then run only if 3D models were imported too.
             if (added_2d && Configuration.SupportFileFormat.HasFlag(SUPPORT_FILE_FORMATS.DWG_DXF))
             {
                 ShowDocument(DocumentTypes.TWO_DIMENSIONS, true, rPageView.Visible == true);
