@@ -805,8 +805,8 @@ namespace Jalrirel.VIZZARD
                             if(FullMatch)
                             {
                                 // FullMatch compares the entire node name against each whole name
-                                // in the NodeName argument. With IgnoreCase, both sides are lowered with
-                                // the current culture. "Pipe-01" then matches a node named
+                                // in the NodeName argument. With IgnoreCase, both sides are lowered
+                                // with the current culture. "Pipe-01" then matches a node named
                                 // "PIPE-01", while a returned node named "Pipe-012" is dropped.
                                 if(IgnoreCase)
                                 {
