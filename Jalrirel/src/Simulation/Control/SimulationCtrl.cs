@@ -527,8 +527,7 @@ namespace Simulation.Control
             // Converts a core time to a chart date measured from the scaler's fixed LowerBound.
             // For example, 2.5 f gives 1900-01-01 00:00:02.5. Time items placed by this method
             // line up whatever part of the chart is visible.
-            DateTime dt = ganttAnimation.DateScaler.LowerBound.AddSeconds(fTime);
-            return dt;
+            return ganttAnimation.DateScaler.LowerBound.AddSeconds(fTime);
         }
 
         /// <summary>
