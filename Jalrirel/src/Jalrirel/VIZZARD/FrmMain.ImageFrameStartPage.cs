@@ -39,7 +39,7 @@ namespace Jalrirel.VIZZARD
                 if (Convert.ToInt32(e.NewValue) <= 0)
                     e.Cancel = true;
                 else if (Convert.ToInt32(e.NewValue) > 5000)
-                    e.Cancel = true; ;
+                    e.Cancel = true;
             }
             catch (Exception)
             {
