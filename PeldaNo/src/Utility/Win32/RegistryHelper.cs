@@ -543,22 +543,22 @@ namespace PeldaNo.Utility.Win32
 			int i = 0, j = 0;
 			while (i < x.Length && j < y.Length)
 			{
-				bool dx = x[i] >= '0' && x[i] <= '9';
-				bool dy = y[j] >= '0' && y[j] <= '9';
-				if (dx && dy)
+				bool xIsDigit = x[i] >= '0' && x[i] <= '9';
+				bool yIsDigit = y[j] >= '0' && y[j] <= '9';
+				if (xIsDigit && yIsDigit)
 				{
-					int si = i, sj = j;
+					int xStart = i, yStart = j;
 					while (i < x.Length && x[i] >= '0' && x[i] <= '9') i++;
 					while (j < y.Length && y[j] >= '0' && y[j] <= '9') j++;
-					string a = x.Substring(si, i - si).TrimStart('0');
-					string b = y.Substring(sj, j - sj).TrimStart('0');
-					int c = a.Length != b.Length ? a.Length.CompareTo(b.Length) : string.CompareOrdinal(a, b);
-					if (c != 0) return c;
+					string xDigits = x.Substring(xStart, i - xStart).TrimStart('0');
+					string yDigits = y.Substring(yStart, j - yStart).TrimStart('0');
+					int order = xDigits.Length != yDigits.Length ? xDigits.Length.CompareTo(yDigits.Length) : string.CompareOrdinal(xDigits, yDigits);
+					if (order != 0) return order;
 				}
 				else
 				{
-					int c = x[i].CompareTo(y[j]);
-					if (c != 0) return c;
+					int order = x[i].CompareTo(y[j]);
+					if (order != 0) return order;
 					i++;
 					j++;
 				}
