@@ -80,19 +80,19 @@ namespace Jalrirel.VIZZARD.Controls
             // Each plane is addressed in the viewer by (ID, SubID).
             for(int i=0;i<3;i++)
             {
-                SectionVO vo1 = new SectionVO();
-                vo1.ID = nID;
-                vo1.SubID = (short)i;
-                vo1.SectionType = SectionTypes.SECTION;
-                vo1.ClipingType = SectionClipingTypes.ONE_WAY_CLIPING;
-                vo1.Title = ResourceManager.GetResource("TXT0078", "단면") + (i + 1).ToString();
+                SectionVO planeVO = new SectionVO();
+                planeVO.ID = nID;
+                planeVO.SubID = (short)i;
+                planeVO.SectionType = SectionTypes.SECTION;
+                planeVO.ClipingType = SectionClipingTypes.ONE_WAY_CLIPING;
+                planeVO.Title = ResourceManager.GetResource("TXT0078", "단면") + (i + 1).ToString();
 
-                IVIZZARD.UpdateSectionName(vizcore, vo1.ID, vo1.SubID, vo1.Title);
-                TreeListNode node = NewNode(rootNode, vo1);
+                IVIZZARD.UpdateSectionName(vizcore, planeVO.ID, planeVO.SubID, planeVO.Title);
+                TreeListNode node = NewNode(rootNode, planeVO);
                 node.Checked = true;
                 // The title is already set, so SetSectionVO only adds the axis text to the label.
-                SetSectionVO(vo1);
-                list.Add(vo1);
+                SetSectionVO(planeVO);
+                list.Add(planeVO);
             }            
 
             ClearSelection();
@@ -134,18 +134,18 @@ namespace Jalrirel.VIZZARD.Controls
             // Six child entries are made, with SubID 0..5, one for each plane of this box type.
             for (int i = 0; i < 6; i++)
             {
-                SectionVO vo1 = new SectionVO();
-                vo1.ID = nID;
-                vo1.SubID = (short)i;
-                vo1.SectionType = SectionTypes.SECTION;
-                vo1.ClipingType = SectionClipingTypes.ONE_WAY_CLIPING;
-                vo1.Title = ResourceManager.GetResource("TXT0078", "단면") + (i + 1).ToString();
+                SectionVO planeVO = new SectionVO();
+                planeVO.ID = nID;
+                planeVO.SubID = (short)i;
+                planeVO.SectionType = SectionTypes.SECTION;
+                planeVO.ClipingType = SectionClipingTypes.ONE_WAY_CLIPING;
+                planeVO.Title = ResourceManager.GetResource("TXT0078", "단면") + (i + 1).ToString();
 
-                IVIZZARD.UpdateSectionName(vizcore, vo1.ID, vo1.SubID, vo1.Title);
-                TreeListNode node = NewNode(rootNode, vo1);
+                IVIZZARD.UpdateSectionName(vizcore, planeVO.ID, planeVO.SubID, planeVO.Title);
+                TreeListNode node = NewNode(rootNode, planeVO);
                 node.Checked = true;
-                SetSectionVO(vo1);
-                list.Add(vo1);
+                SetSectionVO(planeVO);
+                list.Add(planeVO);
             }
 
             ClearSelection();
@@ -287,23 +287,23 @@ namespace Jalrirel.VIZZARD.Controls
 
                     for (int j = 0; j < 6; j++)
                     {
-                        SectionVO vo1 = new SectionVO();
-                        vo1.ID = ID;
-                        vo1.SubID = (short)j;
-                        vo1.SectionType = PeldaNo.SectionTypes.SECTION;
+                        SectionVO planeVO = new SectionVO();
+                        planeVO.ID = ID;
+                        planeVO.SubID = (short)j;
+                        planeVO.SectionType = PeldaNo.SectionTypes.SECTION;
 
-                        string strInfo = IVIZZARD.GetMultiSectionListPlane(vizcore, vo1.ID, vo1.SubID);
+                        string strInfo = IVIZZARD.GetMultiSectionListPlane(vizcore, planeVO.ID, planeVO.SubID);
                         string[] values = IVIZZARD.GetColumnData(strInfo);
-                        vo1.Title = values[0];
-                        vo1.Show = values[1] == "1" ? true : false;
-                        vo1.Select = values[2] == "1" ? true : false;
-                        vo1.ClipingType = (SectionClipingTypes)Convert.ToInt32(values[3]);
+                        planeVO.Title = values[0];
+                        planeVO.Show = values[1] == "1" ? true : false;
+                        planeVO.Select = values[2] == "1" ? true : false;
+                        planeVO.ClipingType = (SectionClipingTypes)Convert.ToInt32(values[3]);
 
-                        NewNode(node, vo1);
-                        SetSectionVO(vo1);
-                        list.Add(vo1);
+                        NewNode(node, planeVO);
+                        SetSectionVO(planeVO);
+                        list.Add(planeVO);
                         // The box's checkbox ends up matching the last child plane read.
-                        node.Checked = vo1.Show;
+                        node.Checked = planeVO.Show;
                     }
                 }
                 else if (type == 2)
@@ -313,22 +313,22 @@ namespace Jalrirel.VIZZARD.Controls
 
                     for (int j = 0; j < 3; j++)
                     {
-                        SectionVO vo1 = new SectionVO();
-                        vo1.ID = ID;
-                        vo1.SubID = (short)j;
-                        vo1.SectionType = PeldaNo.SectionTypes.SECTION;
+                        SectionVO planeVO = new SectionVO();
+                        planeVO.ID = ID;
+                        planeVO.SubID = (short)j;
+                        planeVO.SectionType = PeldaNo.SectionTypes.SECTION;
 
-                        string strInfo = IVIZZARD.GetMultiSectionListPlane(vizcore, vo1.ID, vo1.SubID);
+                        string strInfo = IVIZZARD.GetMultiSectionListPlane(vizcore, planeVO.ID, planeVO.SubID);
                         string[] values = IVIZZARD.GetColumnData(strInfo);
-                        vo1.Title = values[0];
-                        vo1.Show = values[1] == "1" ? true : false;
-                        vo1.Select = values[2] == "1" ? true : false;
-                        vo1.ClipingType = (SectionClipingTypes)Convert.ToInt32(values[3]);
+                        planeVO.Title = values[0];
+                        planeVO.Show = values[1] == "1" ? true : false;
+                        planeVO.Select = values[2] == "1" ? true : false;
+                        planeVO.ClipingType = (SectionClipingTypes)Convert.ToInt32(values[3]);
 
-                        NewNode(node, vo1);
-                        SetSectionVO(vo1);
-                        list.Add(vo1);
-                        node.Checked = vo1.Show;
+                        NewNode(node, planeVO);
+                        SetSectionVO(planeVO);
+                        list.Add(planeVO);
+                        node.Checked = planeVO.Show;
                     }
                 }
                 else if (type == 3)
@@ -338,22 +338,22 @@ namespace Jalrirel.VIZZARD.Controls
 
                     for (int j = 0; j < 6; j++)
                     {
-                        SectionVO vo1 = new SectionVO();
-                        vo1.ID = ID;
-                        vo1.SubID = (short)j;
-                        vo1.SectionType = PeldaNo.SectionTypes.SECTION;
+                        SectionVO planeVO = new SectionVO();
+                        planeVO.ID = ID;
+                        planeVO.SubID = (short)j;
+                        planeVO.SectionType = PeldaNo.SectionTypes.SECTION;
 
-                        string strInfo = IVIZZARD.GetMultiSectionListPlane(vizcore, vo1.ID, vo1.SubID);
+                        string strInfo = IVIZZARD.GetMultiSectionListPlane(vizcore, planeVO.ID, planeVO.SubID);
                         string[] values = IVIZZARD.GetColumnData(strInfo);
-                        vo1.Title = values[0];
-                        vo1.Show = values[1] == "1" ? true : false;
-                        vo1.Select = values[2] == "1" ? true : false;
-                        vo1.ClipingType = (SectionClipingTypes)Convert.ToInt32(values[3]);
+                        planeVO.Title = values[0];
+                        planeVO.Show = values[1] == "1" ? true : false;
+                        planeVO.Select = values[2] == "1" ? true : false;
+                        planeVO.ClipingType = (SectionClipingTypes)Convert.ToInt32(values[3]);
 
-                        NewNode(node, vo1);
-                        SetSectionVO(vo1);
-                        list.Add(vo1);
-                        node.Checked = vo1.Show;
+                        NewNode(node, planeVO);
+                        SetSectionVO(planeVO);
+                        list.Add(planeVO);
+                        node.Checked = planeVO.Show;
                     }
                 }
                 node.Expanded = true;
@@ -400,8 +400,8 @@ namespace Jalrirel.VIZZARD.Controls
 
             for (int j = 0; j < node.Nodes.Count; j++)
             {
-                PeldaNo.SectionVO vo1 = GetSectionVO(node.Nodes[j]);
-                SetSectionVO(vo1);
+                PeldaNo.SectionVO planeVO = GetSectionVO(node.Nodes[j]);
+                SetSectionVO(planeVO);
             }
         }
 
@@ -832,19 +832,19 @@ namespace Jalrirel.VIZZARD.Controls
             // long as it stays within 20 characters.
             for (int i = 0; i < 6; i++)
             {
-                SectionVO vo1 = new SectionVO();
-                vo1.ID = nID;
-                vo1.SubID = (short)i;
-                vo1.SectionType = SectionTypes.SECTION;
-                vo1.ClipingType = SectionClipingTypes.ONE_WAY_CLIPING;
+                SectionVO planeVO = new SectionVO();
+                planeVO.ID = nID;
+                planeVO.SubID = (short)i;
+                planeVO.SectionType = SectionTypes.SECTION;
+                planeVO.ClipingType = SectionClipingTypes.ONE_WAY_CLIPING;
 
-                vo1.Title = ResourceManager.GetResource("TXT0078", "단면") + (i + 1).ToString();
+                planeVO.Title = ResourceManager.GetResource("TXT0078", "단면") + (i + 1).ToString();
 
-                IVIZZARD.UpdateSectionName(vizcore, vo1.ID, vo1.SubID, vo1.Title);
-                TreeListNode node1 = NewNode(node, vo1);
-                node1.Checked = true;
-                SetSectionVO(vo1);
-                list.Add(vo1);
+                IVIZZARD.UpdateSectionName(vizcore, planeVO.ID, planeVO.SubID, planeVO.Title);
+                TreeListNode planeNode = NewNode(node, planeVO);
+                planeNode.Checked = true;
+                SetSectionVO(planeVO);
+                list.Add(planeVO);
             }
             
             ClearSelection();
@@ -1275,22 +1275,22 @@ namespace Jalrirel.VIZZARD.Controls
                 IVIZZARD.ShowMultiSectionList(vizcore, vo.ID, vo.SubID, false);
             }
 
-            SectionVO vo1 = GetSectionVO(Node);
+            SectionVO nodeVO = GetSectionVO(Node);
 
             Node.Checked = bShow;
             bool bCheck = Node.Checked;
 
-            if (vo1.SubID > -1)
+            if (nodeVO.SubID > -1)
             {
                 // A child plane follows its box, so the requested state is undone rather than
                 // applied.
                 Node.Checked = !Node.Checked;
-                vo1.Show = Node.Checked;
+                nodeVO.Show = Node.Checked;
             }
             else
             {
                 // 단면 상자일 경우 하위 노드는 단면상자의 값을 따라간다.
-                if (vo1.SectionType == SectionTypes.SECTION_BOX||vo1.SectionType==SectionTypes.SECTION_INBOX || vo1.SectionType == SectionTypes.SECTION_INBOX6)
+                if (nodeVO.SectionType == SectionTypes.SECTION_BOX||nodeVO.SectionType==SectionTypes.SECTION_INBOX || nodeVO.SectionType == SectionTypes.SECTION_INBOX6)
                 {
                     // 6개의 섹션 또는 단방향 클리핑 개수가 초과했을 때 체크여부 리턴 처리
                     if (bCheck)
@@ -1303,13 +1303,13 @@ namespace Jalrirel.VIZZARD.Controls
                 }
 
                 // On failure the check is reverted and the limit message is shown.
-                bool rlt = IVIZZARD.ShowMultiSectionList(vizcore, vo1.ID, vo1.SubID, Node.Checked);
+                bool rlt = IVIZZARD.ShowMultiSectionList(vizcore, nodeVO.ID, nodeVO.SubID, Node.Checked);
 
                 if (rlt)
                 {
-                    vo1.Show = Node.Checked;
+                    nodeVO.Show = Node.Checked;
 
-                    if (vo1.SectionType == SectionTypes.SECTION_BOX||vo1.SectionType ==SectionTypes.SECTION_INBOX || vo1.SectionType == SectionTypes.SECTION_INBOX6)
+                    if (nodeVO.SectionType == SectionTypes.SECTION_BOX||nodeVO.SectionType ==SectionTypes.SECTION_INBOX || nodeVO.SectionType == SectionTypes.SECTION_INBOX6)
                     {
                         for (int j = 0; j < Node.Nodes.Count; j++)
                         {
@@ -1329,11 +1329,11 @@ namespace Jalrirel.VIZZARD.Controls
                 else
                 {
                     Node.Checked = !Node.Checked;
-                    vo1.Show = Node.Checked;
+                    nodeVO.Show = Node.Checked;
                     ShowOverflowMessageBox();
                 }
 
-                IVIZZARD.SelectMultiSectionList(vizcore, vo1.ID, vo1.SubID);
+                IVIZZARD.SelectMultiSectionList(vizcore, nodeVO.ID, nodeVO.SubID);
 
                 IVIZZARD.EnableRender(vizcore, true);
                 treeListView.EndUpdate();
