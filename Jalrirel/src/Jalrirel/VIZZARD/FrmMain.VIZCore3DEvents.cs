@@ -135,8 +135,8 @@ namespace Jalrirel.VIZZARD
                 {
 
 
-                    DescriptonVO vo2 = (DescriptonVO)barAnimation2EffectLengthType.EditValue;
-                    EffectDistanceType type = (EffectDistanceType)vo2.Value;
+                    DescriptonVO effectLengthVO = (DescriptonVO)barAnimation2EffectLengthType.EditValue;
+                    EffectDistanceType type = (EffectDistanceType)effectLengthVO.Value;
 
                     timelineCtrl2.AddKeyItem(barAnimationUseEffect2.Checked
                                 , barAnimationAxis2.EditValue.ToString()
@@ -186,8 +186,8 @@ namespace Jalrirel.VIZZARD
                 {
                     this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
-                    DescriptonVO vo2 = (DescriptonVO)barAnimation2EffectLengthType.EditValue;
-                    EffectDistanceType type = (EffectDistanceType)vo2.Value;
+                    DescriptonVO effectLengthVO = (DescriptonVO)barAnimation2EffectLengthType.EditValue;
+                    EffectDistanceType type = (EffectDistanceType)effectLengthVO.Value;
                     // The selection is captured before the loop, because the loop replaces the
                     // selection once per node.
                     List<PeldaNo.NodeVO> nodes = GetSelectedObjects(false);
