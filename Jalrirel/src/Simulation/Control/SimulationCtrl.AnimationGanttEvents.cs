@@ -355,18 +355,18 @@ namespace Simulation.Control
             fAnimationTime = 0;
             IVIZZARD.PauseAniKeyAnimation(vizcore);
             TimeSpan ts = ganttAnimation.DateScaler.StopTime - ganttAnimation.DateScaler.StartTime;
-            // One rewind step is the time spanned by 100 pixels at the current scale. ts1 is
-            // negative here: if 100 px cover 5 s, ts1 is -5 s.
-            DateTime dateTime1 = ganttAnimation.DateScaler.PixelToTime(0);
-            DateTime dateTime2 = ganttAnimation.DateScaler.PixelToTime(100);
-            TimeSpan ts1 = dateTime1 - dateTime2;
+            // One rewind step is the time spanned by 100 pixels at the current scale. step is
+            // negative here: if 100 px cover 5 s, step is -5 s.
+            DateTime timeAtPixel0 = ganttAnimation.DateScaler.PixelToTime(0);
+            DateTime timeAtPixel100 = ganttAnimation.DateScaler.PixelToTime(100);
+            TimeSpan step = timeAtPixel0 - timeAtPixel100;
             // Step back only while the marker is more than one step past the base date; otherwise
             // clamp marker and view to the base date, so rewinding never goes before
             // AnimationStandardDate.
-            if (currentAnimationLineItem.dateTime > AnimationStandardDate.AddTicks(Math.Abs(ts1.Ticks)))
+            if (currentAnimationLineItem.dateTime > AnimationStandardDate.AddTicks(Math.Abs(step.Ticks)))
             {
-                currentAnimationLineItem.dateTime = currentAnimationLineItem.dateTime.AddTicks(ts1.Ticks);
-                ganttAnimation.DateScaler.StartTime = ganttAnimation.DateScaler.StartTime.AddTicks(ts1.Ticks);
+                currentAnimationLineItem.dateTime = currentAnimationLineItem.dateTime.AddTicks(step.Ticks);
+                ganttAnimation.DateScaler.StartTime = ganttAnimation.DateScaler.StartTime.AddTicks(step.Ticks);
                 // StopTime is rebuilt from the new StartTime with the saved width ts, so the zoom
                 // level is kept.
                 ganttAnimation.DateScaler.StopTime = ganttAnimation.DateScaler.StartTime.AddTicks(ts.Ticks);
@@ -395,11 +395,11 @@ namespace Simulation.Control
             fAnimationTime = 0;
             IVIZZARD.PauseAniKeyAnimation(vizcore);
             TimeSpan ts = ganttAnimation.DateScaler.StopTime - ganttAnimation.DateScaler.StartTime;
-            DateTime dateTime1 = ganttAnimation.DateScaler.PixelToTime(0);
-            DateTime dateTime2 = ganttAnimation.DateScaler.PixelToTime(100);
-            TimeSpan ts1 = dateTime2 - dateTime1;
-            currentAnimationLineItem.dateTime = currentAnimationLineItem.dateTime.AddTicks(ts1.Ticks);
-            ganttAnimation.DateScaler.StartTime = ganttAnimation.DateScaler.StartTime.AddTicks(ts1.Ticks);
+            DateTime timeAtPixel0 = ganttAnimation.DateScaler.PixelToTime(0);
+            DateTime timeAtPixel100 = ganttAnimation.DateScaler.PixelToTime(100);
+            TimeSpan step = timeAtPixel100 - timeAtPixel0;
+            currentAnimationLineItem.dateTime = currentAnimationLineItem.dateTime.AddTicks(step.Ticks);
+            ganttAnimation.DateScaler.StartTime = ganttAnimation.DateScaler.StartTime.AddTicks(step.Ticks);
             ganttAnimation.DateScaler.StopTime = ganttAnimation.DateScaler.StartTime.AddTicks(ts.Ticks);
             TimeSpan tsTime = currentAnimationLineItem.dateTime - AnimationStandardDate;
             fAnimationTime = (float)tsTime.TotalSeconds;
@@ -412,14 +412,14 @@ namespace Simulation.Control
         {
             // false includes disabled items, so this jumps to the last key of every row.
             DateTime dateTime = GetAnimationLastDate(false);
-            DateTime dateTime1 = ganttAnimation.DateScaler.PixelToTime(0);
-            DateTime dateTime2 = ganttAnimation.DateScaler.PixelToTime(100);
-            TimeSpan ts1 = dateTime2 - dateTime1;
+            DateTime timeAtPixel0 = ganttAnimation.DateScaler.PixelToTime(0);
+            DateTime timeAtPixel100 = ganttAnimation.DateScaler.PixelToTime(100);
+            TimeSpan step = timeAtPixel100 - timeAtPixel0;
             currentAnimationLineItem.dateTime = dateTime;
             TimeSpan ts = ganttAnimation.DateScaler.StopTime - ganttAnimation.DateScaler.StartTime;
             // The view starts one 100-pixel step before the last key, so the marker lands 100
             // pixels in from the left edge at the current scale.
-            ganttAnimation.DateScaler.StartTime = currentAnimationLineItem.dateTime.AddTicks(-ts1.Ticks);
+            ganttAnimation.DateScaler.StartTime = currentAnimationLineItem.dateTime.AddTicks(-step.Ticks);
             ganttAnimation.DateScaler.StopTime = ganttAnimation.DateScaler.StartTime.AddTicks(ts.Ticks);
             TimeSpan tsTime = currentAnimationLineItem.dateTime - AnimationStandardDate;
             fAnimationTime = (float)tsTime.TotalSeconds;
