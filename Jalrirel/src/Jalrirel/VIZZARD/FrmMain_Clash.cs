@@ -654,10 +654,10 @@ namespace Jalrirel.VIZZARD
         /// Title pattern "{2}({3}:{0}-{1})": with titles A and B it reads as the result label, then
         /// "(" + compare label + ":A-B)".
         /// </summary>
-        private void setClashResultType(ClashTaskVO obj, ClashTaskVO obj2)
+        private void setClashResultType(ClashTaskVO firstTask, ClashTaskVO secondTask)
         {
-            dockPanelClashTestResult.Text = string.Format("{2}({3}:{0}-{1})", obj.Title, obj2.Title, ResourceManager.GetResource("TXT0119", "간섭 결과"), ResourceManager.GetResource("TXT0120", "비교"));
-            ClashResult.SetCompareMode(obj, obj2, Configuration.ClashTestOption.ResultAssembly);
+            dockPanelClashTestResult.Text = string.Format("{2}({3}:{0}-{1})", firstTask.Title, secondTask.Title, ResourceManager.GetResource("TXT0119", "간섭 결과"), ResourceManager.GetResource("TXT0120", "비교"));
+            ClashResult.SetCompareMode(firstTask, secondTask, Configuration.ClashTestOption.ResultAssembly);
         }
 
         /// <summary>
