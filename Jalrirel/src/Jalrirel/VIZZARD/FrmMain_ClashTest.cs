@@ -83,8 +83,8 @@ namespace Jalrirel.VIZZARD
                 // The engine keeps the test time in the task's option string. A temporary VO is
                 // parsed from that string only so its TestTime can be copied onto the live task.
                 string cDBOption = Interface.IVIZZARD.GetClashTestTaskOption(vizcore, vo.Index);
-                ClashTaskVO vo1 = new ClashTaskVO(cDBOption);
-                vo.TestTime = vo1.TestTime;
+                ClashTaskVO parsedTask = new ClashTaskVO(cDBOption);
+                vo.TestTime = parsedTask.TestTime;
 
                 // A fresh author is stamped on the task, then the same machine and user names are
                 // pushed to the engine so both sides agree.
