@@ -589,14 +589,14 @@ namespace Jalrirel.VIZZARD
             clashResultPartCtrl.SetGridFilterInfo(ClashResult.GetClashTestResultTypeString(), ClashResult.GetClashTestResultExceptString());
         }
 
-        void ClashResult_OnClashTestResultChangeFilterInfo(string obj1, string obj2)
+        void ClashResult_OnClashTestResultChangeFilterInfo(string resultTypeFilter, string exceptFilter)
         {
             // A filter change hides the part panel so parts listed under the old filter are not
             // left on screen. The new filter text is still passed on for the next time the panel
             // opens.
             if (dockPanelClashResultPart.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible)
                 dockPanelClashResultPart.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
-            clashResultPartCtrl.SetGridFilterInfo(obj1, obj2);           
+            clashResultPartCtrl.SetGridFilterInfo(resultTypeFilter, exceptFilter);           
         }
 
         /// <summary>
