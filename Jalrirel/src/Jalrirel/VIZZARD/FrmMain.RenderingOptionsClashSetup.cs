@@ -653,14 +653,12 @@ namespace Jalrirel.VIZZARD
             btnClashViewRate.EditValue = ClashResultViewRateList[2];
             bClashPoint = btnClashShowHotPoint.Checked;
 
-            Color color1 = Color.FromArgb(255, 132, 66);
-            ClashResultItemColor1 =  color1;
+            ClashResultItemColor1 = Color.FromArgb(255, 132, 66);
             // Each colour handler is attached after its initial colour is assigned, so the
             // defaults do not pass through these handlers.
             this.btnClashResultItemColor1.EditValueChanged  += new EventHandler(btnCrashIndividualColor1_EditValueChanged);
 
-            Color color2 = Color.FromArgb(84, 141, 212);
-            ClashResultItemColor2 = color2;
+            ClashResultItemColor2 = Color.FromArgb(84, 141, 212);
             this.btnClashResultItemColor2.EditValueChanged  += new EventHandler(btnCrashIndividualColor2_EditValueChanged);
 
             // The surround colour is likewise set before its handler is attached.
