@@ -142,14 +142,14 @@ namespace Jalrirel.VIZZARD.Controls
             // RefreshConfiguration call. The radio values are the enum as int, matching the int
             // stored in DistanceMeasureTextAlignmentType.
             rgDistanceMeasureTextAlignmentType.Properties.Items.Clear();
-            RadioGroupItem item = new RadioGroupItem();
-            item.Description = ResourceManager.GetResource("TXT0281", "바깥쪽");
-            item.Value = Convert.ToInt32(MEASURE_DISTANCE_TEXTALIGNMENT.OUT);
-            rgDistanceMeasureTextAlignmentType.Properties.Items.Add(item);
-            RadioGroupItem item1 = new RadioGroupItem();
-            item1.Description = ResourceManager.GetResource("TXT0282", "안쪽");
-            item1.Value = Convert.ToInt32(MEASURE_DISTANCE_TEXTALIGNMENT.IN);
-            rgDistanceMeasureTextAlignmentType.Properties.Items.Add(item1);
+            RadioGroupItem outsideItem = new RadioGroupItem();
+            outsideItem.Description = ResourceManager.GetResource("TXT0281", "바깥쪽");
+            outsideItem.Value = Convert.ToInt32(MEASURE_DISTANCE_TEXTALIGNMENT.OUT);
+            rgDistanceMeasureTextAlignmentType.Properties.Items.Add(outsideItem);
+            RadioGroupItem insideItem = new RadioGroupItem();
+            insideItem.Description = ResourceManager.GetResource("TXT0282", "안쪽");
+            insideItem.Value = Convert.ToInt32(MEASURE_DISTANCE_TEXTALIGNMENT.IN);
+            rgDistanceMeasureTextAlignmentType.Properties.Items.Add(insideItem);
 
             ckRepeatMeasure.Checked = frmMain.RepeatMeasure;
             ckPrefix.Checked = frmMain.Prefix;
