@@ -873,13 +873,13 @@ namespace Jalrirel.VIZZARD.Controls
 
             // The engine title keeps its line breaks; only the cell text replaces each "\n" with a
             // space.
-            string str2 = string.Empty;
+            string cellText = string.Empty;
             if (!string.IsNullOrEmpty(review.Title))
             {
-                str2 = review.Title.Replace("\n", " ");                
+                cellText = review.Title.Replace("\n", " ");                
             }
 
-            e.Node.SetValue(0, str2);
+            e.Node.SetValue(0, cellText);
         }
 
         void treeListView_ValidatingEditor(object sender, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e)
