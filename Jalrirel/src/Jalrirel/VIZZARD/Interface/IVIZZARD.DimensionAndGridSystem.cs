@@ -579,12 +579,12 @@ namespace Jalrirel.VIZZARD.Interface
         {
             // The ids are sent as comma-separated text. For example, {4, 9, 2} becomes "4,9,2",
             // and an empty array becomes an empty string.
-            string str1 = String.Join(",", OrgId);
-            string str2 = String.Join(",", NewID);
+            string orgIdText = String.Join(",", OrgId);
+            string newIdText = String.Join(",", NewID);
 
             // nCount is passed as given and is not taken from the array lengths. Callers must keep
             // it consistent with OrgId and NewID.
-            ctrl.OrderReview(str1, str2, (uint)nCount);
+            ctrl.OrderReview(orgIdText, newIdText, (uint)nCount);
         }
 
         public static void SetReviewMeasureItemTextBackTransparent(AxVIZCore3D ctrl, bool bTransparent)
