@@ -227,7 +227,7 @@ namespace Simulation.Control
             {
                 DateTime dt = currentLineItem.dateTime;
                 int ptX = ganttCtrl.DateScaler.TimeToPixel(dt);
-                System.Drawing.Brush brush2 = new System.Drawing.SolidBrush(System.Drawing.Color.Red);
+                System.Drawing.Brush fillBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Red);
                 Color libRed = Color.FromArgb(200, Color.Red);
                 System.Drawing.Pen libPen = new Pen(libRed);
 
@@ -245,15 +245,15 @@ namespace Simulation.Control
                 triPts[0] = new PointF(ptX - currentLineItem.nWidth - 1, ganttCtrl.DateScaler.Height - 19);
                 triPts[1] = new PointF(ptX + currentLineItem.nWidth + 1, ganttCtrl.DateScaler.Height - 19);
                 triPts[2] = new PointF(ptX, ganttCtrl.DateScaler.Height - 1);
-                brush2 = new System.Drawing.SolidBrush(libRed);
-                g.FillPolygon(brush2, triPts);
+                fillBrush = new System.Drawing.SolidBrush(libRed);
+                g.FillPolygon(fillBrush, triPts);
 
-                System.Drawing.Brush brush3 = new System.Drawing.SolidBrush(System.Drawing.Color.Red);
-                Font drawFont2 = new System.Drawing.Font("Arial", 10, System.Drawing.FontStyle.Bold);
+                System.Drawing.Brush textBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Red);
+                Font dateFont = new System.Drawing.Font("Arial", 10, System.Drawing.FontStyle.Bold);
                 // The date label sits to the right of the triangle's edge, near the top of the
                 // scaler.
-                PointF txtPoint2 = new PointF(ptX + currentLineItem.nWidth, ganttCtrl.DateScaler.Top + 2);
-                g.DrawString(currentLineItem.dateTime.ToShortDateString(), drawFont2, brush3, txtPoint2);
+                PointF dateTextPoint = new PointF(ptX + currentLineItem.nWidth, ganttCtrl.DateScaler.Top + 2);
+                g.DrawString(currentLineItem.dateTime.ToShortDateString(), dateFont, textBrush, dateTextPoint);
 
                 ganttCtrl.DateScaler.Invalidate();
             }
