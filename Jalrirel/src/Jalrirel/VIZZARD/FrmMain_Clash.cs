@@ -794,9 +794,9 @@ namespace Jalrirel.VIZZARD
 
             this.Cursor = Cursors.Default;
         }
-        private void ClashCtrl_OnClashCompare(PeldaNo.ClashTaskVO arg1, PeldaNo.ClashTaskVO arg2)
+        private void ClashCtrl_OnClashCompare(PeldaNo.ClashTaskVO firstTask, PeldaNo.ClashTaskVO secondTask)
         {
-            setClashResultType(arg1, arg2);
+            setClashResultType(firstTask, secondTask);
         }
 
     }
