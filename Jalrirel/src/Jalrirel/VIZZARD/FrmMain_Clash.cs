@@ -654,10 +654,10 @@ namespace Jalrirel.VIZZARD
         /// Title pattern "{2}({3}:{0}-{1})": with titles A and B it reads as the result label, then
         /// "(" + compare label + ":A-B)".
         /// </summary>
-        private void setClashResultType(ClashTaskVO obj, ClashTaskVO obj2)
+        private void setClashResultType(ClashTaskVO firstTask, ClashTaskVO secondTask)
         {
-            dockPanelClashTestResult.Text = string.Format("{2}({3}:{0}-{1})", obj.Title, obj2.Title, ResourceManager.GetResource("TXT0119", "간섭 결과"), ResourceManager.GetResource("TXT0120", "비교"));
-            ClashResult.SetCompareMode(obj, obj2, Configuration.ClashTestOption.ResultAssembly);
+            dockPanelClashTestResult.Text = string.Format("{2}({3}:{0}-{1})", firstTask.Title, secondTask.Title, ResourceManager.GetResource("TXT0119", "간섭 결과"), ResourceManager.GetResource("TXT0120", "비교"));
+            ClashResult.SetCompareMode(firstTask, secondTask, Configuration.ClashTestOption.ResultAssembly);
         }
 
         /// <summary>
@@ -794,9 +794,9 @@ namespace Jalrirel.VIZZARD
 
             this.Cursor = Cursors.Default;
         }
-        private void ClashCtrl_OnClashCompare(PeldaNo.ClashTaskVO arg1, PeldaNo.ClashTaskVO arg2)
+        private void ClashCtrl_OnClashCompare(PeldaNo.ClashTaskVO firstTask, PeldaNo.ClashTaskVO secondTask)
         {
-            setClashResultType(arg1, arg2);
+            setClashResultType(firstTask, secondTask);
         }
 
     }
