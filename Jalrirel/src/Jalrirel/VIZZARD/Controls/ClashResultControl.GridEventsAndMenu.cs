@@ -41,69 +41,69 @@ namespace Jalrirel.VIZZARD.Controls
                 this.gvClashTestResult.FocusedRowChanged -= new FocusedRowChangedEventHandler(this.gridView1_FocusedRowChanged);
                 this.CompareOverlap1list = new List<PeldaNo.ClashResultVO>();
                 this.CompareOverlap2list = new List<PeldaNo.ClashResultVO>();
-                List<PeldaNo.ClashResultVO> list;
-                List<PeldaNo.ClashResultVO> list2;
+                List<PeldaNo.ClashResultVO> leftResults;
+                List<PeldaNo.ClashResultVO> rightResults;
                 if (this.IsAssembly)
-                {
-                    List<PeldaNo.ClashResultVO> list3 = DataManager.ClashTestExceptionManager.GetList(firstTask.Index, firstTask.TranslationID, firstTask.ResultList);
-                    List<PeldaNo.ClashResultVO> list4 = DataManager.ClashTestExceptionManager.GetList(secondTask.Index, secondTask.TranslationID, secondTask.ResultList);
-                    List<PeldaNo.ClashResultVO> list5 = new List<PeldaNo.ClashResultVO>();
-                    List<PeldaNo.ClashResultVO> list6 = new List<PeldaNo.ClashResultVO>();
-                    // Items flagged IsExceptItem are dropped before mapping, so excluded results
-                    // never reach the compare step in either mode.
-                    for (int i = 0; i < list3.Count; i = i + 1)
-                    {
-                        if (!list3[i].IsExceptItem)
-                        {
-                            list5.Add(list3[i]);
-                        }
-                    }
-                    for (int i = 0; i < list4.Count; i = i + 1)
-                    {
-                        if (!list4[i].IsExceptItem)
-                        {
-                            list6.Add(list4[i]);
-                        }
-                    }
-                    list = this.ClashDataAssemblyMapping(list5);
-                    list2 = this.ClashDataAssemblyMapping(list6);
-                }
-                else
                 {
                     List<PeldaNo.ClashResultVO> firstResults = DataManager.ClashTestExceptionManager.GetList(firstTask.Index, firstTask.TranslationID, firstTask.ResultList);
                     List<PeldaNo.ClashResultVO> secondResults = DataManager.ClashTestExceptionManager.GetList(secondTask.Index, secondTask.TranslationID, secondTask.ResultList);
-                    List<PeldaNo.ClashResultVO> list7 = new List<PeldaNo.ClashResultVO>();
-                    List<PeldaNo.ClashResultVO> list8 = new List<PeldaNo.ClashResultVO>();
+                    List<PeldaNo.ClashResultVO> firstKept = new List<PeldaNo.ClashResultVO>();
+                    List<PeldaNo.ClashResultVO> secondKept = new List<PeldaNo.ClashResultVO>();
+                    // Items flagged IsExceptItem are dropped before mapping, so excluded results
+                    // never reach the compare step in either mode.
                     for (int i = 0; i < firstResults.Count; i = i + 1)
                     {
                         if (!firstResults[i].IsExceptItem)
                         {
-                            list7.Add(firstResults[i]);
+                            firstKept.Add(firstResults[i]);
                         }
                     }
                     for (int i = 0; i < secondResults.Count; i = i + 1)
                     {
                         if (!secondResults[i].IsExceptItem)
                         {
-                            list8.Add(secondResults[i]);
+                            secondKept.Add(secondResults[i]);
                         }
                     }
-                    list = list7;
-                    list2 = list8;
+                    leftResults = this.ClashDataAssemblyMapping(firstKept);
+                    rightResults = this.ClashDataAssemblyMapping(secondKept);
                 }
-                List<PeldaNo.ClashResultVO> list9 = new List<PeldaNo.ClashResultVO>();
-                List<PeldaNo.ClashResultVO> list10 = new List<PeldaNo.ClashResultVO>();
-                list10.AddRange(list2);
+                else
+                {
+                    List<PeldaNo.ClashResultVO> firstResults = DataManager.ClashTestExceptionManager.GetList(firstTask.Index, firstTask.TranslationID, firstTask.ResultList);
+                    List<PeldaNo.ClashResultVO> secondResults = DataManager.ClashTestExceptionManager.GetList(secondTask.Index, secondTask.TranslationID, secondTask.ResultList);
+                    List<PeldaNo.ClashResultVO> firstKept = new List<PeldaNo.ClashResultVO>();
+                    List<PeldaNo.ClashResultVO> secondKept = new List<PeldaNo.ClashResultVO>();
+                    for (int i = 0; i < firstResults.Count; i = i + 1)
+                    {
+                        if (!firstResults[i].IsExceptItem)
+                        {
+                            firstKept.Add(firstResults[i]);
+                        }
+                    }
+                    for (int i = 0; i < secondResults.Count; i = i + 1)
+                    {
+                        if (!secondResults[i].IsExceptItem)
+                        {
+                            secondKept.Add(secondResults[i]);
+                        }
+                    }
+                    leftResults = firstKept;
+                    rightResults = secondKept;
+                }
+                List<PeldaNo.ClashResultVO> mergedResults = new List<PeldaNo.ClashResultVO>();
+                List<PeldaNo.ClashResultVO> unmatchedRight = new List<PeldaNo.ClashResultVO>();
+                unmatchedRight.AddRange(rightResults);
                 // Left items keep their order and come first, then the right items still
                 // unmatched. CompareFlag and CompareStr are written onto the result objects
                 // themselves, so they stay set after this method returns.
-                for (int i = 0; i < list.Count; i = i + 1)
+                for (int i = 0; i < leftResults.Count; i = i + 1)
                 {
                     // A new matcher is built per left item because its field a is the left item
                     // the predicate ny compares against.
                     ClashResultControl.bi matcher = new ClashResultControl.bi();
-                    matcher.a = list[i];
-                    PeldaNo.ClashResultVO clashResultVO = list10.Find(new Predicate<PeldaNo.ClashResultVO>(matcher.ny));
+                    matcher.a = leftResults[i];
+                    PeldaNo.ClashResultVO clashResultVO = unmatchedRight.Find(new Predicate<PeldaNo.ClashResultVO>(matcher.ny));
                     if (clashResultVO != null)
                     {
                         matcher.a.CompareFlag = PeldaNo.CompareFlag.overlap;
@@ -112,36 +112,36 @@ namespace Jalrirel.VIZZARD.Controls
                         clashResultVO.CompareFlag = PeldaNo.CompareFlag.overlap;
                         clashResultVO.CompareStr = ResourceManager.GetResource("TXT0013", "중복");
                         // Matched right-hand items go only into CompareOverlap2list, never into
-                        // list9. For example, left [A, B] and right [A', C], where A matches A',
+                        // mergedResults. For example, left [A, B] and right [A', C], where A matches A',
                         // give grid rows A (overlap), B (left) and C (right).
                         this.CompareOverlap2list.Add(clashResultVO);
                         // Removing the match means each right-hand item pairs with at most one
                         // left-hand item. A second left item that would match the same right item
                         // ends up flagged left.
-                        list10.Remove(clashResultVO);
+                        unmatchedRight.Remove(clashResultVO);
                     }
                     else
                     {
                         matcher.a.CompareFlag = PeldaNo.CompareFlag.left;
                         matcher.a.CompareStr = firstTask.Title;
                     }
-                    list9.Add(matcher.a);
+                    mergedResults.Add(matcher.a);
                 }
-                for (int i = 0; i < list10.Count; i = i + 1)
+                for (int i = 0; i < unmatchedRight.Count; i = i + 1)
                 {
-                    PeldaNo.ClashResultVO rightItem = list10[i];
+                    PeldaNo.ClashResultVO rightItem = unmatchedRight[i];
                     rightItem.CompareFlag = PeldaNo.CompareFlag.Right;
                     rightItem.CompareStr = secondTask.Title;
-                    list9.Add(rightItem);
+                    mergedResults.Add(rightItem);
                 }
                 // The flag and type labels are filled in only in compare mode. The other branches
                 // show whatever those properties already hold.
-                for (int i = 0; i < list9.Count; i ++)
+                for (int i = 0; i < mergedResults.Count; i ++)
                 {
-                    list9[i].ResultFlagString = enumUtil.GetStrClashResultFlag(list9[i].ResultFlag);
-                    list9[i].ResultTypeString = enumUtil.GetStrClashResultType(list9[i].ResultType);
+                    mergedResults[i].ResultFlagString = enumUtil.GetStrClashResultFlag(mergedResults[i].ResultFlag);
+                    mergedResults[i].ResultTypeString = enumUtil.GetStrClashResultType(mergedResults[i].ResultType);
                 }
-                this.gcClashTestResult.DataSource = list9;
+                this.gcClashTestResult.DataSource = mergedResults;
                 this.gvClashTestResult.FocusedRowChanged += new FocusedRowChangedEventHandler(this.gridView1_FocusedRowChanged);
             }
             else if (this.IsAssembly)
@@ -226,64 +226,64 @@ namespace Jalrirel.VIZZARD.Controls
             {
                 this.IsAllHotPoint = false;
                 Color backcolor = Color.Yellow;
-                string text = string.Empty;
-                int num = 0;
-                int num2 = 0;
+                string joinedIds = string.Empty;
+                int pointCount = 0;
+                int taskID = 0;
                 int translationID = -1;
                 if (Configuration.ClashTestOption.ResultAssembly)
                 {
-                    List<int> list = new List<int>();
-                    List<PeldaNo.ClashResultVO> list2 = new List<PeldaNo.ClashResultVO>();
+                    List<int> assemblyResultIds = new List<int>();
+                    List<PeldaNo.ClashResultVO> assemblyResults = new List<PeldaNo.ClashResultVO>();
                     // In DAView the 3D view follows the selection here instead of the focused row.
                     // The selected ResultIDs are joined with "§", so IDs 3 and 7 give "3§7" and a
                     // count of 2.
                     for (int i = 0; i < this.gvClashTestResult.GetSelectedRows().Length; i = i + 1)
                     {
                         PeldaNo.ClashResultVO item = this.gvClashTestResult.GetRow(this.gvClashTestResult.GetSelectedRows()[i]) as PeldaNo.ClashResultVO;
-                        if (string.IsNullOrEmpty(text))
+                        if (string.IsNullOrEmpty(joinedIds))
                         {
-                            text = item.ResultID.ToString();
+                            joinedIds = item.ResultID.ToString();
                         }
                         else
                         {
-                            text = text + "§" + item.ResultID.ToString();
+                            joinedIds = joinedIds + "§" + item.ResultID.ToString();
                         }
-                        num++;
+                        pointCount++;
                         // TaskID and TranslationID come from the last selected row, so every
                         // selected row is taken to belong to the same task. With nothing selected,
                         // 0 and -1 are passed on unchanged.
-                        num2 = item.TaskID;
+                        taskID = item.TaskID;
                         translationID = item.TranslationID;
-                        list.Add(item.ResultID);
-                        list2.Add(item);
+                        assemblyResultIds.Add(item.ResultID);
+                        assemblyResults.Add(item);
                     }
-                    this.SetClashViewMulti(num2, translationID, list, list2);
-                    this.SetClashPointsInfo(num2, translationID, text, num, backcolor, 10f);
+                    this.SetClashViewMulti(taskID, translationID, assemblyResultIds, assemblyResults);
+                    this.SetClashPointsInfo(taskID, translationID, joinedIds, pointCount, backcolor, 10f);
                     return;
                 }
                 // Same as the assembly branch. The first ID is found by index here rather than by
-                // the text being empty.
-                List<int> list3 = new List<int>();
-                List<PeldaNo.ClashResultVO> list4 = new List<PeldaNo.ClashResultVO>();
+                // joinedIds being empty.
+                List<int> resultIds = new List<int>();
+                List<PeldaNo.ClashResultVO> results = new List<PeldaNo.ClashResultVO>();
                 for (int i = 0; i < this.gvClashTestResult.GetSelectedRows().Length; i = i + 1)
                 {
                     PeldaNo.ClashResultVO clashResultVO = this.gvClashTestResult.GetRow(this.gvClashTestResult.GetSelectedRows()[i]) as PeldaNo.ClashResultVO;
                     if (i == 0)
                     {
-                        text += clashResultVO.ResultID.ToString();
+                        joinedIds += clashResultVO.ResultID.ToString();
                     }
                     else
                     {
-                        text = text + "§" + clashResultVO.ResultID.ToString();
+                        joinedIds = joinedIds + "§" + clashResultVO.ResultID.ToString();
                     }
-                    num++;
-                    num2 = clashResultVO.TaskID;
+                    pointCount++;
+                    taskID = clashResultVO.TaskID;
                     translationID = clashResultVO.TranslationID;
-                    list3.Add(clashResultVO.ResultID);
-                    list4.Add(clashResultVO);
+                    resultIds.Add(clashResultVO.ResultID);
+                    results.Add(clashResultVO);
                 }
-                this.SetClashViewMulti(num2, translationID, list3, list4);
-                this.SetClashPointsInfo(num2, translationID, text, num, backcolor, 10f);
+                this.SetClashViewMulti(taskID, translationID, resultIds, results);
+                this.SetClashPointsInfo(taskID, translationID, joinedIds, pointCount, backcolor, 10f);
             }
         }
         #endregion
@@ -420,11 +420,11 @@ namespace Jalrirel.VIZZARD.Controls
         public void clashResultPartCtrl_OnClashTestResultDelete(int nResult)
         {
             this.RemoveBaseListResultItem(nResult);
-            List<PeldaNo.ClashResultVO> list = this.gvClashTestResult.DataSource as List<PeldaNo.ClashResultVO>;
-            List<PeldaNo.ClashResultVO> list2 = this.ClashDataAssemblyMappingWidthOutFilter(this.clashTaskVO.ResultList);
-            for (int i = 0; i < list2.Count; i = i + 1)
+            List<PeldaNo.ClashResultVO> shownResults = this.gvClashTestResult.DataSource as List<PeldaNo.ClashResultVO>;
+            List<PeldaNo.ClashResultVO> mappedResults = this.ClashDataAssemblyMappingWidthOutFilter(this.clashTaskVO.ResultList);
+            for (int i = 0; i < mappedResults.Count; i = i + 1)
             {
-                PeldaNo.ClashResultVO clashResultVO = list2[i];
+                PeldaNo.ClashResultVO clashResultVO = mappedResults[i];
                 for (int j = 0; j < clashResultVO.ClashTestResultPartList.Count; j = j + 1)
                 {
                     if (clashResultVO.ClashTestResultPartList[j].ResultID > nResult)
@@ -438,11 +438,11 @@ namespace Jalrirel.VIZZARD.Controls
             }
             // The list is walked backwards so RemoveAt does not skip the element after a removed
             // one.
-            for (int i = list.Count - 1; i >= 0; i = i - 1)
+            for (int i = shownResults.Count - 1; i >= 0; i = i - 1)
             {
-                if (list[i].ClashTestResultPartList.Count == 0)
+                if (shownResults[i].ClashTestResultPartList.Count == 0)
                 {
-                    list.RemoveAt(i);
+                    shownResults.RemoveAt(i);
                 }
             }
             // The data source is replaced from the base list anyway, so the pruned list above only
@@ -725,54 +725,54 @@ namespace Jalrirel.VIZZARD.Controls
         {
             this.IsAllHotPoint = false;
             Color backcolor = Color.Yellow;
-            string text = string.Empty;
-            int num = 0;
-            int num2 = 0;
+            string joinedIds = string.Empty;
+            int pointCount = 0;
+            int taskID = 0;
             int translationID = -1;
             if (Configuration.ClashTestOption.ResultAssembly)
             {
-                List<int> list = new List<int>();
+                List<int> assemblyResultIds = new List<int>();
                 // This mirrors the DAView selection handler but passes no result objects to
                 // SetClashViewMulti. Task and translation come from the last selected row.
                 for (int i = 0; i < this.gvClashTestResult.GetSelectedRows().Length; i = i + 1)
                 {
                     PeldaNo.ClashResultVO clashResultVO = this.gvClashTestResult.GetRow(this.gvClashTestResult.GetSelectedRows()[i]) as PeldaNo.ClashResultVO;
-                    if (string.IsNullOrEmpty(text))
+                    if (string.IsNullOrEmpty(joinedIds))
                     {
-                        text = clashResultVO.ResultID.ToString();
+                        joinedIds = clashResultVO.ResultID.ToString();
                     }
                     else
                     {
-                        text = text + "§" + clashResultVO.ResultID.ToString();
+                        joinedIds = joinedIds + "§" + clashResultVO.ResultID.ToString();
                     }
-                    num++;
-                    num2 = clashResultVO.TaskID;
+                    pointCount++;
+                    taskID = clashResultVO.TaskID;
                     translationID = clashResultVO.TranslationID;
-                    list.Add(clashResultVO.ResultID);
+                    assemblyResultIds.Add(clashResultVO.ResultID);
                 }
-                this.SetClashViewMulti(num2, translationID, list);
-                this.SetClashPointsInfo(num2, translationID, text, num, backcolor, 10f);
+                this.SetClashViewMulti(taskID, translationID, assemblyResultIds);
+                this.SetClashPointsInfo(taskID, translationID, joinedIds, pointCount, backcolor, 10f);
                 return;
             }
-            List<int> list2 = new List<int>();
+            List<int> resultIds = new List<int>();
             for (int i = 0; i < this.gvClashTestResult.GetSelectedRows().Length; i = i + 1)
             {
                 PeldaNo.ClashResultVO clashResultVO = this.gvClashTestResult.GetRow(this.gvClashTestResult.GetSelectedRows()[i]) as PeldaNo.ClashResultVO;
                 if (i == 0)
                 {
-                    text += clashResultVO.ResultID.ToString();
+                    joinedIds += clashResultVO.ResultID.ToString();
                 }
                 else
                 {
-                    text = text + "§" + clashResultVO.ResultID.ToString();
+                    joinedIds = joinedIds + "§" + clashResultVO.ResultID.ToString();
                 }
-                num++;
-                num2 = clashResultVO.TaskID;
+                pointCount++;
+                taskID = clashResultVO.TaskID;
                 translationID = clashResultVO.TranslationID;
-                list2.Add(clashResultVO.ResultID);
+                resultIds.Add(clashResultVO.ResultID);
             }
-            this.SetClashViewMulti(num2, translationID, list2);
-            this.SetClashPointsInfo(num2, translationID, text, num, backcolor, 10f);
+            this.SetClashViewMulti(taskID, translationID, resultIds);
+            this.SetClashPointsInfo(taskID, translationID, joinedIds, pointCount, backcolor, 10f);
         }
         #endregion
         #region cmViewTotal_Click(object sender, EventArgs e)
