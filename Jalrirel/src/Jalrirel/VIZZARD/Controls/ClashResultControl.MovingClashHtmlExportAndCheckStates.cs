@@ -32,7 +32,7 @@ namespace Jalrirel.VIZZARD.Controls
     /// </summary>
     public bool ExportHTMLMovingClashTest(string strOutputPath, ExportImageType imageType, bool bShowMessage, List<ClashTaskVO> list, bool bAssembly)
     {
-      bool flag = false;
+      bool exported = false;
       // Kept before the loops rebind the grid. Only its count is read at the end.
       object dataSource = this.gcClashTestResult.DataSource;
       // Each task is rebound into the grid below, and every DataSource swap would run the focus
@@ -51,41 +51,41 @@ namespace Jalrirel.VIZZARD.Controls
         if (saveFileDialog.ShowDialog() != DialogResult.OK)
         {
           this.gvClashTestResult.FocusedRowChanged += new FocusedRowChangedEventHandler(this.gridView1_FocusedRowChanged);
-          return flag;
+          return exported;
         }
         if (bShowMessage && Jalrirel.VIZZARD.Configuration.IsEnableMessagebox(MESSAGEBOX_TYPES.CLASHTEST_EXPORTED))
           MessageBox.Show(Jalrirel.VIZZARD.Util.ResourceManager.GetResource("MSG0021", "이동그룹 정보가 추가된 파일명으로 저장 됩니다."));
         strOutputPath = saveFileDialog.FileName;
       }
-      bool flag1 = false;
-      int num1 = 0;
+      bool skipImages = false;
+      int totalRowCount = 0;
       // First pass: binds each task only to count the rows that pass the grid's filter and sort.
       // The sum sizes the single progress bar shared by all tasks.
       for (int index = 0; index < list.Count; ++index)
       {
         ClashTaskVO clashTaskVo = list[index];
-        List<ClashResultVO> list1 = DataManager.ClashTestExceptionManager.GetList(clashTaskVo.Index, clashTaskVo.TranslationID, clashTaskVo.ResultList);
+        List<ClashResultVO> results = DataManager.ClashTestExceptionManager.GetList(clashTaskVo.Index, clashTaskVo.TranslationID, clashTaskVo.ResultList);
         if (bAssembly)
         {
-          this.gcClashTestResult.DataSource = this.ClashDataAssemblyMapping(list1);
+          this.gcClashTestResult.DataSource = this.ClashDataAssemblyMapping(results);
         }
         else
         {
-          for (int index1 = 0; index1 < list1.Count; ++index1)
+          for (int resultIndex = 0; resultIndex < results.Count; ++resultIndex)
           {
-            list1[index1].ResultFlagString = enumUtil.GetStrClashResultFlag(list1[index1].ResultFlag);
-            list1[index1].ResultTypeString = enumUtil.GetStrClashResultType(list1[index1].ResultType);
+            results[resultIndex].ResultFlagString = enumUtil.GetStrClashResultFlag(results[resultIndex].ResultFlag);
+            results[resultIndex].ResultTypeString = enumUtil.GetStrClashResultType(results[resultIndex].ResultType);
           }
-          this.gcClashTestResult.DataSource = list1;
+          this.gcClashTestResult.DataSource = results;
         }
         // When all four image slots are off, no snapshots are made. The image dialog and the
         // OpenGL buffer mode are skipped too.
         if (Jalrirel.VIZZARD.Configuration.ClashTestOption.ResultExportImage1 == CLASHRESULT_EXPORTTYPE.NONE && Jalrirel.VIZZARD.Configuration.ClashTestOption.ResultExportImage2 == CLASHRESULT_EXPORTTYPE.NONE && (Jalrirel.VIZZARD.Configuration.ClashTestOption.ResultExportImage3 == CLASHRESULT_EXPORTTYPE.NONE && Jalrirel.VIZZARD.Configuration.ClashTestOption.ResultExportImage4 == CLASHRESULT_EXPORTTYPE.NONE))
-          flag1 = true;
-        num1 += new List<int>(GridViewUtil.GetFilerSotringList(this.gvClashTestResult)).Count;
+          skipImages = true;
+        totalRowCount += new List<int>(GridViewUtil.GetFilerSotringList(this.gvClashTestResult)).Count;
       }
       DialogResult dialogResult = DialogResult.None;
-      if (!flag1)
+      if (!skipImages)
       {
         // Default asks the user, and Cancel there skips images. AllNewImage maps to OK, EmptyImage
         // to No, and any other value skips images.
@@ -95,7 +95,7 @@ namespace Jalrirel.VIZZARD.Controls
             dialogResult = new FrmExportImage().ShowDialog();
             if (dialogResult == DialogResult.Cancel)
             {
-              flag1 = true;
+              skipImages = true;
               break;
             }
             break;
@@ -107,14 +107,14 @@ namespace Jalrirel.VIZZARD.Controls
             break;
           default:
             dialogResult = DialogResult.Cancel;
-            flag1 = true;
+            skipImages = true;
             break;
         }
       }
       this.Cursor = Cursors.WaitCursor;
-      // Snapshot size comes from the options. Release at the end runs under the same flag, so the
+      // Snapshot size comes from the options. Release at the end runs under the same skipImages test, so the
       // set and release stay paired.
-      if (!flag1)
+      if (!skipImages)
         IVIZZARD.SetOpenGLMemBufferMode(this.vizcore, Jalrirel.VIZZARD.Configuration.ClashTestOption.SnapShotWidth, Jalrirel.VIZZARD.Configuration.ClashTestOption.SnapShotHeight);
       string writePath = string.Empty;
       // Second pass rebinds each task the same way as the first, so the visible row set matches
@@ -122,21 +122,21 @@ namespace Jalrirel.VIZZARD.Controls
       for (int index = 0; index < list.Count; ++index)
       {
         ClashTaskVO clashTaskVo = list[index];
-        List<ClashResultVO> list1 = DataManager.ClashTestExceptionManager.GetList(clashTaskVo.Index, clashTaskVo.TranslationID, clashTaskVo.ResultList);
+        List<ClashResultVO> results = DataManager.ClashTestExceptionManager.GetList(clashTaskVo.Index, clashTaskVo.TranslationID, clashTaskVo.ResultList);
         if (bAssembly)
         {
-          this.gcClashTestResult.DataSource = this.ClashDataAssemblyMapping(list1);
+          this.gcClashTestResult.DataSource = this.ClashDataAssemblyMapping(results);
         }
         else
         {
-          for (int index1 = 0; index1 < list1.Count; ++index1)
+          for (int resultIndex = 0; resultIndex < results.Count; ++resultIndex)
           {
-            list1[index1].ResultFlagString = enumUtil.GetStrClashResultFlag(list1[index1].ResultFlag);
-            list1[index1].ResultTypeString = enumUtil.GetStrClashResultType(list1[index1].ResultType);
+            results[resultIndex].ResultFlagString = enumUtil.GetStrClashResultFlag(results[resultIndex].ResultFlag);
+            results[resultIndex].ResultTypeString = enumUtil.GetStrClashResultType(results[resultIndex].ResultType);
           }
-          this.gcClashTestResult.DataSource = list1;
+          this.gcClashTestResult.DataSource = results;
         }
-        if (!flag1)
+        if (!skipImages)
         {
           // One progress dialog serves every task. Later tasks only change its caption, and its
           // range was already set from all tasks' rows.
@@ -144,7 +144,7 @@ namespace Jalrirel.VIZZARD.Controls
           {
             this.progress = new Jalrirel.VIZZARD.Dialogs.frmProgress(string.Format("{0} {1}", clashTaskVo.Title, Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0021", "간섭결과 이미지 생성")));
             this.progress.TopMost = true;
-            this.progress.InitProgressBar(0, num1);
+            this.progress.InitProgressBar(0, totalRowCount);
             this.progress.Show();
           }
           else
@@ -153,9 +153,9 @@ namespace Jalrirel.VIZZARD.Controls
           // before MakeDefaultSnapshot runs.
           if (dialogResult == DialogResult.Yes)
           {
-            foreach (int filerSotring in GridViewUtil.GetFilerSotringList(this.gvClashTestResult))
+            foreach (int rowHandle in GridViewUtil.GetFilerSotringList(this.gvClashTestResult))
             {
-              ClashResultVO row = (ClashResultVO) this.gvClashTestResult.GetRow(filerSotring);
+              ClashResultVO row = (ClashResultVO) this.gvClashTestResult.GetRow(rowHandle);
               row.SnapshotPath1 = string.Empty;
               row.SnapshotPath2 = string.Empty;
               row.SnapshotPath3 = string.Empty;
@@ -164,9 +164,9 @@ namespace Jalrirel.VIZZARD.Controls
           }
           this.MakeDefaultSnapshot(true);
         }
-        string empty1 = string.Empty;
-        string empty2 = string.Empty;
-        string str1 = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0044", "고정그룹");
+        string checkTypeName = string.Empty;
+        string groupLines = string.Empty;
+        string fixedGroupLabel = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0044", "고정그룹");
         // Only the first node of a group is named, with the TXT0041 text and the remaining count
         // appended. For example, 3 fixed nodes give " " + TXT0041 + "2". FixedGroupNodes, and
         // MovingGroupNodes for the two-group types, must hold at least one node. Other CtType
@@ -174,59 +174,59 @@ namespace Jalrirel.VIZZARD.Controls
         switch (clashTaskVo.CtType)
         {
           case CtType.CtTypeSelf:
-            empty1 = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0045", "모델검사");
-            empty2 = "<span class=\"name\">{0}</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"></span>";
-            int count1 = clashTaskVo.FixedGroupNodes.Count;
-            string empty4 = string.Empty;
-            if (count1 > 1)
-              empty4 = string.Format(" {1}{0}", (count1 - 1), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
-            empty2 = string.Format(empty2, (str1 + "1"), (ClashResultControl.EncodeHtml(clashTaskVo.FixedGroupNodes[0].NodeName) + empty4));
+            checkTypeName = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0045", "모델검사");
+            groupLines = "<span class=\"name\">{0}</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"></span>";
+            int nodeCount = clashTaskVo.FixedGroupNodes.Count;
+            string othersText = string.Empty;
+            if (nodeCount > 1)
+              othersText = string.Format(" {1}{0}", (nodeCount - 1), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
+            groupLines = string.Format(groupLines, (fixedGroupLabel + "1"), (ClashResultControl.EncodeHtml(clashTaskVo.FixedGroupNodes[0].NodeName) + othersText));
             break;
           case CtType.CtTypeSelGroup:
-            empty1 = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0046", "장비검사");
-            empty2 = "<span class=\"name\">{0}</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"></span>";
-            int count2 = clashTaskVo.FixedGroupNodes.Count;
-            string empty6 = string.Empty;
-            if (count2 > 1)
-              empty6 = string.Format(" {1}{0}", (count2 - 1), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
-            empty2 = string.Format(empty2, (str1 + "1"), (ClashResultControl.EncodeHtml(clashTaskVo.FixedGroupNodes[0].NodeName) + empty6));
+            checkTypeName = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0046", "장비검사");
+            groupLines = "<span class=\"name\">{0}</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"></span>";
+            int selectedCount = clashTaskVo.FixedGroupNodes.Count;
+            string selectedOthersText = string.Empty;
+            if (selectedCount > 1)
+              selectedOthersText = string.Format(" {1}{0}", (selectedCount - 1), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
+            groupLines = string.Format(groupLines, (fixedGroupLabel + "1"), (ClashResultControl.EncodeHtml(clashTaskVo.FixedGroupNodes[0].NodeName) + selectedOthersText));
             break;
           case CtType.CtTypeG2G:
-            empty1 = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0047", "그룹검사");
-            empty2 = "<span class=\"name\">{0}</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"></span>\r\n<span class=\"name\">{2}</span><span class=\"value\">{3}</span><span class=\"namevaluepair\"></span>";
-            int count3 = clashTaskVo.FixedGroupNodes.Count;
-            int count4 = clashTaskVo.MovingGroupNodes.Count;
-            string empty8 = string.Empty;
-            string empty9 = string.Empty;
-            if (count3 > 1)
-              empty8 = string.Format(" {1}{0}", (count3 - 1), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
-            if (count4 > 1)
-              empty9 = string.Format(" {1}{0}", (count4 - 1), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
-            empty2 = string.Format(empty2, (str1 + "1"), (ClashResultControl.EncodeHtml(clashTaskVo.FixedGroupNodes[0].NodeName) + empty8), (str1 + "2"), (ClashResultControl.EncodeHtml(clashTaskVo.MovingGroupNodes[0].NodeName) + empty9));
+            checkTypeName = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0047", "그룹검사");
+            groupLines = "<span class=\"name\">{0}</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"></span>\r\n<span class=\"name\">{2}</span><span class=\"value\">{3}</span><span class=\"namevaluepair\"></span>";
+            int group1Count = clashTaskVo.FixedGroupNodes.Count;
+            int group2Count = clashTaskVo.MovingGroupNodes.Count;
+            string group1OthersText = string.Empty;
+            string group2OthersText = string.Empty;
+            if (group1Count > 1)
+              group1OthersText = string.Format(" {1}{0}", (group1Count - 1), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
+            if (group2Count > 1)
+              group2OthersText = string.Format(" {1}{0}", (group2Count - 1), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
+            groupLines = string.Format(groupLines, (fixedGroupLabel + "1"), (ClashResultControl.EncodeHtml(clashTaskVo.FixedGroupNodes[0].NodeName) + group1OthersText), (fixedGroupLabel + "2"), (ClashResultControl.EncodeHtml(clashTaskVo.MovingGroupNodes[0].NodeName) + group2OthersText));
             break;
           case CtType.CtTypeMoving:
-            empty1 = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0010", "이동검사");
-            empty2 = "<span class=\"name\">{0}</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"></span>\r\n<span class=\"name\">{2}</span><span class=\"value\">{3}</span><span class=\"namevaluepair\"></span>";
-            int count5 = clashTaskVo.FixedGroupNodes.Count;
-            int count6 = clashTaskVo.MovingGroupNodes.Count;
-            string empty11 = string.Empty;
-            string empty12 = string.Empty;
-            if (count5 > 1)
-              empty11 = string.Format(" {1}{0}", (count5 - 1), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
-            if (count6 > 1)
-              empty12 = string.Format(" {1}{0}", (count6 - 1), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
-            str1 = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0044", "고정그룹");
-            string str5 = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0153", "이동그룹");
-            empty2 = string.Format(empty2, str1, (ClashResultControl.EncodeHtml(clashTaskVo.FixedGroupNodes[0].NodeName) + empty11), str5, (ClashResultControl.EncodeHtml(clashTaskVo.MovingGroupNodes[0].NodeName) + empty12));
+            checkTypeName = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0010", "이동검사");
+            groupLines = "<span class=\"name\">{0}</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"></span>\r\n<span class=\"name\">{2}</span><span class=\"value\">{3}</span><span class=\"namevaluepair\"></span>";
+            int fixedCount = clashTaskVo.FixedGroupNodes.Count;
+            int movingCount = clashTaskVo.MovingGroupNodes.Count;
+            string fixedOthersText = string.Empty;
+            string movingOthersText = string.Empty;
+            if (fixedCount > 1)
+              fixedOthersText = string.Format(" {1}{0}", (fixedCount - 1), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
+            if (movingCount > 1)
+              movingOthersText = string.Format(" {1}{0}", (movingCount - 1), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0041", "외"));
+            fixedGroupLabel = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0044", "고정그룹");
+            string movingGroupLabel = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0153", "이동그룹");
+            groupLines = string.Format(groupLines, fixedGroupLabel, (ClashResultControl.EncodeHtml(clashTaskVo.FixedGroupNodes[0].NodeName) + fixedOthersText), movingGroupLabel, (ClashResultControl.EncodeHtml(clashTaskVo.MovingGroupNodes[0].NodeName) + movingOthersText));
             break;
         }
         // {0} is the task title, {1} the check type and {2} the style block. The group lines are
         // appended to this template at the final Format call.
-        string empty14 = "<html>\r\n<head>\r\n<META http-equiv=\"Content-Type\" content=\"text/html\">\r\n<meta http-equiv=\"Content-Type\" content=\"text/html; charset=utf-8\">\r\n<title>Clashes</title>\r\n{2}\r\n</head>\r\n<body>\r\n<h1>Clashes</h1>\r\n<div class=\"animation\">\r\n<h3>{0}</h3>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0031", "검사종류") + "</span><span class=\"value\">{1}</span></br>";
-        string str7 = string.Empty;
-        string resource1 = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0285", "여유허용범위");
-        string resource2 = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0048", "근접허용범위");
-        string resource3 = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0049", "접촉허용오차");
+        string htmlHead = "<html>\r\n<head>\r\n<META http-equiv=\"Content-Type\" content=\"text/html\">\r\n<meta http-equiv=\"Content-Type\" content=\"text/html; charset=utf-8\">\r\n<title>Clashes</title>\r\n{2}\r\n</head>\r\n<body>\r\n<h1>Clashes</h1>\r\n<div class=\"animation\">\r\n<h3>{0}</h3>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0031", "검사종류") + "</span><span class=\"value\">{1}</span></br>";
+        string toleranceLines = string.Empty;
+        string clearanceLabel = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0285", "여유허용범위");
+        string rangeLabel = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0048", "근접허용범위");
+        string contactLabel = Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0049", "접촉허용오차");
         float clearanceTolerance = clashTaskVo.ClearanceTolerance;
         float rangeTolerance = clashTaskVo.RangeTolerance;
         float contractTolerance = clashTaskVo.ContractTolerance;
@@ -234,143 +234,143 @@ namespace Jalrirel.VIZZARD.Controls
         // and never pass through Format.
         if (clashTaskVo.bClearance)
         {
-          string str6 = "<span class=\"name\">{0}</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"></span>";
-          str7 = !string.IsNullOrEmpty(str7) ? str7 + "\n" + string.Format(str6, resource1, clearanceTolerance) : string.Format(str6, resource1, clearanceTolerance);
+          string pairTemplate = "<span class=\"name\">{0}</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"></span>";
+          toleranceLines = !string.IsNullOrEmpty(toleranceLines) ? toleranceLines + "\n" + string.Format(pairTemplate, clearanceLabel, clearanceTolerance) : string.Format(pairTemplate, clearanceLabel, clearanceTolerance);
         }
         if (clashTaskVo.bRange)
         {
-          string str6 = "<span class=\"name\">{0}</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"></span>";
-          str7 = !string.IsNullOrEmpty(str7) ? str7 + "\n" + string.Format(str6, resource2, rangeTolerance) : string.Format(str6, resource2, rangeTolerance);
+          string pairTemplate = "<span class=\"name\">{0}</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"></span>";
+          toleranceLines = !string.IsNullOrEmpty(toleranceLines) ? toleranceLines + "\n" + string.Format(pairTemplate, rangeLabel, rangeTolerance) : string.Format(pairTemplate, rangeLabel, rangeTolerance);
         }
         if (clashTaskVo.bPenet)
         {
-          string str6 = "<span class=\"name\">{0}</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"></span>";
-          str7 = !string.IsNullOrEmpty(str7) ? str7 + "\n" + string.Format(str6, resource3, contractTolerance) : string.Format(str6, resource3, contractTolerance);
+          string pairTemplate = "<span class=\"name\">{0}</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"></span>";
+          toleranceLines = !string.IsNullOrEmpty(toleranceLines) ? toleranceLines + "\n" + string.Format(pairTemplate, contactLabel, contractTolerance) : string.Format(pairTemplate, contactLabel, contractTolerance);
         }
         // {0} is the exported count as "N ea", {1} the run info and {2} the clash entries. This
         // part closes the div, body and html.
-        string str8 = "<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0032", "전체 개수") + "</span><span class=\"value\">{0}</span><span class=\"namevaluepair\"></span>{1}\r\n{2}\r\n</div>\r\n</body></html>";
-        string str9 = "<span class=\"name\">{0}</span><span class=\"value\">{3}</span><span class=\"namevaluepair\"></span>\r\n<span class=\"name\">{1}</span><span class=\"value\">{4}</span><span class=\"namevaluepair\"></span>\r\n<span class=\"name\">{2}</span><span class=\"value\">{5}</span><span class=\"namevaluepair\"></span>";
+        string footerTemplate = "<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0032", "전체 개수") + "</span><span class=\"value\">{0}</span><span class=\"namevaluepair\"></span>{1}\r\n{2}\r\n</div>\r\n</body></html>";
+        string runInfoTemplate = "<span class=\"name\">{0}</span><span class=\"value\">{3}</span><span class=\"namevaluepair\"></span>\r\n<span class=\"name\">{1}</span><span class=\"value\">{4}</span><span class=\"namevaluepair\"></span>\r\n<span class=\"name\">{2}</span><span class=\"value\">{5}</span><span class=\"namevaluepair\"></span>";
         // A missing TestTime prints nothing. Otherwise it prints as yyyy-MM-dd HH:mm.
-        string str10 = string.Format(str9, Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0050", "수행일자"), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0051", "장비명"), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0052", "사용자"), !clashTaskVo.TestTime.HasValue ? string.Empty : clashTaskVo.TestTime.Value.ToString("yyyy-MM-dd HH:mm"), ClashResultControl.EncodeHtml(clashTaskVo.MachineName), ClashResultControl.EncodeHtml(clashTaskVo.UserName));
-        string str11 = "\r\n<style>\r\nbody { font-family: georgia, sans-serif; }\r\nh1, h2, h3, h4, h5 { font-family: arial,sans-serif; text-transform: capitalize; }\r\nspan.namevaluepair { display: block; }\r\nspan.name { width: 7em; color: blue; display: inline-block; }\r\nspan.lname {width: 7em; color: blue; display: inline; margin-left: 2em; }\r\nspan.value { color: black; display: inline; margin-left: 1em; }\r\ndiv.viewpoint { background-color: white; border: 1px solid black; margin: 1em; padding: 1em; }\r\ndiv.animation { background-color: silver; border: 1px solid black; margin: 1em; padding: 1em; }\r\ndiv.comment { background-color: rgb(255,255,204); border: 1px solid black; margin: 1em; padding: 1em; }\r\nimg { float: right; width: 9em; height: 9em; margin-right: 1em; }\r\nspan.camera { margin-left: 1em; float: left; }\r\nspan.camera span.namevaluepair span.name { width: 2em; display: inline-block; }\r\ndiv.spacer { clear: both; margin: 0px; padding: 0px; white-space: pre; }\r\n</style>";
+        string runInfo = string.Format(runInfoTemplate, Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0050", "수행일자"), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0051", "장비명"), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0052", "사용자"), !clashTaskVo.TestTime.HasValue ? string.Empty : clashTaskVo.TestTime.Value.ToString("yyyy-MM-dd HH:mm"), ClashResultControl.EncodeHtml(clashTaskVo.MachineName), ClashResultControl.EncodeHtml(clashTaskVo.UserName));
+        string styleBlock = "\r\n<style>\r\nbody { font-family: georgia, sans-serif; }\r\nh1, h2, h3, h4, h5 { font-family: arial,sans-serif; text-transform: capitalize; }\r\nspan.namevaluepair { display: block; }\r\nspan.name { width: 7em; color: blue; display: inline-block; }\r\nspan.lname {width: 7em; color: blue; display: inline; margin-left: 2em; }\r\nspan.value { color: black; display: inline; margin-left: 1em; }\r\ndiv.viewpoint { background-color: white; border: 1px solid black; margin: 1em; padding: 1em; }\r\ndiv.animation { background-color: silver; border: 1px solid black; margin: 1em; padding: 1em; }\r\ndiv.comment { background-color: rgb(255,255,204); border: 1px solid black; margin: 1em; padding: 1em; }\r\nimg { float: right; width: 9em; height: 9em; margin-right: 1em; }\r\nspan.camera { margin-left: 1em; float: left; }\r\nspan.camera span.namevaluepair span.name { width: 2em; display: inline-block; }\r\ndiv.spacer { clear: both; margin: 0px; padding: 0px; white-space: pre; }\r\n</style>";
         List<ClashResultVO> clashResultVoList = this.gvClashTestResult.DataSource as List<ClashResultVO>;
         // Taken from the first row only, so one template is used for the whole report. An empty
         // list keeps it false.
-        bool flag2 = false;
+        bool useFrameTemplate = false;
         if (clashResultVoList.Count != 0)
-          flag2 = clashResultVoList[0].IsFrameLocation;
+          useFrameTemplate = clashResultVoList[0].IsFrameLocation;
         StringBuilder stringBuilder = new StringBuilder();
         string format = string.Empty;
         // Both templates share {0}..{5}. The frame template adds ClashFrameLocation at {6}, which
         // shifts item 1, item 2 and the comment up by one. The AppendFormat argument lists below
         // must keep this order.
-        if (flag2)
+        if (useFrameTemplate)
           format = "<div class=\"viewpoint\">{0}\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0033", "No") + "</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0034", "상태") + "</span><span class=\"value\">{2}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0035", "타입") + "</span><span class=\"value\">{3}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0036", "거리") + "</span><span class=\"value\">{4}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0037", "위치") + "</span><span class=\"value\">{5}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0215", "좌표계") + "</span><span class=\"value\">{6}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0038", "항목1") + "</span><span class=\"value\">{7}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0039", "항목2") + "</span><span class=\"value\">{8}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0040", "비고") + "</span><span class=\"value\">{9}</span><span class=\"namevaluepair\"/>\r\n</div>";
         else
           format = "<div class=\"viewpoint\">{0}\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0033", "No") + "</span><span class=\"value\">{1}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0034", "상태") + "</span><span class=\"value\">{2}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0035", "타입") + "</span><span class=\"value\">{3}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0036", "거리") + "</span><span class=\"value\">{4}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0037", "위치") + "</span><span class=\"value\">{5}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0038", "항목1") + "</span><span class=\"value\">{6}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0039", "항목2") + "</span><span class=\"value\">{7}</span><span class=\"namevaluepair\"/>\r\n<span class=\"name\">" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0040", "비고") + "</span><span class=\"value\">{8}</span><span class=\"namevaluepair\"/>\r\n</div>";
         // href and src are both the absolute path of the copied image, and the title is its bare
         // file name.
-        string str12 = "<a target=\"_blank\" href=\"{0}\" title=\"{2}\"><img src=\"{1}\"></a><span class=\"namevaluepair\"/>";
-        int num2 = 0;
-        int[] filerSotringList = GridViewUtil.GetFilerSotringList(this.gvClashTestResult);
-        for (int index1 = 0; index1 < filerSotringList.Length; ++index1)
+        string imageLinkTemplate = "<a target=\"_blank\" href=\"{0}\" title=\"{2}\"><img src=\"{1}\"></a><span class=\"namevaluepair\"/>";
+        int entryCount = 0;
+        int[] rowHandles = GridViewUtil.GetFilerSotringList(this.gvClashTestResult);
+        for (int rowIndex = 0; rowIndex < rowHandles.Length; ++rowIndex)
         {
-          ClashResultVO row1 = (ClashResultVO) this.gvClashTestResult.GetRow(filerSotringList[index1]);
-          if (row1.IsExport)
+          ClashResultVO visibleRow = (ClashResultVO) this.gvClashTestResult.GetRow(rowHandles[rowIndex]);
+          if (visibleRow.IsExport)
           {
             try
             {
-              ClashResultVO row2 = (ClashResultVO) this.gvClashTestResult.GetRow(filerSotringList[index1]);
+              ClashResultVO row = (ClashResultVO) this.gvClashTestResult.GetRow(rowHandles[rowIndex]);
               // Counted before any step that can throw, so a row that fails below still uses a
               // number and is included in the total.
-              ++num2;
-              string empty2_1 = string.Empty;
+              ++entryCount;
+              string imageLinks = string.Empty;
               // For output C:\out\report.html and title T1, images go to C:\out\reportT1_Files,
               // and entry 1's slot 4 becomes reportT11_image4.jpg.
-              string path2 = string.Format("{0}{1}", Path.GetFileNameWithoutExtension(strOutputPath), clashTaskVo.Title);
+              string imagePrefix = string.Format("{0}{1}", Path.GetFileNameWithoutExtension(strOutputPath), clashTaskVo.Title);
               string directoryName = Path.GetDirectoryName(strOutputPath);
-              string str2 = directoryName + "\\" + path2 + "_Files";
-              string empty4 = string.Empty;
-              string empty6 = string.Empty;
+              string imageFolder = directoryName + "\\" + imagePrefix + "_Files";
+              string imageFileName = string.Empty;
+              string imagePath = string.Empty;
               // Slots are appended 4, 3, 2, 1. With the CSS rule img { float: right }, the first
               // image sits rightmost, so they read 1..4 from left to right.
-              if (row2.IsSnapshot4)
+              if (row.IsSnapshot4)
               {
-                if (!Directory.Exists(str2))
-                  Directory.CreateDirectory(str2);
-                if (!string.IsNullOrEmpty(row2.SnapshotPath4) && File.Exists(row2.SnapshotPath4))
+                if (!Directory.Exists(imageFolder))
+                  Directory.CreateDirectory(imageFolder);
+                if (!string.IsNullOrEmpty(row.SnapshotPath4) && File.Exists(row.SnapshotPath4))
                 {
-                  empty4 = path2 + Convert.ToString(num2) + "_image4.jpg";
-                  empty6 = str2 + "\\" + empty4;
+                  imageFileName = imagePrefix + Convert.ToString(entryCount) + "_image4.jpg";
+                  imagePath = imageFolder + "\\" + imageFileName;
                   // Overwrites, so exporting again to the same name replaces older images.
-                  File.Copy(row2.SnapshotPath4, empty6, true);
+                  File.Copy(row.SnapshotPath4, imagePath, true);
                 }
-                empty2_1 += string.Format(str12, ClashResultControl.EncodeHtml(empty6), ClashResultControl.EncodeHtml(empty6), ClashResultControl.EncodeHtml(empty4));
+                imageLinks += string.Format(imageLinkTemplate, ClashResultControl.EncodeHtml(imagePath), ClashResultControl.EncodeHtml(imagePath), ClashResultControl.EncodeHtml(imageFileName));
               }
-              if (row2.IsSnapshot3)
+              if (row.IsSnapshot3)
               {
-                if (!Directory.Exists(str2))
-                  Directory.CreateDirectory(str2);
-                if (!string.IsNullOrEmpty(row2.SnapshotPath3) && File.Exists(row2.SnapshotPath3))
+                if (!Directory.Exists(imageFolder))
+                  Directory.CreateDirectory(imageFolder);
+                if (!string.IsNullOrEmpty(row.SnapshotPath3) && File.Exists(row.SnapshotPath3))
                 {
-                  empty4 = path2 + Convert.ToString(num2) + "_image3.jpg";
-                  empty6 = str2 + "\\" + empty4;
-                  File.Copy(row2.SnapshotPath3, empty6, true);
+                  imageFileName = imagePrefix + Convert.ToString(entryCount) + "_image3.jpg";
+                  imagePath = imageFolder + "\\" + imageFileName;
+                  File.Copy(row.SnapshotPath3, imagePath, true);
                 }
-                empty2_1 += string.Format(str12, ClashResultControl.EncodeHtml(empty6), ClashResultControl.EncodeHtml(empty6), ClashResultControl.EncodeHtml(empty4));
+                imageLinks += string.Format(imageLinkTemplate, ClashResultControl.EncodeHtml(imagePath), ClashResultControl.EncodeHtml(imagePath), ClashResultControl.EncodeHtml(imageFileName));
               }
-              if (row2.IsSnapshot2)
+              if (row.IsSnapshot2)
               {
-                if (!Directory.Exists(str2))
-                  Directory.CreateDirectory(str2);
-                if (!string.IsNullOrEmpty(row2.SnapshotPath2) && File.Exists(row2.SnapshotPath2))
+                if (!Directory.Exists(imageFolder))
+                  Directory.CreateDirectory(imageFolder);
+                if (!string.IsNullOrEmpty(row.SnapshotPath2) && File.Exists(row.SnapshotPath2))
                 {
-                  empty4 = path2 + Convert.ToString(num2) + "_image2.jpg";
-                  empty6 = str2 + "\\" + empty4;
-                  File.Copy(row2.SnapshotPath2, empty6, true);
+                  imageFileName = imagePrefix + Convert.ToString(entryCount) + "_image2.jpg";
+                  imagePath = imageFolder + "\\" + imageFileName;
+                  File.Copy(row.SnapshotPath2, imagePath, true);
                 }
-                empty2_1 += string.Format(str12, ClashResultControl.EncodeHtml(empty6), ClashResultControl.EncodeHtml(empty6), ClashResultControl.EncodeHtml(empty4));
+                imageLinks += string.Format(imageLinkTemplate, ClashResultControl.EncodeHtml(imagePath), ClashResultControl.EncodeHtml(imagePath), ClashResultControl.EncodeHtml(imageFileName));
               }
-              if (row2.IsSnapshot1)
+              if (row.IsSnapshot1)
               {
-                if (!Directory.Exists(str2))
-                  Directory.CreateDirectory(str2);
-                if (!string.IsNullOrEmpty(row2.SnapshotPath1) && File.Exists(row2.SnapshotPath1))
+                if (!Directory.Exists(imageFolder))
+                  Directory.CreateDirectory(imageFolder);
+                if (!string.IsNullOrEmpty(row.SnapshotPath1) && File.Exists(row.SnapshotPath1))
                 {
-                  empty4 = path2 + Convert.ToString(num2) + "_image1.jpg";
-                  empty6 = str2 + "\\" + empty4;
-                  File.Copy(row2.SnapshotPath1, empty6, true);
+                  imageFileName = imagePrefix + Convert.ToString(entryCount) + "_image1.jpg";
+                  imagePath = imageFolder + "\\" + imageFileName;
+                  File.Copy(row.SnapshotPath1, imagePath, true);
                 }
-                empty2_1 += string.Format(str12, ClashResultControl.EncodeHtml(empty6), ClashResultControl.EncodeHtml(empty6), ClashResultControl.EncodeHtml(empty4));
+                imageLinks += string.Format(imageLinkTemplate, ClashResultControl.EncodeHtml(imagePath), ClashResultControl.EncodeHtml(imagePath), ClashResultControl.EncodeHtml(imageFileName));
               }
               // Distance prints with two decimals, e.g. 12.3456 gives 12.35. In the comment, only
               // CRLF pairs become line breaks.
-              if (flag2)
-                stringBuilder.AppendFormat(format, empty2_1, num2, enumUtil.GetStrClashResultFlag(row2.ResultFlag), enumUtil.GetStrClashResultType(row2.ResultType), row2.Distance.ToString("0.00"), ClashResultControl.EncodeHtml(row2.ClashLocation), ClashResultControl.EncodeHtml(row2.ClashFrameLocation), ClashResultControl.EncodeHtml(row2.NodeAName), ClashResultControl.EncodeHtml(row2.NodeBName), WebUtility.HtmlEncode(row2.Comment).Replace("\r\n", "<br />"));
+              if (useFrameTemplate)
+                stringBuilder.AppendFormat(format, imageLinks, entryCount, enumUtil.GetStrClashResultFlag(row.ResultFlag), enumUtil.GetStrClashResultType(row.ResultType), row.Distance.ToString("0.00"), ClashResultControl.EncodeHtml(row.ClashLocation), ClashResultControl.EncodeHtml(row.ClashFrameLocation), ClashResultControl.EncodeHtml(row.NodeAName), ClashResultControl.EncodeHtml(row.NodeBName), WebUtility.HtmlEncode(row.Comment).Replace("\r\n", "<br />"));
               else
-                stringBuilder.AppendFormat(format, empty2_1, num2, enumUtil.GetStrClashResultFlag(row2.ResultFlag), enumUtil.GetStrClashResultType(row2.ResultType), row2.Distance.ToString("0.00"), ClashResultControl.EncodeHtml(row2.ClashLocation), ClashResultControl.EncodeHtml(row2.NodeAName), ClashResultControl.EncodeHtml(row2.NodeBName), WebUtility.HtmlEncode(row2.Comment).Replace("\r\n", "<br />"));
+                stringBuilder.AppendFormat(format, imageLinks, entryCount, enumUtil.GetStrClashResultFlag(row.ResultFlag), enumUtil.GetStrClashResultType(row.ResultType), row.Distance.ToString("0.00"), ClashResultControl.EncodeHtml(row.ClashLocation), ClashResultControl.EncodeHtml(row.NodeAName), ClashResultControl.EncodeHtml(row.NodeBName), WebUtility.HtmlEncode(row.Comment).Replace("\r\n", "<br />"));
             }
             catch (Exception ex)
             {
-              DebugManager.Show("ListCount : " + Convert.ToString(num2));
-              DebugManager.Show("CurrentCount : " + Convert.ToString(index1));
+              DebugManager.Show("ListCount : " + Convert.ToString(entryCount));
+              DebugManager.Show("CurrentCount : " + Convert.ToString(rowIndex));
               DebugManager.Show(ex.Message);
             }
           }
         }
-        empty14 = string.Format(empty14 + empty2, ClashResultControl.EncodeHtml(clashTaskVo.Title), empty1, str11);
-        string path2_2 = string.Format(str8, (Convert.ToString(num2) + " ea"), str10, stringBuilder.ToString());
-        string empty2_2 = empty14 + str7 + path2_2;
+        htmlHead = string.Format(htmlHead + groupLines, ClashResultControl.EncodeHtml(clashTaskVo.Title), checkTypeName, styleBlock);
+        string htmlBody = string.Format(footerTemplate, (Convert.ToString(entryCount) + " ea"), runInfo, stringBuilder.ToString());
+        string html = htmlHead + toleranceLines + htmlBody;
         // One file per task: C:\out\report.html with title T1 gives C:\out\reportT1.html. Two
         // tasks with the same title write to the same file, and the later one wins.
         writePath = string.Format("{0}\\{1}{2}{3}", Path.GetDirectoryName(strOutputPath), Path.GetFileNameWithoutExtension(strOutputPath), clashTaskVo.Title, Path.GetExtension(strOutputPath));
         // This overload writes UTF-8 without a BOM, which matches the charset meta tag.
-        File.WriteAllText(writePath, empty2_2.ToString());
+        File.WriteAllText(writePath, html.ToString());
       }
       if (this.progress != null)
         this.progress.Close();
-      if (!flag1)
+      if (!skipImages)
         IVIZZARD.ReleaseOpenGLMemBufferMode(this.vizcore, true);
       List<ClashResultVO> source = dataSource as List<ClashResultVO>;
       // An empty original result list turns off the clash result view and resets the camera.
@@ -387,26 +387,26 @@ namespace Jalrirel.VIZZARD.Controls
       {
         if (bShowMessage && Jalrirel.VIZZARD.Configuration.IsEnableMessagebox(MESSAGEBOX_TYPES.CLASHTEST_EXPORTED))
         {
-          DialogResult dialogResult1 = MessageBox.Show(Jalrirel.VIZZARD.Util.ResourceManager.GetResource("MSG0015", "내보내기가 완료 되었습니다.") + "\r\n\r\n" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("MSG0016", "해당 파일을 열어 보시겠습니까?") + "\r\n\r\n" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("MSG0017", "[예] - 파일 열기") + "\r\n" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("MSG0018", "[아니오] - 해당 위치 열기"), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("MSG0001", "알림"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk);
-          if (dialogResult1 == DialogResult.Yes)
+          DialogResult openChoice = MessageBox.Show(Jalrirel.VIZZARD.Util.ResourceManager.GetResource("MSG0015", "내보내기가 완료 되었습니다.") + "\r\n\r\n" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("MSG0016", "해당 파일을 열어 보시겠습니까?") + "\r\n\r\n" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("MSG0017", "[예] - 파일 열기") + "\r\n" + Jalrirel.VIZZARD.Util.ResourceManager.GetResource("MSG0018", "[아니오] - 해당 위치 열기"), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("MSG0001", "알림"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk);
+          if (openChoice == DialogResult.Yes)
           {
             Process.Start(writePath);
           }
-          else if (dialogResult1 == DialogResult.No)
+          else if (openChoice == DialogResult.No)
           {
             // No opens Explorer on the output folder, and Cancel does nothing.
             FileInfo fileInfo = new FileInfo(strOutputPath);
             Process.Start("explorer", fileInfo.DirectoryName);
           }
         }
-        flag = true;
+        exported = true;
       }
       else
       {
         if (bShowMessage && Jalrirel.VIZZARD.Configuration.IsEnableMessagebox(MESSAGEBOX_TYPES.CLASHTEST_EXPORTED))
           MessageBox.Show(Jalrirel.VIZZARD.Util.ResourceManager.GetResource("MSG0019", "내보내기가 실패 하였습니다."), Jalrirel.VIZZARD.Util.ResourceManager.GetResource("MSG0001", "알림"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
-      return flag;
+      return exported;
     }
 
     public void SetClearanceCheckState(bool bCheck)
