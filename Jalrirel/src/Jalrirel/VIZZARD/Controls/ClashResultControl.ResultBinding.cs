@@ -77,11 +77,11 @@ namespace Jalrirel.VIZZARD.Controls
             SetCompareMode(clashTaskVO, clashTaskVO2, bAssembly);
         }
 
-        public void SetCompareMode(ClashTaskVO obj1, ClashTaskVO obj2, bool bAssembly)
+        public void SetCompareMode(ClashTaskVO firstTask, ClashTaskVO secondTask, bool bAssembly)
         {
             this.IsAssembly = bAssembly;
-            this.clashTaskVO = obj1;
-            this.clashTaskVO2 = obj2;
+            this.clashTaskVO = firstTask;
+            this.clashTaskVO2 = secondTask;
 
             // Unhooked while the data is rebuilt, so focus changes during rebinding do not load
             // the detail pane. It is hooked again once the grid is filled.
@@ -160,117 +160,117 @@ namespace Jalrirel.VIZZARD.Controls
             CompareOverlap1list = new List<ClashResultVO>();
             CompareOverlap2list = new List<ClashResultVO>();
 
-            List<ClashResultVO> list1;
-            List<ClashResultVO> list2;
+            List<ClashResultVO> leftResults;
+            List<ClashResultVO> rightResults;
 
             // Excepted items are dropped from both runs before comparing. In assembly mode both
             // lists are then grouped by assembly pair, so groups are compared, not single parts.
             if (bAssembly)
             {
-                List<ClashResultVO> list1exceptresult = DataManager.ClashTestExceptionManager.GetList(obj1.Index, obj1.TranslationID, obj1.ResultList);
-                List<ClashResultVO> list2exceptresult = DataManager.ClashTestExceptionManager.GetList(obj2.Index, obj2.TranslationID, obj2.ResultList);
+                List<ClashResultVO> firstResults = DataManager.ClashTestExceptionManager.GetList(firstTask.Index, firstTask.TranslationID, firstTask.ResultList);
+                List<ClashResultVO> secondResults = DataManager.ClashTestExceptionManager.GetList(secondTask.Index, secondTask.TranslationID, secondTask.ResultList);
 
 
-                List<ClashResultVO> list1tmp = new List<ClashResultVO>();
-                List<ClashResultVO> list2tmp = new List<ClashResultVO>();
+                List<ClashResultVO> firstKept = new List<ClashResultVO>();
+                List<ClashResultVO> secondKept = new List<ClashResultVO>();
 
-                for (int i = 0; i < list1exceptresult.Count; i++)
+                for (int i = 0; i < firstResults.Count; i++)
                 {
-                    if (!list1exceptresult[i].IsExceptItem)
-                        list1tmp.Add(list1exceptresult[i]);
+                    if (!firstResults[i].IsExceptItem)
+                        firstKept.Add(firstResults[i]);
                 }
 
-                for (int i = 0; i < list2exceptresult.Count; i++)
+                for (int i = 0; i < secondResults.Count; i++)
                 {
-                    if (!list2exceptresult[i].IsExceptItem)
-                        list2tmp.Add(list2exceptresult[i]);
+                    if (!secondResults[i].IsExceptItem)
+                        secondKept.Add(secondResults[i]);
                 }
 
-                list1 = ClashDataAssemblyMapping(list1tmp);
-                list2 = ClashDataAssemblyMapping(list2tmp);
+                leftResults = ClashDataAssemblyMapping(firstKept);
+                rightResults = ClashDataAssemblyMapping(secondKept);
             }
             else
             {
-                List<ClashResultVO> list1exceptresult = DataManager.ClashTestExceptionManager.GetList(obj1.Index, obj1.TranslationID, obj1.ResultList);
-                List<ClashResultVO> list2exceptresult = DataManager.ClashTestExceptionManager.GetList(obj2.Index, obj2.TranslationID, obj2.ResultList);
+                List<ClashResultVO> firstResults = DataManager.ClashTestExceptionManager.GetList(firstTask.Index, firstTask.TranslationID, firstTask.ResultList);
+                List<ClashResultVO> secondResults = DataManager.ClashTestExceptionManager.GetList(secondTask.Index, secondTask.TranslationID, secondTask.ResultList);
 
-                List<ClashResultVO> list1tmp = new List<ClashResultVO>();
-                List<ClashResultVO> list2tmp = new List<ClashResultVO>();
+                List<ClashResultVO> firstKept = new List<ClashResultVO>();
+                List<ClashResultVO> secondKept = new List<ClashResultVO>();
 
-                for (int i = 0; i < list1exceptresult.Count; i++)
+                for (int i = 0; i < firstResults.Count; i++)
                 {
-                    if (!list1exceptresult[i].IsExceptItem)
-                        list1tmp.Add(list1exceptresult[i]);
+                    if (!firstResults[i].IsExceptItem)
+                        firstKept.Add(firstResults[i]);
                 }
 
-                for (int i = 0; i < list2exceptresult.Count; i++)
+                for (int i = 0; i < secondResults.Count; i++)
                 {
-                    if (!list2exceptresult[i].IsExceptItem)
-                        list2tmp.Add(list2exceptresult[i]);
+                    if (!secondResults[i].IsExceptItem)
+                        secondKept.Add(secondResults[i]);
                 }
 
-                list1 = list1tmp;
-                list2 = list2tmp;
+                leftResults = firstKept;
+                rightResults = secondKept;
             }
 
-            List<ClashResultVO> list = new List<ClashResultVO>();
+            List<ClashResultVO> mergedResults = new List<ClashResultVO>();
 
-            List<ClashResultVO> list2copy = new List<ClashResultVO>();
-            list2copy.AddRange(list2);
+            List<ClashResultVO> unmatchedRight = new List<ClashResultVO>();
+            unmatchedRight.AddRange(rightResults);
 
-            for (int i = 0; i < list1.Count; i++)
+            for (int i = 0; i < leftResults.Count; i++)
             {
-                ClashResultVO r1 = list1[i];
+                ClashResultVO leftItem = leftResults[i];
 
                 // A result is shared only when all eight identity fields match. Each match is
-                // removed from list2copy, so one right-side result pairs with at most one
+                // removed from unmatchedRight, so one right-side result pairs with at most one
                 // left-side result. Example: left {X, X} and right {X} give one shared X and one
                 // left-only X.
-                ClashResultVO findObj = list2copy.Find(p => p.AssemblyNodeA == r1.AssemblyNodeA && p.AssemblyNodeB == r1.AssemblyNodeB
-                    && r1.NodePathA == p.NodePathA && r1.NodePathB == p.NodePathB
-                    && r1.NodeAId == p.NodeAId && r1.NodeAIndex == p.NodeAIndex
-                    && r1.NodeBId == p.NodeBId && r1.NodeBIndex == p.NodeBIndex);
+                ClashResultVO findObj = unmatchedRight.Find(p => p.AssemblyNodeA == leftItem.AssemblyNodeA && p.AssemblyNodeB == leftItem.AssemblyNodeB
+                    && leftItem.NodePathA == p.NodePathA && leftItem.NodePathB == p.NodePathB
+                    && leftItem.NodeAId == p.NodeAId && leftItem.NodeAIndex == p.NodeAIndex
+                    && leftItem.NodeBId == p.NodeBId && leftItem.NodeBIndex == p.NodeBIndex);
 
                 if (findObj != null)
                 {
-                    r1.CompareFlag = CompareFlag.overlap;
-                    r1.CompareStr = ResourceManager.GetResource("TXT0013", "중복");
-                    CompareOverlap1list.Add(r1);
+                    leftItem.CompareFlag = CompareFlag.overlap;
+                    leftItem.CompareStr = ResourceManager.GetResource("TXT0013", "중복");
+                    CompareOverlap1list.Add(leftItem);
 
                     findObj.CompareFlag = CompareFlag.overlap;
                     findObj.CompareStr = ResourceManager.GetResource("TXT0013", "중복");
                     CompareOverlap2list.Add(findObj);
 
-                    list2copy.Remove(findObj);
+                    unmatchedRight.Remove(findObj);
                 }
                 else
                 {
-                    r1.CompareFlag = CompareFlag.left;
-                    r1.CompareStr = obj1.Title;
+                    leftItem.CompareFlag = CompareFlag.left;
+                    leftItem.CompareStr = firstTask.Title;
                 }
 
-                list.Add(r1);
+                mergedResults.Add(leftItem);
             }
 
-            // Whatever is still in list2copy found no partner on the left, so it is marked
-            // right-only. Working on a copy leaves list2 itself untouched.
-            for (int i = 0; i < list2copy.Count; i++)
+            // Whatever is still in unmatchedRight found no partner on the left, so it is marked
+            // right-only. Working on a copy leaves rightResults itself untouched.
+            for (int i = 0; i < unmatchedRight.Count; i++)
             {
-                ClashResultVO r2 = list2copy[i];
-                r2.CompareFlag = CompareFlag.Right;
-                r2.CompareStr = obj2.Title;
-                list.Add(r2);
+                ClashResultVO rightItem = unmatchedRight[i];
+                rightItem.CompareFlag = CompareFlag.Right;
+                rightItem.CompareStr = secondTask.Title;
+                mergedResults.Add(rightItem);
             }
 
-            for (int j = 0; j < list.Count; j++)
+            for (int j = 0; j < mergedResults.Count; j++)
             {
-                list[j].ResultFlagString = enumUtil.GetStrClashResultFlag(list[j].ResultFlag);
-                list[j].ResultTypeString = enumUtil.GetStrClashResultType(list[j].ResultType);
+                mergedResults[j].ResultFlagString = enumUtil.GetStrClashResultFlag(mergedResults[j].ResultFlag);
+                mergedResults[j].ResultTypeString = enumUtil.GetStrClashResultType(mergedResults[j].ResultType);
             }
 
             // InitControl must run after the DataSource is set, because it reapplies the filter
             // and re-fires focus on the new rows.
-            gcClashTestResult.DataSource = list;
+            gcClashTestResult.DataSource = mergedResults;
             InitControl(bAssembly);
 
             SetColumnFilterInfo();
@@ -282,7 +282,7 @@ namespace Jalrirel.VIZZARD.Controls
 
             gcClashTestResult.RefreshDataSource();
 
-            if (list.Count > 0)
+            if (mergedResults.Count > 0)
             {
                 gvClashTestResult.ClearSelection();
 
@@ -465,10 +465,10 @@ namespace Jalrirel.VIZZARD.Controls
 
             }
 
-            List<ClashResultVO> list2 = new List<ClashResultVO>();
+            List<ClashResultVO> groupedResults = new List<ClashResultVO>();
             foreach (KeyValuePair<string, ClashResultVO> item in alist)
             {
-                list2.Add(item.Value);
+                groupedResults.Add(item.Value);
             }
 
             foreach (KeyValuePair<string, ClashResultVO> item in alist)
@@ -490,13 +490,13 @@ namespace Jalrirel.VIZZARD.Controls
                 item.Value.ExpandProperty = cvo.ExpandProperty;
             }
 
-            for (int j = 0; j < list2.Count; j++)
+            for (int j = 0; j < groupedResults.Count; j++)
             {
-                list2[j].ResultFlagString = enumUtil.GetStrClashResultFlag(list2[j].ResultFlag);
-                list2[j].ResultTypeString = enumUtil.GetStrClashResultType(list2[j].ResultType);
+                groupedResults[j].ResultFlagString = enumUtil.GetStrClashResultFlag(groupedResults[j].ResultFlag);
+                groupedResults[j].ResultTypeString = enumUtil.GetStrClashResultType(groupedResults[j].ResultType);
             }
 
-            return list2;
+            return groupedResults;
         }
 
         /// <summary>
@@ -524,10 +524,10 @@ namespace Jalrirel.VIZZARD.Controls
                 alist[key].ClashTestResultPartList.Add(list[i]);
             }
 
-            List<ClashResultVO> list2 = new List<ClashResultVO>();
+            List<ClashResultVO> groupedResults = new List<ClashResultVO>();
             foreach (KeyValuePair<string, ClashResultVO> item in alist)
             {
-                list2.Add(item.Value);
+                groupedResults.Add(item.Value);
             }
 
             foreach (KeyValuePair<string, ClashResultVO> item in alist)
@@ -545,7 +545,7 @@ namespace Jalrirel.VIZZARD.Controls
                 item.Value.Comment = cvo.Comment2;
             }
 
-            return list2;
+            return groupedResults;
         }
 
         /// <summary>
@@ -560,38 +560,38 @@ namespace Jalrirel.VIZZARD.Controls
 
             groupControl1.Text = result.NodeAName;
 
-            int foundNodeindex1 = IVIZZARD.GetNodeIndex(vizcore, result.NodeAId);
-            if (foundNodeindex1 != -1)
+            int foundNodeIndex = IVIZZARD.GetNodeIndex(vizcore, result.NodeAId);
+            if (foundNodeIndex != -1)
             {
                 string retVal = string.Empty;
                 if (!bAssemblyUnit)
                 {
-                    retVal = IVIZZARD.GetObjectStructure(vizcore, foundNodeindex1);
+                    retVal = IVIZZARD.GetObjectStructure(vizcore, foundNodeIndex);
                 }
                 else
                 {
                     // In assembly mode the tree and caption show the parent of the clashing node
                     // instead of the node itself.
-                    NodeVO nodevo1 = IVIZZARD.GetNode(vizcore, foundNodeindex1);
-                    NodeVO nodevo2 = IVIZZARD.GetNode(vizcore, nodevo1.ParentIndex);
-                    groupControl1.Text = nodevo2.NodeName;
-                    retVal = IVIZZARD.GetObjectStructure(vizcore, nodevo1.ParentIndex);
+                    NodeVO clashNode = IVIZZARD.GetNode(vizcore, foundNodeIndex);
+                    NodeVO parentNode = IVIZZARD.GetNode(vizcore, clashNode.ParentIndex);
+                    groupControl1.Text = parentNode.NodeName;
+                    retVal = IVIZZARD.GetObjectStructure(vizcore, clashNode.ParentIndex);
                 }
                 string[] rows = IVIZZARD.GetRowData(retVal);
 
-                List<NodeVO> list = new List<NodeVO>();
+                List<NodeVO> structureNodes = new List<NodeVO>();
                 // Empty rows are skipped. Roots are the entries with ParentIndex -1.
                 for (int j = 0; j < rows.Length; j++)
-                    if (!string.IsNullOrEmpty(rows[j])) list.Add(new NodeVO(rows[j]));
+                    if (!string.IsNullOrEmpty(rows[j])) structureNodes.Add(new NodeVO(rows[j]));
 
                 treeList1.Nodes.Clear();
 
-                foreach (NodeVO item in list)
+                foreach (NodeVO item in structureNodes)
                 {
                     if (item.ParentIndex == -1)
                     {
                         TreeListNode tln = NewNode(treeList1, null, item);
-                        Binding(treeList1, tln, list);
+                        Binding(treeList1, tln, structureNodes);
                     }
                 }
                 treeList1.ExpandAll();
@@ -609,35 +609,35 @@ namespace Jalrirel.VIZZARD.Controls
 
             groupControl2.Text = result.NodeBName;
 
-            foundNodeindex1 = IVIZZARD.GetNodeIndex(vizcore, result.NodeBId);
-            if (foundNodeindex1 != -1)
+            foundNodeIndex = IVIZZARD.GetNodeIndex(vizcore, result.NodeBId);
+            if (foundNodeIndex != -1)
             {
                 string retVal = string.Empty;
                 if (!bAssemblyUnit)
                 {
-                    retVal = IVIZZARD.GetObjectStructure(vizcore, foundNodeindex1);
+                    retVal = IVIZZARD.GetObjectStructure(vizcore, foundNodeIndex);
                 }
                 else
                 {
-                    NodeVO nodevo1 = IVIZZARD.GetNode(vizcore, foundNodeindex1);
-                    NodeVO nodevo2 = IVIZZARD.GetNode(vizcore, nodevo1.ParentIndex);
-                    groupControl2.Text = nodevo2.NodeName;
-                    retVal = IVIZZARD.GetObjectStructure(vizcore, nodevo1.ParentIndex);
+                    NodeVO clashNode = IVIZZARD.GetNode(vizcore, foundNodeIndex);
+                    NodeVO parentNode = IVIZZARD.GetNode(vizcore, clashNode.ParentIndex);
+                    groupControl2.Text = parentNode.NodeName;
+                    retVal = IVIZZARD.GetObjectStructure(vizcore, clashNode.ParentIndex);
                 }
                 string[] rows = IVIZZARD.GetRowData(retVal);
 
-                List<NodeVO> list = new List<NodeVO>();
+                List<NodeVO> structureNodes = new List<NodeVO>();
                 for (int j = 0; j < rows.Length; j++)
-                    if (!string.IsNullOrEmpty(rows[j])) list.Add(new NodeVO(rows[j]));
+                    if (!string.IsNullOrEmpty(rows[j])) structureNodes.Add(new NodeVO(rows[j]));
 
                 treeList2.Nodes.Clear();
 
-                foreach (NodeVO item in list)
+                foreach (NodeVO item in structureNodes)
                 {
                     if (item.ParentIndex == -1)
                     {
                         TreeListNode cl = NewNode(treeList2, null, item);
-                        Binding(treeList2, cl, list);
+                        Binding(treeList2, cl, structureNodes);
                     }
                 }
                 treeList2.ExpandAll();
