@@ -387,8 +387,8 @@ namespace Jalrirel.VIZZARD.Controls
             if (Configuration.ClashTestOption.ResultExportBackColor)
             {
                 Color controlGradationColor = Configuration.ControlGradationColor1;
-                Color color2 = Configuration.ControlGradationColor2;
-                IVIZZARD.SetBackgroundColor(this.vizcore, controlGradationColor, color2);
+                Color controlGradationColor2 = Configuration.ControlGradationColor2;
+                IVIZZARD.SetBackgroundColor(this.vizcore, controlGradationColor, controlGradationColor2);
             }
             // Refreshes the grid so it shows the snapshot paths assigned during the loop.
             this.gcClashTestResult.RefreshDataSource();
@@ -411,16 +411,16 @@ namespace Jalrirel.VIZZARD.Controls
                 Configuration.ClashTestOption.ResultFilterString1 = string.Empty;
             }
 
-            string str2 = string.Empty;
+            string savedFilter = string.Empty;
             // Read even when no config file exists, but used only when one does.
-            str2 = ClashResultConfiguration.GetClashResultConfig(CLASHRESULTCONFIGURATION_KEYS.CLASH_SET_FILTERSTRING_MODE_1.ToString());
+            savedFilter = ClashResultConfiguration.GetClashResultConfig(CLASHRESULTCONFIGURATION_KEYS.CLASH_SET_FILTERSTRING_MODE_1.ToString());
 
             
             // A config file, when present, overrides the template even if its stored value is
             // empty. The order is config file, then template, then empty.
             if (ClashResultConfiguration.ClashResultConfigFileExists())
             {
-                Configuration.ClashTestOption.ResultFilterString1 = str2;
+                Configuration.ClashTestOption.ResultFilterString1 = savedFilter;
             }
         }
 
