@@ -871,16 +871,16 @@ namespace Jalrirel.VIZZARD.Controls
                 // the chain. For example, "a", "a", "b" stops at the second pair and the dialog
                 // opens empty.
                 bool bSame = true;
-                string strTmp = string.Empty;
+                string sharedComment = string.Empty;
                 for (int i = 0; i < gvClashTestResult.GetSelectedRows().Length; i++)
                 {
                     ClashResultVO vo = gvClashTestResult.GetRow(gvClashTestResult.GetSelectedRows()[i]) as ClashResultVO;
 
-                    strTmp = vo.Comment;
+                    sharedComment = vo.Comment;
                     if (i + 1 < gvClashTestResult.GetSelectedRows().Length)
                     {
-                        ClashResultVO vo2 = gvClashTestResult.GetRow(gvClashTestResult.GetSelectedRows()[i + 1]) as ClashResultVO;
-                        if (vo.Comment.ToString().Equals(vo2.Comment) == false)
+                        ClashResultVO nextVo = gvClashTestResult.GetRow(gvClashTestResult.GetSelectedRows()[i + 1]) as ClashResultVO;
+                        if (vo.Comment.ToString().Equals(nextVo.Comment) == false)
                         {
                             bSame = false;
                             break;
@@ -889,7 +889,7 @@ namespace Jalrirel.VIZZARD.Controls
                 }
                 if (bSame == true)
                 {
-                    frm = new FrmClashComment(strTmp);
+                    frm = new FrmClashComment(sharedComment);
                 }
                 else
                 {
