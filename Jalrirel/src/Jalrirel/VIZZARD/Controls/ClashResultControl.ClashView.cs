@@ -22,19 +22,19 @@ namespace Jalrirel.VIZZARD.Controls
         private List<ClashResultVO> list = new List<ClashResultVO>();
 
         /// <summary>
-        /// Matches a result of the second task against the left-hand result a: the same pair of
+        /// Matches a result of the second task against the left-hand result in left: the same pair of
         /// nodes, in the same order, by assembly name, path, node ID and node index.
         /// </summary>
-        private sealed class bi
+        private sealed class LeftResultMatcher
         {
-            public ClashResultVO a;
+            public ClashResultVO left;
 
-            public bool ny(ClashResultVO p)
+            public bool Matches(ClashResultVO p)
             {
-                return p.AssemblyNodeA == a.AssemblyNodeA && p.AssemblyNodeB == a.AssemblyNodeB
-                    && a.NodePathA == p.NodePathA && a.NodePathB == p.NodePathB
-                    && a.NodeAId == p.NodeAId && a.NodeAIndex == p.NodeAIndex
-                    && a.NodeBId == p.NodeBId && a.NodeBIndex == p.NodeBIndex;
+                return p.AssemblyNodeA == left.AssemblyNodeA && p.AssemblyNodeB == left.AssemblyNodeB
+                    && left.NodePathA == p.NodePathA && left.NodePathB == p.NodePathB
+                    && left.NodeAId == p.NodeAId && left.NodeAIndex == p.NodeAIndex
+                    && left.NodeBId == p.NodeBId && left.NodeBIndex == p.NodeBIndex;
             }
         }
 

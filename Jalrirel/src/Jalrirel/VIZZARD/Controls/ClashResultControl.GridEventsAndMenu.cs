@@ -99,16 +99,16 @@ namespace Jalrirel.VIZZARD.Controls
                 // themselves, so they stay set after this method returns.
                 for (int i = 0; i < leftResults.Count; i = i + 1)
                 {
-                    // A new matcher is built per left item because its field a is the left item
-                    // the predicate ny compares against.
-                    ClashResultControl.bi matcher = new ClashResultControl.bi();
-                    matcher.a = leftResults[i];
-                    PeldaNo.ClashResultVO clashResultVO = unmatchedRight.Find(new Predicate<PeldaNo.ClashResultVO>(matcher.ny));
+                    // A new matcher is built per left item because its field left is the left item
+                    // the predicate Matches compares against.
+                    ClashResultControl.LeftResultMatcher matcher = new ClashResultControl.LeftResultMatcher();
+                    matcher.left = leftResults[i];
+                    PeldaNo.ClashResultVO clashResultVO = unmatchedRight.Find(new Predicate<PeldaNo.ClashResultVO>(matcher.Matches));
                     if (clashResultVO != null)
                     {
-                        matcher.a.CompareFlag = PeldaNo.CompareFlag.overlap;
-                        matcher.a.CompareStr = ResourceManager.GetResource("TXT0013", "중복");
-                        this.CompareOverlap1list.Add(matcher.a);
+                        matcher.left.CompareFlag = PeldaNo.CompareFlag.overlap;
+                        matcher.left.CompareStr = ResourceManager.GetResource("TXT0013", "중복");
+                        this.CompareOverlap1list.Add(matcher.left);
                         clashResultVO.CompareFlag = PeldaNo.CompareFlag.overlap;
                         clashResultVO.CompareStr = ResourceManager.GetResource("TXT0013", "중복");
                         // Matched right-hand items go only into CompareOverlap2list, never into
@@ -122,10 +122,10 @@ namespace Jalrirel.VIZZARD.Controls
                     }
                     else
                     {
-                        matcher.a.CompareFlag = PeldaNo.CompareFlag.left;
-                        matcher.a.CompareStr = firstTask.Title;
+                        matcher.left.CompareFlag = PeldaNo.CompareFlag.left;
+                        matcher.left.CompareStr = firstTask.Title;
                     }
-                    mergedResults.Add(matcher.a);
+                    mergedResults.Add(matcher.left);
                 }
                 for (int i = 0; i < unmatchedRight.Count; i = i + 1)
                 {
