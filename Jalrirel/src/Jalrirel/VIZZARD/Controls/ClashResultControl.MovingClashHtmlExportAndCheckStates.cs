@@ -366,7 +366,7 @@ namespace Jalrirel.VIZZARD.Controls
         // tasks with the same title write to the same file, and the later one wins.
         writePath = string.Format("{0}\\{1}{2}{3}", Path.GetDirectoryName(strOutputPath), Path.GetFileNameWithoutExtension(strOutputPath), clashTaskVo.Title, Path.GetExtension(strOutputPath));
         // This overload writes UTF-8 without a BOM, which matches the charset meta tag.
-        File.WriteAllText(writePath, html.ToString());
+        File.WriteAllText(writePath, html);
       }
       if (this.progress != null)
         this.progress.Close();

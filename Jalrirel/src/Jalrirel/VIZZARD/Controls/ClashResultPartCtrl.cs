@@ -880,7 +880,7 @@ namespace Jalrirel.VIZZARD.Controls
                     if (i + 1 < gvClashTestResult.GetSelectedRows().Length)
                     {
                         ClashResultVO nextVo = gvClashTestResult.GetRow(gvClashTestResult.GetSelectedRows()[i + 1]) as ClashResultVO;
-                        if (vo.Comment.ToString().Equals(nextVo.Comment) == false)
+                        if (vo.Comment.Equals(nextVo.Comment) == false)
                         {
                             bSame = false;
                             break;
