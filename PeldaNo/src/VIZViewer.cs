@@ -3426,8 +3426,8 @@ namespace PeldaNo
                             // subscribers.
                             OnKeyDownEventArgs e = new OnKeyDownEventArgs();
                             e.PressCtrl = Convert.ToBoolean(data.Params[0]);
-                            e.PressCtrl = Convert.ToBoolean(data.Params[1]);
-                            e.PressCtrl = Convert.ToBoolean(data.Params[2]);
+                            e.PressAlt = Convert.ToBoolean(data.Params[1]);
+                            e.PressShift = Convert.ToBoolean(data.Params[2]);
                             // Convert.ToInt32 accepts any boxed numeric type or a numeric string,
                             // so the sender need not box an exact int. A null entry becomes 0.
                             e.KeyCode = Convert.ToInt32(data.Params[3]);

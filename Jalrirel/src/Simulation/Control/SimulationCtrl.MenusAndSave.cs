@@ -792,6 +792,7 @@ namespace Simulation.Control
             DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, typeof(Jalrirel.VIZZARD.Dialogs.FrmWait), true, true);
             System.IO.FileStream fs = new System.IO.FileStream(ofd.FileName, System.IO.FileMode.Open);
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            bf.Binder = new DataSetBinder();
 
             try
             {

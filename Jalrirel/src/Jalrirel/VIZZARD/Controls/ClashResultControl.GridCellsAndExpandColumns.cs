@@ -347,9 +347,9 @@ namespace Jalrirel.VIZZARD.Controls
             nLevel--;
             if (nLevel == 0)
             {
-                return node.Index;
+                return node.ParentIndex;
             }
-            return GetExpandDataNodeIndex(node.Index, nLevel);
+            return GetExpandDataNodeIndex(node.ParentIndex, nLevel);
         }
 
         public void SetExpandColumnList(List<ClashExpandDataVO> list)

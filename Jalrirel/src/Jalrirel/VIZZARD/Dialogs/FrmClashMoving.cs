@@ -264,9 +264,6 @@ namespace Jalrirel.VIZZARD.Dialogs
             }
             if (dlgRet == DialogResult.No) return;
 
-            IVIZZARD.DeleteMovingGroupPathItemAll(vizcore);
-            CurrentClash.MovingRouteList.Clear();
-            CurrentClash.MovingTitleList.Clear();
             if (string.IsNullOrEmpty(cbAxis.Text))
             {
                 MessageBox.Show(ResourceManager.GetResource("MSG0060", "이동 축을 선택하여 주십시오."));
@@ -294,6 +291,9 @@ namespace Jalrirel.VIZZARD.Dialogs
                 }
                 else
                 {
+                    IVIZZARD.DeleteMovingGroupPathItemAll(vizcore);
+                    CurrentClash.MovingRouteList.Clear();
+                    CurrentClash.MovingTitleList.Clear();
                     // The group is selected only to read its moved distance, and it is deselected
                     // again before the route is built. Backup of node transforms is switched off
                     // for that span and back on afterwards.

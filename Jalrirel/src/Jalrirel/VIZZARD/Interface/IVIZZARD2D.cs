@@ -459,7 +459,7 @@ namespace Jalrirel.VIZZARD.Interface
         ///<returns>Review2DVO 목록</returns>
         public static List<Review2DVO> GetSnapshots(AxVIZCore2D ctrl)
         {
-            string str = ctrl.GetReviews();
+            string str = ctrl.GetSnapshots();
 
             string[] arrRow = GetRowData(str);
             List<Review2DVO> rets = new List<Review2DVO>();
