@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -8,6 +9,7 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Jalrirel.VIZZARD;
 using Jalrirel.VIZZARD.Controls;
+using Jalrirel.VIZZARD.Dialogs;
 using Jalrirel.VIZZARD.Interface;
 using PeldaNo;
 using Xunit;
@@ -19,7 +21,7 @@ namespace Jalrirel.Tests
     /// each of its two groups taken from the selected nodes, a tolerance), run, shown with its
     /// result (empty: the stand-in 3D control computes no clashes) and deleted; or saved to a clash
     /// file and opened again after the model is closed and reopened; or the chosen ones exported
-    /// from the list and added to another model's list.
+    /// from the list and added to another model's list; and a moving test's route.
     /// </summary>
     [Collection("main window")]
     public sealed class ClashTestTests : IDisposable
@@ -151,6 +153,41 @@ namespace Jalrirel.Tests
             Assert.False(DataManager.ClashTestExceptionManager.ContainsItem(0, 0, Index("PIPE-01"), Index("DECK-01")));
             Assert.False(DataManager.ClashTestExceptionManager.ContainsItem(1, 0, Index("PIPE-01"), Index("DECK-01")));
             DataManager.ClashTestExceptionManager.Clear();
+        }
+
+        /// <summary>
+        /// The route dialog as the clash panel opens it for a moving test, applied with start,
+        /// end and step (X axis).
+        /// </summary>
+        private void ApplyRoute(ClashTaskVO task, int start, int end, int step)
+        {
+            using (FrmClashMoving dialog = new FrmClashMoving())
+            {
+                dialog.vizcore = main.Form.vizcore;
+                dialog.SetCrash(task);
+                dialog.Show();
+                MainWindow.Field<ComboBoxEdit>(dialog, "cbAxis").SelectedIndex = 0;
+                MainWindow.Field<TextEdit>(dialog, "txtStartLocation").EditValue = start;
+                MainWindow.Field<TextEdit>(dialog, "txtEndLocation").EditValue = end;
+                MainWindow.Field<TextEdit>(dialog, "txtMoveValue").EditValue = step;
+                MainWindow.Field<SimpleButton>(dialog, "btnOK").PerformClick();
+            }
+        }
+
+        [Fact]
+        public void MovingRoute_AppliedInItsDialogRunsToTheEndAndIsKeptWhenALaterApplyIsRefused()
+        {
+            ClashTaskVO task = new ClashTaskVO() { CtType = CtType.CtTypeMoving };
+            task.MovingGroupNodes = new List<NodeVO>() { IVIZZARD.GetNode(main.Form.vizcore, Index("BEAM-07")) };
+            ApplyRoute(task, 0, 100, 30);
+            Assert.Equal(new[] { 0f, 30f, 60f, 90f, 100f }, task.MovingTitleList.Select(t => t.X));
+
+            // Equal start and end are refused with a message, and the route set before stays.
+            int dialogs = main.Dialogs;
+            ApplyRoute(task, 50, 50, 30);
+            Assert.Equal(dialogs + 1, main.Dialogs);
+            Assert.Equal(new[] { 0f, 30f, 60f, 90f, 100f }, task.MovingTitleList.Select(t => t.X));
+            Assert.Equal(5, task.MovingRouteList.Count);
         }
 
         /// <summary>

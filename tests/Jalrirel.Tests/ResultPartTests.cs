@@ -17,12 +17,12 @@ namespace Jalrirel.Tests
 {
     /// <summary>
     /// The clash result part panel, opened from an assembly result and choosing a part in the
-    /// model, and the user view panel keeping a view renamed in place.
+    /// model, the result grid's column of a parent's property, and the user view panel keeping a view renamed in place.
     /// </summary>
     [Collection("main window")]
     public sealed class ResultPartTests : OpenedModel
     {
-        public ResultPartTests(MainWindow main) : base(main, "<Node Name=\"HULL\"><Node Name=\"DECK-01\" Type=\"Part\"/></Node><Node Name=\"ENGINE\"><Node Name=\"SHAFT-01\" Type=\"Part\"/></Node>" +
+        public ResultPartTests(MainWindow main) : base(main, "<Node Name=\"HULL\" Block=\"B10\"><Node Name=\"DECK-01\" Type=\"Part\"/></Node><Node Name=\"ENGINE\"><Node Name=\"SHAFT-01\" Type=\"Part\"/></Node>" +
                 "<Node Name=\"PIPING\"><Node Name=\"PIPE-01\" Type=\"Part\"/></Node>")
         {
         }
@@ -89,6 +89,20 @@ namespace Jalrirel.Tests
 
             results.Clear();
             MainWindow.Field<BarCheckItem>(main.Form, "btnClashResult").Checked = false;
+        }
+
+        [Fact]
+        public void ExpandColumn_OfParentLevelOneShowsThePropertyOfTheClashingPartsParent()
+        {
+            main.Form.SetClashResultExpandDataList(new List<ClashExpandDataVO>() { new ClashExpandDataVO() { NodeType = ExpandDataNodeType.SOURCE, ParentLevel = 1, Key = "Block", DisplayText = "Block" } });
+            ClashResultControl results = MainWindow.Field<ClashResultControl>(main.Form, "ClashResult");
+            ClashTaskVO task = new ClashTaskVO() { Title = "Hull" };
+            task.ResultList = new List<ClashResultVO>() { Result(1, "DECK-01", "HULL", "SHAFT-01", "ENGINE") };
+            results.SetResult(task.Title, task.ResultList, true, false, task, true);
+
+            Assert.Equal("B10", task.ResultList[0].ExpandProperty["Block"]);
+            results.Clear();
+            main.Form.SetClashResultExpandDataList(new List<ClashExpandDataVO>());
         }
 
         [Fact]
