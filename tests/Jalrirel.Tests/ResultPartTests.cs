@@ -17,7 +17,8 @@ namespace Jalrirel.Tests
 {
     /// <summary>
     /// The clash result part panel, opened from an assembly result and choosing a part in the
-    /// model, the result grid's column of a parent's property, and the user view panel keeping a view renamed in place.
+    /// model, the result grid's column of a parent's property, and the user view panel keeping a
+    /// view renamed in place.
     /// </summary>
     [Collection("main window")]
     public sealed class ResultPartTests : OpenedModel
