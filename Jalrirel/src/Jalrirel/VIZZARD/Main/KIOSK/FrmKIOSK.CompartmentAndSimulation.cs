@@ -915,11 +915,18 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
                 string[] strRow = Jalrirel.VIZZARD.Interface.IVIZZARD.GetRowData(strValue);
                 for (int i = 0; i < strRow.Length; i++)
                 {
-                    // Empty rows from the split camera data string are skipped before any item is
-                    // built.
+                    // Empty rows and rows whose start time does not parse are skipped, so the list
+                    // can be shorter than the row count.
                     if (!String.IsNullOrEmpty(strRow[i]))
                     {
                         Timeline.ValueObject.CameraItem2 vo = new Timeline.ValueObject.CameraItem2(strRow[i]);
+                        if (vo.bStartTimeParse)
+                        {
+                            SimulationCameraKeyVO item = new SimulationCameraKeyVO();
+                            item.ID = vo.ID;
+                            item.Ticks = Convert.ToInt64(vo.fStartTime * 10000000);
+                            resultList.Add(item);
+                        }
                     }
                 }
                 return resultList;
