@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Jalrirel.License.Core;
 using Jalrirel.VIZZARD;
+using Jalrirel.VIZZARD.Interface;
 using Jalrirel.VIZZARD.Main.KIOSK;
 using Jalrirel.VIZZARD.Main.SimpleView;
 using PeldaNo;
@@ -71,6 +72,32 @@ namespace Jalrirel.Tests
                 Assert.True(service.IsOpenDocument());
                 Assert.True(OpenFile3DManager.IsOpenedFile(model));
                 Assert.Contains(service.FindObject("DECK-01", true, false, false), n => n.NodeName == "DECK-01");
+            }
+        }
+
+        [Fact]
+        public void Kiosk_CameraKeyServicesListTheSelectedAnimationsCameraKeys()
+        {
+            Configuration.VIZZARD_MODE |= VIZZARD_ENVIRONMENT_FLAGS.KIOSK_MODE;
+            using (FrmKIOSK kiosk = new FrmKIOSK())
+            {
+                kiosk.Show();
+                IVIZZARDService service = kiosk;
+                VIZCore3DControl viewer = (VIZCore3DControl)service.CreateVIZCoreControl();
+                Configuration.ForceKillProcess = false;
+                kiosk.Controls.Add(viewer);
+                MainWindow.Pump(() => false, 500);
+                Assert.True(service.SetVIZCoreControl(viewer));
+
+                // A key animation with a camera key at 1.5 s and a model-only key, which is no camera key.
+                IVIZZARD.SelectAniKeyAnimation(viewer.vizcore, IVIZZARD.CreateNewAniKayAnimation(viewer.vizcore, "Tour"));
+                int camera = IVIZZARD.CreateAniKey(viewer.vizcore, 1.5f, true, false);
+                IVIZZARD.CreateAniKey(viewer.vizcore, 3f, false, true);
+
+                SimulationCameraKeyVO key = Assert.Single(service.GetSimulationCameraKeyList());
+                Assert.Equal(camera, key.ID);
+                Assert.Equal(15000000L, key.Ticks);
+                Assert.Equal(camera, service.GetSimulationCamerayKey(camera).ID);
             }
         }
 
