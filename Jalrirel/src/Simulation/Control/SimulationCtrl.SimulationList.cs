@@ -447,9 +447,9 @@ namespace Simulation.Control
 
 			vo.ProjectName = strProjectName;
 			vo.Title = strName;
-			// Registers a fresh core animation under the new title and replaces the stored ID.
-			// Option and the task list are left as they are.
-			vo.SimulationID = AddAnimationToCore(vo.Title, AnimationUIType.Basic);
+			// The simulation keeps its core animation, which takes the new title. Option and the
+			// task list are left as they are.
+			IVIZZARD.SetAniKeyAnimationTitle(vizcore, vo.SimulationID, vo.Title);
 			vo.StartDate = new DateTime(StartDate.Year, StartDate.Month, StartDate.Day, 0, 0, 0);
 			vo.CheckedDate = new DateTime(CheckedDate.Year, CheckedDate.Month, CheckedDate.Day, 0, 0, 0);
 			vo.EndDate = new DateTime(EndDate.Year, EndDate.Month, EndDate.Day, 23, 59, 59);
