@@ -314,6 +314,21 @@ namespace Jalrirel.Tests
         }
 
         [Fact]
+        public void UpdateProject_RenamesTheScheduleAndItsOwnAnimationWithoutMakingAnother()
+        {
+            string project = AddProject("Erection");
+            SimulationVO simulation = Assert.Single(Ctrl.GetSimulationList());
+            int id = simulation.SimulationID;
+            int animations = IVIZZARD.GetAniKeyAnimationNumber(main.Form.vizcore);
+
+            Assert.True(main.Form.ANI_UpdateProject(project, "Ship", "Outfitting", Day, Day.AddDays(9), Day, Day, "planner", "0", ""));
+            Assert.Equal("Outfitting", simulation.Title);
+            Assert.Equal(id, simulation.SimulationID);
+            Assert.Equal(animations, IVIZZARD.GetAniKeyAnimationNumber(main.Form.vizcore));
+            Assert.Equal("Outfitting", IVIZZARD.GetAniKeyAnimationTitle(main.Form.vizcore, id));
+        }
+
+        [Fact]
         public void OpeningAMissingScheduleFile_ShowsTheFailureAndClosesTheWaitForm()
         {
             int dialogs = main.Dialogs;
