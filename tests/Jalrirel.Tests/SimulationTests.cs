@@ -300,6 +300,21 @@ namespace Jalrirel.Tests
         }
 
         [Fact]
+        public void AutoInsertTaskButton_OnASubTaskRow_AddsTheTaskOnceUnderThatRowsParent()
+        {
+            AddProject("Erection");
+            AddTask(AddTask("", "Hull", 0, null), "Deck", 1, null);
+            XtraTabControlSelect("tpSchedule");
+            GanttChart gantt = MainWindow.Field<GanttChart>(Ctrl, "ganttCtrl");
+            gantt.Grid.FocusedCell = Assert.Single(Assert.Single(gantt.Grid.GridStructure.RootNodes).SubNodes).GetCell(1);
+            main.ModelTree.SelectedNode = main.ModelNode("DECK-02");
+            Click("tsAutoInsertTask");
+
+            TaskItem task = Assert.Single(Assert.Single(Ctrl.GetSimulationList()).listTask);
+            Assert.Equal(new[] { "Deck", "DECK-02" }, task.SubItems.Select(t => t.Name));
+        }
+
+        [Fact]
         public void SetEffect_LinksTheEffectToASubTaskThatATaskWithSubTasksFollows()
         {
             main.Form.ANI_AddEffect(new Simulation_Effect { Name = "Rise" });
