@@ -98,6 +98,7 @@ namespace Simulation.Control
                         if (parentItem == null)
                             return "";
 
+                        taskItem.Parent = parentItem;
                         parentItem.SubItems.Add(taskItem);
                     }
 
