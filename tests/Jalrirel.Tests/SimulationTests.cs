@@ -329,6 +329,17 @@ namespace Jalrirel.Tests
         }
 
         [Fact]
+        public void DeleteTask_RemovesASubTaskAddedUnderItsParentByProject()
+        {
+            string project = AddProject("Erection");
+            string hull = AddTask("", "Hull", 0, null);
+            string deck = Ctrl.AddTask(project, hull, "Deck", Day, Day, Day, Day, true, "", null);
+
+            main.Form.ANI_DeleteTask(deck);
+            Assert.Empty(Assert.Single(Assert.Single(Ctrl.GetSimulationList()).listTask).SubItems);
+        }
+
+        [Fact]
         public void UpdateProject_RenamesTheScheduleAndItsOwnAnimationWithoutMakingAnother()
         {
             string project = AddProject("Erection");
