@@ -288,8 +288,8 @@ namespace PeldaNo
                             this.TranslationMaxValue = this.MovingRouteList[0].Z;
                             this.TranslationMinValue = this.TranslationMaxValue;
                         }
-                        // If the first point is all zero, the axis and the starting values come
-                        // from point 1.
+                        // If the first point is all zero, the axis comes from point 1 and the
+                        // starting values from point 0, so the origin stays in the range.
                         if (!bX && !bY && !bZ)
                         {
                             if (this.MovingRouteList[1].X != 0)
@@ -310,19 +310,19 @@ namespace PeldaNo
                             if (bX)
                             {
                                 this.TranslationAxis = "X";
-                                this.TranslationMaxValue = this.MovingRouteList[1].X;
+                                this.TranslationMaxValue = this.MovingRouteList[0].X;
                                 this.TranslationMinValue = this.TranslationMaxValue;
                             }
                             else if (bY)
                             {
                                 this.TranslationAxis = "Y";
-                                this.TranslationMaxValue = this.MovingRouteList[1].Y;
+                                this.TranslationMaxValue = this.MovingRouteList[0].Y;
                                 this.TranslationMinValue = this.TranslationMaxValue;
                             }
                             else if (bZ)
                             {
                                 this.TranslationAxis = "Z";
-                                this.TranslationMaxValue = this.MovingRouteList[1].Z;
+                                this.TranslationMaxValue = this.MovingRouteList[0].Z;
                                 this.TranslationMinValue = this.TranslationMaxValue;
                             }
                         }

@@ -3307,9 +3307,16 @@ namespace Timeline.Control
             {
                 if (dicCameraItem.ContainsKey(i))
                 {
-                    // Only cameras in the box's rows shift. Those from start up to the last key
-                    // index move left by the box width; with the numbers above, 10 becomes 7.
-                    if (SelectBox.Rect.Top < dicCameraItem[i].rect.Top
+                    // Cameras inside the box are deleted here, since DeleteKey deletes only the
+                    // one under the mouse. Only cameras in the box's rows shift. Those after the
+                    // box up to the last key index move left by the box width; with the numbers
+                    // above, 10 becomes 7.
+                    if (ContainsCameraItemInSelectBox(i))
+                    {
+                        IVIZZARD.DeleteAniKey(vizcore, dicCameraItem[i].ID);
+                        dicCameraItem.Remove(i);
+                    }
+                    else if (SelectBox.Rect.Top < dicCameraItem[i].rect.Top
                     && SelectBox.Rect.Bottom > dicCameraItem[i].rect.Bottom)
                     {
                         CameraItem2 item = dicCameraItem[i];

@@ -98,12 +98,12 @@ namespace PeldaNo.Utility.Models
             //Bounding Box는 Matrix가 (0,0,0)으로 설정되었다고 가정한다.
             BoundBox = new float[6];
 
-            // E.g. outside radius 100 and inside radius 20 give bounds -10,-10,-10 to 10,10,10.
-            BoundBox[0] = outsideRadius * -0.1f;
-            BoundBox[1] = outsideRadius * -0.1f;
+            // E.g. outside radius 100 and inside radius 20 give bounds -100,-100,-10 to 100,100,10.
+            BoundBox[0] = outsideRadius * -1;
+            BoundBox[1] = outsideRadius * -1;
             BoundBox[2] = insideRadius * -0.5f;
-            BoundBox[3] = outsideRadius * 0.1f;
-            BoundBox[4] = outsideRadius * 0.1f;
+            BoundBox[3] = outsideRadius;
+            BoundBox[4] = outsideRadius;
             BoundBox[5] = insideRadius * 0.5f;
 
 
