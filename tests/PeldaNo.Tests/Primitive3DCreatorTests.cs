@@ -106,6 +106,16 @@ namespace PeldaNo.Tests
         }
 
         [Fact]
+        public void Torus_BoundBoxSpansTheOutsideRadiusAcross()
+        {
+            PrimitiveCircularTours torus = new PrimitiveCircularTours();
+            torus.Set2Point(new float[] { 0, 0, 0 }, new float[] { 0, 0, 100 }, 100, 20, 90);
+
+            float[] box = torus.BoundBox;
+            Assert.Equal(new float[] { -100, -100, 100, 100 }, new[] { box[0], box[1], box[3], box[4] });
+        }
+
+        [Fact]
         public void Export_WithoutNodes_ReturnsFalseAndRemovesOldFile()
         {
             string file = Path.Combine(dir, "old.rvm");
