@@ -808,9 +808,13 @@ namespace  Jalrirel.VIZZARD
                 ClashResult.SetPermeateCheckState(false);
             }
 
-            stringValue = Util.UserConfiguration.GetUserConfiguration(USERCONFIGURATION_KEYS.CLASHRESULT_PERMEATE_CHECK.ToString());
+            // The multi-thread option is saved in the application settings under CLASH_MULTI. A
+            // missing value leaves the current one.
+            stringValue = Util.AppConfiguration.GetAppConfiguration(APPCONFIGURATION_KEYS.CLASH_MULTI.ToString());
             if (stringValue.Equals("True"))
                 ClashCheckMultiThread = true;
+            else if (stringValue.Equals("False"))
+                ClashCheckMultiThread = false;
             #endregion
      
             #region FRAME
