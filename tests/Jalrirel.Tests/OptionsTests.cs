@@ -22,6 +22,9 @@ namespace Jalrirel.Tests
         private readonly MainWindow main;
         private readonly string settings;
         private readonly byte[] savedSettings;
+        private readonly string userSettings;
+        private readonly byte[] savedUserSettings;
+        private readonly bool multiThread;
         private readonly bool autoUnload;
         private readonly int normalCylinderSide;
 
@@ -30,6 +33,9 @@ namespace Jalrirel.Tests
             this.main = main;
             settings = (string)typeof(AppConfiguration).GetField("_FullFileName", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
             savedSettings = File.Exists(settings) ? File.ReadAllBytes(settings) : null;
+            userSettings = (string)typeof(UserConfiguration).GetField("_FullFileName", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            savedUserSettings = File.Exists(userSettings) ? File.ReadAllBytes(userSettings) : null;
+            multiThread = main.Form.ClashCheckMultiThread;
             autoUnload = main.Form.AutoUnload;
             normalCylinderSide = main.Form.NormalCylinderSide;
         }
@@ -38,6 +44,9 @@ namespace Jalrirel.Tests
         {
             if (savedSettings != null) File.WriteAllBytes(settings, savedSettings);
             else File.Delete(settings);
+            if (savedUserSettings != null) File.WriteAllBytes(userSettings, savedUserSettings);
+            else File.Delete(userSettings);
+            main.Form.ClashCheckMultiThread = multiThread;
             main.Form.AutoUnload = autoUnload;
             main.Form.NormalCylinderSide = normalCylinderSide;
         }
@@ -80,6 +89,27 @@ namespace Jalrirel.Tests
                 Assert.True(control.Visible && layout.DisplayRectangle.Contains(control.Bounds), name + " " + control.Bounds + " outside " + layout.DisplayRectangle);
             }
             panel.CloseControl();
+        }
+
+        [Fact]
+        public void UserMenuLoad_ClashMultiThreadFollowsItsOwnSavedSettingAndNotThePermeateCheck()
+        {
+            // Saved off with the permeate check on: the load at the first open keeps it off,
+            // though the control's start turned it on.
+            main.Form.ClashCheckMultiThread = false;
+            Run("SaveAppConfiguration");
+            UserConfiguration.Save(USERCONFIGURATION_KEYS.CLASHRESULT_PERMEATE_CHECK.ToString(), "True");
+            main.Form.ClashCheckMultiThread = true;
+            Run("LoadUserMenu");
+            Assert.False(main.Form.ClashCheckMultiThread);
+
+            // Saved on with the permeate check off: the load turns it on.
+            main.Form.ClashCheckMultiThread = true;
+            Run("SaveAppConfiguration");
+            UserConfiguration.Save(USERCONFIGURATION_KEYS.CLASHRESULT_PERMEATE_CHECK.ToString(), "False");
+            main.Form.ClashCheckMultiThread = false;
+            Run("LoadUserMenu");
+            Assert.True(main.Form.ClashCheckMultiThread);
         }
 
         [Fact]
