@@ -94,19 +94,20 @@ namespace Jalrirel.Tests
         [Fact]
         public void UserMenuLoad_ClashMultiThreadFollowsItsOwnSavedSettingAndNotThePermeateCheck()
         {
-            // Saved off with the permeate check on: the load at the first open keeps it off,
-            // though the control's start turned it on.
+            // Saved off, with only the permeate check saved (on): the load at the first open keeps
+            // it off, though the control's start turned it on.
             main.Form.ClashCheckMultiThread = false;
             Run("SaveAppConfiguration");
+            File.Delete(userSettings);
             UserConfiguration.Save(USERCONFIGURATION_KEYS.CLASHRESULT_PERMEATE_CHECK.ToString(), "True");
             main.Form.ClashCheckMultiThread = true;
             Run("LoadUserMenu");
             Assert.False(main.Form.ClashCheckMultiThread);
 
-            // Saved on with the permeate check off: the load turns it on.
+            // Saved on with no user settings saved: the load turns it on.
             main.Form.ClashCheckMultiThread = true;
             Run("SaveAppConfiguration");
-            UserConfiguration.Save(USERCONFIGURATION_KEYS.CLASHRESULT_PERMEATE_CHECK.ToString(), "False");
+            File.Delete(userSettings);
             main.Form.ClashCheckMultiThread = false;
             Run("LoadUserMenu");
             Assert.True(main.Form.ClashCheckMultiThread);
