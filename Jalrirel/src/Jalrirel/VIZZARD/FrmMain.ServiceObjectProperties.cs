@@ -355,11 +355,19 @@ namespace Jalrirel.VIZZARD
                 return lstVO;
             }
         }
+        private delegate void DAddPropertyKey(int nNodeIndex, string strKey, bool bRecursive, int bTarget = 0);
         public void AddPropertyKey(int nNodeIndex, string strKey, bool bRecursive , int bTarget=0)
         {
-            // This runs on the calling thread and passes bRecursive as a bool. The other property
-            // calls marshal to the UI thread and send 1 or 0.
-            Jalrirel.VIZZARD.Interface.IVIZZARD.AddPropertyKey(vizcore, nNodeIndex, strKey, bRecursive , bTarget);
+            if (this.InvokeRequired)
+            {
+                DAddPropertyKey d = new DAddPropertyKey(AddPropertyKey);
+                this.Invoke(d, new object[] { nNodeIndex, strKey, bRecursive, bTarget });
+            }
+            else
+            {
+                // bRecursive is passed as a bool; the interface call turns it into 1 or 0.
+                Jalrirel.VIZZARD.Interface.IVIZZARD.AddPropertyKey(vizcore, nNodeIndex, strKey, bRecursive , bTarget);
+            }
         }
         public void UpdatePropertyValue(int nNodeIndex, string strKey, string strValue, bool bRecursive , int bTarget=0)
         {
