@@ -1239,8 +1239,8 @@ namespace  Jalrirel.VIZZARD
                     {
                         Configuration.SimulationOption.Play = (SimulationPlayType)Convert.ToInt32(stringValue);  
                     }
-                    stringValue = Util.UserConfiguration.GetSimulationUserConfiguration(USERCONFIGURATION_KEYS.SIMULATION_AVI_TYPE.ToString());
-                    if (stringValue.Equals("True"))
+                    stringValue = Util.UserConfiguration.GetSimulationUserConfiguration(USERCONFIGURATION_KEYS.SIMULATION_VIEW_SCHEDULE.ToString());
+                    if (stringValue.Equals("True") || stringValue.Equals("False"))
                     {
                         Configuration.SimulationOption.ViewSchedule = Convert.ToBoolean(stringValue);
                     }
@@ -1272,7 +1272,7 @@ namespace  Jalrirel.VIZZARD
           
      
                     stringValue = Util.UserConfiguration.GetSimulationUserConfiguration(USERCONFIGURATION_KEYS.SIMULATION_VIEW_TASKONLY.ToString());
-                    if (stringValue.Equals("True"))
+                    if (stringValue.Equals("True") || stringValue.Equals("False"))
                     {
                         Configuration.SimulationOption.ViewTaskOnly = Convert.ToBoolean(stringValue);
                     }
