@@ -114,6 +114,31 @@ namespace Jalrirel.Tests
         }
 
         [Fact]
+        public void UserMenuLoad_SimulationViewScheduleAndTaskOnlyFollowTheirSavedSettings()
+        {
+            // Saved off (the video size index saved 0): the load turns both off, though they start on.
+            Jalrirel.VIZZARD.Options.SimulationOptions option = Configuration.SimulationOption;
+            Configuration.SimulationOption = new Jalrirel.VIZZARD.Options.SimulationOptions();
+            try
+            {
+                File.Delete(userSettings);
+                UserConfiguration.SaveSimulation(USERCONFIGURATION_KEYS.SIMULATION_INIT.ToString(), "True");
+                UserConfiguration.SaveSimulation(USERCONFIGURATION_KEYS.SIMULATION_VIEW_SCHEDULE.ToString(), "False");
+                UserConfiguration.SaveSimulation(USERCONFIGURATION_KEYS.SIMULATION_VIEW_TASKONLY.ToString(), "False");
+                UserConfiguration.SaveSimulation(USERCONFIGURATION_KEYS.SIMULATION_AVI_TYPE.ToString(), "0");
+                Run("LoadUserMenu");
+                Assert.False(Configuration.SimulationOption.ViewSchedule);
+                Assert.False(Configuration.SimulationOption.ViewTaskOnly);
+
+                // Saved on: the load turns the schedule view back on.
+                UserConfiguration.SaveSimulation(USERCONFIGURATION_KEYS.SIMULATION_VIEW_SCHEDULE.ToString(), "True");
+                Run("LoadUserMenu");
+                Assert.True(Configuration.SimulationOption.ViewSchedule);
+            }
+            finally { Configuration.SimulationOption = option; }
+        }
+
+        [Fact]
         public void MissingSettingsFile_LoadsTheDefaults()
         {
             File.Delete(settings);
