@@ -53,6 +53,22 @@ namespace Jalrirel.Tests
         }
 
         [Fact]
+        public void SaveAsPart_WithTwoModelsOpenWritesAnObjAndKeepsBothModelsOpen()
+        {
+            File.Copy(model, saved);
+            Assert.Empty(main.Form.AddDocuments(new[] { saved }));
+            string obj = Path.ChangeExtension(saved, ".obj");
+
+            // No single file is open, so the part save goes to Save As; an OBJ leaves the open-file list as it was.
+            main.FileNames.Enqueue(obj);
+            MainWindow.Field<DevExpress.XtraBars.BarItem>(main.Form, "btnSaveAsPart").PerformClick();
+            Assert.True(File.Exists(obj));
+            File.Delete(obj);
+            Assert.True(OpenFile3DManager.IsOpenedFile(model));
+            Assert.True(OpenFile3DManager.IsOpenedFile(saved));
+        }
+
+        [Fact]
         public void New_AsksToSaveAChangedVizModelAndYesSavesItInPlace()
         {
             File.Copy(model, saved);
