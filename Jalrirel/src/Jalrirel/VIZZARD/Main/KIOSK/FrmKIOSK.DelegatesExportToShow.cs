@@ -43,6 +43,7 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         delegate void DFocusObjectByAnimationAndZoom(FocusObjectModes mode, bool Animation, float ZoomRatio);
         delegate Projection2DVO DGet2DProjectionVertex(int Scale, bool VertexAll, int VertexHVDirNum);
         delegate List<NodeVO> DGetAllObjects();
+        delegate void DGetAllObjectsMap(out Dictionary<int, NodeVO> NodeIndexMap, out Dictionary<int, NodeVO> NodeIdMap, out Dictionary<int, List<NodeVO>> ChildNodesMap);
         delegate List<NodeVO> DGetAllParts();
         /// <summary>
         /// DGetApplicationVersion and DGetVersion share one shape. They stay separate types so each

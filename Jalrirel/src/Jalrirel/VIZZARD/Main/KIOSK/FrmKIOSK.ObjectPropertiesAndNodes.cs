@@ -255,6 +255,16 @@ namespace Jalrirel.VIZZARD.Main.KIOSK
         /// </summary>
         public void GetAllObjectsMap(out Dictionary<int, NodeVO> NodeIndexMap, out Dictionary<int, NodeVO> NodeIdMap, out Dictionary<int, List<NodeVO>> ChildNodesMap)
         {
+            if (this.InvokeRequired)
+            {
+                DGetAllObjectsMap del = new DGetAllObjectsMap(GetAllObjectsMap);
+                object[] maps = new object[3];
+                this.Invoke(del, maps);
+                NodeIndexMap = (Dictionary<int, NodeVO>)maps[0];
+                NodeIdMap = (Dictionary<int, NodeVO>)maps[1];
+                ChildNodesMap = (Dictionary<int, List<NodeVO>>)maps[2];
+                return;
+            }
             IVIZZARD.GetAllObjectMap(this.vizcore, out NodeIndexMap, out NodeIdMap, out ChildNodesMap);
         }
 
