@@ -279,6 +279,7 @@ namespace Jalrirel.VIZZARD
         private delegate void DFocusObjectByAnimationAndZoom(FocusObjectModes mode, bool Animation, float ZoomRatio);
         private delegate Projection2DVO DGet2DProjectionVertex(int Scale, bool VertexAll, int VertexHVDirNum);
         private delegate List<NodeVO> DGetAllObjects();
+        private delegate void DGetAllObjectsMap(out Dictionary<int, NodeVO> NodeIndexMap, out Dictionary<int, NodeVO> NodeIdMap, out Dictionary<int, List<NodeVO>> ChildNodesMap);
         private delegate List<NodeVO> DGetAllParts();
         private delegate Version DGetApplicationVersion();
         private delegate bool DGetAutoAnimationMode();

@@ -43,12 +43,19 @@ namespace Jalrirel.VIZZARD
                 return aObjects;
             }
         }
-        /// <summary>
-        /// Unlike the marshalled members, this fills all three maps on whichever thread makes the
-        /// call.
-        /// </summary>
         public void GetAllObjectsMap(out Dictionary<int, NodeVO> NodeIndexMap, out Dictionary<int, NodeVO> NodeIdMap, out Dictionary<int, List<NodeVO>> ChildNodesMap)
         {
+            if (this.InvokeRequired)
+            {
+                DGetAllObjectsMap d = new DGetAllObjectsMap(GetAllObjectsMap);
+                // Invoke writes the out arguments back into the array.
+                object[] maps = new object[3];
+                this.Invoke(d, maps);
+                NodeIndexMap = (Dictionary<int, NodeVO>)maps[0];
+                NodeIdMap = (Dictionary<int, NodeVO>)maps[1];
+                ChildNodesMap = (Dictionary<int, List<NodeVO>>)maps[2];
+                return;
+            }
             Jalrirel.VIZZARD.Interface.IVIZZARD.GetAllObjectMap(vizcore, out NodeIndexMap, out NodeIdMap, out ChildNodesMap);
         }
         public List<NodeVO> GetObjectStructure(int nIndex)
