@@ -358,8 +358,10 @@ namespace Jalrirel.VIZZARD
                     }
                     else
                     {
-                        fileType = SaveAsFileType.NONE;
-                        return false;
+                        // An .stl typed under another filter is written as binary STL.
+                        fileType = SaveAsFileType.STL_BINARY;
+                        eType = ExportFileType.STL_BINARY;
+                        isExport = true;
                     }
                 }
                 else
