@@ -69,6 +69,16 @@ namespace Jalrirel.Tests
         }
 
         [Fact]
+        public void SaveAs_AnStlNameTypedUnderTheVizFilterWritesTheModelAsStl()
+        {
+            string stl = Path.ChangeExtension(saved, ".stl");
+            main.FileNames.Enqueue(stl);
+            MainWindow.Field<DevExpress.XtraBars.BarItem>(main.Form, "btnSaveAs").PerformClick();
+            Assert.True(File.Exists(stl));
+            File.Delete(stl);
+        }
+
+        [Fact]
         public void New_AsksToSaveAChangedVizModelAndYesSavesItInPlace()
         {
             File.Copy(model, saved);
