@@ -1471,8 +1471,6 @@ namespace Timeline.Control
                         {
                             IsSelectBox = true;
 
-                            ptafter.Y = ptafter.Y - tsMenu.Height;
-
                             render.SetSelectBox(ptafter, ptafter);      
                             
                             tsDeleteKey.Enabled = true;
