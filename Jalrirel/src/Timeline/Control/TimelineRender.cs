@@ -2258,7 +2258,7 @@ namespace Timeline.Control
                 if (dicCameraItem.ContainsKey(timeScaler.CameraItemSelectIndex))
                 {
                     // 타임라인 keyframe 이동 수정
-                    if (dicCameraItem.ContainsKey(nIndex))
+                    if (nIndex != timeScaler.CameraItemSelectIndex && dicCameraItem.ContainsKey(nIndex))
                     {
                         CameraItem DelItem = dicCameraItem[nIndex];
 

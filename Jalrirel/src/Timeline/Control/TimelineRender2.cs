@@ -3720,13 +3720,13 @@ namespace Timeline.Control
         //cameraKeyItem 수정
         public void EditCameraItem(int nIndex)
         {
-            // A camera already at nIndex is deleted in the core and locally, keeping one camera
+            // Another camera already at nIndex is deleted in the core and locally, keeping one camera
             // key per index.
             try
             {
                 if (dicCameraItem.ContainsKey(timeScaler.CameraItemSelectIndex) == true)
                 {
-                    if (dicCameraItem.ContainsKey(nIndex) == true)
+                    if (nIndex != timeScaler.CameraItemSelectIndex && dicCameraItem.ContainsKey(nIndex) == true)
                     {
                         CameraItem2 temp = dicCameraItem[nIndex];
                         IVIZZARD.DeleteAniKey(vizcore, temp.ID);
