@@ -189,5 +189,28 @@ namespace Jalrirel.Tests
             Click(1);
             Assert.Equal(new[] { column }, timeline.render.dicKeyItem.Keys);
         }
+
+        [Fact]
+        public void CameraKey_RightClickedAfterAnEmptyBoxIsDeletedByDeleteKey()
+        {
+            AddTwoAnimationsAndAKey();
+            ClickTimeline("tsCamera");
+            MainWindow.Pump(() => false, 300);
+            RectangleF camera = timeline.render.dicCameraItem.Values.Single().rect;
+            int top = MainWindow.Field<ToolStrip>(timeline, "tsMenu").Height;
+            float y = top + camera.Y + camera.Height / 2;
+
+            // A right-click two columns after the key leaves an empty box there; one on the camera
+            // key then boxes the key's own column and row.
+            foreach (float x in new[] { camera.Right + camera.Width * 2, camera.X + camera.Width / 2 })
+            {
+                Cursor.Position = timeline.PointToScreen(new Point((int)x, (int)y));
+                MainWindow.Pump(() => false, 300);
+                typeof(TimelineControl).GetMethod("cmTimeline_Opening", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(timeline, new object[] { timeline, new System.ComponentModel.CancelEventArgs() });
+            }
+            ClickTimeline("tsDeleteKey");
+            Assert.Empty(timeline.render.dicCameraItem);
+        }
     }
 }
