@@ -490,6 +490,7 @@ namespace Jalrirel.VIZZARD.Controls
 
         private void tmImport_Click(object sender, EventArgs e)
         {
+            List<int> successNodes = new List<int>();
             try
             {
                 OpenFileDialog of = new OpenFileDialog();
@@ -499,7 +500,6 @@ namespace Jalrirel.VIZZARD.Controls
                 if (of.ShowDialog() != DialogResult.OK) return;
 
                 List<NodeVO> failNodes = new List<NodeVO>();
-                List<int> successNodes = new List<int>();
                 this.Cursor = Cursors.WaitCursor;
                 int totalCount = 0;
                 if (of.FilterIndex == 1)
@@ -653,9 +653,14 @@ namespace Jalrirel.VIZZARD.Controls
             {
                 MessageBox.Show(Util.ResourceManager.GetResource("MSG0128", "DRM이 설정되었거나 손상된 파일 입니다. DRM을 해제후 사용하시기 바랍니다."), Util.ResourceManager.GetResource("MSG0001", "알림"), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                // Rows matched before the failing row are already in the list, so they are hidden
+                // in vizcore too, and the user is told that the import stopped.
+                IVIZZARD.AddLockedHiddenNodes(vizcore, successNodes);
+                gcMain.RefreshDataSource();
                 this.Cursor = Cursors.Default;
+                MessageBox.Show(ex.Message, Jalrirel.VIZZARD.Util.ResourceManager.GetResource("MSG0003", "오류"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
