@@ -294,8 +294,8 @@ namespace Jalrirel.VIZZARD.Controls
         }
 
         /// <summary>
-        /// Same clauses as GetClashTestResultTypeString, with lowercase operators and the except
-        /// clause appended at the end, for use as one combined filter string.
+        /// Same clauses as GetClashTestResultTypeString, with lowercase operators, in parentheses
+        /// and joined to the except clause, for use as one combined filter string.
         /// </summary>
         public string GetFilterInfoString()
         {
@@ -336,7 +336,7 @@ namespace Jalrirel.VIZZARD.Controls
                 filterInfonm = String.Format("[ShapeType] != '{0}' and [ShapeType] != '{1}' and [ShapeType] != '{2}' and [ShapeType] != '{3}' ",
                     0, 1, 2, 3);
             }
-            filterInfonm += "and [IsExceptItem] != 'true'";
+            filterInfonm = "(" + filterInfonm + ") and [IsExceptItem] != 'true'";
 
             return filterInfonm;
         }
