@@ -77,7 +77,7 @@ namespace Jalrirel.VIZZARD.Controls
 			}
 
 			// Only Yes clears stored snapshot paths before snapshots are made. AllNewImage maps to
-			// OK and EmptyImage to No, so both keep existing paths. Cancel, or any other type,
+			// Yes and EmptyImage to No, which keeps existing paths. Cancel, or any other type,
 			// writes the Excel file without snapshots.
 			DialogResult drImg = DialogResult.None;
 			if (bHideSnapshot == false)
@@ -93,7 +93,7 @@ namespace Jalrirel.VIZZARD.Controls
 				}
 				else if (imageType == PeldaNo.ExportImageType.AllNewImage)
 				{
-					drImg = DialogResult.OK;
+					drImg = DialogResult.Yes;
 				}
 				else if (imageType == PeldaNo.ExportImageType.EmptyImage)
 				{

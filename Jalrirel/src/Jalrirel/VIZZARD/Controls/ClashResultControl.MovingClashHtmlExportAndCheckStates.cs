@@ -87,7 +87,7 @@ namespace Jalrirel.VIZZARD.Controls
       DialogResult dialogResult = DialogResult.None;
       if (!skipImages)
       {
-        // Default asks the user, and Cancel there skips images. AllNewImage maps to OK, EmptyImage
+        // Default asks the user, and Cancel there skips images. AllNewImage maps to Yes, EmptyImage
         // to No, and any other value skips images.
         switch (imageType)
         {
@@ -100,7 +100,7 @@ namespace Jalrirel.VIZZARD.Controls
             }
             break;
           case ExportImageType.AllNewImage:
-            dialogResult = DialogResult.OK;
+            dialogResult = DialogResult.Yes;
             break;
           case ExportImageType.EmptyImage:
             dialogResult = DialogResult.No;
@@ -149,8 +149,8 @@ namespace Jalrirel.VIZZARD.Controls
           }
           else
             this.progress.Text = string.Format("{0} {1}", clashTaskVo.Title, Jalrirel.VIZZARD.Util.ResourceManager.GetResource("TXT0021", "간섭결과 이미지 생성"));
-          // Only a Yes from FrmExportImage clears all four snapshot paths of every visible row
-          // before MakeDefaultSnapshot runs.
+          // Only Yes, from FrmExportImage or AllNewImage, clears all four snapshot paths of every
+          // visible row before MakeDefaultSnapshot runs.
           if (dialogResult == DialogResult.Yes)
           {
             foreach (int rowHandle in GridViewUtil.GetFilerSotringList(this.gvClashTestResult))
