@@ -527,6 +527,8 @@ div.spacer { clear: both; margin: 0px; padding: 0px; white-space: pre; }
 			// goes into image names: for "Clash.html", the third exported row's snapshot 4 becomes
 			// "Clash3_image4.jpg" in the folder "Clash_Files".
 			int ResultCnt = 0;
+			// Set when a row throws and is left out, so the export is not reported as done.
+			bool bRowFailed = false;
 
 			int[] exportRows = GridViewUtil.GetFilerSotringList(gvClashTestResult);
 			for (int i = 0; i < exportRows.Length; i++)
@@ -618,11 +620,11 @@ div.spacer { clear: both; margin: 0px; padding: 0px; white-space: pre; }
 					{
 						// Comment line breaks are HTML-encoded first and then turned into <br />,
 						// so the inserted tags are not escaped.
-						strResult.AppendFormat(strResultFormat, snapshots, ResultCnt, enumUtil.GetStrClashResultFlag(Rvo.ResultFlag), enumUtil.GetStrClashResultType(Rvo.ResultType), Rvo.Distance.ToString("0.00"), Rvo.ClashLocation, Rvo.ClashFrameLocation, System.Net.WebUtility.HtmlEncode(Rvo.NodeAName), System.Net.WebUtility.HtmlEncode(Rvo.NodeBName), System.Net.WebUtility.HtmlEncode(Rvo.Comment).Replace("\r\n", "<br />"));
+						strResult.AppendFormat(strResultFormat, snapshots, ResultCnt, enumUtil.GetStrClashResultFlag(Rvo.ResultFlag), enumUtil.GetStrClashResultType(Rvo.ResultType), Rvo.Distance.ToString("0.00"), Rvo.ClashLocation, Rvo.ClashFrameLocation, System.Net.WebUtility.HtmlEncode(Rvo.NodeAName), System.Net.WebUtility.HtmlEncode(Rvo.NodeBName), System.Net.WebUtility.HtmlEncode(Rvo.Comment ?? string.Empty).Replace("\r\n", "<br />"));
 					}
 					else
 					{
-						strResult.AppendFormat(strResultFormat, snapshots, ResultCnt, enumUtil.GetStrClashResultFlag(Rvo.ResultFlag), enumUtil.GetStrClashResultType(Rvo.ResultType), Rvo.Distance.ToString("0.00"), Rvo.ClashLocation, System.Net.WebUtility.HtmlEncode(Rvo.NodeAName), System.Net.WebUtility.HtmlEncode(Rvo.NodeBName), System.Net.WebUtility.HtmlEncode(Rvo.Comment).Replace("\r\n", "<br />"));
+						strResult.AppendFormat(strResultFormat, snapshots, ResultCnt, enumUtil.GetStrClashResultFlag(Rvo.ResultFlag), enumUtil.GetStrClashResultType(Rvo.ResultType), Rvo.Distance.ToString("0.00"), Rvo.ClashLocation, System.Net.WebUtility.HtmlEncode(Rvo.NodeAName), System.Net.WebUtility.HtmlEncode(Rvo.NodeBName), System.Net.WebUtility.HtmlEncode(Rvo.Comment ?? string.Empty).Replace("\r\n", "<br />"));
 					}
 				}
 				catch (Exception ex)
@@ -630,6 +632,7 @@ div.spacer { clear: both; margin: 0px; padding: 0px; white-space: pre; }
 					DebugManager.Show("ListCount : " + ResultCnt.ToString());
 					DebugManager.Show("CurrentCount : " + i.ToString());
 					DebugManager.Show(ex.Message);
+					bRowFailed = true;
 				}
 			}
 
@@ -645,8 +648,8 @@ div.spacer { clear: both; margin: 0px; padding: 0px; white-space: pre; }
 			// the head.
 			System.IO.File.WriteAllText(strOutputPath, StrfinalResult.ToString());
 
-			// Success is judged only by the report file existing afterwards.
-			if (System.IO.File.Exists(strOutputPath))
+			// Success needs every exported row written and the report file existing afterwards.
+			if (!bRowFailed && System.IO.File.Exists(strOutputPath))
 			{
 				if (bShowMessage)
 				{

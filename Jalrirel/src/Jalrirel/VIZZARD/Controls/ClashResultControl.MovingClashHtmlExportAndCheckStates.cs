@@ -58,6 +58,8 @@ namespace Jalrirel.VIZZARD.Controls
         strOutputPath = saveFileDialog.FileName;
       }
       bool skipImages = false;
+      // Set when a row of any task throws and is left out, so the export is not reported as done.
+      bool rowFailed = false;
       int totalRowCount = 0;
       // First pass: binds each task only to count the rows that pass the grid's filter and sort.
       // The sum sizes the single progress bar shared by all tasks.
@@ -347,15 +349,16 @@ namespace Jalrirel.VIZZARD.Controls
               // Distance prints with two decimals, e.g. 12.3456 gives 12.35. In the comment, only
               // CRLF pairs become line breaks.
               if (useFrameTemplate)
-                stringBuilder.AppendFormat(format, imageLinks, entryCount, enumUtil.GetStrClashResultFlag(row.ResultFlag), enumUtil.GetStrClashResultType(row.ResultType), row.Distance.ToString("0.00"), ClashResultControl.EncodeHtml(row.ClashLocation), ClashResultControl.EncodeHtml(row.ClashFrameLocation), ClashResultControl.EncodeHtml(row.NodeAName), ClashResultControl.EncodeHtml(row.NodeBName), WebUtility.HtmlEncode(row.Comment).Replace("\r\n", "<br />"));
+                stringBuilder.AppendFormat(format, imageLinks, entryCount, enumUtil.GetStrClashResultFlag(row.ResultFlag), enumUtil.GetStrClashResultType(row.ResultType), row.Distance.ToString("0.00"), ClashResultControl.EncodeHtml(row.ClashLocation), ClashResultControl.EncodeHtml(row.ClashFrameLocation), ClashResultControl.EncodeHtml(row.NodeAName), ClashResultControl.EncodeHtml(row.NodeBName), ClashResultControl.EncodeHtml(row.Comment).Replace("\r\n", "<br />"));
               else
-                stringBuilder.AppendFormat(format, imageLinks, entryCount, enumUtil.GetStrClashResultFlag(row.ResultFlag), enumUtil.GetStrClashResultType(row.ResultType), row.Distance.ToString("0.00"), ClashResultControl.EncodeHtml(row.ClashLocation), ClashResultControl.EncodeHtml(row.NodeAName), ClashResultControl.EncodeHtml(row.NodeBName), WebUtility.HtmlEncode(row.Comment).Replace("\r\n", "<br />"));
+                stringBuilder.AppendFormat(format, imageLinks, entryCount, enumUtil.GetStrClashResultFlag(row.ResultFlag), enumUtil.GetStrClashResultType(row.ResultType), row.Distance.ToString("0.00"), ClashResultControl.EncodeHtml(row.ClashLocation), ClashResultControl.EncodeHtml(row.NodeAName), ClashResultControl.EncodeHtml(row.NodeBName), ClashResultControl.EncodeHtml(row.Comment).Replace("\r\n", "<br />"));
             }
             catch (Exception ex)
             {
               DebugManager.Show("ListCount : " + Convert.ToString(entryCount));
               DebugManager.Show("CurrentCount : " + Convert.ToString(rowIndex));
               DebugManager.Show(ex.Message);
+              rowFailed = true;
             }
           }
         }
@@ -381,9 +384,9 @@ namespace Jalrirel.VIZZARD.Controls
       }
       // Re-attached only here, after all DataSource swaps.
       this.gvClashTestResult.FocusedRowChanged += new FocusedRowChangedEventHandler(this.gridView1_FocusedRowChanged);
-      // Only the last task's report is checked. An empty list leaves writePath empty, so
-      // File.Exists is false and the failure branch runs.
-      if (File.Exists(writePath))
+      // Only the last task's report is checked, and a row left out of any report fails the export.
+      // An empty list leaves writePath empty, so File.Exists is false and the failure branch runs.
+      if (!rowFailed && File.Exists(writePath))
       {
         if (bShowMessage && Jalrirel.VIZZARD.Configuration.IsEnableMessagebox(MESSAGEBOX_TYPES.CLASHTEST_EXPORTED))
         {
