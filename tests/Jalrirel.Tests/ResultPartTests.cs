@@ -17,8 +17,8 @@ namespace Jalrirel.Tests
 {
     /// <summary>
     /// The clash result part panel, opened from an assembly result and choosing a part in the
-    /// model, the result grid's column of a parent's property, and the user view panel keeping a
-    /// view renamed in place.
+    /// model, the result grid's column of a parent's property and its combined type filter, and
+    /// the user view panel keeping a view renamed in place.
     /// </summary>
     [Collection("main window")]
     public sealed class ResultPartTests : OpenedModel
@@ -104,6 +104,30 @@ namespace Jalrirel.Tests
             Assert.Equal("B10", task.ResultList[0].ExpandProperty["Block"]);
             results.Clear();
             main.Form.SetClashResultExpandDataList(new List<ClashExpandDataVO>());
+        }
+
+        [Fact]
+        public void FilterInfo_OfTwoCheckedTypesLeavesOutTheExceptedResultsOfEither()
+        {
+            ClashResultControl results = MainWindow.Field<ClashResultControl>(main.Form, "ClashResult");
+            List<ClashResultVO> list = new List<ClashResultVO>() { Result(1, "PIPE-01", "PIPING", "DECK-01", "HULL"), Result(2, "DECK-01", "HULL", "SHAFT-01", "ENGINE") };
+            list[0].ResultType = ClashResultType.근접;
+            list[0].IsExceptItem = true;
+            bool approach = results.GetApproachCheckState(), permeate = results.GetPermeateCheckState();
+            results.SetApproachCheckState(true);
+            results.SetPermeateCheckState(true);
+
+            // The combined filter applied to a grid of the two results.
+            using (DevExpress.XtraGrid.GridControl grid = new DevExpress.XtraGrid.GridControl())
+            {
+                DevExpress.XtraGrid.Views.Grid.GridView view = new DevExpress.XtraGrid.Views.Grid.GridView();
+                grid.MainView = view;
+                grid.DataSource = list;
+                view.ActiveFilterString = results.GetFilterInfoString();
+                results.SetApproachCheckState(approach);
+                results.SetPermeateCheckState(permeate);
+                Assert.Equal(new[] { 2 }, Enumerable.Range(0, view.RowCount).Select(r => ((ClashResultVO)view.GetRow(r)).ResultID));
+            }
         }
 
         [Fact]
