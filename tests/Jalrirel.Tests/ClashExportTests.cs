@@ -47,6 +47,7 @@ namespace Jalrirel.Tests
             File.Delete(output + ".csv");
             File.Delete(output + ".xlsx");
             File.Delete(output + ".html");
+            File.Delete(output + task.Title + ".html");
         }
 
         [Fact]
@@ -72,6 +73,39 @@ namespace Jalrirel.Tests
             string html = File.ReadAllText(output + ".html");
             Assert.Contains("Pipes", html);
             Assert.Contains("PIPE {A}", html);
+        }
+
+        [Fact]
+        public void ExportHtml_WritesAResultThatHasNoComment()
+        {
+            task.FixedGroupNodes.Add(new NodeVO() { NodeName = "PIPE-01" });
+            task.MovingGroupNodes.Add(new NodeVO() { NodeName = "BEAM-07" });
+            task.ResultList[1].Comment = null;
+
+            Assert.True(panel.ExportHTML(output + ".html", ExportImageType.EmptyImage, false, task));
+            Assert.Contains("DECK-01", File.ReadAllText(output + ".html"));
+        }
+
+        [Fact]
+        public void ExportHtmlMoving_WithAllNewImagesTakesASnapshotInPlaceOfTheOldOne()
+        {
+            string old = output + ".jpg";
+            File.WriteAllText(old, "old");
+            task.FixedGroupNodes.Add(new NodeVO() { NodeName = "PIPE-01" });
+            task.MovingGroupNodes.Add(new NodeVO() { NodeName = "BEAM-07" });
+            task.ResultList[0].SnapshotPath1 = old;
+            CLASHRESULT_EXPORTTYPE image1 = Configuration.ClashTestOption.ResultExportImage1;
+            Configuration.ClashTestOption.ResultExportImage1 = CLASHRESULT_EXPORTTYPE.ISO;
+            try
+            {
+                Assert.True(panel.ExportHTMLMovingClashTest(output + ".html", ExportImageType.AllNewImage, false, new List<ClashTaskVO>() { task }, false));
+            }
+            finally
+            {
+                Configuration.ClashTestOption.ResultExportImage1 = image1;
+                File.Delete(old);
+            }
+            Assert.NotEqual(old, task.ResultList[0].SnapshotPath1);
         }
 
         [Fact]
