@@ -79,15 +79,14 @@ namespace Jalrirel.VIZZARD.Util
                     ki2.effectItem2 = new EffectItem2();
                     ki2.IsEffectItem = true;
                     ki2.effectItem2.Title = System.Convert.ToString(wBook.Worksheets[0].Cells[j, 1].Value);
-                    // Value.ToString() throws on an empty cell, and the outer catch then ends the
-                    // read. A row with a blank required cell therefore silently drops that row and
-                    // every row after it.
+                    // Value.ToString() throws on an empty cell, and the outer catch passes the error
+                    // to the caller, so a row with a blank required cell fails the whole read.
                     ki2.effectItem2.Axis = wBook.Worksheets[0].Cells[j, 2].Value.ToString();
                     // float.Parse uses the current culture, so the decimal separator in the file
                     // must match the machine's settings.
                     ki2.effectItem2.EffectTime = float.Parse(wBook.Worksheets[0].Cells[j, 3].Value.ToString());
-                    // Distance must be a whole number. Text such as "12.5" fails ToInt32 and ends
-                    // the read.
+                    // Distance must be a whole number. Text such as "12.5" makes ToInt32 throw,
+                    // which fails the read.
                     ki2.effectItem2.EffectDistance = System.Convert.ToInt32(wBook.Worksheets[0].Cells[j, 4].Value.ToString());
                     // Only text equal to the ON name counts as on. Anything else, including
                     // lowercase, becomes OFF.
@@ -115,6 +114,7 @@ namespace Jalrirel.VIZZARD.Util
             }
             catch (Exception)
             {
+                throw;
             }
 
             // In the second sheet, column i lists the node paths for step i from row 0 down. The
