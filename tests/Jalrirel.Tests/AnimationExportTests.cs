@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using ClosedXML.Excel;
 using DocumentFormat.OpenXml.Packaging;
 using Jalrirel.VIZZARD.Controls;
 using Jalrirel.VIZZARD.Interface;
@@ -71,6 +72,24 @@ namespace Jalrirel.Tests
 
             Assert.Equal(keys, main.Form.GetSimulationKeyList().Select(Key));
             Assert.Equal(new[] { "DECK-01", "DECK-02" }, Panel.GetSimulationKeyList().Select(k => IVIZZARD.GetGroupNodeNames(main.Form.vizcore, k.GroupID)));
+        }
+
+        [Fact]
+        public void ExcelImport_OfAFileWithABlankDateCellAddsNoKeysAndReportsNoSuccess()
+        {
+            Panel.ExportExcel(output + ".xlsx");
+            using (XLWorkbook wb = new XLWorkbook(output + ".xlsx"))
+            {
+                wb.Worksheet(1).Cell(3, 7).Clear();   // the second key's date
+                wb.Save();
+            }
+
+            main.Form.DeleteAllSimulationKey();
+            main.LastMessage = null;
+            main.Form.ImportExcelSimulation(simulation, output + ".xlsx");
+
+            Assert.Empty(main.Form.GetSimulationKeyList());
+            Assert.Null(main.LastMessage);
         }
 
         [Fact]
