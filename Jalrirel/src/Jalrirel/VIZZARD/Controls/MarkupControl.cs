@@ -840,7 +840,7 @@ namespace Jalrirel.VIZZARD.Controls
             // Position and circle-centre titles are split into one line per coordinate, with any
             // leading text on a line of its own. For example, "P1 X=1 Y=2 Z=3" becomes "P1
             // \r\nX=1\r\nY=2\r\nZ=3". The split expects X=, Y= and Z= in that order. If one of
-            // them is missing, the text is stored as typed.
+            // them is missing or out of order, the text is stored as typed.
             if (review.Review_Kind == Review_Kind.RK_MEASURE_CIRCLE_CENTER || review.Review_Kind == Review_Kind.RK_MEASURE_POS)
             {
                 string str = review.Title;
@@ -849,7 +849,7 @@ namespace Jalrirel.VIZZARD.Controls
                 int iY = str.IndexOf("Y=");
                 int iZ = str.IndexOf("Z=");
 
-                if (iX != -1 && iY != -1 && iZ != -1)
+                if (iX != -1 && iX < iY && iY < iZ)
                 {
                     string strX = str.Substring(iX, iY - iX).Trim(); // "X=";
                     string strY = str.Substring(iY, iZ - iY).Trim(); // "Y=";
