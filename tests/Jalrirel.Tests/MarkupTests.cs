@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
@@ -38,6 +40,22 @@ namespace Jalrirel.Tests
             MainWindow.Field<ToolStripMenuItem>(panel, "tmDelete").PerformClick();
             Assert.Empty(tree.Nodes);
             Assert.Empty(IVIZZARD.GetMarkups(main.Form.vizcore));
+        }
+
+        [Fact]
+        public void MeasurePosition_RenamedWithItsCoordinatesOutOfOrderKeepsTheTitleAsTyped()
+        {
+            MarkupControl panel = MainWindow.Field<MarkupControl>(main.Form, "markupCtrl");
+            TreeList tree = MainWindow.Field<TreeList>(panel, "treeListView");
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(file, "<ReviewData Model=\"\"><Review ID=\"1\" Parent=\"-1\" Kind=\"RK_MEASURE_POS\" Folder=\"MarkupView\" " +
+                "Title=\"P1\" Description=\"\" Show=\"true\"/></ReviewData>");
+            IVIZZARD.AddReviewData(main.Form.vizcore, file);
+            File.Delete(file);
+            panel.ReDraw();
+
+            Assert.Single(tree.Nodes.Cast<TreeListNode>()).SetValue(0, "P1 Y=2 X=1 Z=3");
+            Assert.Equal("P1 Y=2 X=1 Z=3", Assert.Single(IVIZZARD.GetMarkups(main.Form.vizcore)).Title);
         }
 
         [Fact]
