@@ -275,10 +275,12 @@ namespace Jalrirel.VIZZARD.Controls
         /// changes, then deletions. The property tree is rebuilt and the panel reloaded afterwards.
         /// When SeletedIndex is -1 each call gets index 0 and a last argument of 1; otherwise it
         /// gets the node index and 0. The recursive argument is 1 only while ckRecursive is
-        /// checked.
+        /// checked. Does nothing until a list has been loaded or cleared.
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
+            if (userPropertyList == null) return;
+
             for (int i = 0; i < userPropertyList.Count; i++)
             {
                 UserPropertyVO userProperty = userPropertyList[i];
