@@ -106,5 +106,15 @@ namespace Jalrirel.Tests
             Assert.Contains(rows, p => p.Key == "Owner" && p.Value == "Yard");
             Assert.Contains(rows, p => p.Key == "Material" && p.Value == "Iron");
         }
+
+        [Fact]
+        public void UserProperty_SavedBeforeAnyNodeWasShownChangesNothing()
+        {
+            using (NodePropertyControl panel = new NodePropertyControl { vizcore = main.Form.vizcore })
+            {
+                MainWindow.Field<Button>(panel, "btnSave").PerformClick();
+                Assert.Null(MainWindow.Field<DevExpress.XtraGrid.GridControl>(panel, "gcUserProperty").DataSource);
+            }
+        }
     }
 }
