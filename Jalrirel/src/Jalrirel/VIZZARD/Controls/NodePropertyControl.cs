@@ -180,7 +180,7 @@ namespace Jalrirel.VIZZARD.Controls
             {
                 if (prop is VIZDesignObjectPropertyVO)
                     ((VIZDesignObjectPropertyVO)prop).SetDensity(0);
-                else if (prop is FilePropertyVO)
+                else if (prop is VIZDesignFilePropertyVO)
                     ((VIZDesignFilePropertyVO)prop).SetDensity(0);
                 else
                     ((VIZDesignObjectsPropertyVO)prop).SetDensity(0);
@@ -193,7 +193,7 @@ namespace Jalrirel.VIZZARD.Controls
                     float density = Convert.ToSingle(value);
                     if (prop is VIZDesignObjectPropertyVO)
                         ((VIZDesignObjectPropertyVO)prop).SetDensity(density);
-                    else if(prop is FilePropertyVO)
+                    else if(prop is VIZDesignFilePropertyVO)
                             ((VIZDesignFilePropertyVO)prop).SetDensity(density);
                     else
                         ((VIZDesignObjectsPropertyVO)prop).SetDensity(density);
@@ -202,7 +202,7 @@ namespace Jalrirel.VIZZARD.Controls
                 {
                     if (prop is VIZDesignObjectPropertyVO)
                         ((VIZDesignObjectPropertyVO)prop).SetDensity(0);
-                    else if (prop is FilePropertyVO)
+                    else if (prop is VIZDesignFilePropertyVO)
                         ((VIZDesignFilePropertyVO)prop).SetDensity(0);
                     else
                         ((VIZDesignObjectsPropertyVO)prop).SetDensity(0f);
