@@ -8,6 +8,7 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Jalrirel.VIZZARD;
 using Jalrirel.VIZZARD.Controls;
+using Jalrirel.VIZZARD.Data;
 using PeldaNo;
 using Xunit;
 
@@ -114,6 +115,20 @@ namespace Jalrirel.Tests
             {
                 MainWindow.Field<Button>(panel, "btnSave").PerformClick();
                 Assert.Null(MainWindow.Field<DevExpress.XtraGrid.GridControl>(panel, "gcUserProperty").DataSource);
+            }
+        }
+
+        [Fact]
+        public void Density_TypedInAFilesPropertiesIsSetOnTheFile()
+        {
+            using (NodePropertyControl panel = new NodePropertyControl())
+            {
+                VIZDesignFilePropertyVO file = new VIZDesignFilePropertyVO();
+                panel.SetObjectProperty(file);
+                // What the property grid raises when the user types a density.
+                typeof(NodePropertyControl).GetMethod("DataProperty_CellValueChanged", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(panel, new object[] { null, new DevExpress.XtraVerticalGrid.Events.CellValueChangedEventArgs(null, 0, "8") });
+                Assert.Equal("8", file.Density);
             }
         }
     }
