@@ -77,7 +77,11 @@ namespace Jalrirel.VIZZARD.Dialogs
             SetLanguage();
             InitControl();
 
-            img = Image.FromFile(@"F:\sampleuser\Pictures\ugcCA1G95IG.jpg");
+            // The sample picture is a file of one machine: elsewhere img stays null. A copy is kept
+            // so that the file is released and the loaded image disposed at once.
+            if (System.IO.File.Exists(@"F:\sampleuser\Pictures\ugcCA1G95IG.jpg"))
+                using (Image sample = Image.FromFile(@"F:\sampleuser\Pictures\ugcCA1G95IG.jpg"))
+                    img = new Bitmap(sample);
         }
 
         public frmPrintSetting(System.Drawing.Image imgPrint)
