@@ -72,6 +72,15 @@ namespace Jalrirel.Tests
                 Assert.True(service.IsOpenDocument());
                 Assert.True(OpenFile3DManager.IsOpenedFile(model));
                 Assert.Contains(service.FindObject("DECK-01", true, false, false), n => n.NodeName == "DECK-01");
+
+                // Called on another thread, the maps are read on the window's thread and come back to the caller.
+                Dictionary<int, NodeVO> byIndex = null, byId;
+                Dictionary<int, List<NodeVO>> children;
+                System.Threading.Thread plugin = new System.Threading.Thread(() => service.GetAllObjectsMap(out byIndex, out byId, out children));
+                plugin.Start();
+                Assert.False(plugin.Join(1000));
+                Assert.True(MainWindow.Pump(() => !plugin.IsAlive));
+                Assert.Contains(byIndex.Values, n => n.NodeName == "DECK-01");
             }
         }
 
@@ -98,32 +107,6 @@ namespace Jalrirel.Tests
                 Assert.Equal(camera, key.ID);
                 Assert.Equal(15000000L, key.Ticks);
                 Assert.Equal(camera, service.GetSimulationCamerayKey(camera).ID);
-            }
-        }
-
-        [Fact]
-        public void Kiosk_GetAllObjectsMapCalledOnAnotherThreadWaitsForTheWindowsThread()
-        {
-            Configuration.VIZZARD_MODE |= VIZZARD_ENVIRONMENT_FLAGS.KIOSK_MODE;
-            using (FrmKIOSK kiosk = new FrmKIOSK())
-            {
-                kiosk.Show();
-                IVIZZARDService service = kiosk;
-                UserControl viewer = service.CreateVIZCoreControl();
-                Configuration.ForceKillProcess = false;
-                kiosk.Controls.Add(viewer);
-                MainWindow.Pump(() => false, 500);
-                Assert.True(service.SetVIZCoreControl(viewer));
-                Assert.True(service.OpenDocument(model));
-                Dictionary<int, NodeVO> byIndex = null, byId;
-                Dictionary<int, List<NodeVO>> children;
-                System.Threading.Thread plugin = new System.Threading.Thread(() => service.GetAllObjectsMap(out byIndex, out byId, out children));
-                plugin.Start();
-
-                // The 3D control is read only on the window's thread, and the maps come back to the caller.
-                Assert.False(plugin.Join(1000));
-                Assert.True(MainWindow.Pump(() => !plugin.IsAlive));
-                Assert.Contains(byIndex.Values, n => n.NodeName == "DECK-01");
             }
         }
 
