@@ -201,8 +201,7 @@ namespace Timeline.Control {
         public void Init() {
             // Handlers are removed before InitEvent adds them again, so repeated calls to Init do
             // not stack duplicate mouse handlers. InitControl then builds a new render, which
-            // drops the old render's keys, markers and vizcore link; SetActiveX has to be called
-            // again to relink the core.
+            // drops the old render's keys and markers; it is handed this control's vizcore.
             this.MouseWheel -= new System.Windows.Forms.MouseEventHandler(this.TimelineControl_MouseWheel);
             this.MouseMove -= new System.Windows.Forms.MouseEventHandler(this.TimelineControl_MouseMove);
             this.MouseDown -= new System.Windows.Forms.MouseEventHandler(this.TimelineControl_MouseDown);
@@ -212,6 +211,7 @@ namespace Timeline.Control {
             this.components.Dispose();
             InitializeComponent();
             this.InitControl();
+            this.render.vizcore = this.vizcore;
             this.InitEvent();
         }
         
@@ -1475,9 +1475,9 @@ namespace Timeline.Control {
                         long tspantick = tspan.Ticks / render.timeScaler.GetRatioValue() / 10;
                         // new DateTime() is tick 0, so ProcessStartTime ends up equal to the
                         // scaled offset itself. A key scheduled before RatioStartTime gives a
-                        // negative offset, and AddTicks throws ArgumentOutOfRangeException below
-                        // tick 0. The catch at the end then stops the rebuild, and only the keys
-                        // grouped so far stay in dicKeyItem.
+                        // negative offset, which no view tick can hold, so it is left out like an
+                        // unscheduled key and the rebuild goes on with the others.
+                        if (tspantick < 0) continue;
                         del.Value[i].ProcessStartTime = new DateTime();
                         del.Value[i].ProcessStartTime = del.Value[i].ProcessStartTime.AddTicks(tspantick);
                         del.Value[i].ProcessIndex = render.GetTickIndex(del.Value[i].ProcessStartTime.Ticks);

@@ -132,8 +132,8 @@ namespace Timeline.Control
         /// Rebuilds the designer items and the renderer. The four mouse handlers are unsubscribed
         /// first because InitEvent adds them again, and leaving them would make each event fire
         /// twice. Texts go back to designer defaults, so SetLanguage has to be called again
-        /// afterwards. InitControl creates a new render, and a core control set earlier through
-        /// SetActiveX is not passed to it here.
+        /// afterwards. InitControl creates a new render, which is handed the core control set
+        /// earlier through SetActiveX.
         /// </summary>
         public void Init()
         {
@@ -149,6 +149,7 @@ namespace Timeline.Control
             InitializeComponent();
 
             InitControl();
+            render.vizcore = vizcore;
             InitEvent();
         }
 

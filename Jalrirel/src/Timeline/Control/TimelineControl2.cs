@@ -154,7 +154,7 @@ namespace Timeline.Control
 
         /// <summary>
         /// The mouse handlers are detached first so that InitEvent does not subscribe them twice.
-        /// InitControl creates a new render, so SetActiveX must be called again afterwards.
+        /// InitControl creates a new render, which is handed the core control set through SetActiveX.
         /// </summary>
         public void Init()
         {
@@ -168,6 +168,7 @@ namespace Timeline.Control
                 components.Dispose();
             InitializeComponent();
             InitControl();
+            render.vizcore = vizcore;
             InitEvent();
         }
 

@@ -457,9 +457,10 @@ namespace Timeline.Control
                 /// 비율에 따른 indx체크
                 int index = Convert.ToInt32(pair.Key * tick / animationTick);
                 // Shrinking can merge columns. Only one key per column survives: the one
-                // enumerated later.
+                // enumerated later. The engine key of the one it replaces is deleted.
                 if (dicKey.ContainsKey(index))
                 {
+                    IVIZZARD.DeleteAniKey(vizcore, dicKey[index].ID);
                     pair.Value.Index = index;
                     dicKey[index] = pair.Value;
                 }
@@ -492,6 +493,7 @@ namespace Timeline.Control
                 int index = Convert.ToInt32(pair.Key * tick / animationTick);
                 if (dicKeyCamera.ContainsKey(index))
                 {
+                    IVIZZARD.DeleteAniKey(vizcore, dicKeyCamera[index].ID);
                     pair.Value.Index = index;
                     dicKeyCamera[index] = pair.Value;
                 }
@@ -864,13 +866,14 @@ namespace Timeline.Control
 
         /// <summary>
         /// Commits a marker move from MarkerSelectIndex to nIndex. Remove precedes Add, so moving a
-        /// marker onto its own column does not collide with itself. Any exception returns false.
+        /// marker onto its own column does not collide with itself. A column that holds another
+        /// marker leaves both markers where they are and returns false, as does any exception.
         /// </summary>
         public bool EditMarker(int nIndex)
         {
             try
             {
-                if (dicMarker.ContainsKey(timeScaler.MarkerSelectIndex))
+                if (dicMarker.ContainsKey(timeScaler.MarkerSelectIndex) && (nIndex == timeScaler.MarkerSelectIndex || !dicMarker.ContainsKey(nIndex)))
                 {
                     Marker mk = dicMarker[timeScaler.MarkerSelectIndex];
                     mk.Index = nIndex;

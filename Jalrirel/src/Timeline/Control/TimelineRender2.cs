@@ -507,13 +507,15 @@ namespace Timeline.Control
                 }
 
                 // When two cameras map to the same new index, the one enumerated later takes the
-                // slot.
+                // slot, and the core key of the one it replaces is deleted.
                 Dictionary<int, CameraItem2> NewdicCameraItem = new Dictionary<int, CameraItem2>();
                 foreach (KeyValuePair<int, CameraItem2> item in dicCameraItem)
                 {
                     int nNewIndex = Convert.ToInt32((item.Key * tick) / oldTicks);
                     if (NewdicCameraItem.ContainsKey(nNewIndex) == true)
                     {
+                        IVIZZARD.DeleteAniKey(vizcore, NewdicCameraItem[nNewIndex].ID);
+                        item.Value.Index = nNewIndex;
                         NewdicCameraItem[nNewIndex] = item.Value;
                     }
                     else
@@ -1743,7 +1745,7 @@ namespace Timeline.Control
 
         /// <summary>
         /// Moves the camera key with this ID to the index containing ticks, keeping its ID. Any
-        /// camera already at that index is deleted from the core first.
+        /// other camera already at that index is deleted from the core first.
         /// </summary>
         public PeldaNo.SimulationCameraKeyVO UpdateCameraKeyPlugin(int ID, Int64 ticks)
         {
@@ -1759,7 +1761,7 @@ namespace Timeline.Control
                     SetCurrentIndex(0);
             }
 
-            if (dicCameraItem.ContainsKey(timeScaler.CurrentIndex) == true)
+            if (dicCameraItem.ContainsKey(timeScaler.CurrentIndex) == true && dicCameraItem[timeScaler.CurrentIndex].ID != ID)
             {
                 CameraItem2 temp = dicCameraItem[timeScaler.CurrentIndex];
                 temp.Index = timeScaler.CurrentIndex;
