@@ -13,8 +13,9 @@ using Xunit;
 namespace Jalrirel.Tests
 {
     /// <summary>
-    /// The animation list's spreadsheet and presentation jobs on a simulation whose keys are added
-    /// through the window's own add-key method; the file dialogs are left out by giving the path.
+    /// The animation list's spreadsheet and presentation jobs, and the timelines' keys, on a
+    /// simulation whose keys are added through the window's own add-key method; the file dialogs
+    /// are left out by giving the path.
     /// </summary>
     [Collection("main window")]
     public sealed class AnimationExportTests : OpenedModel
@@ -72,6 +73,23 @@ namespace Jalrirel.Tests
 
             Assert.Equal(keys, main.Form.GetSimulationKeyList().Select(Key));
             Assert.Equal(new[] { "DECK-01", "DECK-02" }, Panel.GetSimulationKeyList().Select(k => IVIZZARD.GetGroupNodeNames(main.Form.vizcore, k.GroupID)));
+        }
+
+        [Fact]
+        public void KeyDatedBeforeTheSimulationStart_LeavesTheKeysAddedAfterItOnTheProcessTimeline()
+        {
+            main.Form.AddSimulationKey(new[] { Part("DECK-01") }, "Early", true, "Z", 1f, 10, EffectDistanceType.mm, Day.AddDays(-1));
+            main.Form.AddSimulationKey(new[] { Part("DECK-02") }, "Late", true, "Z", 1f, 10, EffectDistanceType.mm, Day.AddDays(3));
+            Timeline.Control.ProcessTimelineControl process = MainWindow.Field<Timeline.Control.ProcessTimelineControl>(main.Form, "processTimelineCtrl");
+            Assert.Equal(new[] { "Late", "Lift DECK-01", "Lift DECK-02" }, process.render.dicKeyItem.Values.SelectMany(k => k).Select(k => k.EffectTitle).OrderBy(t => t));
+        }
+
+        [Fact]
+        public void SimulationCameraKey_UpdatedToItsOwnTimeStaysListed()
+        {
+            SimulationCameraKeyVO key = main.Form.AddSimulationCameraKey(15000000L);
+            main.Form.UpdateSimulationCameraKey(key.ID, 15000000L);
+            Assert.Equal(new[] { key.ID }, main.Form.GetSimulationCameraKeyList().Select(k => k.ID));
         }
 
         [Fact]

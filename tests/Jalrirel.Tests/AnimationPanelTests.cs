@@ -167,6 +167,33 @@ namespace Jalrirel.Tests
         }
 
         [Fact]
+        public void Marker_DroppedOnAnotherMarkersColumnLeavesBothMarkers()
+        {
+            AddTwoAnimationsAndAKey();
+            MainWindow.Pump(() => false, 300);
+            RectangleF key = timeline.render.dicKeyItem.Values.Single().rect;
+            int top = MainWindow.Field<ToolStrip>(timeline, "tsMenu").Height;
+            float second = key.X + key.Width * 10.5f;
+
+            // Two clicks on the marker band make two markers, the later one left of the first so
+            // that the click misses the first one's label; it is then dragged by its glyph and
+            // dropped on the first one's column.
+            foreach (float x in new[] { second, key.X + key.Width * 5.5f })
+            {
+                Mouse("TimelineControl_MouseDown", x, top + 5);
+                Mouse("TimelineControl_MouseUp", x, top + 5);
+            }
+            int[] columns = timeline.render.dicMarker.Keys.OrderBy(k => k).ToArray();
+            MainWindow.Pump(() => false, 300);
+            RectangleF glyph = timeline.render.dicMarker[columns[0]].rectTriangle;
+            Mouse("TimelineControl_MouseDown", glyph.X + glyph.Width / 2, top + glyph.Y + glyph.Height / 2);
+            Mouse("TimelineControl_MouseUp", second, top + glyph.Y + glyph.Height / 2);
+
+            Assert.Equal(2, columns.Length);
+            Assert.Equal(columns, timeline.render.dicMarker.Keys.OrderBy(k => k));
+        }
+
+        [Fact]
         public void KeyInADrawnBox_StaysInTheAnimationWhenItIsPressedAndReleasedWithoutMoving()
         {
             AddTwoAnimationsAndAKey();
