@@ -3036,7 +3036,8 @@ namespace Timeline.Control
         /// Rescales every cell index by tick / maxTick, using integer division. Example: a key at
         /// cell 10, with tick 2,000,000 and a last key end of 4,000,000, moves to cell 5. Process
         /// keys landing in the same cell are merged; for camera keys, the later one in enumeration
-        /// order wins and the viewer key of the other is deleted. Nothing happens when there are no keys.
+        /// order wins and the viewer key of the other is deleted. Nothing happens when there are
+        /// no keys.
         /// </summary>
         public void ReSetAnimation(long tick)
         {

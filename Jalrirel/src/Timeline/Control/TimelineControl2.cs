@@ -154,7 +154,8 @@ namespace Timeline.Control
 
         /// <summary>
         /// The mouse handlers are detached first so that InitEvent does not subscribe them twice.
-        /// InitControl creates a new render, which is handed the core control set through SetActiveX.
+        /// InitControl creates a new render, which is handed the core control set through
+        /// SetActiveX.
         /// </summary>
         public void Init()
         {

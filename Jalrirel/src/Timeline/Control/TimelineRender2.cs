@@ -3722,8 +3722,8 @@ namespace Timeline.Control
         //cameraKeyItem 수정
         public void EditCameraItem(int nIndex)
         {
-            // Another camera already at nIndex is deleted in the core and locally, keeping one camera
-            // key per index.
+            // Another camera already at nIndex is deleted in the core and locally, keeping one
+            // camera key per index.
             try
             {
                 if (dicCameraItem.ContainsKey(timeScaler.CameraItemSelectIndex) == true)
